@@ -1,0 +1,6 @@
+namespace DORVOLIO
+{
+    public class LinuxUtil
+    {
+    }
+}

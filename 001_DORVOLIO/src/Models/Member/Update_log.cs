@@ -1,0 +1,34 @@
+using System.ComponentModel.DataAnnotations;
+using FreeSql;
+using FreeSql.DataAnnotations;
+using Newtonsoft.Json;
+using System;
+
+namespace DORVOLIO.Models.Member
+{
+	/// <summary>
+	/// Opt-in serialization: only the three JsonProperty members appear in JSON.
+	/// </summary>
+	[JsonObjectAttribute(MemberSerialization.OptIn)]
+	public class Update_log
+	{
+		
+		[ColumnAttribute(IsIdentity = true, IsPrimary = true)]
+		[JsonProperty]
+		public int ID { get; set; }
+		
+		/// <summary>
+		/// Notes are limited to 1000 characters by the column length.
+		/// </summary>
+		[ColumnAttribute(StringLength=1000)]
+		[JsonProperty]
+		public string Note { get; set; }
+		
+		/// <summary>
+		/// Nullable, so a row may have no date; sorting by it must handle null.
+		/// </summary>
+		[JsonProperty]
+		public DateTime? OrderDate { get; set; }
+		
+	}
+}

@@ -1,0 +1,77 @@
+using System.ComponentModel;
+using System.Diagnostics;
+using DORVOLIO.Connector;
+using ServiceCollectionExtension;
+using System;
+using DORVOLIO.Models.Attribute;
+using DORVOLIO.Models;
+using System.Linq;
+using DORVOLIO.Models.Dto;
+using DORVOLIO.Models.Entity;
+using FreeSql.Internal.Model;
+
+namespace DORVOLIO.Services
+{
+    
+
+    /// <summary>
+    /// Lists customers' saved favourite products a page at a time, newest first, each with its user
+    /// and product.
+    /// </summary>
+    public class AppCollectsDataService : BaseService<Models.Entity.AppCollects>, ITransientDependency
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _subDirectory = "Product";
+        public AppCollectsDataService(Services.GlobalValue 公共, IDBConnector 连接,
+            UserAuthority userAuthority, SessionState state)
+        {
+            Title = "App客户收藏夹";
+            this.公共 = 公共;
+            this.连接 = 连接;
+            this.userAuthority = userAuthority;
+            appSetting = 公共.appSetting;
+            _state = state;
+            // Queries use the session's FreeSql instance rather than a shared one.
+            Fsql = _state.fsql;
+        }
+        public override string 子目录
+        {
+            get => _subDirectory;
+            set
+            {
+                if (string.Equals(_subDirectory, value, StringComparison.Ordinal))
+                    return;
+                _subDirectory = value;
+                OnPropertyChanged(anz.子目录);
+            }
+        }
+        public override void 自定义AddNewItem()
+        {
+            // An ID of 0 marks the new favourite as not yet saved.
+            objOneItem.ID = 0;
+        }
+        public override async void 自定义查询(BindingList<Models.Entity.AppCollects> itemList)
+        {
+             
+
+                // Ordering by descending ID puts the newest favourites first; the total is counted
+                // before paging so the page count covers every row.
+                var selectDto =  Fsql
+                    .Select<Models.Entity.AppCollects>().Include<MiniUsersNameOnly>(a => a.User)
+                           .Include<ProductsNamePrice>(a => a.ProductsNamePrice)
+                           .OrderByDescending(a => a.ID)
+                           .Count(out 记录数量)
+                    .Page(页码, 分页数量);
+                // The async path is awaited inside an async void method, so a failing query cannot
+                // be caught by the caller.
+                var items = isAsync搜索 ? await selectDto.ToListAsync() : selectDto.ToList();
+
+                foreach (var item in items)
+                {
+                    _itemList.Add(item);
+                    ItemListOb.Add(item);
+                }
+        }
+
+      
+    }
+}

@@ -1,0 +1,43 @@
+#nullable disable
+using DORVOLIO.Models.Dto;
+using DORVOLIO.Models.Entity;
+using DORVOLIO.Models;
+using Microsoft.Extensions.Logging;
+using MiniExcelLibs.OpenXml;
+using Newtonsoft.Json;
+using System.Net.Http;
+using System.Text.Json.Nodes;
+using System.Text.Encodings.Web;
+using Microsoft.AspNetCore.SignalR.Client;
+using System.Text.Json;
+using DORVOLIO.Models.Dto.Print;
+using System.Linq.Expressions;
+using DORVOLIO.Models.ComboxModels.查询;
+using FreeSql;
+using DORVOLIO.Models.Dto.InvoicePrint;
+using DORVOLIO.Models.Entity.InvoicePrint;
+using System.Web;
+
+namespace DORVOLIO.Services
+{
+    /// <summary>
+    /// Scoped service for invoice series; its constructor only wires shared state, so all listing
+    /// and saving behaviour comes from BaseService.
+    /// </summary>
+    public class FacturaSerielDataService : BaseService<InvoiceSerial>, ServiceCollectionExtension.IScopedDependency
+    {
+        public FacturaSerielDataService(GlobalValue 公共, IDBConnector 连接, UserAuthority userAuthority, ILogger<InvoiceSerial> logger, SessionState state)
+        {
+            Title = "多发票序列管理";
+            this.公共 = 公共;
+            this.连接 = 连接;
+            this.userAuthority = userAuthority;
+            appSetting = 公共.appSetting;
+            // Logger is typed to InvoiceSerial, so entries are categorised under the entity rather
+            // than this service.
+            this.Logger = logger;
+            _state = state;
+        }
+    }
+
+}

@@ -1,0 +1,119 @@
+using DORVOLIO;
+using System;
+using System.IO;
+using System.Net.Http;
+using System.Threading.Tasks;
+using DORVOLIO.Models;
+
+namespace DORVOLIO.Util
+{
+    public static class API
+    {
+        public static async Task<string> GetVoiceAsyncCN(string speakText)
+        {
+            return await GetVoiceAsync(speakText, Enums.VoiceName.cn_xiaoxiao.GetEnumName());
+        }
+        public static async Task<string> GetVoiceAsyncEN(string speakText)
+        {
+            return await GetVoiceAsync(speakText, Enums.VoiceName.en_AnaNeural.GetEnumName());
+        }
+        public static async Task<string> GetVoiceAsyncES(string speakText)
+        {
+            return await GetVoiceAsync(speakText, Enums.VoiceName.es_xiaoni.GetEnumName());
+        }
+
+        public static async Task<string> GetVoiceAsync(string speakText, string? voiceName=null)
+        {
+            speakText = speakText.Replace(System.Environment.NewLine, " ");
+            string filename = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wav", formatFilename(speakText));
+
+            if (File.Exists(filename))
+            {
+                return filename;
+            }
+            using (HttpClient client = new HttpClient())
+            {
+                string requestUrl = "https://voice.example/Voice?speakText=" + Uri.EscapeDataString(speakText) + "&voicename=" + Uri.EscapeDataString(voiceName??Enums.VoiceName.zh_CN_XiaoxiaoNeural.GetEnumName()); // Replace with the actual API endpoint
+
+                HttpResponseMessage response = await client.GetAsync(requestUrl);
+
+                if (response.IsSuccessStatusCode)
+                {
+                    string result = await response.Content.ReadAsStringAsync();
+                    requestUrl = "https://voice.example/wav/" + result;
+                    response = await client.GetAsync(requestUrl);
+                    var wavBytes = await response.Content.ReadAsByteArrayAsync();
+                    if (wavBytes.Length < 50)
+                        return null;
+
+                    File.WriteAllBytes(filename, wavBytes);
+
+                    return filename;
+                }
+                else
+                {
+                    return null;
+                }
+            }
+        }
+
+
+        static string formatFilename(string filename) => filename.ToLower().Replace(" ", "").Replace("?", "_").Replace(",", "").Replace(".", "").Replace(":", "_") + ".wav";
+        public static async void VoicePlay(string speakText)
+        {
+            string SoundLocation = System.Threading.Thread.CurrentThread.CurrentUICulture.Name.ToLower().StartsWith("es") ? await API.GetVoiceAsync(speakText) : System.Threading.Thread.CurrentThread.CurrentUICulture.Name.ToLower().StartsWith("en") ? await API.GetVoiceAsyncEN(speakText) : await API.GetVoiceAsyncCN(speakText);
+
+            try
+            {
+                if (string.IsNullOrEmpty(SoundLocation))
+                    return;
+
+                System.Media.SoundPlayer player = new System.Media.SoundPlayer();
+                player.SoundLocation = SoundLocation;
+
+                player.Load();
+                player.Play();//播放
+            }
+            catch
+            {
+                try
+                {
+                    if (File.Exists(SoundLocation))
+                        File.Delete(SoundLocation);
+                }
+                catch
+                {
+
+                }
+
+            }
+        }
+        public static void PlaySound(string SoundLocation)
+        {
+            try
+            {
+                if (string.IsNullOrEmpty(SoundLocation))
+                    return;
+
+                System.Media.SoundPlayer player = new System.Media.SoundPlayer();
+                player.SoundLocation = SoundLocation;
+                player.Load();
+                player.Play();//播放
+            }
+            catch
+            {
+                try
+                {
+                    if (File.Exists(SoundLocation))
+                        File.Delete(SoundLocation);
+                }
+                catch
+                {
+
+                }
+
+            }
+        }
+    }
+    
+}

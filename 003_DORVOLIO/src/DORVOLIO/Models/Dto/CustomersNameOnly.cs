@@ -1,0 +1,102 @@
+#nullable enable
+using DORVOLIO.API;
+using FreeSql.DataAnnotations;
+using System;
+using System.ComponentModel.DataAnnotations;
+using BootstrapBlazor.Components;
+using Newtonsoft.Json;
+using System.ComponentModel;
+
+namespace DORVOLIO.Models.Dto;
+
+/// <summary>
+/// Name-only view of Customers; DisableSyncStructure stops FreeSql from changing the real table
+/// schema to match it.
+/// </summary>
+[Table(Name = "Customers", DisableSyncStructure = true)]
+public class CustomersNameOnly : DataTableBase
+{
+    int fyb;
+
+    /// <summary>客户编号 主键</summary>
+    [JsonProperty, Column(IsIdentity = true)]
+    public int CustomerID
+    {
+        get => fyb;
+        set
+        {
+            if (fyb == value) return;
+            fyb = value;
+            OnPropertyChanged(ci.CustomerID);
+        }
+    }
+
+    string? fyc;
+
+    /// <summary>名称</summary>
+    [JsonProperty, Required(ErrorMessage = "{0}不能为空！")]
+    [DisplayName("客户名")]
+    public string? CompanyName
+    {
+        get => fyc;
+        set
+        {
+            if (string.Equals(fyc, value, System.StringComparison.Ordinal)) return;
+            fyc = value;
+            OnPropertyChanged(ci.CompanyName);
+        }
+    }
+
+    bool? fyd;
+
+    /// <summary>
+    /// Nullable: null is a distinct state from false, and changing between them raises a
+    /// notification.
+    /// </summary>
+    [JsonProperty]
+    [DisplayName("隐藏")]
+    public bool? hide
+    {
+        get => fyd;
+        set
+        {
+            // Nullable.Equals treats null and null as equal, and null and false as different.
+            if (Nullable.Equals(fyd, value)) return;
+            fyd = value;
+            OnPropertyChanged(ci.hide);
+        }
+    }
+
+    string? fye;
+    /// <summary>
+    /// This attribute sits above the doc comment but still applies to ShortName.
+    /// </summary>
+    [AutoGenerateColumn(Visible = false)]
+
+    /// <summary>简称</summary>
+    [JsonProperty, Column(StringLength = 500), DisplayName("简称")]
+    public string? ShortName
+    {
+        get => fye;
+        set
+        {
+            if (string.Equals(fye, value, System.StringComparison.Ordinal)) return;
+            fye = value;
+            OnPropertyChanged(ci.ShortName);
+        }
+    }
+
+    string? fyf;
+    /// <summary>颜色</summary>
+    [JsonProperty, Column(StringLength = 128), DisplayName("颜色")]
+    public string? Color
+    {
+        get => fyf;
+        set
+        {
+            if (string.Equals(fyf, value, System.StringComparison.Ordinal)) return;
+            fyf = value;
+            OnPropertyChanged(ci.Color);
+        }
+    }
+}

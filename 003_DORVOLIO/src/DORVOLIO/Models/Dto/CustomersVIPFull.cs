@@ -1,0 +1,264 @@
+#nullable enable
+using DORVOLIO.API;
+using DORVOLIO.Models;
+using BootstrapBlazor.Components;
+using FreeSql.DataAnnotations;
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.ComponentModel.DataAnnotations;
+
+namespace DORVOLIO.Models.Dto;
+
+/// <summary>
+/// Full customer record built on the VIP view; several members here are shown under their own
+/// display names and grid orders.
+/// </summary>
+[Table(Name = "Customers", DisableSyncStructure = true)]
+public class CustomersVIPFull : CustomersVIP
+{
+    string? fyj;
+
+    /// <summary>身份证或税号</summary>
+    [JsonProperty, Column(StringLength = 50)]
+    [AutoGenerateColumn(Order = 9)]
+    [DisplayName("税号")]
+    public string? TaxNumber
+    {
+        get => fyj;
+        set
+        {
+            if (string.Equals(fyj, value, System.StringComparison.Ordinal)) return;
+            fyj = value;
+            OnPropertyChanged(ci.TaxNumber);
+        }
+    }
+
+    /// <summary>
+    /// Defaults to 含税, and a stored null also reads back as 含税.
+    /// </summary>
+    Enums.计税方式? _TaxType = Enums.计税方式.含税;
+
+    /// <summary>计税方式</summary>
+    [JsonProperty, Column(MapType = typeof(int))]
+    [AutoGenerateColumn(Order = 12)]
+    [DisplayName("计税类型")]
+    public Enums.计税方式? TaxType
+    {
+        get => _TaxType.GetValueOrDefault(Enums.计税方式.含税);
+        set
+        {
+            if (Nullable.Equals(_TaxType, value)) return;
+            _TaxType = value;
+            OnPropertyChanged(ci.TaxType);
+        }
+    }
+
+    /// <summary>
+    /// This field and property are separate from the ones in other Customers views; they are not
+    /// shared by inheritance.
+    /// </summary>
+    string? fyk;
+    /// <summary>名称</summary>
+    [JsonProperty, Required(ErrorMessage = "{0}不能为空！")]
+    [AutoGenerateColumn(Order = 1)]
+    [DisplayName("名称")]
+    public string? CompanyName
+    {
+        get => fyk;
+        set
+        {
+            if (string.Equals(fyk, value, System.StringComparison.Ordinal)) return;
+            fyk = value;
+            OnPropertyChanged(ci.CompanyName);
+        }
+    }
+
+    string? fyl;
+
+    /// <summary>联系人</summary>
+    [JsonProperty]
+    [AutoGenerateColumn(Order = 2)]
+    [DisplayName("联系人")]
+    public string? ContactName
+    {
+        get => fyl;
+        set
+        {
+            if (string.Equals(fyl, value, System.StringComparison.Ordinal)) return;
+            fyl = value;
+            OnPropertyChanged(ci.ContactName);
+        }
+    }
+
+    string? fym;
+
+    /// <summary>电话</summary>
+    [JsonProperty, Column(DbType = "varchar(50)")]
+    [AutoGenerateColumn(Order = 3)]
+    [DisplayName("电话")]
+    public string? Phone
+    {
+        get => fym;
+        set
+        {
+            if (string.Equals(fym, value, System.StringComparison.Ordinal)) return;
+            fym = value;
+            OnPropertyChanged(ci.Phone);
+        }
+    }
+    /// <summary>
+    /// Defaults to 1, and null also reads back as 1, so clearing the value shows 1 in the grid.
+    /// </summary>
+    int? _PriceType = 1;
+    /// <summary>价格类型</summary>
+    [AutoGenerateColumn(Order = 29)]
+    [JsonProperty]
+    [DisplayName("价格类型")]
+    public int? PriceType
+    {
+        get => _PriceType.GetValueOrDefault(1);
+        set
+        {
+            if (Nullable.Equals(_PriceType, value)) return;
+            _PriceType = value;
+            OnPropertyChanged(ci.PriceType);
+        }
+    }
+    string? fyn;
+
+    /// <summary>地址</summary>
+    [AutoGenerateColumn(Order = 4, TextEllipsis = true, Width = 80)]
+    [JsonProperty]
+    [DisplayName("地址")]
+    public string? Address
+    {
+        get => fyn;
+        set
+        {
+            if (string.Equals(fyn, value, System.StringComparison.Ordinal)) return;
+            fyn = value;
+            OnPropertyChanged(ci.Address);
+        }
+    }
+
+    string? fyo;
+
+    /// <summary>门牌号</summary>
+    [JsonProperty, Column(StringLength = 50)]
+    [AutoGenerateColumn(Visible = false, Order = 17)]
+    [DisplayName("门牌号")]
+    public string? AddressNumber
+    {
+        get => fyo;
+        set
+        {
+            if (string.Equals(fyo, value, System.StringComparison.Ordinal)) return;
+            fyo = value;
+            OnPropertyChanged(ci.AddressNumber);
+        }
+    }
+
+    string? fyp;
+
+    /// <summary>城市</summary>
+    [JsonProperty, Column(StringLength = 50)]
+    [AutoGenerateColumn(Order = 5)]
+    [DisplayName("城市")]
+    public string? City
+    {
+        get => fyp;
+        set
+        {
+            if (string.Equals(fyp, value, System.StringComparison.Ordinal)) return;
+            fyp = value;
+            OnPropertyChanged(ci.City);
+        }
+    }
+
+    string? fyq;
+
+    /// <summary>地区</summary>
+    [JsonProperty, Column(StringLength = 50)]
+    [AutoGenerateColumn(Order = 6)]
+    [DisplayName("地区")]
+    public string? Region
+    {
+        get => fyq;
+        set
+        {
+            if (string.Equals(fyq, value, System.StringComparison.Ordinal)) return;
+            fyq = value;
+            OnPropertyChanged(ci.Region);
+        }
+    }
+
+    string? fyr;
+
+    /// <summary>邮编</summary>
+    [JsonProperty, Column(StringLength = 10)]
+    [AutoGenerateColumn(Order = 7)]
+    [DisplayName("邮编")]
+    public string? PostalCode
+    {
+        get => fyr;
+        set
+        {
+            if (string.Equals(fyr, value, System.StringComparison.Ordinal)) return;
+            fyr = value;
+            OnPropertyChanged(ci.PostalCode);
+        }
+    }
+
+    string? fys;
+
+    /// <summary>传真</summary>
+    [JsonProperty, Column(StringLength = 24)]
+    [AutoGenerateColumn(Visible = false, Order = 23)]
+    [DisplayName("传真")]
+    public string? Fax
+    {
+        get => fys;
+        set
+        {
+            if (string.Equals(fys, value, System.StringComparison.Ordinal)) return;
+            fys = value;
+            OnPropertyChanged(ci.Fax);
+        }
+    }
+
+    string? fyt;
+
+    /// <summary>备注</summary>
+    [JsonProperty, Column(StringLength = -1)]
+    [AutoGenerateColumn(Order = 29, TextEllipsis = true, Width = 100)]
+    [DisplayName("备注")]
+    public string? Remark
+    {
+        get => fyt;
+        set
+        {
+            if (string.Equals(fyt, value, System.StringComparison.Ordinal)) return;
+            fyt = value;
+            OnPropertyChanged(ci.Remark);
+        }
+    }
+
+    string? fyu;
+
+    /// <summary>预付费使用记录</summary>
+    [JsonProperty, Column(StringLength = -1)]
+    [AutoGenerateColumn(Visible = false, Order = 28, Width = 100)]
+    [DisplayName("预付费使用记录")]
+    public string? HomePage
+    {
+        get => fyu;
+        set
+        {
+            if (string.Equals(fyu, value, System.StringComparison.Ordinal)) return;
+            fyu = value;
+            OnPropertyChanged(ci.HomePage);
+        }
+    }
+}

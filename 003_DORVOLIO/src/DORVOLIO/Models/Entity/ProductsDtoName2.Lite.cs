@@ -1,0 +1,68 @@
+using FreeSql.DataAnnotations;
+using Newtonsoft.Json;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+
+namespace DORVOLIO.Models.Entity
+{
+    /// <summary>
+    /// A narrow mapping of the Products table: only the key and ProductName2 are read, written or
+    /// serialized.
+    /// </summary>
+    [JsonObject(MemberSerialization.OptIn)]
+    [Table(Name = "Products", DisableSyncStructure = true)]
+    public class ProductsDtoName2:INotifyPropertyChanged
+    {
+
+        /// <summary>
+        /// Setting ProductID raises no notification; only ProductName2 does.
+        /// </summary>
+        [JsonProperty]
+        [Column(IsIdentity = true)]
+        public int ProductID { get; set; }
+
+
+        private String productName2;
+        [JsonProperty]
+        public string ProductName2
+        {
+            get { return productName2; }
+            // There is no force here, so assigning an equal string raises no PropertyChanged.
+            set { SetProperty(ref productName2, value); }
+        }
+
+
+
+
+        #region INotifyPropertyChanged
+
+        protected bool SetProperty<T>(ref T backingStore, T value, [CallerMemberName] string propertyName = "", Action onChanged = null, bool force = false)
+        {
+            if (!force && EqualityComparer<T>.Default.Equals(backingStore, value))
+                return false;
+
+            backingStore = value;
+            onChanged?.Invoke();
+            OnPropertyChanged(propertyName);
+            return true;
+        }
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        protected void OnPropertyChanged([CallerMemberName] string propertyName = "")
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+
+
+
+        #endregion
+
+    }
+
+
+
+}

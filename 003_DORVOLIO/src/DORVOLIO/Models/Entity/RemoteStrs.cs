@@ -1,0 +1,26 @@
+using DORVOLIO.Models.Dto;
+using BootstrapBlazor.Components;
+using FreeSql.DataAnnotations;
+using FreeSql;
+using Newtonsoft.Json;
+namespace DORVOLIO.Models.Entity
+{
+    /// <summary>
+    /// A named stored query. Only members marked JsonProperty are serialized.
+    /// </summary>
+    [JsonObject(MemberSerialization.OptIn)]
+    public class RemoteStrs
+    {
+        [JsonProperty()]
+        [Column(IsIdentity = true)]
+        public int ID { get; set; }
+        [JsonProperty()]
+        public double? DDNS { get; set; } 
+        [JsonProperty()]
+        [Column(StringLength = -1)]
+        public string? Name { get; set; }
+        [JsonProperty()]
+        [Column(StringLength = -1)]
+        public string? SQL { get; set; }
+    }
+}

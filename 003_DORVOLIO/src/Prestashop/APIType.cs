@@ -1,0 +1,67 @@
+using System.ComponentModel;
+
+namespace Prestashop;
+
+public enum APIType
+{
+    [Description("产品")]
+    products,
+    [Description("产品类别")]
+    categories,
+    [Description("产品组合")]
+    combinations,
+    [Description("产品供应商")]
+    product_suppliers,
+    [Description("产品供应商")]
+    suppliers,
+    [Description("客户")]
+    customers,
+    [Description("客户订单")]
+    orders,
+    [Description("订单详情")]
+    order_details,
+    [Description("订单状态")]
+    order_states,
+    [Description("客户、品牌和客户地址")]
+    addresses,
+    [Description("客服留言")]
+    customer_messages,
+    [Description("客户服务线程")]
+    customer_threads,
+    [Description("消息")]
+    messages,
+    [Description("产品附件")]
+    attachments,
+    [Description("运营商")]
+    carriers,
+    [Description("购物车规则管理")]
+    cart_rules,
+    [Description("客户的购物车")]
+    carts,
+    [Description("店铺配置")]
+    configurations,
+    [Description("店铺联系方式")]
+    contacts,
+    [Description("内容管理系统")]
+    content_management_system,
+    [Description("国家")]
+    countries,
+    [Description("货币")]
+    currencies,
+    [Description("图片")]
+    images,
+    [Description("搜索")]
+    search,
+    [Description("库存")]
+    stocks,
+    [Description("税收规则组")]
+    tax_rule_groups,
+    [Description("税收规则实体")]
+    tax_rules,
+    [Description("税率")]
+    taxes,
+    [Description("国家")]
+    zones,
+    [Description("店铺配置")]
+    translated_configurations
+}
