@@ -1,0 +1,2 @@
+// Stand-in for the FreeSql ORM: placeholder until the stand-in's types land.
+namespace FreeSql { }
