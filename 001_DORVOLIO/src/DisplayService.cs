@@ -2,8 +2,6 @@ using DORVOLIO.Enums;
 using DORVOLIO.Services;
 using SelsaBex;
 using GalaSoft.MvvmLight.Messaging;
-using Magicodes.IE.Core;
-using MauiWebApi.Models;
 using Microsoft.Extensions.Configuration;
 using System;
 using System.Collections.Generic;
@@ -195,7 +193,7 @@ namespace DORVOLIO
                 return;
             try
             {
-                await client.PostAsJsonAsync("playercontrol", new at<string>(cmd.ToString()));
+                await client.PostAsJsonAsync("playercontrol", new { Action = cmd.ToString() });
             }
             catch
             {

@@ -1,6 +1,6 @@
 namespace DORVOLIO.Helpers
 {
-    static class 调试常量
+    public static class 调试常量
     {
         /// <summary>
         /// Numbers are explicit and 14 is unassigned, so the values are not contiguous.

@@ -12,6 +12,22 @@ namespace DORVOLIO.Models
     /// </summary>
     public class Authoritys : DataTableBase
     {
+        public class aoa
+        {
+            public const string Config = "Config";
+            public const string CustomerPay = "CustomerPay";
+            public const string DelDB = "DelDB";
+            public const string EmployeName = "EmployeName";
+            public const string GodMode = "GodMode";
+            public const string OrderList = "OrderList";
+            public const string Purchase_PricePurchase = "Purchase_PricePurchase";
+            public const string ReportDay = "ReportDay";
+            public const string ReportHide = "ReportHide";
+            public const string ReportMonth = "ReportMonth";
+            public const string Sale_Product_Customer = "Sale_Product_Customer";
+            public const string Vouchers = "Vouchers";
+            public const string 已登录 = "已登录";
+        }
 
         #region 新权限表模型
 

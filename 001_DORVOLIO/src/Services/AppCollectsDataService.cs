@@ -1,9 +1,7 @@
 using System.ComponentModel;
 using System.Diagnostics;
-using DORVOLIO.Connector;
-using ServiceCollectionExtension;
+using static DORVOLIO.Services.ServiceCollectionExtension;
 using System;
-using DORVOLIO.Models.Attribute;
 using DORVOLIO.Models;
 using System.Linq;
 using DORVOLIO.Models.Dto;
@@ -18,8 +16,12 @@ namespace DORVOLIO.Services
     /// Lists customers' saved favourite products a page at a time, newest first, each with its user
     /// and product.
     /// </summary>
-    public class AppCollectsDataService : BaseService<Models.Entity.AppCollects>, ITransientDependency
+    public class AppCollectsDataService : BaseService<DORVOLIO.Models.Entity.AppCollects>, ITransientDependency
     {
+        public class anz
+        {
+            public const string 子目录 = "子目录";
+        }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _subDirectory = "Product";
         public AppCollectsDataService(Services.GlobalValue 公共, IDBConnector 连接,
             UserAuthority userAuthority, SessionState state)
@@ -49,14 +51,14 @@ namespace DORVOLIO.Services
             // An ID of 0 marks the new favourite as not yet saved.
             objOneItem.ID = 0;
         }
-        public override async void 自定义查询(BindingList<Models.Entity.AppCollects> itemList)
+        public override async void 自定义查询(BindingList<DORVOLIO.Models.Entity.AppCollects> itemList)
         {
              
 
                 // Ordering by descending ID puts the newest favourites first; the total is counted
                 // before paging so the page count covers every row.
                 var selectDto =  Fsql
-                    .Select<Models.Entity.AppCollects>().Include<MiniUsersNameOnly>(a => a.User)
+                    .Select<DORVOLIO.Models.Entity.AppCollects>().Include<MiniUsersNameOnly>(a => a.User)
                            .Include<ProductsNamePrice>(a => a.ProductsNamePrice)
                            .OrderByDescending(a => a.ID)
                            .Count(out 记录数量)

@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
-using DORVOLIO.Connector;
-using ServiceCollectionExtension;
-using DORVOLIO.Models.Attribute;
+using static DORVOLIO.Services.ServiceCollectionExtension;
 using DORVOLIO.Models;
 using System.Linq;
 using DORVOLIO.Models.Entity;
@@ -18,8 +16,12 @@ namespace DORVOLIO.Services
     /// Lists customers' product browsing history a page at a time, newest first, each with its user
     /// and product.
     /// </summary>
-    public class AppCustomerBrowsingHistoryDataService : BaseService<Models.Entity.AppCustomerBrowsingHistory>, ITransientDependency
+    public class AppCustomerBrowsingHistoryDataService : BaseService<DORVOLIO.Models.Entity.AppCustomerBrowsingHistory>, ITransientDependency
     {
+        public class anz
+        {
+            public const string 子目录 = "子目录";
+        }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _subDirectory = "Product";
         public AppCustomerBrowsingHistoryDataService(Services.GlobalValue 公共, IDBConnector 连接,
             UserAuthority userAuthority, SessionState state)
@@ -49,13 +51,13 @@ namespace DORVOLIO.Services
             // An ID of 0 marks the new record as not yet saved.
             objOneItem.ID = 0;
         }
-        public override async void 自定义查询(BindingList<Models.Entity.AppCustomerBrowsingHistory> itemList)
+        public override async void 自定义查询(BindingList<DORVOLIO.Models.Entity.AppCustomerBrowsingHistory> itemList)
         {
                
                 // The higher ID is taken as the later view; Count gets the full total before Page
                 // picks one page.
                 var selectDto =  Fsql
-                    .Select<Models.Entity.AppCustomerBrowsingHistory>().Include<MiniUsersNameOnly>(a => a.User)
+                    .Select<DORVOLIO.Models.Entity.AppCustomerBrowsingHistory>().Include<MiniUsersNameOnly>(a => a.User)
                     .Include<ProductsNamePrice>(a => a.ProductsNamePrice)
                     .OrderByDescending(a => a.ID)
                     .Count(out 记录数量)

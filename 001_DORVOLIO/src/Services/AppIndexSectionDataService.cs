@@ -9,7 +9,6 @@ using System.Net.Http;
 using System.Security.Cryptography;
 using Microsoft.Extensions.Configuration;
 using DORVOLIO.API;
-using DORVOLIO.API.SmsClub;
 using DORVOLIO.Enums;
 using DORVOLIO.Extensions;
 using DORVOLIO.Models;
@@ -17,9 +16,9 @@ using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
 using CSRedis;
 using Microsoft.Extensions.Logging;
-using DORVOLIO.Models.Extensions;
 using DORVOLIO.Helpers;
 using FreeSql;
+using ProductsLite = DORVOLIO.Models.Dto.ProductsLite;
 namespace DORVOLIO.Services
 {
 	public class AppIndexSectionDataService : BaseService<AppIndexSection>, ServiceCollectionExtension.ITransientDependency
@@ -220,6 +219,64 @@ namespace DORVOLIO.Services
 				this.Reset();
 			}
 
+		}
+
+		/// <summary>
+		/// 按方式重新生成一个板块的商品, 旧的商品行被替换:
+		/// 新品 = the newest products (by ProductID, or by the entry date ProductName3 within
+		/// rangedays days when AppIndexAutoNewProductsUseDates is set), 新品_随机 = the same in random
+		/// order, both into 猜你喜歡; 热销 = discounted products into 折扣专区; 特定商品/特定商品II =
+		/// products whose name holds AppIndexProductsSpecific(B, C)/AppIndexProductsSpecificII, into
+		/// 火熱/秒杀; 特定商品编号 = the codes listed in AppIndexProductsCode, into 火熱.
+		/// </summary>
+		public void 初始化首页(APP首页生成 方式, string baseUrl, int rangedays = 7)
+		{
+			this.Fsql = this.Fsql == null ? _state.fsql : this.Fsql;
+			baseUrl = baseUrl ?? (!string.IsNullOrEmpty(this.公共.appSetting.UrlPhoto) ? this.公共.appSetting.UrlPhoto : $"https://photos.example/uploads/{this.公共.appSetting.DSIDsin}/");
+			if (!baseUrl.EndsWith("/")) baseUrl += "/";
+			var API = this.Fsql.Select<AppSettingAPI>().First() ?? new AppSettingAPI();
+
+			var 类型 = 方式 == APP首页生成.热销 ? SectionType.折扣专区 : 方式 == APP首页生成.特定商品II ? SectionType.秒杀 : 方式 == APP首页生成.特定商品 || 方式 == APP首页生成.特定商品编号 ? SectionType.火熱 : SectionType.猜你喜歡;
+			var section = this.Fsql.Select<AppIndexSection>().Where(a => a.Type0 == 类型).OrderBy(a => a.Sort).First();
+			if (section == null) return;
+
+			var select = this.Fsql.Select<ProductsLite>();
+			var 名称 = new List<string>();
+			switch (方式)
+			{
+				case APP首页生成.新品:
+				case APP首页生成.新品_随机:
+					var 日期 = DateTime.Today.AddDays(-rangedays).ToString("yyyy-MM-dd");
+					select = select.WhereIf(API.AppIndexAutoNewProductsUseDates, a => a.ProductName3.CompareTo(日期) >= 0).OrderByDescending(a => a.ProductID);
+					break;
+				case APP首页生成.热销:
+					select = select.Where(a => a.Discount > 0);
+					break;
+				case APP首页生成.特定商品:
+					名称 = new[] { API.AppIndexProductsSpecific, API.AppIndexProductsSpecificB }.Concat((API.AppIndexProductsSpecificC ?? "").Split(',')).Where(a => !string.IsNullOrWhiteSpace(a)).ToList();
+					break;
+				case APP首页生成.特定商品II:
+					名称 = new[] { API.AppIndexProductsSpecificII }.Where(a => !string.IsNullOrWhiteSpace(a)).ToList();
+					break;
+				case APP首页生成.特定商品编号:
+					var codes = (API.AppIndexProductsCode ?? "").Split(',').Select(a => a.Trim()).Where(a => a.Length > 0).ToList();
+					select = select.Where(a => codes.Contains(a.UserCode));
+					break;
+			}
+			if (方式 == APP首页生成.特定商品 || 方式 == APP首页生成.特定商品II)
+			{
+				if (名称.Count == 0) return;
+				var 名称条件 = string.Join(" OR ", 名称.Select((a, i) => $"ProductName LIKE @n{i}"));
+				select = select.Where(名称条件, 名称.Select((a, i) => new KeyValuePair<string, object>($"n{i}", $"%{a.Trim()}%")).ToDictionary(a => a.Key, a => a.Value));
+			}
+			var items = select.Limit(方式 == APP首页生成.新品_随机 ? 100 : 20).ToList(a => new { a.ProductName, a.ProductName2, a.UserCode, a.UnitPrice, a.Discount, a.ProductID });
+			if (方式 == APP首页生成.新品_随机)
+				items = items.OrderBy(a => Random.Shared.Next()).Take(20).ToList();
+
+			var carousellist = items.Select(a => new AppCarouselList() { AppIndexSectionID = section.ID, Imagesrc = $"{baseUrl}Product/{a.UserCode}.jpg", Title = 类型 == SectionType.折扣专区 ? $"-{a.Discount}% {a.ProductName}" : a.ProductName, TitleES = !string.IsNullOrWhiteSpace(a.ProductName2) ? a.ProductName2 : a.ProductName, ProductID = a.ProductID.ToString(), Usercode = a.UserCode, Price = a.UnitPrice.ToString("N2"), Type1 = FunctionType.产品内容 }).ToList();
+			this.Fsql.Delete<AppCarouselList>().Where(a => a.AppIndexSectionID == section.ID).ExecuteAffrows();
+			if (carousellist.Count > 0)
+				this.Fsql.Insert<AppCarouselList>().AppendData(carousellist).ExecuteAffrows();
 		}
 
 		/// <summary>

@@ -1,9 +1,7 @@
 using System.ComponentModel;
 using System.Diagnostics;
-using DORVOLIO.Connector;
-using ServiceCollectionExtension;
+using static DORVOLIO.Services.ServiceCollectionExtension;
 using System;
-using DORVOLIO.Models.Attribute;
 using DORVOLIO.Models;
 using System.Linq;
 using FreeSql;
@@ -18,8 +16,12 @@ namespace DORVOLIO.Services
     /// Lists the app's links a page at a time, optionally narrowed to one user, and loads them into
     /// the shared item lists.
     /// </summary>
-    public class AppLinksDataService : BaseService<Models.Entity.AppLinks>, IScopedDependency
+    public class AppLinksDataService : BaseService<DORVOLIO.Models.Entity.AppLinks>, IScopedDependency
     {
+        public class anz
+        {
+            public const string 子目录 = "子目录";
+        }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _subDirectory = "Home";
         public AppLinksDataService(Services.GlobalValue 公共, IDBConnector 连接,
             UserAuthority userAuthority, SessionState state)
@@ -58,13 +60,13 @@ namespace DORVOLIO.Services
             SelectedCategoryName2 = "";
         }
 
-        public override async void 自定义查询(BindingList<Models.Entity.AppLinks> itemList)
+        public override async void 自定义查询(BindingList<DORVOLIO.Models.Entity.AppLinks> itemList)
         {
              
                 // An empty filter adds no condition; Count reads the full filtered total into 记录数量
                 // before Page keeps only one page, e.g. page 3 at 20 per page gives rows 41 to 60.
                 var selectDto = Fsql
-                    .Select<Models.Entity.AppLinks>()
+                    .Select<DORVOLIO.Models.Entity.AppLinks>()
                     .WhereIf(!string.IsNullOrEmpty(SelectedCategoryName2),a=>a.UserID==SelectedCategoryName2)
                     .OrderByDescending(a=>a.UserID)
                     .Count(out 记录数量)

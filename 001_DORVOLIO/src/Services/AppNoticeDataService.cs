@@ -1,17 +1,19 @@
 using DORVOLIO.Models.Entity;
 using System;
-using static ServiceCollectionExtension;
+using static DORVOLIO.Services.ServiceCollectionExtension;
 using System.ComponentModel;
 using System.Diagnostics;
-using Magicodes.IE.Core;
 using DORVOLIO.Models;
-using BootstrapBlazor.ImportExportService;
 using MiniExcelLibs;
 namespace DORVOLIO.Services
 {
     //范例类，自定义构造函数和 自定义方法要保留注释
     public class AppNoticeDataService : BaseService<AppNotice>, ITransientDependency // 一般用ISingleton或ITransient注入，无状态服务
     {
+        public class KnownPropertyChangedArgs
+        {
+            public const string 子目录 = "子目录";
+        }
         /// <summary>
         /// 构造函数
         /// </summary>

@@ -8,7 +8,7 @@ using GalaSoft.MvvmLight;
 using System.Linq.Expressions;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging;
-using ServiceCollectionExtension;
+using static DORVOLIO.Services.ServiceCollectionExtension;
 using DORVOLIO.Models;
 
 namespace DORVOLIO.Services

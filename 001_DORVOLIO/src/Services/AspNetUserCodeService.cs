@@ -1,8 +1,6 @@
 using DORVOLIO.API;
 using DORVOLIO.Models;
 using DORVOLIO.Models.AspNetUser;
-using DORVOLIO.Models.Criteria.Utils.CriteriaFilter.Utils;
-using DORVOLIO.Models.Criteria.Utils.ExpressionTree;
 using FreeSql;
 using System;
 using System.Collections.Generic;

@@ -1,11 +1,10 @@
 using DORVOLIO.CommonUtils;
-using DORVOLIO.Models.Sys;
 using DORVOLIO.Services.Interfaces;
 using NLog;
 using NLogUsage.CommonUtils;
 using System;
 using System.Threading.Tasks;
-using ServiceCollectionExtension = DORVOLIO.ServiceCollectionExtension;
+using ServiceCollectionExtension = DORVOLIO.Services.ServiceCollectionExtension;
 
 namespace DORVOLIO.Services
 {

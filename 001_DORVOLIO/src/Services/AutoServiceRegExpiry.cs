@@ -2,9 +2,7 @@ using DORVOLIO.API;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Entity;
 using DORVOLIO.Models.Member;
-using DORVOLIO.Models.Parameters;
 using FreeSql;
-using Magicodes.IE.Excel;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging;
 using NLog;
@@ -12,9 +10,8 @@ using System;
 using System.Linq;
 using System.Runtime.Caching;
 using Entity = DORVOLIO.Models.Entity;
-using ExpressionTree = DORVOLIO.Models.Criteria.Utils.ExpressionTree.Dto;
 using LiteCustomersLite = DORVOLIO.Models.Dto.CustomersLite;
-using ServiceCollectionExtension = DORVOLIO.ServiceCollectionExtension;
+using ServiceCollectionExtension = DORVOLIO.Services.ServiceCollectionExtension;
 
 
 namespace DORVOLIO.Services
@@ -23,9 +20,9 @@ namespace DORVOLIO.Services
     /// Marks expired registrations in several databases. Each database comes from the IdleBus by
     /// key, and a record is marked by adding "**" to its key.
     /// </summary>
-    public class AutoServiceRegExpiry : BaseService<Models.mysql.reg2011>, ServiceCollectionExtension.ITransientDependency
+    public class AutoServiceRegExpiry : BaseService<DORVOLIO.Models.mysql.reg2011>, ServiceCollectionExtension.ITransientDependency
     {
-        public AutoServiceRegExpiry(GlobalValue 公共, IDBConnector 连接, UserAuthority userAuthority, IdleBus<IFreeSql> ib, ILogger<Models.mysql.reg2011> logger, Connector connector, POSLogService _log)
+        public AutoServiceRegExpiry(GlobalValue 公共, IDBConnector 连接, UserAuthority userAuthority, IdleBus<IFreeSql> ib, ILogger<DORVOLIO.Models.mysql.reg2011> logger, Connector connector, POSLogService _log)
         {
             this.公共 = 公共;
             this.连接 = 连接;
@@ -43,7 +40,7 @@ namespace DORVOLIO.Services
             var freeSql = ib.Get("mysqlreg");
             // Only records of the client-use type are picked. Because they are switched to the
             // expired type, a second run does not pick them again.
-            var lists = freeSql.Select<Models.mysql.reg2011>().Where(x => x.type == Models.mysql.类型.客户端使用 && x.ExpiryDate != null && x.ExpiryDate.Value.Date >= DateTime.Now.Date.Date).ToList();
+            var lists = freeSql.Select<DORVOLIO.Models.mysql.reg2011>().Where(x => x.type == DORVOLIO.Models.mysql.类型.客户端使用 && x.ExpiryDate != null && x.ExpiryDate.Value.Date >= DateTime.Now.Date.Date).ToList();
             if (lists.Any())
             {
                 lists.ForEach(x =>
@@ -52,11 +49,11 @@ namespace DORVOLIO.Services
                     // Adding "**" to the key marks the record, and the type change is what removes
                     // it from later runs.
                     x.regkey = x.regkey + "**";
-                    x.type = Models.mysql.类型.已过期;
+                    x.type = DORVOLIO.Models.mysql.类型.已过期;
                 });
                 // Only the three changed columns are written, so other fields of a stale loaded
                 // copy are not overwritten.
-                success = freeSql.Update<Models.mysql.reg2011>().SetSource(lists).UpdateColumns(x => new { x.regdate, x.regkey, x.type }).ExecuteAffrows();
+                success = freeSql.Update<DORVOLIO.Models.mysql.reg2011>().SetSource(lists).UpdateColumns(x => new { x.regdate, x.regkey, x.type }).ExecuteAffrows();
             }
             return $"清理{success}个注册项目";
         }
@@ -67,7 +64,7 @@ namespace DORVOLIO.Services
             var freeSql = ib.Get("1member");
             // These tables have no type column, so a key that already ends in "**" is the marker
             // that stops a record from being suffixed twice.
-            var lists = freeSql.Select<Models.Member.Users>().Where(x => x.autkey.EndsWith("**") == false && x.ExpiredDate != null && x.ExpiredDate.Value.Date >= DateTime.Now.Date).ToList();
+            var lists = freeSql.Select<DORVOLIO.Models.Member.Users>().Where(x => x.autkey.EndsWith("**") == false && x.ExpiredDate != null && x.ExpiredDate.Value.Date >= DateTime.Now.Date).ToList();
             if (lists.Any())
             {
                 lists.ForEach(x =>
@@ -77,7 +74,7 @@ namespace DORVOLIO.Services
                 });
                 // The returned count comes from affected rows. It may differ from the number of
                 // records loaded if rows changed in between.
-                success = freeSql.Update<Models.Member.Users>().SetSource(lists).UpdateColumns(x => new { x.Lastdate, x.autkey }).ExecuteAffrows();
+                success = freeSql.Update<DORVOLIO.Models.Member.Users>().SetSource(lists).UpdateColumns(x => new { x.Lastdate, x.autkey }).ExecuteAffrows();
             }
             return $"清理{success}个注册项目";
         }
@@ -88,7 +85,7 @@ namespace DORVOLIO.Services
             var freeSql = ib.Get("1member");
             // This uses the same "1member" database and the same rule as the WMS table, applied to
             // Users_res.
-            var lists = freeSql.Select<Models.Member.Users_res>().Where(x => x.autkey.EndsWith("**") == false && x.ExpiredDate != null && x.ExpiredDate.Value.Date >= DateTime.Now.Date).ToList();
+            var lists = freeSql.Select<DORVOLIO.Models.Member.Users_res>().Where(x => x.autkey.EndsWith("**") == false && x.ExpiredDate != null && x.ExpiredDate.Value.Date >= DateTime.Now.Date).ToList();
             if (lists.Any())
             {
                 lists.ForEach(x =>
@@ -96,7 +93,7 @@ namespace DORVOLIO.Services
                     x.Lastdate = DateTime.Now;
                     x.autkey = x.autkey + "**";
                 });
-                success = freeSql.Update<Models.Member.Users_res>().SetSource(lists).UpdateColumns(x => new { x.Lastdate, x.autkey }).ExecuteAffrows();
+                success = freeSql.Update<DORVOLIO.Models.Member.Users_res>().SetSource(lists).UpdateColumns(x => new { x.Lastdate, x.autkey }).ExecuteAffrows();
             }
             return $"清理{success}个注册项目";
         }
@@ -107,7 +104,7 @@ namespace DORVOLIO.Services
             var freeSql = ib.Get("AppUser");
             // On this table the marker goes on Token, and the time of the change is written to
             // LastDate.
-            var lists = freeSql.Select<Models.Member.UsersFeatures>().Where(x => x.Token.EndsWith("**") == false && x.ExpiredDate != null && x.ExpiredDate.Value.Date >= DateTime.Now.Date).ToList();
+            var lists = freeSql.Select<DORVOLIO.Models.Member.UsersFeatures>().Where(x => x.Token.EndsWith("**") == false && x.ExpiredDate != null && x.ExpiredDate.Value.Date >= DateTime.Now.Date).ToList();
             if (lists.Any())
             {
                 lists.ForEach(x =>
@@ -115,7 +112,7 @@ namespace DORVOLIO.Services
                     x.LastDate = DateTime.Now;
                     x.Token = x.Token + "**";
                 });
-                success = freeSql.Update<Models.Member.UsersFeatures>().SetSource(lists).UpdateColumns(x => new { x.LastDate, x.Token }).ExecuteAffrows();
+                success = freeSql.Update<DORVOLIO.Models.Member.UsersFeatures>().SetSource(lists).UpdateColumns(x => new { x.LastDate, x.Token }).ExecuteAffrows();
             }
             return $"清理{success}个注册项目";
         }
@@ -126,7 +123,7 @@ namespace DORVOLIO.Services
             var success = 0;
             var freeSql = ib.Get("AppUser");
             // This applies the autkey "**" rule to the e-invoice users in the AppUser database.
-            var lists = freeSql.Select<Models.Member.Users_einvoice>().Where(x => x.autkey.EndsWith("**") == false && x.ExpiredDate != null && x.ExpiredDate.Value.Date >= DateTime.Now.Date).ToList();
+            var lists = freeSql.Select<DORVOLIO.Models.Member.Users_einvoice>().Where(x => x.autkey.EndsWith("**") == false && x.ExpiredDate != null && x.ExpiredDate.Value.Date >= DateTime.Now.Date).ToList();
             if (lists.Any())
             {
                 lists.ForEach(x =>
@@ -134,7 +131,7 @@ namespace DORVOLIO.Services
                     x.Lastdate = DateTime.Now;
                     x.autkey = x.autkey + "**";
                 });
-                success = freeSql.Update<Models.Member.Users_einvoice>().SetSource(lists).UpdateColumns(x => new { x.Lastdate, x.autkey }).ExecuteAffrows();
+                success = freeSql.Update<DORVOLIO.Models.Member.Users_einvoice>().SetSource(lists).UpdateColumns(x => new { x.Lastdate, x.autkey }).ExecuteAffrows();
             }
             return $"清理{success}个注册项目";
         }

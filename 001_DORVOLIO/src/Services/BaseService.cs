@@ -18,7 +18,6 @@ using System.Data;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
 using DORVOLIO.Helpers;
-using DORVOLIO.Connector;
 using System.Linq.Expressions;
 using Microsoft.Extensions.Logging;
 

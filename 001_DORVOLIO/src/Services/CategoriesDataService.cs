@@ -1,18 +1,21 @@
 using System;
-using DORVOLIO.Connector;
 using DORVOLIO.Models;
 using FreeSql;
 using DORVOLIO.Models.Dto;
-using DORVOLIO.Models.Dto._Default;
 using DORVOLIO.Models.Entity;
 using System.ComponentModel;
 using Microsoft.Extensions.Logging;
 using System.Linq;
+using CategoriesLite = DORVOLIO.Models.Dto.CategoriesLite;
 
 namespace DORVOLIO.Services
 {
     public class CategoriesDataService : BaseService<CategoriesLite>, ServiceCollectionExtension.ITransientDependency
     {
+        public class anz
+        {
+            public const string 子目录 = "子目录";
+        }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private string _subDirectory = "Category";
         public CategoriesDataService(GlobalValue 公共, IDBConnector 连接, UserAuthority userAuthority, ILogger<CategoriesLite> logger
@@ -127,6 +130,10 @@ namespace DORVOLIO.Services
 
     public class CategoriesDto3DataService : BaseService<CategoriesDto3>, ServiceCollectionExtension.ITransientDependency
     {
+        public class anz
+        {
+            public const string 子目录 = "子目录";
+        }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private string _subDirectory = "Category";
         public CategoriesDto3DataService(GlobalValue 公共, IDBConnector 连接, UserAuthority userAuthority, ILogger<CategoriesDto3> logger 
@@ -213,6 +220,10 @@ namespace DORVOLIO.Services
 
     public class CategoriesParentsDataService : BaseService<CategoriesParents>, ServiceCollectionExtension.IScopedDependency
     {
+        public class anz
+        {
+            public const string 子目录 = "子目录";
+        }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private string _subDirectory = "CategoryParent";
         public CategoriesParentsDataService(GlobalValue 公共, IDBConnector 连接, UserAuthority userAuthority, SessionState state) 

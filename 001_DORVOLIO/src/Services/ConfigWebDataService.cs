@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using DORVOLIO.API;
-using DORVOLIO.Connector;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Entity;
 using FreeSql;
@@ -30,7 +29,7 @@ namespace DORVOLIO.Services
 
     public ConfigWebDataService(
       GlobalValue 公共, IDBConnector 连接, UserAuthority userAuthority, Microsoft.Extensions.Logging.ILogger<ConfigWeb> logger,
-        Models.SessionState state)
+        DORVOLIO.Models.SessionState state)
     {
       Title = "Web设置";
       TitleII = "设置";

@@ -21,6 +21,17 @@ using NLogUsage.CommonUtils;
 using DORVOLIO.Models.Dto;
 using FreeSql.Sqlite;
 using FreeSql.Extensions.JsonMap;
+using String = System.String;
+using ProductsLite = DORVOLIO.Models.Dto.ProductsLite;
+using SuppliersLite = DORVOLIO.Models.Dto.SuppliersLite;
+using CustomersLite = DORVOLIO.Models.Dto.CustomersLite;
+using configWeb = DORVOLIO.Models.Entity.configWeb;
+using TransString = DORVOLIO.Models.Entity.TransString;
+using TaskList = DORVOLIO.Models.Entity.TaskList;
+using TaskItem = DORVOLIO.Models.Entity.TaskItem;
+using ChatItem = DORVOLIO.Models.Entity.ChatItem;
+using NoticeItem = DORVOLIO.Models.Entity.NoticeItem;
+using SysVer = DORVOLIO.Models.Entity.SysVer;
 
 namespace DORVOLIO.Services
 {
@@ -123,6 +134,15 @@ namespace DORVOLIO.Services
                     obuild = obuild.UseConnectionString(FreeSql.DataType.PostgreSQL, pgsqlconn).UseNameConvert(NameConvertType.ToLower);
 
                     dbType = "pgsql";
+                }
+                else if (isMysql || dbname.StartsWith("mysql:"))
+                {
+                    // "mysql:<connection string>" opens another POS's MySQL/MariaDB database with that
+                    // connection string as given.
+                    var mysqlconn = 连接字串 ?? dbname.Replace("mysql:", "");
+                    obuild = obuild.UseConnectionString(DataType.MySql, mysqlconn);
+
+                    dbType = "mysql";
                 }
                 else
                 {
@@ -699,7 +719,7 @@ namespace DORVOLIO.Services
                 {
                     // This counts the TaxType column on the String table. A count of 0 marks the
                     // database as the restaurant edition (IsResVer).
-                    字段数 = fsql.Ado.ExecuteScalar($@"select count(*) from sys.columns where object_name(object_id)='{nameof(global::DORVOLIO.Models.Entity.String)}' and name='{nameof(global::DORVOLIO.Models.Entity.String.TaxType)}'");
+                    字段数 = fsql.Ado.ExecuteScalar($@"select count(*) from sys.columns where object_name(object_id)='{nameof(global::DORVOLIO.Models.Member.String)}' and name='{nameof(global::DORVOLIO.Models.Member.String.TaxType)}'");
                     公共.IsResVer = 字段数.ToInt() == 0;
                     // Only non-restaurant SQL Server databases run the StringK-versioned script
                     // chain. Every database in this branch then runs the dbver chain.
@@ -1306,7 +1326,7 @@ IF OBJECT_ID(N'[dbo].[FK_Purchase Details_Purchase]', 'F') IS NOT NULL ALTER TAB
                 ExecuteNonQuery(dbname, $@"IF OBJECT_ID(N'[dbo].[FK_Order Details_Orders]', 'F') IS NOT NULL ALTER TABLE[Order Details] DROP CONSTRAINT[FK_Order Details_Orders]; "); fsql.CodeFirst.SyncStructure<dbver>();
                 // The row is inserted only when the table is empty, so a re-run does not create a
                 // second version row.
-                if (fsql.Select<dbver>().Count() == 0) fsql.Insert<DORVOLIO.Models.Entity.dbver>().AppendData(new DORVOLIO.Models.Entity.dbver { ver = 1 }).ExecuteAffrows();
+                if (fsql.Select<dbver>().Count() == 0) fsql.Insert<DORVOLIO.Models.dbver>().AppendData(new DORVOLIO.Models.dbver { ver = 1 }).ExecuteAffrows();
                 vers = fsql.Select<dbver>().OrderBy(a => a.id).First();
             }
             // This chain is driven by dbver.ver and runs until it reaches the field verFinal,
@@ -2474,7 +2494,7 @@ IF OBJECT_ID(N'[dbo].[FK_Purchase Details_Purchase]', 'F') IS NOT NULL ALTER TAB
                             else
                             {
                                 fsql.CodeFirst.SyncStructure<dbver>();
-                                if (fsql.Select<dbver>().Count() == 0) fsql.Insert<DORVOLIO.Models.Entity.dbver>().AppendData(new DORVOLIO.Models.Entity.dbver { ver = 1 }).ExecuteAffrows();
+                                if (fsql.Select<dbver>().Count() == 0) fsql.Insert<DORVOLIO.Models.dbver>().AppendData(new DORVOLIO.Models.dbver { ver = 1 }).ExecuteAffrows();
                                 vers = fsql.Select<dbver>().OrderBy(a => a.id).First();
 
                                 vers.ver = 1;

@@ -1,7 +1,5 @@
 using DORVOLIO.API;
-using DORVOLIO.Connector;
 using DORVOLIO.Models.Entity;
-using MiniProgramApi.Model.Requests.CouponRequests;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,16 +1,15 @@
-using DORVOLIO.Connector;
 using DORVOLIO.Enums;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
 using FreeSql;
-using Magicodes.IE.Core;
 using QRCoder;
-using ServiceCollectionExtension;
+using static DORVOLIO.Services.ServiceCollectionExtension;
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Threading.Tasks;
+using CouponListLite = DORVOLIO.Models.Entity.CouponListLite;
 
 namespace DORVOLIO.Services {
     /// <summary>
@@ -18,6 +17,10 @@ namespace DORVOLIO.Services {
     /// selected in objOneItem.
     /// </summary>
     public class CouponListDataService : BaseService<CouponList>, ITransientDependency {
+        public class anz
+        {
+            public const string 子目录 = "子目录";
+        }
         public Interfaces.IQRCodeService qrCode;
 
         public CouponListDataService(GlobalValue 公共, IDBConnector 连接, UserAuthority userAuthority, Interfaces.IQRCodeService qrCode, SessionState state) {

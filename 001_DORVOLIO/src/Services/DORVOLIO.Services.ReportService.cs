@@ -15,7 +15,6 @@ using BootstrapBlazor.Components;
 using Magicodes.ExporterAndImporter.Excel;
 using CSRedis;
 using DORVOLIO.EVENTs.DataBus;
-using IdleBus;
 using DORVOLIO.Enums;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
@@ -28,8 +27,6 @@ using System.Text.Encodings.Web;
 using FreeSql.Internal.Model;
 using static FreeSql.Internal.GlobalFilter;
 using DORVOLIO.Zeus.Connector;
-using LYSoft.Libs;
-using LYSoft.Libs.Excel;
 using DORVOLIO.Salvador;
 using System.Net.Http;
 

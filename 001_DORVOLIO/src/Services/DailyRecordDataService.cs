@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using DORVOLIO.API;
-using DORVOLIO.Connector;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Entity;
 using FreeSql;
@@ -15,7 +14,7 @@ namespace DORVOLIO.Services
   
     public DailyRecordDataService(
       GlobalValue 公共, IDBConnector 连接,UserAuthority userAuthority, Microsoft.Extensions.Logging.ILogger<DailyCheckoutRecord> logger,
-      Models.SessionState  state )
+      DORVOLIO.Models.SessionState  state )
     {
       Title = "日帐登记表";
       forcePhoto = true;

@@ -6,7 +6,7 @@ using FreeSql.Internal.Model;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
-using ServiceCollectionExtension;
+using static DORVOLIO.Services.ServiceCollectionExtension;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -205,16 +205,16 @@ namespace DORVOLIO.Services
                 return ex.Message;
             }
         }
-        public string Directialogistica_SORDO配货单(DORVOLIO.Models.Dto.OrdersLite orders = null, string wherestr = null)
+        public string Directialogistica_SORDO配货单(DORVOLIO.Models.Entity.OrdersLite orders = null, string wherestr = null)
         {
             try
             {
-                if (orders == null) orders = _state.fsql.Select<DORVOLIO.Models.Dto.OrdersLite>().Include(x => x.Customers).Where(x => x.Status == "已结账").OrderByDescending(x => x.OrderID).First();
+                if (orders == null) orders = _state.fsql.Select<DORVOLIO.Models.Entity.OrdersLite>().Include(x => x.Customers).Where(x => x.Status == "已结账").OrderByDescending(x => x.OrderID).First();
                 if (orders != null)
                 {
                     if ((string.IsNullOrEmpty(orders.Customers.CompanyName) || string.IsNullOrEmpty(orders.Customers.Address) || string.IsNullOrEmpty(orders.Customers.Region) || string.IsNullOrEmpty(orders.Customers.City) || string.IsNullOrEmpty(orders.Customers.PostalCode) || string.IsNullOrEmpty(orders.Customers.Phone))) return "客户资料不完整,请重新填写客户资料";
                     string direcion = orders.Customers.CompanyName + "|" + orders.Customers.Address + " " + orders.Customers.AddressNumber + "|" + orders.Customers.City + "|" + orders.Customers.Region + "|" + orders.Customers.PostalCode + "|ES|" + orders.Customers.TaxNumber + "|||" + orders.Customers.Phone;
-                    var list = _state.fsql.Select<DORVOLIO.Models.Dto.OrderDetailsLite>().WhereIf(wherestr != null, wherestr).WhereIf(wherestr == null, x => x.OrderID == orders.OrderID)
+                    var list = _state.fsql.Select<DORVOLIO.Models.Entity.OrderDetailsLite>().WhereIf(wherestr != null, wherestr).WhereIf(wherestr == null, x => x.OrderID == orders.OrderID)
                         .ToList(a => new { a.OrderID, a.UserCode, a.Quantity, a.PriceIncTax });
                     var data = list.Select(a => $"pedido_{a.OrderID}||{a.UserCode}|{(int)a.Quantity}||{direcion}|{(a.PriceIncTax.GetValueOrDefault() / a.Quantity).ToString("f2").Replace(".", ",")}|{a.PriceIncTax.GetValueOrDefault().ToString("f2").Replace(".", ",")}").ToList();
 

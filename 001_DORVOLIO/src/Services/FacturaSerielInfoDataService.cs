@@ -10,12 +10,8 @@ using System.Text.Json.Nodes;
 using System.Text.Encodings.Web;
 using Microsoft.AspNetCore.SignalR.Client;
 using System.Text.Json;
-using DORVOLIO.Models.Dto.Print;
 using System.Linq.Expressions;
-using DORVOLIO.Models.ComboxModels.查询;
 using FreeSql;
-using DORVOLIO.Models.Dto.InvoicePrint;
-using DORVOLIO.Models.Entity.InvoicePrint;
 using System.Web;
 
 namespace DORVOLIO.Services

@@ -10,12 +10,14 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Net;
 using System.Net.Http;
 using System.Threading.Tasks;
-using Connector = DORVOLIO.Connector;
+using Connector = DORVOLIO.Services.Connector;
+using EncryptTools = DORVOLIO.Model.Tools;
 
 
 namespace DORVOLIO.Services
@@ -499,13 +501,13 @@ namespace DORVOLIO.Services
                         ETag = ETag,
                         ObsName = this.bucketSubName + "_" + FileName,
                         FileName = FileName,
-                        Type=Models.enumObsFile.Standard,
+                        Type=DORVOLIO.Models.enumObsFile.Standard,
                         Extension= ".zip",
                         CreateTime=DateTime.Now
                     }).ExecuteAffrows();
 
                 ret.Success = true;
-                ret.message = "https://" + this.bucketName + "." + this.endpoint.TrimStart("https://") + "/" + zipfilename;
+                ret.message = "https://" + this.bucketName + "." + this.endpoint.Replace("https://", "") + "/" + zipfilename;
                 Ultis.Log("PutObjects: " + ret.message);
             }
             catch (ObsException ex)

@@ -7,16 +7,16 @@ using System.Threading.Tasks;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
-using Aspose.Cells;
 using FreeSql;
 using Magicodes.ExporterAndImporter.Core;
 using Magicodes.ExporterAndImporter.Excel;
 using Magicodes.ExporterAndImporter.Word;
-using Microsoft.Azure.CognitiveServices.Vision.ComputerVision;
-using Microsoft.Azure.CognitiveServices.Vision.ComputerVision.Models;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Image = System.Drawing.Image;
+using CategoriesLite = DORVOLIO.Models.Dto.CategoriesLite;
+using CustomersLite = DORVOLIO.Models.Dto.CustomersLite;
+using ProductsLite = DORVOLIO.Models.Dto.ProductsLite;
 
 namespace DORVOLIO.Services
 {

@@ -10,6 +10,8 @@ using FreeSql;
 using Microsoft.Extensions.Logging;
 using Magicodes.ExporterAndImporter.Excel;
 using Magicodes.ExporterAndImporter.Core.Models;
+using ProductsLite = DORVOLIO.Models.Dto.ProductsLite;
+using SuppliersNameOnly = DORVOLIO.Models.Dto.SuppliersNameOnly;
 
 namespace DORVOLIO.Services
 {

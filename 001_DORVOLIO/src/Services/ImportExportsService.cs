@@ -3,7 +3,6 @@ using Magicodes.ExporterAndImporter.Word;
 using Magicodes.ExporterAndImporter.Html;
 using MiniExcelLibs;
 using MiniExcelLibs.OpenXml;
-using MiniExcelLibs.Xml;
 using MiniSoftware;
 using System;
 using System.Collections.Generic;

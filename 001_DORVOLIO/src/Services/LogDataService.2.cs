@@ -1,6 +1,6 @@
 using DORVOLIO.Models.Entity;
 using System.Collections.Generic;
-using ServiceCollectionExtension;
+using static DORVOLIO.Services.ServiceCollectionExtension;
 using System;
 using System.ComponentModel;
 using DORVOLIO.Models;
@@ -15,7 +15,7 @@ using OfficeOpenXml.Style;
 using BootstrapBlazor.Components;
 using System.Text.Json.Nodes;
 using DORVOLIO.Models.Dto;
-using OrdersLite = DORVOLIO.Models.Dto.OrdersLite;
+using OrdersLite = DORVOLIO.Models.Entity.OrdersLite;
 using System.Linq;
 
 namespace DORVOLIO.Services

@@ -12,8 +12,6 @@ using System.Linq.Expressions;
 using DORVOLIO.API;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
-using DORVOLIO.DBConnector;
-using DORVOLIO.Models.Param;
 using DORVOLIO.Enums;
 using DORVOLIO.Extensions;
 

@@ -1,8 +1,6 @@
-using DORVOLIO.Connector;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Entity;
-using Magicodes.IE.Core;
-using ServiceCollectionExtension;
+using static DORVOLIO.Services.ServiceCollectionExtension;
 using System.ComponentModel;
 
 namespace DORVOLIO.Services {
@@ -10,6 +8,10 @@ namespace DORVOLIO.Services {
     /// Lists membership levels, ordered by EndValue from highest to lowest.
     /// </summary>
     public class MemberLevelDataService : BaseService<MemberLevel>, ITransientDependency {
+        public class anz
+        {
+            public const string 子目录 = "子目录";
+        }
 
         public MemberLevelDataService(GlobalValue 公共, IDBConnector 连接, UserAuthority userAuthority, SessionState state) {
             Title = "会员等级";

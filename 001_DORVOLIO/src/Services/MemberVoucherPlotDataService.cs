@@ -1,8 +1,6 @@
-using DORVOLIO.Connector;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Entity;
-using Magicodes.IE.Core;
-using ServiceCollectionExtension;
+using static DORVOLIO.Services.ServiceCollectionExtension;
 using System.ComponentModel;
 
 namespace DORVOLIO.Services {

@@ -1,6 +1,5 @@
 using DORVOLIO;
 using DORVOLIO.API;
-using DORVOLIO.Connector;
 using DORVOLIO.Enums;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
@@ -13,6 +12,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Linq.Expressions;
+using System.Windows.Input;
+using ProductsLite = DORVOLIO.Models.Dto.ProductsLite;
 
 namespace DORVOLIO.Services {
     public class MiniProgramOrderDataService : BaseService<MiniOrders>, ServiceCollectionExtension.ITransientDependency {
@@ -73,7 +74,7 @@ namespace DORVOLIO.Services {
                 // when the value is unchanged.
                 SetProperty(ref _排序字段, value, nameof(排序字段));
                 搜索();
-                OnPropertyChanged(() => 排序字段);
+                OnPropertyChanged(nameof(排序字段));
             }
         }
 
@@ -86,7 +87,7 @@ namespace DORVOLIO.Services {
 
                 SetProperty(ref _逆序, value, nameof(逆序));
                 搜索();
-                OnPropertyChanged(() => 逆序);
+                OnPropertyChanged(nameof(逆序));
             }
         }
 
@@ -197,7 +198,7 @@ namespace DORVOLIO.Services {
             set {
                 if (showMergeOrders.Equals(value)) return;
                 SetProperty(ref showMergeOrders, value, nameof(ShowMergeOrders));
-                OnPropertyChanged(() => ShowMergeOrders);
+                OnPropertyChanged(nameof(ShowMergeOrders));
             }
         }
 
@@ -210,7 +211,7 @@ namespace DORVOLIO.Services {
             set {
                 if (Object.Equals(__itemMergeList, value)) return;
                 SetProperty(ref __itemMergeList, value, nameof(_itemMergeList));
-                OnPropertyChanged(() => _itemMergeList);
+                OnPropertyChanged(nameof(_itemMergeList));
             }
         }
 
@@ -220,7 +221,7 @@ namespace DORVOLIO.Services {
                 if (object.Equals(_objOneItem2, value)) return;
                 if (SetProperty(ref _objOneItem2, value, nameof(objOneItem2)) && objOneItem2 != null)
                     Messenger.Default.Send(objOneItem2.MiniOrderId, "预览订单");
-                OnPropertyChanged(() => objOneItem2);
+                OnPropertyChanged(nameof(objOneItem2));
             }
         }
 
@@ -229,7 +230,7 @@ namespace DORVOLIO.Services {
             set {
                 if (object.Equals(_orderItems, value)) return;
                 _orderItems = value;
-                OnPropertyChanged(() => orderItems);
+                OnPropertyChanged(nameof(orderItems));
             }
         }
 
@@ -238,14 +239,14 @@ namespace DORVOLIO.Services {
             get => _连接并发送单据Command; set {
                 if (object.Equals(_连接并发送单据Command, value)) return;
                 _连接并发送单据Command = value;
-                OnPropertyChanged(() => 连接并发送单据Command);
+                OnPropertyChanged(nameof(连接并发送单据Command));
             }
         }
         public DelegateCommand 连接并发送单据SageCommand {
             get => _连接并发送单据SageCommand; set {
                 if (object.Equals(_连接并发送单据SageCommand, value)) return;
                 _连接并发送单据SageCommand = value;
-                OnPropertyChanged(() => 连接并发送单据SageCommand);
+                OnPropertyChanged(nameof(连接并发送单据SageCommand));
             }
         }
         #endregion 单张订单命令
@@ -255,7 +256,7 @@ namespace DORVOLIO.Services {
             set {
                 if (object.Equals(_miniOrderDetails, value)) return;
                 _miniOrderDetails = value;
-                OnPropertyChanged(() => miniOrderDetailsList);
+                OnPropertyChanged(nameof(miniOrderDetailsList));
             }
         }
 
@@ -264,7 +265,7 @@ namespace DORVOLIO.Services {
             set {
                 if (object.Equals(_miniOrderDetailsBinding, value)) return;
                 _miniOrderDetailsBinding = value;
-                OnPropertyChanged(() => _miniOrderDetailsList);
+                OnPropertyChanged(nameof(_miniOrderDetailsList));
             }
         }
 
@@ -273,7 +274,7 @@ namespace DORVOLIO.Services {
             set {
                 if (_orderID == value) return;
                 _orderID = value;
-                OnPropertyChanged(() => OrderID);
+                OnPropertyChanged(nameof(OrderID));
             }
         }
 
@@ -358,7 +359,7 @@ namespace DORVOLIO.Services {
                 var _CompanyName = !string.IsNullOrEmpty(objOneItem订单.CompanyName) ? objOneItem订单.CompanyName : objOneItem订单.CustomerName;
                 #endregion
 
-                DORVOLIO.Models.OrdersfJson objj = new OrdersfJson() {
+                DORVOLIO.Models.OrdersfJson objj = new DORVOLIO.Models.OrdersfJson() {
                     cCompany = _CompanyName,
                     cCustomerName = objOneItem订单.CustomerName,
                     cTaxNo = objOneItem订单.TaxNumber,
@@ -398,7 +399,7 @@ namespace DORVOLIO.Services {
                         + $"合计:{objOneItem订单.Amount}\r\n"
                         + "备注:" + objOneItem订单.Remark + "\r\n"
                         + "状态:" + objOneItem订单.Status + "\r\n",
-                    fjson = objj,
+                    fjson = Newtonsoft.Json.JsonConvert.SerializeObject(objj),
                 };
                 // The header must be inserted before the lines are projected, because the
                 // projection below copies OrderID, which is set here from the target's identity.
@@ -471,7 +472,7 @@ namespace DORVOLIO.Services {
                 objOneItem订单 = objOneItem订单 ?? objOneItem2;
                 if (objOneItem订单 == null) return 0;
 
-                DORVOLIO.Models.OrdersfJson objj = new OrdersfJson() {
+                DORVOLIO.Models.OrdersfJson objj = new DORVOLIO.Models.OrdersfJson() {
                     cCompany = objOneItem订单.CustomerName,
                     cTaxNo = objOneItem订单.TaxNumber,
                     cPhone = objOneItem订单.LinkmanPhone,
@@ -507,7 +508,7 @@ namespace DORVOLIO.Services {
                         + $"合计:{objOneItem订单.Amount}\r\n"
                         + "备注:" + objOneItem订单.Remark + "\r\n"
                         + "状态:" + objOneItem订单.Status + "\r\n",
-                    fjson = objj,
+                    fjson = Newtonsoft.Json.JsonConvert.SerializeObject(objj),
                 };
                 // The identity is stored in this.OrderID before the projection below, which reads
                 // OrderID.

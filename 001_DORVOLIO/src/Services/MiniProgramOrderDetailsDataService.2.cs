@@ -85,7 +85,7 @@ namespace DORVOLIO.Services
         public async Task<string> 初始化(IFreeSql fsql, int OrderID, bool isWinform = false, bool 初始化类别供应商 = false, bool autoSearch = true, int pagesize = 10000)
         {
             this.OrderID = OrderID;
-            string rs = await Init(fsql, isWinform, 初始化类别供应商, true, autoSearch: autoSearch, 分页数量: pagesize, 读取BaseInit: true);
+            string rs = await Init(fsql, isWinform, 初始化类别供应商, true, autoSearch, pagesize);
             //获取相应信息
 
             orderItem = Fsql.Select<MiniOrders>().Where(a => a.MiniOrderId == OrderID).First();

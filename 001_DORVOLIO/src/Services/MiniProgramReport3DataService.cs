@@ -1,4 +1,3 @@
-using DORVOLIO.Connector;
 using DORVOLIO.Extensions;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 
 using System.ComponentModel;
 
-using DORVOLIO.Connector;
 using FreeSql;
 using DORVOLIO.API;
 using DORVOLIO.Extensions;

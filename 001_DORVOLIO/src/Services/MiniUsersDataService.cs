@@ -1,6 +1,7 @@
 using DORVOLIO.Helpers;
 using DORVOLIO.Model;
 using DORVOLIO.Model.EncryptTools;
+using static DORVOLIO.Model.Tools;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Entity;
 using DORVOLIO.Services.Interfaces;
@@ -352,12 +353,12 @@ namespace DORVOLIO.Services
         }
 
         /// <summary>
-        /// Windows only, because the bitmap is saved through System.Drawing. The return value is a
+        /// Windows only (or System.Drawing's Unix support switched on), because the bitmap is saved through System.Drawing. The return value is a
         /// JPEG data URI that can be used directly as an image source.
         /// </summary>
         public string makeqrcode(string username = "1", int pixel = 5)
         {
-            if (!RuntimeInformation.IsOSPlatform(OSPlatform.Windows)) return "No Support";
+            if (!RuntimeInformation.IsOSPlatform(OSPlatform.Windows) && !(AppContext.TryGetSwitch("System.Drawing.EnableUnixSupport", out var unix) && unix)) return "No Support";
 
             var appname = CryptAES.EncryptByAES(username);
             appname = WebUtility.UrlEncode(appname);
@@ -379,7 +380,7 @@ namespace DORVOLIO.Services
 
         public string makeqrcodeMain(string url = "", int pixel = 5)
         {
-            if (!RuntimeInformation.IsOSPlatform(OSPlatform.Windows)) return "No Support";
+            if (!RuntimeInformation.IsOSPlatform(OSPlatform.Windows) && !(AppContext.TryGetSwitch("System.Drawing.EnableUnixSupport", out var unix) && unix)) return "No Support";
 
             var urlFull = qrcodeUrlPrix() + "#/" + url;
             var b = qrCode.GetQRCode(urlFull, pixel);

@@ -1,4 +1,5 @@
 using DORVOLIO.Models.Dto;
+using DORVOLIO.Models.Entity;
 using DORVOLIO.API;
 using DORVOLIO.Models;
 using FreeSql;

@@ -15,11 +15,11 @@ using System.ComponentModel;
 using System.Runtime.Caching;
 using System.Runtime.CompilerServices;
 using DORVOLIO.Models.Dto;
-using ServiceCollectionExtension;
+using DORVOLIO.Models.Entity;
+using static DORVOLIO.Services.ServiceCollectionExtension;
 using DORVOLIO.Models;
 using FreeSql.DatabaseModel;
 using static FreeSql.Internal.GlobalFilter;
-using DORVOLIO.Connector;
 
 using Microsoft.Extensions.Logging;
 using GalaSoft.MvvmLight.Command;

@@ -1,7 +1,7 @@
-using DORVOLIO.Connector;
 using DORVOLIO.Enums;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
+using DORVOLIO.Models.Entity;
 using FreeSql;
 using NLogUsage.CommonUtils;
 using System;
@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Linq;
+using System.Windows.Input;
 using System.Threading.Tasks;
 
 namespace DORVOLIO.Services
@@ -19,7 +20,7 @@ namespace DORVOLIO.Services
     /// </summary>
     public class OrderPickupDataService : BaseService<OrderDetailsLite>, ServiceCollectionExtension.ITransientDependency
     {
-        public OrderPickupDataService(GlobalValue 公共, IDBConnector 连接, UserAuthority userAuthority, Connector.Connector connector, DORVOLIO.Models.SessionState state)
+        public OrderPickupDataService(GlobalValue 公共, IDBConnector 连接, UserAuthority userAuthority, Connector connector, DORVOLIO.Models.SessionState state)
         {
             Title = "配货"; // 页面或窗口标题
             Style = "卡片"; // 显示样式
@@ -130,7 +131,7 @@ namespace DORVOLIO.Services
         /// <summary>
         /// 连接器，用于创建远程数据库连接。
         /// </summary>
-        private Connector.Connector connector;
+        private Connector connector;
 
         private int orderID;
 

@@ -2,7 +2,6 @@
 using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
 using DORVOLIO.Models;
-using EscPosPrintCmds;
 using FreeSql;
 using System;
 using System.ComponentModel;
@@ -16,6 +15,11 @@ namespace DORVOLIO.Services
     /// </summary>
     public class OrderPickupListDataService : BaseService<OrdersLite>, ServiceCollectionExtension.ITransientDependency
     {
+        public class anz
+        {
+            public const string MyCheckUp = "MyCheckUp";
+            public const string OrderID = "OrderID";
+        }
         public OrderPickupListDataService(GlobalValue 公共, IDBConnector 连接, UserAuthority userAuthority, SessionState state)
         {
             Title = "配货单列表";

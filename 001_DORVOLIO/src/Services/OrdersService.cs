@@ -7,6 +7,7 @@ using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;
 using DORVOLIO.Helpers;
 using DORVOLIO.Model.EncryptTools;
+using CryptAES = DORVOLIO.Model.Tools.CryptAES;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
 using FreeSql;
@@ -15,9 +16,9 @@ using DORVOLIO.Models.Entity;
 using System.Data;
 using Microsoft.Extensions.DependencyInjection;
 using Newtonsoft.Json.Linq;
-using Magicodes.IE.Excel;
-using DORVOLIO.Connector;
 using DORVOLIO.Verifac;
+using CustomersLite = DORVOLIO.Models.Dto.CustomersLite;
+using DirectDto = DORVOLIO.Models.Dto.DirectDto;
 
 namespace DORVOLIO.Services
 {

@@ -1,11 +1,10 @@
 using Microsoft.Extensions.Logging;
 using DORVOLIO.Models.Dto;
 using FreeSql;
-using Magicodes.IE.Core;
 using System;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Entity;
-using DORVOLIO.Connector;
+using CustomersLite = DORVOLIO.Models.Dto.CustomersLite;
 namespace DORVOLIO.Services {
     /// <summary>
     /// 小票打印服务类

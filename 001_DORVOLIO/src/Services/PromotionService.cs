@@ -6,6 +6,7 @@ using FreeSql.DataAnnotations;
 using FreeSql.Internal.ObjectPool;
 using Microsoft.Extensions.Logging;
 using System.Linq;
+using ProductsLite = DORVOLIO.Models.Dto.ProductsLite;
 
 namespace DORVOLIO.Services
 {

@@ -11,6 +11,8 @@ using FreeSql.Internal;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
 using LinqExpression = System.Linq.Expressions.Expression;
+using ConfigLite = DORVOLIO.Models.Dto.ConfigLite;
+using DirectDto = DORVOLIO.Models.Dto.DirectDto;
 
 namespace DORVOLIO.Services
 {

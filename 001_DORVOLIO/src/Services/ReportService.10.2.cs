@@ -1,11 +1,11 @@
 using DORVOLIO.Enums;
 using DORVOLIO.Models.Dto;
+using DORVOLIO.Models.Entity;
 using Magicodes.ExporterAndImporter.Excel;
 using System;
 using System.Collections.Generic;
 using System.Dynamic;
 using System.Linq;
-using System.ServiceModel.Security;
 
 namespace DORVOLIO.Services
 {

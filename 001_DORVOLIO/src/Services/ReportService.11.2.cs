@@ -8,7 +8,7 @@ using DORVOLIO.Models;
 
 namespace DORVOLIO.Services
 {
-    public class ReportService:ServiceCollectionExtension.ITransientDependency
+    public partial class ReportService:ServiceCollectionExtension.ITransientDependency
     {
         protected SessionState _state;
         protected Connector _connector;

@@ -156,7 +156,7 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
 
         // The status filter is skipped for null, "Null" or "all". When the filter applies, it also
         // requires an invoice number, with null counted as 0.
-        var items1 = frm.Select<Dto.OrdersLite>()
+        var items1 = frm.Select<DORVOLIO.Models.Entity.OrdersLite>()
             .WhereIf(状态 != null && 状态 != "Null" && 状态 != "all", a => a.Status == 状态)
             .WhereIf(状态 != null && 状态 != "Null" && 状态 != "all", a => (a.FacturaID ?? 0) > 0)
             .Where(a => (a.PriceBase + a.PriceIncTax + a.ValueAddTax) < a.SubTotal).OrderBy(a => a.OrderDate).OrderBy(a => a.OrderID)
@@ -201,12 +201,12 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
         // Takes everything after the first marker, so "设置票号 F_123" gives 123. Any trailing text
         // makes int.Parse throw; the error is swallowed and FacturaID stays 0.
         logs.ForEach(x => { try { var tem = x.Employye.Substring(x.Employye.IndexOf("设置票号 F_")).Replace("设置票号 F_", ""); int temInt = int.Parse(tem); x.OrdersMissingInvoiceNumberDtos.FacturaID = temInt; } catch (Exception) { } });
-        var ordersLites = new List<Dto.OrdersLite>();
+        var ordersLites = new List<DORVOLIO.Models.Entity.OrdersLite>();
         foreach (var item in logs)
         {
             // Every selected order is set to 已结账, including those whose number failed to parse and
             // still carry FacturaID 0.
-            ordersLites.Add(new Dto.OrdersLite()
+            ordersLites.Add(new DORVOLIO.Models.Entity.OrdersLite()
             {
                 OrderID = item.OrderID,
                 FacturaID = item.OrdersMissingInvoiceNumberDtos.FacturaID,
@@ -214,7 +214,7 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
             });
         }
 
-        var rows = frm.Update<Dto.OrdersLite>().SetSource(ordersLites).UpdateColumns(x => new { x.FacturaID, x.Status }).ExecuteAffrows();
+        var rows = frm.Update<DORVOLIO.Models.Entity.OrdersLite>().SetSource(ordersLites).UpdateColumns(x => new { x.FacturaID, x.Status }).ExecuteAffrows();
 
         return rows;
 

@@ -1,10 +1,8 @@
 using DORVOLIO.API;
 using DORVOLIO.Models;
-using DORVOLIO.Models.ConfigINI;
 using DORVOLIO.Models.Dto;
-using DORVOLIO.Models.PaymentRequest;
+using DORVOLIO.Models.Entity;
 using BootstrapBlazor.Components;
-using Caching.CSRedis;
 using CSRedis;
 using FreeSql;
 using Magicodes.ExporterAndImporter.Core;

@@ -1,8 +1,7 @@
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
-using IdleBus;
-using Magicodes.IE.Core.Attributes;
+using DORVOLIO.Enums;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;

@@ -1,4 +1,3 @@
-using Aspose.Cells;
 using DORVOLIO.Connector;
 using DORVOLIO.Enums;
 using DORVOLIO.Models;

@@ -1,5 +1,6 @@
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
+using DORVOLIO.Models.Entity;
 using FreeSql;
 using Magicodes.ExporterAndImporter.Excel;
 using System;

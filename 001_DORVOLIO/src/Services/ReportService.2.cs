@@ -81,7 +81,7 @@ namespace DORVOLIO.Services
                 // A failed conversion returns null rather than an error object, so callers must
                 // check for both.
                 if (datas == null) return null;
-                var result = await PrestashopAPI(APIType.ProductAdd, datas);
+                var result = await PrestashopAPI(APIType.products, datas);
                 Ultis.Log(result.Orange());
                 OrderAPI? result_ = JsonConvert.DeserializeObject<OrderAPI>(result);
                 // A reply without a product is reported as error 999 with an empty description.
@@ -103,7 +103,7 @@ namespace DORVOLIO.Services
         {
             try
             {
-                var result = await PrestashopAPI(APIType.OrderGetAll, id);
+                var result = await PrestashopAPI(APIType.orders, id);
                 Ultis.Log(result.Orange());
                 // The reply is parsed as OrderAPI, and a missing order gives error 999 with an
                 // empty description.
@@ -120,7 +120,7 @@ namespace DORVOLIO.Services
                 return new OrderLite { ErrorCode = 999, ErrorDescripcion = msg };
             }
         }
-        public Options Options { get; set; } = new Options();
+        public Prestashop.Options Options { get; set; } = new Prestashop.Options();
         string tabSimplo = "\t";
         private int 批量更新 = 1000;
 
@@ -163,7 +163,7 @@ namespace DORVOLIO.Services
         /// database. Matches on the customer's tax number, so several customer records sharing one
         /// number are totalled together.
         /// </summary>
-        public ISelect<DORVOLIO.Models.Dto.OrdersLite> I单个客户发票合计_税号分组(string TaxNumber, DateTime 起始日期, DateTime? 结束日期 = null, bool filter = true)
+        public ISelect<DORVOLIO.Models.Entity.OrdersLite> I单个客户发票合计_税号分组(string TaxNumber, DateTime 起始日期, DateTime? 结束日期 = null, bool filter = true)
         {
             // With no 多点数据选定 the session's own database is used; otherwise a connection is opened
             // for that name, passed as both arguments.
@@ -206,7 +206,7 @@ namespace DORVOLIO.Services
             {
             });
         }
-        public ISelect<DORVOLIO.Models.Dto.OrdersLite> I单个客户发票合计(int CustomerID, DateTime 起始日期, DateTime? 结束日期 = null, bool filter = true)
+        public ISelect<DORVOLIO.Models.Entity.OrdersLite> I单个客户发票合计(int CustomerID, DateTime 起始日期, DateTime? 结束日期 = null, bool filter = true)
         {
             IFreeSql fsql = 多点数据选定 == null ? _state.fsql : _connector.ib连接数据(多点数据选定, 多点数据选定);
             // Same filters as the tax-number variant, but keyed on one CustomerID.

@@ -12,6 +12,7 @@ using MiniSoftware;
 
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
+using DORVOLIO.Models.Entity;
 using DORVOLIO.Connector;
 
 namespace DORVOLIO.Services;

@@ -423,6 +423,10 @@ namespace DORVOLIO.Services
 
         public class PosVer : DataTableBase
         {
+            public class 提示消息
+            {
+                public const string Ver = "Ver";
+            }
             private string ver;
             /// <summary>
             /// The early return with an ordinal comparison raises OnPropertyChanged only on a real
@@ -434,6 +438,11 @@ namespace DORVOLIO.Services
 
         public class OrdersDateID : DataTableBase
         {
+            public class 提示消息
+            {
+                public const string OrderDate = "OrderDate";
+                public const string OrderID = "OrderID";
+            }
             private int? orderID;
             /// <summary>
             /// Nullable.Equals treats two nulls as equal, so setting null over null raises nothing,
@@ -446,6 +455,12 @@ namespace DORVOLIO.Services
 
         public class ProductsTax : DataTableBase
         {
+            public class 提示消息
+            {
+                public const string BarCode = "BarCode";
+                public const string ProductName = "ProductName";
+                public const string Tax = "Tax";
+            }
             private string barCode;
             public string BarCode { get { return barCode; } set { if (string.Equals(barCode, value, StringComparison.Ordinal)) { return; } barCode = value; OnPropertyChanged(提示消息.BarCode); } }
             private string tax;
@@ -459,6 +474,12 @@ namespace DORVOLIO.Services
         /// </summary>
         public class OrdersDateIDTax : OrdersDateID
         {
+            public class 提示消息
+            {
+                public const string ProductName = "ProductName";
+                public const string Tax = "Tax";
+                public const string UserCode = "UserCode";
+            }
             private string tax;
             public string Tax { get { return tax; } set { if (string.Equals(tax, value, StringComparison.Ordinal)) { return; } tax = value; OnPropertyChanged(提示消息.Tax); } }
             private string userCode;

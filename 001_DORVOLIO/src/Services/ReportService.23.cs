@@ -11,8 +11,6 @@ using Magicodes.ExporterAndImporter.Core;
 using Magicodes.ExporterAndImporter.Excel;
 using Magicodes.ExporterAndImporter.Html;
 using Magicodes.ExporterAndImporter.Word;
-using Magicodes.ExporterAndImporter.Word.Word2Image;
-using Microsoft.Azure.CognitiveServices.Vision.ComputerVision.Models;
 using MiniExcelLibs;
 using Newtonsoft.Json;
 using NLog;

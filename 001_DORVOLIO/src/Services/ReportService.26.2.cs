@@ -1,6 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using DORVOLIO.Models.Dto;
+using DORVOLIO.Models.Entity;
 
 namespace DORVOLIO.Services
 {

@@ -9,7 +9,7 @@ using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
 using FreeSql;
 using FreeSql.DatabaseModel;
-using ServiceCollectionExtension;
+using static DORVOLIO.Services.ServiceCollectionExtension;
 
 namespace DORVOLIO.Services
 {

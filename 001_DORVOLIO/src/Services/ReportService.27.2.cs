@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using DORVOLIO.Enums;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
+using DORVOLIO.Models.Entity;
 
 namespace DORVOLIO.Services
 {

@@ -13,9 +13,6 @@ using DORVOLIO.Extensions;
 using DORVOLIO.Models;
 using DORVOLIO.Base;
 using System.Data;
-using LYSoft.Libs;
-using Magicodes.IE.Core;
-using Magicodes.IE.Excel;
 
 namespace DORVOLIO.Services
 {

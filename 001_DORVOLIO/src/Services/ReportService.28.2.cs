@@ -1,4 +1,3 @@
-using DORVOLIO.Connector;
 using DORVOLIO.Enums;
 using DORVOLIO.Extensions;
 using DORVOLIO.Models;

@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using DORVOLIO.Enums;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Entity;
-using Azure.AI.FormRecognizer.DocumentAnalysis;
 using FreeSql;
 using FreeSql.DataAnnotations;
 using Microsoft.AspNetCore.SignalR.Client;

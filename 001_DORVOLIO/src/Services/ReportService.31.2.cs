@@ -16,7 +16,7 @@ public partial class ReportService : ITransientDependency
 	/// Updates the customer's running totals after checkout and books member spending. Any
 	/// exception is logged and swallowed, so callers never see a failure.
 	/// </summary>
-	public async Task 客户消费(Models.Dto.OrdersLite _orders, Models.EInvoiceOptions options, string vipId, Action<string> 结账进度条,Action<string> MsgBox, Func<string> pcNameAndUid, Model.Pay.Pay_Information pay_info)
+	public async Task 客户消费(DORVOLIO.Models.Entity.OrdersLite _orders, Models.EInvoiceOptions options, string vipId, Action<string> 结账进度条,Action<string> MsgBox, Func<string> pcNameAndUid, Model.Pay.Pay_Information pay_info)
 	{
 		try
 		{

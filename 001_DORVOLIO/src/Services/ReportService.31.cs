@@ -10,11 +10,7 @@ using DORVOLIO.Models.Entity;
 namespace DORVOLIO.Services;
 public partial class ReportService : ServiceCollectionExtension.ITransientDependency
 {
-    protected SessionState _state;
-    protected POSLogService _log;
-    protected Connector _connector;
     public Action<string> OnFix;
-    public string? 多点数据选定 { get; set; }
 
     public bool 销售登记表取消(int OrderID)
     {

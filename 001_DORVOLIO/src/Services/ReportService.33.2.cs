@@ -3,7 +3,6 @@ using DORVOLIO.Extensions.Helpers;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Entities;
 using DORVOLIO.Models.Extensions;
-using DocumentFormat.OpenXml;
 using System;
 using System.Collections.Generic;
 using System.Linq;

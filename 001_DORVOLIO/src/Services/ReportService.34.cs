@@ -9,6 +9,7 @@ using System.Data.SqlClient;
 
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
+using DORVOLIO.Models.Entity;
 
 using System.Diagnostics.CodeAnalysis;
 using System.Xml.Serialization;
@@ -18,7 +19,6 @@ using MiniExcelLibs;
 using MiniExcelLibs.Attributes;
 using Magicodes.ExporterAndImporter.Core;
 using Magicodes.ExporterAndImporter.Excel;
-using Magicodes.ExporterAndImporter.Excel.Builder;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using DORVOLIO.Extensions;
@@ -28,7 +28,6 @@ using DORVOLIO.TicketBAI;
 using Newtonsoft.Json;
 
 using QRCoder;
-using LYSoft.Libs;
 
 using BootstrapBlazor.Components;
 using System.Net.NetworkInformation;

@@ -3,7 +3,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using DORVOLIO.Models.Dto;
-using DORVOLIO.Connector;
+using DORVOLIO.Models.Entity;
 using FreeSql.Internal;
 using DORVOLIO.API;
 using CSRedis;
@@ -12,20 +12,15 @@ using DORVOLIO.Models;
 using System.Net.Http;
 using MiniExcelLibs;
 using DORVOLIO.TicketBAI.to.@internal;
-using BootstrapBlazor.Table;
 using System.Linq.Expressions;
 using MiniExcelLibs.Attributes;
-using BootstrapBlazor.XExtensions;
-using Magicodes.IE.Core;
 using System.Data;
 using OfficeOpenXml.Style;
 using OfficeOpenXml;
 using static Azure.Core.HttpHeader;
 using DORVOLIO.TicketBAI.to.external;
 
-using Magicodes.IE.Excel;
 using System.Text.Json;
-using DORVOLIO.TicketBAI;
 using static DORVOLIO.Services.OrderFacturasCloudService;
 
 namespace DORVOLIO.Services

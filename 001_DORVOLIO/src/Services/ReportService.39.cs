@@ -1,11 +1,9 @@
-using DORVOLIO.Attributes;
 using DORVOLIO.Enums;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Entity;
 using DORVOLIO.TicketBAI;
 using DORVOLIO.TicketBAI.FacturasAlta;
 using Azure;
-using Magicodes.IE.Word;
 using Newtonsoft.Json;
 using NLog;
 using System;

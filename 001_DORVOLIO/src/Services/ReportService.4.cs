@@ -4,21 +4,11 @@ using System.Data;
 using DORVOLIO.Models.Entity;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.Models;
-using DORVOLIO.TicketBAI;
-using static DORVOLIO.Connector.Connector;
 using FreeSql;
-using DORVOLIO.Convertidor;
 using System.Linq;
-using DORVOLIO.Connector;
-using DORVOLIO.Class;
-using DORVOLIO.Models.Print;
 using DORVOLIO.Enums;
-using EscPosPrintCmds.Commands;
 using System.Security.Cryptography;
 using DORVOLIO.Models.Dto.Fiscal;
-using DORVOLIO.Common.Extensions;
-using static DORVOLIO.Common.Extensions.EnumMessageExtension;
-using DORVOLIO.Common.WAM.App;
 
 namespace DORVOLIO.Services
 {

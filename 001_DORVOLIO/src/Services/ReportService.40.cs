@@ -10,8 +10,6 @@ using BootstrapBlazor.Components;
 using CSRedis;
 using FreeSql.Internal.Model;
 using Magicodes.ExporterAndImporter.Excel;
-using Microsoft.Azure.CognitiveServices.Vision.ComputerVision;
-using Microsoft.Azure.CognitiveServices.Vision.ComputerVision.Models;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging;
 using System;

@@ -5,6 +5,7 @@ using FreeSql;
 
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
+using DORVOLIO.Models.Entity;
 using DORVOLIO.Model.Pay;
 using DORVOLIO.Extensions;
 using Microsoft.Extensions.Logging;

@@ -1,4 +1,3 @@
-using DORVOLIO.Ultis;
 using DORVOLIO.TicketBAI;
 using FreeSql;
 using System;
@@ -11,11 +10,10 @@ using DORVOLIO.Enums;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.TicketBAI.EcuadorEInvoice;
 using DORVOLIO.TicketBAI.EcuadorEInvoice.订单类;
-using DORVOLIO.Connector;
 
 namespace DORVOLIO.Services
 {
-    public partial class ReportService : DORVOLIO.Ultis.ServiceCollectionExtension.ITransientDependency
+    public partial class ReportService : DORVOLIO.Services.ServiceCollectionExtension.ITransientDependency
     {
         /// <summary>
         /// 发票登记_Ecuador

@@ -5,7 +5,7 @@ using DORVOLIO.Enums;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
 using DORVOLIO.TicketBAI.PanamaModels;
-using ServiceCollectionExtension;
+using static DORVOLIO.Services.ServiceCollectionExtension;
 using TfhkaPaWebService;
 
 namespace DORVOLIO.Services

@@ -2,7 +2,6 @@ using DORVOLIO.Models.Dto;
 using GalaSoft.MvvmLight.Messaging;
 using MiniExcelLibs.Utils;
 using Newtonsoft.Json;
-using PrintService;
 
 
 namespace DORVOLIO.Services

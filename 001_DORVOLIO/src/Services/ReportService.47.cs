@@ -12,7 +12,7 @@ using DORVOLIO.Models.Entity;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using DORVOLIO.Enums;
-using static DORVOLIO.Prestashop;
+using Prestashop;
 using Formatting = Newtonsoft.Json.Formatting;
 using DORVOLIO.TicketBAI;
 using static DORVOLIO.TicketBAI.FacturasRespone;
@@ -414,28 +414,28 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
             // method then returns null.
             result_.ID_list = api switch
             {
-                APIType.Addresses => result_.Addresses,
+                APIType.addresses => result_.Addresses,
                 APIType.attachments => result_.attachments,
                 APIType.carriers => result_.carriers,
                 APIType.contacts => result_.contacts,
                 APIType.content_management_system => result_.content_management_system,
                 APIType.countries => result_.countries,
                 APIType.currencies => result_.currencies,
-                APIType.Orders => result_.Orders,
-                APIType.Products => result_.Products,
-                APIType.Categories => result_.Categories,
-                APIType.Suppliers => result_.Suppliers,
-                APIType.Carts => result_.Carts,
-                APIType.Combinations => result_.Combinations,
-                APIType.Configurations => result_.Configurations,
-                APIType.Customers => result_.Customers,
-                APIType.Order_details => result_.Order_details,
+                APIType.orders => result_.Orders,
+                APIType.products => result_.Products,
+                APIType.categories => result_.Categories,
+                APIType.suppliers => result_.Suppliers,
+                APIType.carts => result_.Carts,
+                APIType.combinations => result_.Combinations,
+                APIType.configurations => result_.Configurations,
+                APIType.customers => result_.Customers,
+                APIType.order_details => result_.Order_details,
                 APIType.order_states => result_.order_states,
-                APIType.Tax_rule_groups => result_.Tax_rule_groups,
-                APIType.Tax_rules => result_.Tax_rules,
-                APIType.Taxes => result_.Taxes,
-                APIType.Zones => result_.Zones,
-                APIType.Translated_configurations => result_.Translated_configurations,
+                APIType.tax_rule_groups => result_.Tax_rule_groups,
+                APIType.tax_rules => result_.Tax_rules,
+                APIType.taxes => result_.Taxes,
+                APIType.zones => result_.Zones,
+                APIType.translated_configurations => result_.Translated_configurations,
                 _ => null
             };
             if (result_?.ID_list == null) return null!;
@@ -457,7 +457,7 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
     {
         try
         {
-            string result = await PrestashopAPI(APIType.Products, id);
+            string result = await PrestashopAPI(APIType.products, id);
             DORVOLIO.Ultis.Log($"{result.Orange()}");
             var result_ = JsonConvert.DeserializeObject<Prestashop.OrderAPI>(result);
             // A reply with no product comes back as ErrorCode 999 with an empty description. The

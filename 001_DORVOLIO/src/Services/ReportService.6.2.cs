@@ -19,7 +19,7 @@ namespace DORVOLIO.Services
             var fsql = 多点数据选定 == null ? _state.fsql : _connector.ib连接数据(多点数据选定, 多点数据选定);
             // Orders whose SubTotal or Receivd is null get a difference of 0 through ?? and are
             // left out; only settled orders in the range with PayOthers above zero are kept.
-            var orders = fsql.Select<DORVOLIO.Models.Dto.OrdersLite>()
+            var orders = fsql.Select<DORVOLIO.Models.Entity.OrdersLite>()
             .Include(a => a.Customers)
             .Include(a => a.Employes1)
             .Where(a => a.Status == "已结账" && a.OrderDate.Between(ts.起始日期, ts.结束日期) && a.PayOthers > 0 && ((a.SubTotal - a.Receivd) ?? 0) != 0)

@@ -1,9 +1,6 @@
-using DORVOLIO.Connector;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
-using DORVOLIO.Models.EntityConfig;
-using DORVOLIO.Services.Attributes;
-using DORVOLIO.Services.Dto;
+using DORVOLIO.Models.Entity;
 using DORVOLIO.Services.Models;
 using FreeSql;
 using System;

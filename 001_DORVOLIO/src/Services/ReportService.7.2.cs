@@ -4,7 +4,7 @@ using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
 using GalaSoft.MvvmLight.Messaging;
 using QRCoder;
-using ServiceCollectionExtension;
+using static DORVOLIO.Services.ServiceCollectionExtension;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

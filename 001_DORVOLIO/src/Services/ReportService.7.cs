@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
+using DORVOLIO.Models.Entity;
 
 namespace DORVOLIO.Services
 {

@@ -1,11 +1,9 @@
 using DORVOLIO.API;
-using DORVOLIO.Connector;
 using DORVOLIO.Enums;
 using DORVOLIO.Extensions;
 using DORVOLIO.Models;
-using DORVOLIO.Models.AFIP_Fe;
 using DORVOLIO.Models.Dto;
-using DORVOLIO.Models.Dto.Report;
+using DORVOLIO.Models.Entity;
 using FreeSql;
 using FreeSql.Internal.Model;
 using Microsoft.Extensions.Logging;
@@ -23,7 +21,6 @@ using System.Net.NetworkInformation;
 using System.Reflection.Emit;
 using System.Runtime;
 using System.Security.Policy;
-using System.ServiceModel.Channels;
 using System.Text.Json;
 
 namespace DORVOLIO.Services;

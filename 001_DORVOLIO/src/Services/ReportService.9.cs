@@ -6,16 +6,14 @@ using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
 using DORVOLIO.Models.Queue;
-using DORVOLIO.Services.Helpers;
 using Densen.BootstrapBlazor.Abtracts;
 using Microsoft.Extensions.Logging;
-using Runner.ServiceCollectionExtension;
+using static DORVOLIO.Services.ServiceCollectionExtension;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Timers;
-using static DORVOLIO.Models.Enum;
 using static DORVOLIO.Services.ReportService;
 
 namespace DORVOLIO.Services

@@ -15,7 +15,6 @@ namespace DORVOLIO.Services
     using DORVOLIO.Models.Helper;
     using DORVOLIO.Models.Entity;
     using static Modelo.TicketBAIUtils;
-    using EplCreation.SecondDemo;
     using DORVOLIO.TicketBAI.PeruModels;
     using System.Threading.Tasks;
 

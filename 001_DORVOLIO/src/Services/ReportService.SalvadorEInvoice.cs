@@ -4,7 +4,7 @@ using DORVOLIO;
 using DORVOLIO.Helpers;
 using DORVOLIO.Models.Entity;
 using DORVOLIO.Salvador;
-using ServiceCollectionExtension;
+using static DORVOLIO.Services.ServiceCollectionExtension;
 using System.Linq;
 using DORVOLIO.Models.Dto;
 using System;

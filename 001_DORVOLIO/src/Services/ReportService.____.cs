@@ -11,7 +11,7 @@ namespace DORVOLIO.Services
         public bool 读取正式发票状态(int OrderID)
         {
             var fsql = 分店选定 == null ? _state.fsql : _connector.ib连接数据(分店选定, 分店选定);
-            var state = fsql.Select<DORVOLIO.Models.Dto.OrdersLite>().Where(a => a.OrderID == OrderID).First(a => a.Type19正式发票);
+            var state = fsql.Select<DORVOLIO.Models.Entity.OrdersLite>().Where(a => a.OrderID == OrderID).First(a => a.Type19正式发票);
             return state;
         }
         /// <summary>
@@ -19,12 +19,12 @@ namespace DORVOLIO.Services
         /// </summary>
         /// <param name="Order"></param>
         /// <returns></returns>
-        public bool 设置正式发票状态(DORVOLIO.Models.Dto.OrdersLite Order)
+        public bool 设置正式发票状态(DORVOLIO.Models.Entity.OrdersLite Order)
         {
             var fsql = 分店选定 == null ? _state.fsql : _connector.ib连接数据(分店选定, 分店选定);
             // Writes only Type19, matched by Order's primary key; true means at least one row
             // changed.
-            int i = fsql.Update<DORVOLIO.Models.Dto.OrdersLite>().SetSource(Order).UpdateColumns(a => a.Type19).ExecuteAffrows();
+            int i = fsql.Update<DORVOLIO.Models.Entity.OrdersLite>().SetSource(Order).UpdateColumns(a => a.Type19).ExecuteAffrows();
             return i > 0;
         }
         /// <summary>

@@ -81,7 +81,7 @@ namespace DORVOLIO.Services
                     if (PayMode == "3") item.Bank = item.Amount;
 
                     // One query per entry; each JSON entry carries the full Amount.
-                    fjson.Add(new CustomerPayJson { OID = OrderID, PayMode = PayMode, Amount = item.Amount.GetValueOrDefault(), OrderDate = fsql.Select<DORVOLIO.Models.Dto.OrdersLite>().Where(a=>a.OrderID == OrderID).First(a=>a.OrderDate) }   );
+                    fjson.Add(new CustomerPayJson { OID = OrderID, PayMode = PayMode, Amount = item.Amount.GetValueOrDefault(), OrderDate = fsql.Select<DORVOLIO.Models.Entity.OrdersLite>().Where(a=>a.OrderID == OrderID).First(a=>a.OrderDate) }   );
                 }
                 item.fjson = fjson;
                 // SetSource writes every column; cont counts affected rows, not entries.

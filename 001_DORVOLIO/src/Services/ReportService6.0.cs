@@ -1,42 +1,12 @@
-using DORVOLIO.API.Test;
-using DORVOLIO.BootstrapBlazor.ImportExports;
-using DORVOLIO.BootstrapBlazor.Main.Components;
-using DORVOLIO.BootstrapBlazor.Main.Components.Components1;
-using DORVOLIO.BootstrapBlazor.Main.Components.Components4;
-using DORVOLIO.Caching;
-using DORVOLIO.Connector.Ecuador;
-using DORVOLIO.Connector.Poland;
-using DORVOLIO.Connector.Serbia;
-using DORVOLIO.Connector.Spain;
-using DORVOLIO.Connector.Turkey;
-using DORVOLIO.CSRedisCore.Services;
 using DORVOLIO.Enums;
-using DORVOLIO.Excel;
-using DORVOLIO.IBll;
-using DORVOLIO.IBll.Main;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
-using DORVOLIO.Models.Export;
-using DORVOLIO.Service;
-using DORVOLIO.Service.Pos1;
 using DORVOLIO.TicketBAI.EcuadorEInvoice;
 using DORVOLIO.TicketBAI.PolandEInvoice;
-using DORVOLIO.Ultis.ExpressSqlUtil;
-using DORVOLIO.Zaim;
 using BootstrapBlazor.Components;
 using FreeSql;
 using GalaSoft.MvvmLight.Messaging;
-using Magicodes.ExporterAttributes;
-using Magicodes.IE.Core;
-using Magicodes.IE.EPPlus;
-using Magicodes.IE.Excel;
-using Magicodes.IE.Html;
-using Magicodes.IE.Word;
-using Magicodes.Presentations;
-using Magicodes.Presentations.Builders;
-using MiniWord.Attributes;
-using MiniWord.Utils;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using NLog;
@@ -52,8 +22,6 @@ using System.Net.NetworkInformation;
 using System.Security.AccessControl;
 using System.Threading.Tasks;
 using System.Web;
-using static DORVOLIO.Ultis.ChipHelper.ChipConstant;
-using Color = Magicodes.IE.Excel.Color;
 using Path = System.IO.Path;
 using GalaSoft.MvvmLight;
 
@@ -104,7 +72,7 @@ namespace DORVOLIO.Services
                 // Take(1) then First() means an unknown OrderID throws here and is reported by the
                 // outer catch with ErrorCodigo 1. A null CustomerID is treated as customer 1, the
                 // anonymous final consumer, and an unset TaxType defaults to 2.
-                var oAlbaranes = oFSQL.Select<DORVOLIO.Models.Dto.OrdersLite>().Where(a => a.OrderID == OrderID).Include(a => a.Customers).Take(1).ToList(a => new DORVOLIO.TicketBAI.EcuadorEInvoice.Cliente
+                var oAlbaranes = oFSQL.Select<DORVOLIO.Models.Entity.OrdersLite>().Where(a => a.OrderID == OrderID).Include(a => a.Customers).Take(1).ToList(a => new DORVOLIO.TicketBAI.EcuadorEInvoice.Cliente
                 {
                     CustomerID = a.CustomerID ?? 1,
                     FacturaID = a.FacturaID,

@@ -3,17 +3,10 @@ using DORVOLIO.Models.Entity;
 using DORVOLIO.Models.传真;
 using DORVOLIO.Models.科目;
 using DORVOLIO.Services.CreateInvoice;
-using Aspose.Cells;
-using Aspose.Cells.Charts;
 using FreeSql;
 using FreeSql.Aop;
-using IceTea.Pure.Extensions.Helpers;
-using LY.MessagePipe;
-using LYSoft.Libs.Excel;
 using MiniExcelLibs;
 using Microsoft.Extensions.DependencyInjection;
-using Masuit.Tools.Systems;
-using Masuit.Tools;
 using DORVOLIO.Datas;
 using DORVOLIO.Models;
 using QRCoder;
@@ -32,8 +25,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Text.Json;
 using Microsoft.Extensions.DependencyInjection;
-using Excel = Aspose.Cells;
-using static CachingCSRedis;
 
 namespace DORVOLIO.Services
 {

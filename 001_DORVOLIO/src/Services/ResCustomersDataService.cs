@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.ComponentModel;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Restaurant;
-using DORVOLIO.Connector;
 
 namespace DORVOLIO.Services
 {

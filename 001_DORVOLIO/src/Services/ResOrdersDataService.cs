@@ -9,13 +9,13 @@ using FreeSql;
 using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Win32;
-using ServiceCollectionExtension;
+using static DORVOLIO.Services.ServiceCollectionExtension;
 using System;
 using System.ComponentModel;
 using System.Data;
 using System.Diagnostics;
 using System.Linq;
-using System.Runtime.Remoting.Messaging;
+using System.Windows.Input;
 using System.Threading.Tasks;
 using static System.Net.Mime.MediaTypeNames;
 

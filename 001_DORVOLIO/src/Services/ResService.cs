@@ -1,10 +1,7 @@
-using DORVOLIO.Connector;  // 数据连接
 using DORVOLIO.Models;
 using DORVOLIO.Models.Entity;
 using DORVOLIO.Models.Restaurant;
-using DORVOLIO.services;
 using GalaSoft.MvvmLight.Messaging;
-using Magicodes.IE.Core;
 using Microsoft.Extensions.Logging;
 using System;
 using System.Collections.Generic;
@@ -22,7 +19,7 @@ namespace DORVOLIO.Services
         protected ILogger<ResService> _logger;
 
         public ResService(ILogger<ResService> logger, SessionState state, GlobalValue 公共,
-            Connector.Connector connector
+            Connector connector
        )
         {
             Title = "餐台";

@@ -1,11 +1,9 @@
 using DORVOLIO;
 using DORVOLIO.API;
-using DORVOLIO.Connector;
 using DORVOLIO.Enums;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Entity;
 using DORVOLIO.Models.Sage;
-using Densen.Extensions;
 using FreeSql;
 using FreeSql.Extensions.ZeroEntity;
 using Microsoft.Extensions.Configuration;
@@ -19,7 +17,6 @@ using System.Net.Security;
 using System.Security.Authentication;
 using System.ServiceModel;
 using System.Xml.Linq;
-using static FreeSqlHelper;
 
 namespace DORVOLIO.Services
 {

@@ -1,5 +1,6 @@
 using DORVOLIO.Models;
 using DORVOLIO.Models.Entity;
+using SellerPics = MiniProgramApi.Model.SellerPics;
 using DORVOLIO.Extensions;
 using System;
 using System.ComponentModel;

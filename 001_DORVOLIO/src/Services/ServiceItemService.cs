@@ -1,4 +1,3 @@
-using DORVOLIO.Models.API;
 using DORVOLIO.Models.Entity;
 using BootstrapBlazor.Components;
 using System;
@@ -10,6 +9,10 @@ namespace DORVOLIO.Services;
 
 public class ServiceItemService : BaseService<ServiceItem>, ServiceCollectionExtension.IScopedDependency
 {
+    public class anz
+    {
+        public const string objOneItem2 = "objOneItem2";
+    }
     public bool 日期范围 = false;
     public DateTime 起始日期;
     public DateTime 结束日期;

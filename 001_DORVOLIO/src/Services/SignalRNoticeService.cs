@@ -1,5 +1,3 @@
-using DORVOLIO.Models.API;
-using DORVOLIO.Services.Tools;
 using Microsoft.AspNetCore.SignalR.Client;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Logging;

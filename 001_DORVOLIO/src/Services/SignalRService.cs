@@ -1,4 +1,3 @@
-using DORVOLIO.Connector;
 
 using System;
 using System.Collections.Generic;
@@ -17,6 +16,18 @@ namespace DORVOLIO.Services
 {
     public class SignalRService : DORVOLIO.Models.Dto.DataTableBase, ServiceCollectionExtension.IScopedDependency
     {
+        public class aoa
+        {
+            public const string Bmp = "Bmp";
+            public const string ConnectEnabled = "ConnectEnabled";
+            public const string MessagesList = "MessagesList";
+            public const string MessagesListBL = "MessagesListBL";
+            public const string NewMessage = "NewMessage";
+            public const string ReciveFile = "ReciveFile";
+            public const string SendEnabled = "SendEnabled";
+            public const string UserMessage = "UserMessage";
+            public const string 公共 = "公共";
+        }
         public delegate void SyncLogHandler(string status);
 
         public HubConnection connection;

@@ -4,16 +4,13 @@ using DORVOLIO.Models;
 using DORVOLIO.Models.Entity;
 using FreeSql;
 using FreeSql.Internal.Model;
-using Microsoft.Azure.CognitiveServices.Vision.ComputerVision;
-using Microsoft.Azure.CognitiveServices.Vision.ComputerVision.Models;
 using Microsoft.Extensions.Logging;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Runtime.Caching;
-using ExpressionTree = DORVOLIO.Models.Criteria.Utils.ExpressionTree.Dto;
-using ServiceCollectionExtension = DORVOLIO.ServiceCollectionExtension;
+using ServiceCollectionExtension = DORVOLIO.Services.ServiceCollectionExtension;
 
 namespace DORVOLIO.Services
 {

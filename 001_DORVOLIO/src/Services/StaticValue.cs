@@ -1,4 +1,5 @@
 using DORVOLIO.Model.EncryptTools;
+using CryptAES = DORVOLIO.Model.Tools.CryptAES;
 using System;
 using System.Collections.Generic;
 

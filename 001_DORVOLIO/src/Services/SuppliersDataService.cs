@@ -3,16 +3,19 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using BootstrapBlazor.Components;
-using DORVOLIO.Models.API;
 using DORVOLIO.Models.Entity;
 using DORVOLIO.Models.Dto;
-using System.ServiceModel.Channels;
 using System.Security.Claims;
+using SuppliersLite = DORVOLIO.Models.Dto.SuppliersLite;
 
 namespace DORVOLIO.Services;
 
 public class SuppliersDataService : BaseService<SuppliersLite>, ServiceCollectionExtension.IScopedDependency
 {
+    public class anz
+    {
+        public const string 子目录 = "子目录";
+    }
     
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     private string _子目录 = "Supplier";

@@ -1,9 +1,6 @@
 using Microsoft.AspNetCore.Components.Forms;
 using BootstrapBlazor.Components;
-using DORVOLIO.Services.IDB;
-using System.ServiceModel.Channels;
 using System.Net.Http;
-using DORVOLIO.Models.APINoDB.Base;
 
 namespace DORVOLIO.Services;
 

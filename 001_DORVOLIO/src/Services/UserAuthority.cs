@@ -6,6 +6,18 @@ namespace DORVOLIO.Services
 {
     public class UserAuthority :DataTableBase, ServiceCollectionExtension.IScopedDependency
     {
+        public class aoa
+        {
+            public const string CustomerID = "CustomerID";
+            public const string CustomerName = "CustomerName";
+            public const string UUID = "UUID";
+            public const string 删除权限 = "删除权限";
+            public const string 查看权限 = "查看权限";
+            public const string 登录成功 = "登录成功";
+            public const string 登录类型 = "登录类型";
+            public const string 编辑权限 = "编辑权限";
+            public const string 表格只读 = "表格只读";
+        }
 
         private bool _登录成功;
         public bool 登录成功

@@ -7,7 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
-using static ServiceCollectionExtension;
+using static DORVOLIO.Services.ServiceCollectionExtension;
 
 namespace DORVOLIO.Services
 {
@@ -16,6 +16,10 @@ namespace DORVOLIO.Services
     /// </summary>
     public class UsersDataService : BaseService<ConfigLite>, ServiceCollectionExtension.IScopedDependency
     {
+        public class anz
+        {
+            public const string 子目录 = "子目录";
+        }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string jbp = "User";
 

@@ -1,4 +1,3 @@
-using DORVOLIO.Extensions;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
 using FreeSql;
@@ -13,6 +12,10 @@ namespace DORVOLIO.Services
 {
     public class VIPLoginDataService : BaseService<CustomersLite>, ServiceCollectionExtension.IScopedDependency
     {
+        public class aoa
+        {
+            public const string VIP登录Command = "VIP登录Command";
+        }
         public VIPLoginDataService(GlobalValue 公共, IDBConnector 连接, UserAuthority userAuthority, SessionState state)
         {
             Title = "VIP登录";
@@ -94,6 +97,13 @@ namespace DORVOLIO.Services
     }
     public class VIPEnter:DataTableBase
     {
+        public class aoa
+        {
+            public const string Code = "Code";
+            public const string Pw = "Pw";
+            public const string Username = "Username";
+            public const string UUID = "UUID";
+        }
         private string username;
         public string Username
         {

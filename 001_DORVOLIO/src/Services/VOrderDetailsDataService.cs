@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using System.Windows.Input;
 using FreeSql;
 using FreeSql.Internal.Model;
 using Microsoft.Extensions.Configuration;
@@ -11,11 +12,12 @@ using System.Threading.Tasks;
 using System.ComponentModel;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
+using DORVOLIO.Models.Entity;
 using DORVOLIO.Enums;
 using NLogUsage.CommonUtils;
 namespace DORVOLIO.Services
 {
-    public class VOrderDetailsDataService : BaseService<DORVOLIO.Models.Dto.OrderDetailsLite>, ServiceCollectionExtension.ITransientDependency
+    public class VOrderDetailsDataService : BaseService<DORVOLIO.Models.Entity.OrderDetailsLite>, ServiceCollectionExtension.ITransientDependency
 	{
         public DelegateCommand<object> AddOneCommand { get; set; }
         public DelegateCommand<object> MinusOneCommand { get; set; }
@@ -99,7 +101,7 @@ namespace DORVOLIO.Services
             // session never picks up another session's cart under the same UUID.
             if (自动建立新单 & 限制一张新单 & !string.IsNullOrEmpty(公共.GuestToken))
             {
-                orderItem = Fsql.Select<DORVOLIO.Models.Dto.OrdersLite>()
+                orderItem = Fsql.Select<DORVOLIO.Models.Entity.OrdersLite>()
                    .Include(a => a.Customers)
                     .WhereIf(!string.IsNullOrEmpty(SelectedStatus), a => a.Status == SelectedStatus)
                    .WhereIf(userAuthority.UUID != null, a => a.UUID == userAuthority.UUID && a.Remark==公共.GuestToken)
@@ -107,7 +109,7 @@ namespace DORVOLIO.Services
             }
             else if (自动建立新单 & 限制一张新单)
             {
-                orderItem = Fsql.Select<DORVOLIO.Models.Dto.OrdersLite>()
+                orderItem = Fsql.Select<DORVOLIO.Models.Entity.OrdersLite>()
                    .Include(a => a.Customers)
                     .WhereIf(!string.IsNullOrEmpty(SelectedStatus), a => a.Status == SelectedStatus)
                    .WhereIf(userAuthority.UUID != null, a => a.UUID == userAuthority.UUID)
@@ -115,7 +117,7 @@ namespace DORVOLIO.Services
             }
             else
             {
-                orderItem = Fsql.Select<DORVOLIO.Models.Dto.OrdersLite>()
+                orderItem = Fsql.Select<DORVOLIO.Models.Entity.OrdersLite>()
                    .Include(a => a.Customers)
                     .WhereIf(!string.IsNullOrEmpty(SelectedStatus), a => a.Status == SelectedStatus)
                    .WhereIf(OrderID != 0, a => a.OrderID == OrderID)
@@ -227,11 +229,11 @@ namespace DORVOLIO.Services
             // New lines start unassigned to an order.
             objOneItem.OrderID = 0;
         }
-        public override async void 自定义查询(BindingList<DORVOLIO.Models.Dto.OrderDetailsLite> itemList)
+        public override async void 自定义查询(BindingList<DORVOLIO.Models.Entity.OrderDetailsLite> itemList)
         {
             if (SearchInsideOrder)
             {
-                var p = Fsql.Select< DORVOLIO.Models.Dto.OrderDetailsLite>()
+                var p = Fsql.Select< DORVOLIO.Models.Entity.OrderDetailsLite>()
                   .WhereIf(!string.IsNullOrEmpty(SearchText), a => a.BarCode.Contains(SearchText) || a.UserCode.Contains(SearchText) || a.ProductName.Contains(SearchText))
                   .Where(a => a.OrderID == OrderID)
                     .OrderBy(a => a.BarCode);

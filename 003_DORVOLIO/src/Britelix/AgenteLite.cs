@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using DORVOLIO.API;
-using DORVOLIO.Dapper;
 using DORVOLIO.Models;
 using Newtonsoft.Json;
 using FreeSql.DataAnnotations;
@@ -16,6 +15,12 @@ namespace Britelix
     [FreeSql.DataAnnotations.Table(Name = "agente", DisableSyncStructure = true)]
     public class AgenteLite: DataTableBase
 	{
+        public class ci
+        {
+            public const string AgenteID = "AgenteID";
+            public const string Nombre = "Nombre";
+            public const string Telefono = "Telefono";
+        }
         #region Property Change
         /// <summary>
         /// The primary key is not an identity, so the caller must assign a unique value from 0 to

@@ -1,6 +1,5 @@
 using System;
 using Britelix;
-using Britelix.Marketing;
 using System.Diagnostics;
 using DORVOLIO.API;
 
@@ -14,6 +13,65 @@ namespace Britelix
     [FreeSql.DataAnnotations.Table(Name = "articulo", DisableSyncStructure = true)]
 	public class Articulo : ArticuloLite
     {
+		public class ci
+		{
+			public const string AgregarPorAdjunto = "AgregarPorAdjunto";
+			public const string Bloqueado = "Bloqueado";
+			public const string Cantidad1 = "Cantidad1";
+			public const string Cantidad2 = "Cantidad2";
+			public const string Cantidad3 = "Cantidad3";
+			public const string Cantidad4 = "Cantidad4";
+			public const string Cantidad5 = "Cantidad5";
+			public const string CantidadPorUnidad = "CantidadPorUnidad";
+			public const string CantidadPorUnidad2 = "CantidadPorUnidad2";
+			public const string ConsultaParcial = "ConsultaParcial";
+			public const string Descuento1 = "Descuento1";
+			public const string Descuento2 = "Descuento2";
+			public const string Descuento3 = "Descuento3";
+			public const string Descuento4 = "Descuento4";
+			public const string Descuento5 = "Descuento5";
+			public const string Descuento6 = "Descuento6";
+			public const string DescuentoCambioProhibido = "DescuentoCambioProhibido";
+			public const string DibujoMD5 = "DibujoMD5";
+			public const string FacturaPorcentaje = "FacturaPorcentaje";
+			public const string FechaCaducada = "FechaCaducada";
+			public const string FechaEntrada = "FechaEntrada";
+			public const string FechaPrecioCoste = "FechaPrecioCoste";
+			public const string HayDibujo = "HayDibujo";
+			public const string ImprimirSigno = "ImprimirSigno";
+			public const string MaxiStock = "MaxiStock";
+			public const string MiniStock = "MiniStock";
+			public const string MultiCodigo = "MultiCodigo";
+			public const string Observacion = "Observacion";
+			public const string Oferta = "Oferta";
+			public const string PinYin = "PinYin";
+			public const string Precio1 = "Precio1";
+			public const string Precio2 = "Precio2";
+			public const string Precio3 = "Precio3";
+			public const string Precio4 = "Precio4";
+			public const string Precio5 = "Precio5";
+			public const string Precio6 = "Precio6";
+			public const string PrecioAmigo = "PrecioAmigo";
+			public const string PrecioDomicilio = "PrecioDomicilio";
+			public const string PrecioEspecial = "PrecioEspecial";
+			public const string PrecioFactura = "PrecioFactura";
+			public const string PrecioInternet = "PrecioInternet";
+			public const string PrecioMayor = "PrecioMayor";
+			public const string PrecioOferta = "PrecioOferta";
+			public const string PrecioSocio = "PrecioSocio";
+			public const string PrimeraLetra = "PrimeraLetra";
+			public const string Privado = "Privado";
+			public const string SignoEspecial = "SignoEspecial";
+			public const string SitioEnAlmacen = "SitioEnAlmacen";
+			public const string SoloPorUnidad = "SoloPorUnidad";
+			public const string TiempoDibujoModificado = "TiempoDibujoModificado";
+			public const string TiempoImprimirSigno = "TiempoImprimirSigno";
+			public const string UnidadNombre = "UnidadNombre";
+			public const string UsarDescuentoPorCantidad = "UsarDescuentoPorCantidad";
+			public const string UsarPrecioPorCantidad = "UsarPrecioPorCantidad";
+			public const string ValeDescuento = "ValeDescuento";
+			public const string VolumenPeso = "VolumenPeso";
+		}
 
 		#region 属性
 

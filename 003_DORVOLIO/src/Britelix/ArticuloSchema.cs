@@ -1,6 +1,5 @@
 using System;
 using Newtonsoft.Json;
-using DORVOLIO.Models.Entitys;
 #nullable enable
 using System.ComponentModel;
 using System.Diagnostics;
@@ -294,7 +293,7 @@ namespace Britelix
 		[ExcelColumn(Ignore = true)]
 		[JsonProperty]
 		[Navigate(nameof(ProveedorID))]
-		public virtual Proveedor? Suppliers
+		public virtual ProveedorLite? Suppliers
 		{
 			get => suppliers;
 			set
@@ -309,7 +308,7 @@ namespace Britelix
 		}
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		Proveedor? suppliers;
+		ProveedorLite? suppliers;
 	}
 
 

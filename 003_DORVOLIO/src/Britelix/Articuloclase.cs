@@ -21,6 +21,34 @@ namespace Britelix
 [Table(Name = "articuloclase", DisableSyncStructure = true)]
 public class Articuloclase : DORVOLIO.Models.Dto.DataTableBase
 {
+    public class ci
+    {
+        public const string ArticuloTipo = "ArticuloTipo";
+        public const string Bloqueado = "Bloqueado";
+        public const string ClaseID = "ClaseID";
+        public const string ContarGanancias = "ContarGanancias";
+        public const string ContarStock = "ContarStock";
+        public const string Descuento = "Descuento";
+        public const string DescuentoCambioProhibido = "DescuentoCambioProhibido";
+        public const string FacturaPorcentaje = "FacturaPorcentaje";
+        public const string IVAID = "IVAID";
+        public const string NombreCN = "NombreCN";
+        public const string NombreES = "NombreES";
+        public const string Observacion = "Observacion";
+        public const string Oferta = "Oferta";
+        public const string PrecioAmigoGananciaPorcentaje = "PrecioAmigoGananciaPorcentaje";
+        public const string PrecioDetalleGananciaPorcentaje = "PrecioDetalleGananciaPorcentaje";
+        public const string PrecioDomicilioGananciaPorcentaje = "PrecioDomicilioGananciaPorcentaje";
+        public const string PrecioEspecialGananciaPorcentaje = "PrecioEspecialGananciaPorcentaje";
+        public const string PrecioFacturaGananciaPorcentaje = "PrecioFacturaGananciaPorcentaje";
+        public const string PrecioInternetGananciaPorcentaje = "PrecioInternetGananciaPorcentaje";
+        public const string PrecioMayorGananciaPorcentaje = "PrecioMayorGananciaPorcentaje";
+        public const string PrecioOfertaGananciaPorcentaje = "PrecioOfertaGananciaPorcentaje";
+        public const string PrecioSocioGananciaPorcentaje = "PrecioSocioGananciaPorcentaje";
+        public const string Privado = "Privado";
+        public const string SoloPorUnidad = "SoloPorUnidad";
+        public const string UnidadNombre = "UnidadNombre";
+    }
   #region field
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

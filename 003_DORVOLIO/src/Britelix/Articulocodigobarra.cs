@@ -20,6 +20,11 @@ namespace Britelix
 [Table(Name = "articulocodigobarra", DisableSyncStructure = true)]
 public class Articulocodigobarra : DORVOLIO.Models.Dto.DataTableBase
 {
+    public class ci
+    {
+        public const string ArticuloID = "ArticuloID";
+        public const string CodigoBarra = "CodigoBarra";
+    }
   #region field
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

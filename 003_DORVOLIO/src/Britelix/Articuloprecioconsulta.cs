@@ -20,6 +20,12 @@ namespace Britelix
 [Table(Name = "articuloprecioconsulta", DisableSyncStructure = true)]
 public class Articuloprecioconsulta : DORVOLIO.Models.Dto.DataTableBase
 {
+    public class ci
+    {
+        public const string ArticuloID = "ArticuloID";
+        public const string Comentario = "Comentario";
+        public const string Vez = "Vez";
+    }
   #region field
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

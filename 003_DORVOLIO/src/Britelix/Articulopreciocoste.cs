@@ -20,6 +20,15 @@ namespace Britelix
 [Table(Name = "articulopreciocoste", DisableSyncStructure = true)]
 public class Articulopreciocoste : DORVOLIO.Models.Dto.DataTableBase
 {
+    public class ci
+    {
+        public const string ArticuloID = "ArticuloID";
+        public const string Descuento = "Descuento";
+        public const string Fecha = "Fecha";
+        public const string PrecioCoste = "PrecioCoste";
+        public const string PrecioFinal = "PrecioFinal";
+        public const string ProveedorID = "ProveedorID";
+    }
   #region field
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -21,6 +21,15 @@ namespace Britelix
 [Table(Name = "stock", DisableSyncStructure = true)]
 public class BritelixStock : DORVOLIO.Models.Dto.DataTableBase
 {
+    public class ci
+    {
+        public const string AlmacenID = "AlmacenID";
+        public const string ArticuloID = "ArticuloID";
+        public const string MaxiStock = "MaxiStock";
+        public const string MiniStock = "MiniStock";
+        public const string SitioEnAlmacen = "SitioEnAlmacen";
+        public const string Stock = "Stock";
+    }
   #region field
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -19,6 +19,49 @@ namespace Britelix
     [Table(Name = "cliente", DisableSyncStructure = true)]
     public class Cliente : ClienteLite
     {
+        public class ci
+        {
+            public const string AgregarPorAdjunto = "AgregarPorAdjunto";
+            public const string AutoEmailDocumento = "AutoEmailDocumento";
+            public const string BancoCuentaNo = "BancoCuentaNo";
+            public const string BancoCuentaNombre = "BancoCuentaNombre";
+            public const string BancoNombre = "BancoNombre";
+            public const string Bloqueado = "Bloqueado";
+            public const string ChinoProhibido = "ChinoProhibido";
+            public const string ClaseID = "ClaseID";
+            public const string CocheNo = "CocheNo";
+            public const string ConsultaParcial = "ConsultaParcial";
+            public const string Cumpleano = "Cumpleano";
+            public const string EntregaCodigoPostal = "EntregaCodigoPostal";
+            public const string EntregaDomicilio = "EntregaDomicilio";
+            public const string EntregaPais = "EntregaPais";
+            public const string EntregaPoblacion = "EntregaPoblacion";
+            public const string EntregaProvincia = "EntregaProvincia";
+            public const string Extrajero = "Extrajero";
+            public const string FacturaDescuento = "FacturaDescuento";
+            public const string FacturaPorcentaje = "FacturaPorcentaje";
+            public const string Fax = "Fax";
+            public const string ImprimirArticuloOrden = "ImprimirArticuloOrden";
+            public const string ImprimirSigno = "ImprimirSigno";
+            public const string IVASerieID = "IVASerieID";
+            public const string MaxSobregiro = "MaxSobregiro";
+            public const string NecesitaFactura = "NecesitaFactura";
+            public const string Observacion = "Observacion";
+            public const string PersonaContacto = "PersonaContacto";
+            public const string PinYin = "PinYin";
+            public const string PrecioConIVA = "PrecioConIVA";
+            public const string PrecioUsado = "PrecioUsado";
+            public const string PrimeraLetra = "PrimeraLetra";
+            public const string Punto = "Punto";
+            public const string SerSocio = "SerSocio";
+            public const string Sexo = "Sexo";
+            public const string SignoEspecial = "SignoEspecial";
+            public const string SinDescuento = "SinDescuento";
+            public const string SinIVA = "SinIVA";
+            public const string SinIVAIVAIncluido = "SinIVAIVAIncluido";
+            public const string TransportistaID = "TransportistaID";
+            public const string Web = "Web";
+        }
         /// <summary>
         /// 是否添加附件
         /// </summary>

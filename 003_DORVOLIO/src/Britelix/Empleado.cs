@@ -16,6 +16,43 @@ namespace Britelix;
 [Table(Name = "empleado", DisableSyncStructure = true)]
 public class Empleado : DataTableBase
 {
+    public class ci
+    {
+        public const string Bloqueado = "Bloqueado";
+        public const string Comision = "Comision";
+        public const string EmpleadoID = "EmpleadoID";
+        public const string Idioma = "Idioma";
+        public const string Nombre = "Nombre";
+        public const string Observacion = "Observacion";
+        public const string PoderAdjunto = "PoderAdjunto";
+        public const string PoderAgregarArticulo = "PoderAgregarArticulo";
+        public const string PoderAgregarCliente = "PoderAgregarCliente";
+        public const string PoderArqueroCierre = "PoderArqueroCierre";
+        public const string PoderBS = "PoderBS";
+        public const string PoderCajonImpExp = "PoderCajonImpExp";
+        public const string PoderCambioPrecio = "PoderCambioPrecio";
+        public const string PoderCambioStock = "PoderCambioStock";
+        public const string PoderCobrarPlazos = "PoderCobrarPlazos";
+        public const string PoderDBBasico = "PoderDBBasico";
+        public const string PoderDescuento = "PoderDescuento";
+        public const string PoderDevolver = "PoderDevolver";
+        public const string PoderEditarTicket = "PoderEditarTicket";
+        public const string PoderEliminarTicketArticulo = "PoderEliminarTicketArticulo";
+        public const string PoderFactura = "PoderFactura";
+        public const string PoderGestionar = "PoderGestionar";
+        public const string PoderLogin = "PoderLogin";
+        public const string PoderMantener = "PoderMantener";
+        public const string PoderMantenerArticulo = "PoderMantenerArticulo";
+        public const string PoderMantenerCliente = "PoderMantenerCliente";
+        public const string PoderPDA = "PoderPDA";
+        public const string PoderSaberPrecioCoste = "PoderSaberPrecioCoste";
+        public const string PoderStockEntrada = "PoderStockEntrada";
+        public const string PoderStockSalida = "PoderStockSalida";
+        public const string PoderVentaDetalle = "PoderVentaDetalle";
+        public const string PoderVentaMayor = "PoderVentaMayor";
+        public const string SerAgente = "SerAgente";
+        public const string TrabajoPrimero = "TrabajoPrimero";
+    }
     /// <summary>
     /// 员工ID
     /// </summary>

@@ -12,6 +12,12 @@ namespace Britelix;
 [Table(Name = "ivatipo", DisableSyncStructure = true)]
 public class IvatipoLite : DataTableBase
 {
+    public class ci
+    {
+        public const string IVA = "IVA";
+        public const string IVAID = "IVAID";
+        public const string REQ = "REQ";
+    }
     /// <summary>
     /// IvatipoLite and Ivatipo both map the ivatipo table. The Lite type reads only IVAID, IVA and
     /// REQ. Saving it through FreeSql touches only those columns, and because DisableSyncStructure
@@ -60,6 +66,16 @@ public class IvatipoLite : DataTableBase
 [Table(Name = "ivatipo", DisableSyncStructure = true)]
 public class Ivatipo : IvatipoLite
 {
+    public class ci
+    {
+        public const string Bloqueado = "Bloqueado";
+        public const string IVA1 = "IVA1";
+        public const string IVA2 = "IVA2";
+        public const string Nombre = "Nombre";
+        public const string Observacion = "Observacion";
+        public const string REQ1 = "REQ1";
+        public const string REQ2 = "REQ2";
+    }
 
     /// <summary>
     /// 纳税类型名称

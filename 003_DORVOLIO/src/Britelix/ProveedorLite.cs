@@ -17,6 +17,16 @@ namespace Britelix;
 [Table(Name = "proveedor", DisableSyncStructure = true)]
 public class ProveedorLite : DataTableBase
 {
+    public class ci
+    {
+        public const string ConsultaParcial = "ConsultaParcial";
+        public const string Domicilio = "Domicilio";
+        public const string NombreCN = "NombreCN";
+        public const string NombreES = "NombreES";
+        public const string PersonaContacto = "PersonaContacto";
+        public const string ProveedorID = "ProveedorID";
+        public const string Telefono = "Telefono";
+    }
    /// <summary>
    /// Clave de Proveedor (10 Dígitos)
    /// </summary>

@@ -1,15 +1,7 @@
 using DORVOLIO;
 using DORVOLIO.API;
-using DORVOLIO.CommandsGenerators;
 using DORVOLIO.Extensions;
-using DORVOLIO.Hosting;
-using DORVOLIO.Local;
 using DORVOLIO.Models.Dto;
-using DORVOLIO.Models.Request;
-using DORVOLIO.Models.Response;
-using DORVOLIO.Models.Static;
-using DORVOLIO.Tasks;
-using DORVOLIO.Where;
 using Britelix;
 using FreeSql.DataAnnotations;
 using Newtonsoft.Json;
@@ -26,6 +18,34 @@ namespace Britelix
     [JsonObject(MemberSerialization.OptIn), Table(Name = "proveedorclase", DisableSyncStructure = true)]
     public class Proveedorclase : DataTableBase
     {
+        public class ci
+        {
+            public const string AgenteID = "AgenteID";
+            public const string AutoEmailDocumento = "AutoEmailDocumento";
+            public const string Bloqueado = "Bloqueado";
+            public const string ChinoProhibido = "ChinoProhibido";
+            public const string ClaseID = "ClaseID";
+            public const string Descuento = "Descuento";
+            public const string Extrajero = "Extrajero";
+            public const string FacturaDescuento = "FacturaDescuento";
+            public const string FacturaPorcentaje = "FacturaPorcentaje";
+            public const string ImprimirArticuloOrden = "ImprimirArticuloOrden";
+            public const string MaxSobregiro = "MaxSobregiro";
+            public const string NecesitaFactura = "NecesitaFactura";
+            public const string NombreCN = "NombreCN";
+            public const string NombreES = "NombreES";
+            public const string Observacion = "Observacion";
+            public const string PrecioConIVA = "PrecioConIVA";
+            public const string PrecioUsado = "PrecioUsado";
+            public const string Privado = "Privado";
+            public const string ReglaIVA = "ReglaIVA";
+            public const string REQ = "REQ";
+            public const string REQREQIncluido = "REQREQIncluido";
+            public const string SerSocio = "SerSocio";
+            public const string SinIVA = "SinIVA";
+            public const string SinIVAIVAIncluido = "SinIVAIVAIncluido";
+            public const string TransportistaID = "TransportistaID";
+        }
         /// <summary>
         /// ClaseID is the primary key. As a ushort it ranges from 0 to 65535.
         /// </summary>

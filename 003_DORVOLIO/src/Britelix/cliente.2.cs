@@ -13,7 +13,7 @@ namespace Britelix
     [Magicodes.ExporterAndImporter.Excel.ExcelExporter(TableStyle = OfficeOpenXml.Table.TableStyles.Medium3, AutoFitAllColumn = false)]
     [JsonObject(MemberSerialization.OptIn)]
     [Table(DisableSyncStructure = true)]
-    public class cliente : clienteLite
+    public class cliente : ClienteLite
     {
         [JsonProperty]
         public ushort AgenteID { get; set; } = 0;

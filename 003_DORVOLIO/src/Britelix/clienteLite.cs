@@ -10,7 +10,7 @@ namespace Britelix
 	[Magicodes.ExporterAndImporter.Excel.ExcelExporter(AutoFitAllColumn = false, TableStyle = OfficeOpenXml.Table.TableStyles.Medium3)]
 	[JsonObject(MemberSerialization.OptIn)]
 	[Table(Name = "cliente", DisableSyncStructure = true)]
-	public class clienteLite : DataTableBase
+	public class ClienteLite : DataTableBase
 	{
 		[DisplayName("ID")]
 		[JsonProperty]
@@ -21,6 +21,10 @@ namespace Britelix
 		[JsonProperty]
 		[Column(IsNullable = false, StringLength = 60)]
 		public string NombreES { get; set; }
+
+		[JsonProperty]
+		[Column(IsNullable = false, StringLength = 60)]
+		public string NombreCN { get; set; }
 
 		[JsonProperty]
 		[Column(IsNullable = false, StringLength = 30)]
@@ -78,7 +82,7 @@ namespace Britelix
 		[Column(DbType = "float(5,2)")]
 		public float Descuento { get; set; } = 0F;
 
-		public clienteLite()
+		public ClienteLite()
 		{
 		}
 	}

@@ -1,33 +1,21 @@
 using System.Collections.Generic;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
-using DORVOLIO.Where;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.ComponentModel.DataAnnotations;
 using FreeSql;
 using Magicodes.ExporterAndImporter.Excel;
-using DORVOLIO.Models.Response;
-using DORVOLIO.Models.Request;
 using DORVOLIO.Extensions;
 using MiniExcelLibs;
-using Aliyun.OSS;
 using System.Net.Http;
 using System.Security.Policy;
 using FreeSql.Internal.CommonProvider;
-using DORVOLIO.CommandsGenerators;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Serialization;
 using Newtonsoft.Json;
-using DORVOLIO.Tasks;
 using System.Collections.Concurrent;
 using DORVOLIO.Helpers;
-using FreeSql.Extensions.StringConvert;
-using DORVOLIO.Models.Static;
-using DORVOLIO.Extensions.Attributes;
-using DORVOLIO.Dao;
-using DORVOLIO.Config;
-using DORVOLIO.Dao.Auge.Clase;
 
 namespace DORVOLIO
 {

@@ -2,8 +2,6 @@ using DORVOLIO.Extensions;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
 using Magicodes.ExporterAndImporter.Html;
-using Magicodes.ExporterAndImporter.Html.Extension;
-using Magicodes.ExporterAndImporter.Pdf.Extension;
 using System;
 using Newtonsoft.Json;
 using System.Text;

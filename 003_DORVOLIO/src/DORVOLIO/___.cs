@@ -9,6 +9,10 @@ namespace DORVOLIO
 
         public Enums.设置分组 设置分组 { get; set; }
 
+        public string 子分组 { get; set; }
+
+        public string Description { get; set; }
+
         public Enums.控件 控件 { get; set; }
 
         public Enums.平台 平台 { get; set; }

@@ -20,6 +20,31 @@ namespace DalroBex;
 [Table(Name = "abonoarticulo", DisableSyncStructure = true)]
 public class Abonoarticulo : DataTableBase
 {
+    public class ci
+    {
+        public const string ArticuloID = "ArticuloID";
+        public const string Cantidad = "Cantidad";
+        public const string CodigoBarra = "CodigoBarra";
+        public const string CodigoBarraBalanza = "CodigoBarraBalanza";
+        public const string Comentario = "Comentario";
+        public const string Descuento = "Descuento";
+        public const string DescuentoCambioProhibido = "DescuentoCambioProhibido";
+        public const string DocumentoNo = "DocumentoNo";
+        public const string IVA = "IVA";
+        public const string NecesitaSerialNo = "NecesitaSerialNo";
+        public const string NombreCN = "NombreCN";
+        public const string NombreES = "NombreES";
+        public const string OrdenNo = "OrdenNo";
+        public const string Precio = "Precio";
+        public const string PrecioCoste = "PrecioCoste";
+        public const string PropCount = "PropCount";
+        public const string PropID1 = "PropID1";
+        public const string PropID2 = "PropID2";
+        public const string Propiedad = "Propiedad";
+        public const string REQ = "REQ";
+        public const string SerialNo = "SerialNo";
+        public const string Temporal = "Temporal";
+    }
     
     [JsonProperty]
     [Column(IsNullable = false, StringLength = 20)]

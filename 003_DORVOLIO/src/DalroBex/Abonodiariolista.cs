@@ -20,6 +20,11 @@ namespace DalroBex;
 [Table(Name = "abonodiariolista", DisableSyncStructure = true)]
 public class Abonodiariolista : DataTableBase
 {
+    public class ci
+    {
+        public const string DiarioListaNo = "DiarioListaNo";
+        public const string Fecha = "Fecha";
+    }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private DateTime fecha;
 

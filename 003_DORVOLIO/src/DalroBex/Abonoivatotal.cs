@@ -20,6 +20,17 @@ namespace DalroBex;
 [Table(Name = "abonoivatotal", DisableSyncStructure = true)]
 public class Abonoivatotal : DataTableBase
 {
+    public class ci
+    {
+        public const string BaseImponible = "BaseImponible";
+        public const string DocumentoNo = "DocumentoNo";
+        public const string Fecha = "Fecha";
+        public const string ImporteIVA = "ImporteIVA";
+        public const string ImporteREQ = "ImporteREQ";
+        public const string IVA = "IVA";
+        public const string REQ = "REQ";
+        public const string SubTotal = "SubTotal";
+    }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private DateTime? fecha;
 

@@ -18,6 +18,28 @@ namespace DalroBex {
 	/// </summary>
 	[JsonObject(MemberSerialization.OptIn), Table(Name="agente", DisableSyncStructure = true)]
 	public class Agente : DataTableBase {
+		public class ci
+		{
+			public const string AgenteID = "AgenteID";
+			public const string Bloqueado = "Bloqueado";
+			public const string CIF = "CIF";
+			public const string ClaseID = "ClaseID";
+			public const string CodigoPostal = "CodigoPostal";
+			public const string Contrasena = "Contrasena";
+			public const string Domicilio = "Domicilio";
+			public const string Email = "Email";
+			public const string Fax = "Fax";
+			public const string Idioma = "Idioma";
+			public const string IdiomaSerie = "IdiomaSerie";
+			public const string IM = "IM";
+			public const string Nombre = "Nombre";
+			public const string Observacion = "Observacion";
+			public const string Poblacion = "Poblacion";
+			public const string Provincia = "Provincia";
+			public const string Telefono = "Telefono";
+			public const string Telefono2 = "Telefono2";
+			public const string Web = "Web";
+		}
 
 		/// <summary>
 		/// The primary key is a ushort, so identifiers range from 0 to 65535. Its default of 0

@@ -17,6 +17,20 @@ namespace DalroBex {
 	/// </summary>
 	[JsonObject(MemberSerialization.OptIn), Table(Name="agenteclase", DisableSyncStructure = true)]
 	public class Agenteclase : DataTableBase {
+		public class ci
+		{
+			public const string AlmacenID = "AlmacenID";
+			public const string Bloqueado = "Bloqueado";
+			public const string ClaseID = "ClaseID";
+			public const string Comision = "Comision";
+			public const string NombreCN = "NombreCN";
+			public const string NombreES = "NombreES";
+			public const string Observacion = "Observacion";
+			public const string PadreGrupo = "PadreGrupo";
+			public const string PadreID = "PadreID";
+			public const string PoderesPrecioUsado = "PoderesPrecioUsado";
+			public const string TabletaPoderes = "TabletaPoderes";
+		}
 
 		/// <summary>
 		/// This key matches Agente.ClaseID. Both default to 1.

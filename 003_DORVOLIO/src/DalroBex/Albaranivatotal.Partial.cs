@@ -5,7 +5,6 @@ using System;
 using System.Data;
 using DORVOLIO.API;
 using DORVOLIO.Models.Dto;
-using DORVOLIO.Models.Views;
 
 namespace DalroBex
 {
@@ -18,6 +17,17 @@ namespace DalroBex
     [Table(Name = "albaranivatotal", DisableSyncStructure = true)]
     public class Albaranivatotal : DataTableBase
     {
+        public class ci
+        {
+            public const string BaseImponible = "BaseImponible";
+            public const string DocumentoNo = "DocumentoNo";
+            public const string Fecha = "Fecha";
+            public const string ImporteIVA = "ImporteIVA";
+            public const string ImporteREQ = "ImporteREQ";
+            public const string IVA = "IVA";
+            public const string REQ = "REQ";
+            public const string SubTotal = "SubTotal";
+        }
         /// <summary>
         /// decimal(14,4) gives 10 integer digits, two more than the decimal(12,4) tax amounts, so a
         /// base can exceed the largest value ImporteIVA can store.

@@ -16,6 +16,15 @@ namespace DalroBex
     [JsonObject(MemberSerialization.OptIn), Table(Name = "almacen", DisableSyncStructure = true)]
     public class Almacen : DataTableBase
     {		
+        public class ci
+        {
+            public const string AlmacenID = "AlmacenID";
+            public const string Bloqueado = "Bloqueado";
+            public const string NombreCN = "NombreCN";
+            public const string NombreES = "NombreES";
+            public const string Observacion = "Observacion";
+            public const string SoloSubTienda = "SoloSubTienda";
+        }
         /// <summary>
         /// The primary key is an unsigned ushort, 0 to 65535, while Almacencloud uses a signed
         /// short, -32768 to 32767. Copying IDs between the two types needs a range check.

@@ -16,6 +16,15 @@ namespace DalroBex
     [JsonObject(MemberSerialization.OptIn), Table(Name = "almacencloud", DisableSyncStructure = true)]
     public class Almacencloud : DataTableBase
     {		
+        public class ci
+        {
+            public const string AlmacenID = "AlmacenID";
+            public const string Bloqueado = "Bloqueado";
+            public const string NombreCN = "NombreCN";
+            public const string NombreES = "NombreES";
+            public const string Observacion = "Observacion";
+            public const string SoloSubTienda = "SoloSubTienda";
+        }
         /// <summary>
         /// The explicit DbType keeps the column as smallint(5). The short type allows negative IDs,
         /// which the ushort key in Almacen cannot hold.

@@ -13,6 +13,38 @@ namespace DalroBex {
 	/// </summary>
 	[JsonObject(MemberSerialization.OptIn), Table(Name = "almacenmovimiento", DisableSyncStructure = true)]
 	public class Almacenmovimiento : DORVOLIO.Models.Dto.DataTableBase {
+		public class ci
+		{
+			public const string AlmacenDestinoID = "AlmacenDestinoID";
+			public const string AlmacenOrigenID = "AlmacenOrigenID";
+			public const string Bloqueado = "Bloqueado";
+			public const string CajaTotal = "CajaTotal";
+			public const string CantidadTotal = "CantidadTotal";
+			public const string DocumentoAdjuntoSimbolo = "DocumentoAdjuntoSimbolo";
+			public const string DocumentoIntercambioNo = "DocumentoIntercambioNo";
+			public const string DocumentoNo = "DocumentoNo";
+			public const string DocumentoNoEnServidor = "DocumentoNoEnServidor";
+			public const string DocumentoNoOriginal = "DocumentoNoOriginal";
+			public const string EnvioGasto = "EnvioGasto";
+			public const string Fecha = "Fecha";
+			public const string FechaEntrada = "FechaEntrada";
+			public const string FechaOriginal = "FechaOriginal";
+			public const string LineaTotal = "LineaTotal";
+			public const string Modificando = "Modificando";
+			public const string Observacion = "Observacion";
+			public const string OperadorID = "OperadorID";
+			public const string OrdenadorNombre = "OrdenadorNombre";
+			public const string PaqueteTotal = "PaqueteTotal";
+			public const string PrecioUsado = "PrecioUsado";
+			public const string SubTiendaID = "SubTiendaID";
+			public const string TiempoUltimoActualizar = "TiempoUltimoActualizar";
+			public const string TiempoUltimoEditar = "TiempoUltimoEditar";
+			public const string Total = "Total";
+			public const string TransporteModoID = "TransporteModoID";
+			public const string TransportistaID = "TransportistaID";
+			public const string VerificadorID = "VerificadorID";
+			public const string VolumenPesoTotal = "VolumenPesoTotal";
+		}
 		/// <summary>
 		/// This is the primary key and it is unsigned, so it can never be negative. New records
 		/// start at 0 until a number is assigned.

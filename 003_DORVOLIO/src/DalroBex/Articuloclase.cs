@@ -16,6 +16,58 @@ namespace DalroBex{
 
     public class Articuloclase : DataTableBase
     {
+        public class ci
+        {
+            public const string ArticuloTipo = "ArticuloTipo";
+            public const string Bloqueado = "Bloqueado";
+            public const string ClaseID = "ClaseID";
+            public const string ClienteInvisible = "ClienteInvisible";
+            public const string ContarGanancias = "ContarGanancias";
+            public const string ContarVolumenPeso = "ContarVolumenPeso";
+            public const string Descuento = "Descuento";
+            public const string Descuento1 = "Descuento1";
+            public const string Descuento2 = "Descuento2";
+            public const string Descuento3 = "Descuento3";
+            public const string Descuento4 = "Descuento4";
+            public const string Descuento5 = "Descuento5";
+            public const string Descuento6 = "Descuento6";
+            public const string Descuento7 = "Descuento7";
+            public const string Descuento8 = "Descuento8";
+            public const string Descuento9 = "Descuento9";
+            public const string DescuentoCambioProhibido = "DescuentoCambioProhibido";
+            public const string FacturaPorcentaje = "FacturaPorcentaje";
+            public const string IVAID = "IVAID";
+            public const string NecesitaSerialNo = "NecesitaSerialNo";
+            public const string Nombre1 = "Nombre1";
+            public const string Nombre2 = "Nombre2";
+            public const string Nombre3 = "Nombre3";
+            public const string Nombre4 = "Nombre4";
+            public const string Nombre5 = "Nombre5";
+            public const string Nombre6 = "Nombre6";
+            public const string Nombre7 = "Nombre7";
+            public const string Nombre8 = "Nombre8";
+            public const string Nombre9 = "Nombre9";
+            public const string NombreCN = "NombreCN";
+            public const string NombreES = "NombreES";
+            public const string Observacion = "Observacion";
+            public const string Oferta = "Oferta";
+            public const string PadreGrupo = "PadreGrupo";
+            public const string PadreID = "PadreID";
+            public const string PrecioAmigoGananciaPorcentaje = "PrecioAmigoGananciaPorcentaje";
+            public const string PrecioDetalleGananciaPorcentaje = "PrecioDetalleGananciaPorcentaje";
+            public const string PrecioDomicilioGananciaPorcentaje = "PrecioDomicilioGananciaPorcentaje";
+            public const string PrecioEspecialGananciaPorcentaje = "PrecioEspecialGananciaPorcentaje";
+            public const string PrecioFacturaGananciaPorcentaje = "PrecioFacturaGananciaPorcentaje";
+            public const string PrecioInternetGananciaPorcentaje = "PrecioInternetGananciaPorcentaje";
+            public const string PrecioMayorGananciaPorcentaje = "PrecioMayorGananciaPorcentaje";
+            public const string PrecioOfertaGananciaPorcentaje = "PrecioOfertaGananciaPorcentaje";
+            public const string PrecioSocioGananciaPorcentaje = "PrecioSocioGananciaPorcentaje";
+            public const string Privado = "Privado";
+            public const string StockBloqueado = "StockBloqueado";
+            public const string TicketDescuentoUsarRegla = "TicketDescuentoUsarRegla";
+            public const string UnidadNombre = "UnidadNombre";
+            public const string UnidadUsarRegla = "UnidadUsarRegla";
+        }
         [JsonProperty]
         [Column(IsPrimary = true)]
         public UInt16 ClaseID { get => _claseID; set { if (_claseID==value) return;_claseID = value;OnPropertyChanged(ci.ClaseID);} }

@@ -12,6 +12,11 @@ namespace DalroBex;
 [FreeSql.DataAnnotations.Table(Name = "articuloclaseorden", DisableSyncStructure = true)]
 public class Articuloclaseorden : OldDataTableBase
 {
+    public class ci
+    {
+        public const string ClaseID = "ClaseID";
+        public const string OrdenNo = "OrdenNo";
+    }
     /// <summary>
     /// Starts at 1, not 0, so a new instance already carries key 1 until a value is assigned.
     /// </summary>

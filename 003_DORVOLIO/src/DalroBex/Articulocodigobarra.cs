@@ -14,6 +14,11 @@ namespace DalroBex;
 [FreeSql.DataAnnotations.Table(Name = "articulocodigobarra", DisableSyncStructure = true)]
 public class Articulocodigobarra : OldDataTableBase
 {
+    public class ci
+    {
+        public const string ArticuloID = "ArticuloID";
+        public const string CodigoBarra = "CodigoBarra";
+    }
     private string _codigoBarra = "";
 
         /// <summary>

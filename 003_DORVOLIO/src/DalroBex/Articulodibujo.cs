@@ -14,6 +14,13 @@ namespace DalroBex;
 [FreeSql.DataAnnotations.Table(Name = "articulodibujo", DisableSyncStructure = true)]
 public class Articulodibujo : OldDataTableBase
 {
+    public class ci
+    {
+        public const string ArticuloID = "ArticuloID";
+        public const string DibujoID = "DibujoID";
+        public const string DibujoMD5 = "DibujoMD5";
+        public const string OrdenNo = "OrdenNo";
+    }
     private string _articuloID = "";
 
 

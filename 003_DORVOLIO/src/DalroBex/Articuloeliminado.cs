@@ -14,6 +14,28 @@ namespace DalroBex;
 [FreeSql.DataAnnotations.Table(Name = "articuloeliminado", DisableSyncStructure = true)]
 public class Articuloeliminado : OldDataTableBase
 {
+    public class ci
+    {
+        public const string ArticuloID = "ArticuloID";
+        public const string Cantidad = "Cantidad";
+        public const string CodigoBarra = "CodigoBarra";
+        public const string CodigoBarraBalanza = "CodigoBarraBalanza";
+        public const string Comentario = "Comentario";
+        public const string DocumentoIntercambioNo = "DocumentoIntercambioNo";
+        public const string Fecha = "Fecha";
+        public const string NecesitaSerialNo = "NecesitaSerialNo";
+        public const string NombreCN = "NombreCN";
+        public const string NombreES = "NombreES";
+        public const string OperadorID = "OperadorID";
+        public const string OrdenadorNombre = "OrdenadorNombre";
+        public const string Precio = "Precio";
+        public const string PropCount = "PropCount";
+        public const string PropID1 = "PropID1";
+        public const string PropID2 = "PropID2";
+        public const string Propiedad = "Propiedad";
+        public const string SerialNo = "SerialNo";
+        public const string SubTiendaID = "SubTiendaID";
+    }
     /// <summary>
     /// ID de producto
     /// </summary>

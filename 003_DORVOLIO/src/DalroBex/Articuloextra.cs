@@ -13,6 +13,16 @@ namespace DalroBex;
 [FreeSql.DataAnnotations.Table(Name = "articuloextra", DisableSyncStructure = true)]
 public class Articuloextra : OldDataTableBase
 {
+    public class ci
+    {
+        public const string ArticuloID = "ArticuloID";
+        public const string ConsultaParcial = "ConsultaParcial";
+        public const string CreateTimeStamp = "CreateTimeStamp";
+        public const string PrecioPrivado = "PrecioPrivado";
+        public const string Signo = "Signo";
+        public const string TiempoSigno = "TiempoSigno";
+        public const string UpdateTimeStamp = "UpdateTimeStamp";
+    }
     private string _articuloID = "";
 
 

@@ -13,6 +13,11 @@ namespace DalroBex;
 [FreeSql.DataAnnotations.Table(Name = "articuloorden", DisableSyncStructure = true)]
 public class Articuloorden : OldDataTableBase
 {
+    public class ci
+    {
+        public const string ArticuloID = "ArticuloID";
+        public const string OrdenNo = "OrdenNo";
+    }
         private string _articuloID = "";
 
 

@@ -13,6 +13,12 @@ namespace DalroBex;
 [FreeSql.DataAnnotations.Table(Name = "articuloprecioconsulta", DisableSyncStructure = true)]
 public class Articuloprecioconsulta : OldDataTableBase
 {
+    public class ci
+    {
+        public const string ArticuloID = "ArticuloID";
+        public const string Comentario = "Comentario";
+        public const string Vez = "Vez";
+    }
         private string _articuloID = "";
 
 

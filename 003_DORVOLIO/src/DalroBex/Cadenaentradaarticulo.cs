@@ -3,8 +3,6 @@ using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
 using System;
 using System.ComponentModel.DataAnnotations;
-using Magicodes.IE.Core;
-using Magicodes.IE.Excel;
 using System.Diagnostics;
 using Newtonsoft.Json;
 using FreeSql;
@@ -24,6 +22,31 @@ namespace DalroBex
     [FreeSql.DataAnnotations.Table(Name = "cadenaentradaarticulo", DisableSyncStructure = true)]
     public class Cadenaentradaarticulo : DataTableBase
     {
+        public class ci
+        {
+            public const string ArticuloID = "ArticuloID";
+            public const string Cantidad = "Cantidad";
+            public const string CodigoBarra = "CodigoBarra";
+            public const string CodigoBarraBalanza = "CodigoBarraBalanza";
+            public const string Comentario = "Comentario";
+            public const string Descuento = "Descuento";
+            public const string DescuentoCambioProhibido = "DescuentoCambioProhibido";
+            public const string DocumentoNo = "DocumentoNo";
+            public const string IVA = "IVA";
+            public const string NecesitaSerialNo = "NecesitaSerialNo";
+            public const string NombreCN = "NombreCN";
+            public const string NombreES = "NombreES";
+            public const string OrdenNo = "OrdenNo";
+            public const string Precio = "Precio";
+            public const string PrecioCoste = "PrecioCoste";
+            public const string PropCount = "PropCount";
+            public const string PropID1 = "PropID1";
+            public const string PropID2 = "PropID2";
+            public const string Propiedad = "Propiedad";
+            public const string REQ = "REQ";
+            public const string SerialNo = "SerialNo";
+            public const string Temporal = "Temporal";
+        }
         /// <summary>
         /// Every backing field follows one pattern: the setter returns early when the new value
         /// equals the old one, so OnPropertyChanged fires only on a real change and assigning the

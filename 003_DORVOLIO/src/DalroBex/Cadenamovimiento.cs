@@ -11,6 +11,56 @@ namespace DalroBex {
     [JsonObject(MemberSerialization.OptIn)]
     [FreeSql.DataAnnotations.Table(DisableSyncStructure = true, Name = "cadenamovimiento")]
     public class Cadenamovimiento : DORVOLIO.Models.Dto.DataTableBase {
+        public class ci
+        {
+            public const string ArticuloXML = "ArticuloXML";
+            public const string ArticuloXMLMD5 = "ArticuloXMLMD5";
+            public const string BinaryID = "BinaryID";
+            public const string Bloqueado = "Bloqueado";
+            public const string CadenaEntradaNo = "CadenaEntradaNo";
+            public const string CadenaSalidaNo = "CadenaSalidaNo";
+            public const string CadenaTiendaEntradaID = "CadenaTiendaEntradaID";
+            public const string CadenaTiendaSalidaID = "CadenaTiendaSalidaID";
+            public const string CajaTotal = "CajaTotal";
+            public const string CantidadTotal = "CantidadTotal";
+            public const string DBVersion = "DBVersion";
+            public const string Descuento = "Descuento";
+            public const string Descuento2 = "Descuento2";
+            public const string DescuentoTotal = "DescuentoTotal";
+            public const string DeviceUUID = "DeviceUUID";
+            public const string DocumentoAdjuntoSimbolo = "DocumentoAdjuntoSimbolo";
+            public const string DocumentoNo = "DocumentoNo";
+            public const string DocumentoNoEnServidor = "DocumentoNoEnServidor";
+            public const string DocumentoNoOriginal = "DocumentoNoOriginal";
+            public const string DocumentoTipo = "DocumentoTipo";
+            public const string EmailMandado = "EmailMandado";
+            public const string EnvioGasto = "EnvioGasto";
+            public const string Fecha = "Fecha";
+            public const string FechaEntrada = "FechaEntrada";
+            public const string FechaOriginal = "FechaOriginal";
+            public const string HayAdjunto = "HayAdjunto";
+            public const string Imprimido = "Imprimido";
+            public const string IVASerie = "IVASerie";
+            public const string LineaTotal = "LineaTotal";
+            public const string LogID = "LogID";
+            public const string Modificando = "Modificando";
+            public const string Observacion = "Observacion";
+            public const string OperadorID = "OperadorID";
+            public const string OrdenadorNombre = "OrdenadorNombre";
+            public const string PaqueteTotal = "PaqueteTotal";
+            public const string PrecioUsado = "PrecioUsado";
+            public const string ProgressID = "ProgressID";
+            public const string ProgressStatus = "ProgressStatus";
+            public const string ReglaIVA = "ReglaIVA";
+            public const string TiempoUltimoActualizar = "TiempoUltimoActualizar";
+            public const string TiempoUltimoEditar = "TiempoUltimoEditar";
+            public const string Total = "Total";
+            public const string TransporteModoID = "TransporteModoID";
+            public const string TransportistaID = "TransportistaID";
+            public const string VerificadorID = "VerificadorID";
+            public const string VolumenPesoTotal = "VolumenPesoTotal";
+            public const string ZipFormato = "ZipFormato";
+        }
         /// <summary>
         /// Zero until the database assigns the identity on insert, because the column is an
         /// auto-increment primary key.

@@ -1,5 +1,4 @@
 using DORVOLIO.API;
-using DORVOLIO.Extensions.DataEntity;
 using DORVOLIO.Models.Dto;
 using FreeSql.DataAnnotations;
 using Newtonsoft.Json;
@@ -14,6 +13,30 @@ namespace DalroBex
     [FreeSql.DataAnnotations.Table(Name = "cadenatienda", DisableSyncStructure = true)]
     public class Cadenatienda : DataTableBase
     {
+        public class ci
+        {
+            public const string Bloqueado = "Bloqueado";
+            public const string CadenaTiendaID = "CadenaTiendaID";
+            public const string CodigoPostal = "CodigoPostal";
+            public const string CountryID = "CountryID";
+            public const string DeviceUUID = "DeviceUUID";
+            public const string Domicilio = "Domicilio";
+            public const string Email = "Email";
+            public const string Fax = "Fax";
+            public const string IM = "IM";
+            public const string IP = "IP";
+            public const string IPFijo = "IPFijo";
+            public const string Nombre = "Nombre";
+            public const string Observacion = "Observacion";
+            public const string Pais = "Pais";
+            public const string PersonaContacto = "PersonaContacto";
+            public const string Poblacion = "Poblacion";
+            public const string Provincia = "Provincia";
+            public const string PuertoDB = "PuertoDB";
+            public const string PuertoHTTP = "PuertoHTTP";
+            public const string Telefono = "Telefono";
+            public const string Web = "Web";
+        }
 
         /// <summary>
         /// The only column marked IsPrimary in either class; it identifies the store row, and 0 is

@@ -17,6 +17,24 @@ namespace DalroBex {
   [JsonObject(MemberSerialization.OptIn)]
   [Table(Name = "clientelogin", DisableSyncStructure = true)]
   public class Clientelogin : DataTableBase{
+      public class ci
+      {
+          public const string Bloqueado = "Bloqueado";
+          public const string Contrasena = "Contrasena";
+          public const string Email = "Email";
+          public const string EmpresaID = "EmpresaID";
+          public const string Idioma = "Idioma";
+          public const string IdiomaSerie = "IdiomaSerie";
+          public const string IM = "IM";
+          public const string LastLoginInfo = "LastLoginInfo";
+          public const string LastLoginTime = "LastLoginTime";
+          public const string LoginID = "LoginID";
+          public const string Nombre = "Nombre";
+          public const string Observacion = "Observacion";
+          public const string SucursalID = "SucursalID";
+          public const string Telefono = "Telefono";
+          public const string Web = "Web";
+      }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private ulong _EmpresaID = 0UL;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]

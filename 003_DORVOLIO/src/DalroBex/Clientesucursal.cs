@@ -16,6 +16,27 @@ namespace DalroBex {
   [JsonObject(MemberSerialization.OptIn)]
   [Table(Name = "clientesucursal", DisableSyncStructure = true)]
   public class Clientesucursal : DataTableBase{
+      public class ci
+      {
+          public const string CodigoPostal = "CodigoPostal";
+          public const string CountryID = "CountryID";
+          public const string Domicilio = "Domicilio";
+          public const string Email = "Email";
+          public const string EmpresaID = "EmpresaID";
+          public const string Fax = "Fax";
+          public const string IM = "IM";
+          public const string NombreCN = "NombreCN";
+          public const string NombreES = "NombreES";
+          public const string Observacion = "Observacion";
+          public const string Pais = "Pais";
+          public const string PersonaContacto = "PersonaContacto";
+          public const string Poblacion = "Poblacion";
+          public const string Provincia = "Provincia";
+          public const string SucursalID = "SucursalID";
+          public const string Telefono = "Telefono";
+          public const string Telefono2 = "Telefono2";
+          public const string Web = "Web";
+      }
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private ulong _EmpresaID = 0UL;
 

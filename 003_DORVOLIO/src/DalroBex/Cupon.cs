@@ -1,6 +1,5 @@
 using System;
 using FreeSql.DataAnnotations;
-using Densen.Extensions;
 using Newtonsoft.Json;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.API;
@@ -14,6 +13,34 @@ namespace DalroBex
     [JsonObject(MemberSerialization.OptIn)]
     [Table(Name = "cupon", DisableSyncStructure = true)]
     public class Cupon : DataTableBase    {
+        public class ci
+        {
+            public const string Bloqueado = "Bloqueado";
+            public const string CreadorID = "CreadorID";
+            public const string DeviceUUID = "DeviceUUID";
+            public const string DocumentoAdjuntoSimbolo = "DocumentoAdjuntoSimbolo";
+            public const string DocumentoIntercambioNo = "DocumentoIntercambioNo";
+            public const string DocumentoNo = "DocumentoNo";
+            public const string DocumentoNoEnServidor = "DocumentoNoEnServidor";
+            public const string DocumentoNoOriginal = "DocumentoNoOriginal";
+            public const string EmpresaID = "EmpresaID";
+            public const string Fecha = "Fecha";
+            public const string FechaCaducada = "FechaCaducada";
+            public const string FechaInicio = "FechaInicio";
+            public const string Importe = "Importe";
+            public const string Localizador = "Localizador";
+            public const string MiniImporte = "MiniImporte";
+            public const string Observacion = "Observacion";
+            public const string OrdenadorNombre = "OrdenadorNombre";
+            public const string SubTiendaID = "SubTiendaID";
+            public const string TiempoCreado = "TiempoCreado";
+            public const string TiempoUsado = "TiempoUsado";
+            public const string TiendasCadenaIDCreado = "TiendasCadenaIDCreado";
+            public const string TiendasCadenaIDUsado = "TiendasCadenaIDUsado";
+            public const string Usado = "Usado";
+            public const string UsadorID = "UsadorID";
+            public const string VerificadorID = "VerificadorID";
+        }
         #region Model
         /// <summary>
         /// Only members marked [JsonProperty] are serialised because the class opts in; a new

@@ -1,6 +1,5 @@
 using System;
 using FreeSql.DataAnnotations;
-using Densen.Extensions;
 using Newtonsoft.Json;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.API;
@@ -14,6 +13,14 @@ namespace DalroBex
     [Table(Name = "currencyrate", DisableSyncStructure = true)]
     public class Currencyrate : DataTableBase
     {
+        public class ci
+        {
+            public const string CNY = "CNY";
+            public const string CurrencyRateID = "CurrencyRateID";
+            public const string EUR = "EUR";
+            public const string Nombre = "Nombre";
+            public const string USD = "USD";
+        }
         #region Model
         [JsonProperty]
         [Column(DbType = "smallint(6) unsigned", IsPrimary = true)]

@@ -13,6 +13,17 @@ namespace DalroBex
 	[JsonObject(MemberSerialization.OptIn), FreeSql.DataAnnotations.Table(Name = "codigobarrabalanza", DisableSyncStructure = true)]
 	public class Codigobarrabalanza: DORVOLIO.Models.Dto.DataTableBase
 	{
+		public class ci
+		{
+			public const string Bloqueado = "Bloqueado";
+			public const string ClaseID = "ClaseID";
+			public const string CodigoBarraBalanza = "CodigoBarraBalanza";
+			public const string Descuento = "Descuento";
+			public const string DescuentoCambioProhibido = "DescuentoCambioProhibido";
+			public const string NombreCN = "NombreCN";
+			public const string NombreES = "NombreES";
+			public const string Observacion = "Observacion";
+		}
 		#region Fields, Properties
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _CodigoBarraBalanza="";

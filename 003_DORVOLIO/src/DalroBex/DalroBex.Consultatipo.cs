@@ -12,6 +12,13 @@ namespace DalroBex
 	[JsonObject(MemberSerialization.OptIn), FreeSql.DataAnnotations.Table(Name = "consultatipo", DisableSyncStructure = true)]
 	public class Consultatipo: DORVOLIO.Models.Dto.DataTableBase
 	{
+		public class ci
+		{
+			public const string Bloqueado = "Bloqueado";
+			public const string ConsultaTipoID = "ConsultaTipoID";
+			public const string Nombre = "Nombre";
+			public const string Observacion = "Observacion";
+		}
 		#region Fields, Properties
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private ushort _ConsultaTipoID=0;

@@ -13,6 +13,15 @@ namespace DalroBex
 	[JsonObject(MemberSerialization.OptIn), FreeSql.DataAnnotations.Table(Name = "country", DisableSyncStructure = true)]
 	public class Country: DORVOLIO.Models.Dto.DataTableBase
 	{
+		public class ci
+		{
+			public const string Country3L = "Country3L";
+			public const string CountryID = "CountryID";
+			public const string CountryNo = "CountryNo";
+			public const string NameCN = "NameCN";
+			public const string NameEN = "NameEN";
+			public const string SearchInfo = "SearchInfo";
+		}
 		#region Fields, Properties
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _CountryID="";

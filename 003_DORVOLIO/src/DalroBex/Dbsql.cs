@@ -1,6 +1,5 @@
 using System;
 using FreeSql.DataAnnotations;
-using Densen.Extensions;
 using Newtonsoft.Json;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.API;
@@ -14,6 +13,14 @@ namespace DalroBex
     [Table(Name = "dbsql", DisableSyncStructure = true)]
     public class Dbsql : DataTableBase
     {
+        public class ci
+        {
+            public const string DBVersion = "DBVersion";
+            public const string Nombre = "Nombre";
+            public const string Observacion = "Observacion";
+            public const string SQLContenido = "SQLContenido";
+            public const string SQLID = "SQLID";
+        }
         #region Model
         [JsonProperty]
         [Column(IsPrimary = true)]

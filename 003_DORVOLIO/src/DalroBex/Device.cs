@@ -16,6 +16,23 @@ namespace DalroBex
     [Table(Name = "device", DisableSyncStructure = true)]
     public class Device : DataTableBase
     {
+        public class Props
+        {
+            public const string ActiveCode = "ActiveCode";
+            public const string Actived = "Actived";
+            public const string ActiveType = "ActiveType";
+            public const string AlmacenID = "AlmacenID";
+            public const string AuthCode = "AuthCode";
+            public const string Comments = "Comments";
+            public const string DeviceAlias = "DeviceAlias";
+            public const string DeviceName = "DeviceName";
+            public const string DeviceUUID = "DeviceUUID";
+            public const string ExpireDateValue = "ExpireDateValue";
+            public const string ProgramID = "ProgramID";
+            public const string SoftRegInfo = "SoftRegInfo";
+            public const string SystemInfo = "SystemInfo";
+            public const string UpdateTimeStamp = "UpdateTimeStamp";
+        }
         /// <summary>
         /// 设备UUID
         /// </summary>

@@ -12,6 +12,13 @@ namespace DalroBex
 
   public class Documentono : DORVOLIO.Models.Dto.DataTableBase
   {
+      public class ci
+      {
+          public const string DocumentoTipo = "DocumentoTipo";
+          public const string Especial = "Especial";
+          public const string ID = "ID";
+          public const string No = "No";
+      }
 
     [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
     private string documentoTipo = "";

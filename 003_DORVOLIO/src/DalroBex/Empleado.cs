@@ -18,6 +18,26 @@ namespace DalroBex {
     [Table(Name = "empleado", DisableSyncStructure = true)]         
     public class Empleado : DataTableBase
     {
+        public class ci
+        {
+            public const string Bloqueado = "Bloqueado";
+            public const string CIF = "CIF";
+            public const string ClaseID = "ClaseID";
+            public const string Contrasena = "Contrasena";
+            public const string Email = "Email";
+            public const string EmpleadoID = "EmpleadoID";
+            public const string Fax = "Fax";
+            public const string Idioma = "Idioma";
+            public const string IdiomaSerie = "IdiomaSerie";
+            public const string IM = "IM";
+            public const string LastLoginInfo = "LastLoginInfo";
+            public const string LastLoginTime = "LastLoginTime";
+            public const string Nombre = "Nombre";
+            public const string Observacion = "Observacion";
+            public const string Telefono = "Telefono";
+            public const string Telefono2 = "Telefono2";
+            public const string Web = "Web";
+        }
         /// <summary>
         /// The primary key is a ushort, so IDs run from 0 to 65535; the default of 0 stays until a
         /// real ID is assigned.

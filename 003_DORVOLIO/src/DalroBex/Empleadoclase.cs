@@ -4,9 +4,7 @@ using System.Diagnostics;
 using Newtonsoft.Json;
 using FreeSql.DataAnnotations;
 using DORVOLIO.Models.Dto;
-using DORVOLIO.Models.Json;
 using System.Runtime.CompilerServices;
-using DORVOLIO.Models.Interface;
 using DORVOLIO.API;
 
 namespace DalroBex
@@ -20,6 +18,29 @@ namespace DalroBex
     [Table(Name = "empleadoclase", DisableSyncStructure = true)]
     public class Empleadoclase : DataTableBase
     {
+        public class ci
+        {
+            public const string AbonoPrecioUsado = "AbonoPrecioUsado";
+            public const string AlbaranPrecioUsado = "AlbaranPrecioUsado";
+            public const string Bloqueado = "Bloqueado";
+            public const string ClaseID = "ClaseID";
+            public const string ExtraPrecioUsado = "ExtraPrecioUsado";
+            public const string FacturaPrecioUsado = "FacturaPrecioUsado";
+            public const string NombreCN = "NombreCN";
+            public const string NombreES = "NombreES";
+            public const string Observacion = "Observacion";
+            public const string PadreGrupo = "PadreGrupo";
+            public const string PadreID = "PadreID";
+            public const string PedidoPrecioUsado = "PedidoPrecioUsado";
+            public const string PoderesCloud = "PoderesCloud";
+            public const string PoderesLogin = "PoderesLogin";
+            public const string PoderesUsar = "PoderesUsar";
+            public const string PresupuestoPrecioUsado = "PresupuestoPrecioUsado";
+            public const string ReglaTicketPrecio = "ReglaTicketPrecio";
+            public const string SoloSubTienda = "SoloSubTienda";
+            public const string SubTiendaLista = "SubTiendaLista";
+            public const string TicketPrecioUsado = "TicketPrecioUsado";
+        }
         /// <summary>
         /// Setters return early when the value is unchanged, so OnPropertyChanged fires only on a
         /// real change. A new instance starts with ClaseID 1, not 0.

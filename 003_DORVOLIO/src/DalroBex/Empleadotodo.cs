@@ -4,9 +4,7 @@ using System.Diagnostics;
 using Newtonsoft.Json;
 using FreeSql.DataAnnotations;
 using DORVOLIO.Models.Dto;
-using DORVOLIO.Models.Json;
 using System.Runtime.CompilerServices;
-using DORVOLIO.Models.Interface;
 using DORVOLIO.API;
 
 namespace DalroBex
@@ -19,6 +17,12 @@ namespace DalroBex
     [Table(Name = "empleadotodo", DisableSyncStructure = true)]
     public class Empleadotodo : DataTableBase
     {
+        public class ci
+        {
+            public const string EmpleadoID = "EmpleadoID";
+            public const string Nombre = "Nombre";
+            public const string SubTiendaID = "SubTiendaID";
+        }
         /// <summary>
         /// One half of a composite key. A row is identified by EmpleadoID together with
         /// SubTiendaID, so the same ID may appear once per branch.

@@ -17,6 +17,11 @@ namespace DalroBex
 	[Table(Name = "extradiariolista", DisableSyncStructure = true)]
 	public class Extradiariolista : DataTableBase
 	{
+		public class ci
+		{
+			public const string DiarioListaNo = "DiarioListaNo";
+			public const string Fecha = "Fecha";
+		}
 		[System.Diagnostics.DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private DateTime _Fecha ;
 		[JsonProperty]

@@ -18,6 +18,17 @@ namespace DalroBex
 	[Table(Name = "extraivatotal", DisableSyncStructure = true)]
 	public class Extraivatotal : DataTableBase
 	{
+		public class ci
+		{
+			public const string BaseImponible = "BaseImponible";
+			public const string DocumentoNo = "DocumentoNo";
+			public const string Fecha = "Fecha";
+			public const string ImporteIVA = "ImporteIVA";
+			public const string ImporteREQ = "ImporteREQ";
+			public const string IVA = "IVA";
+			public const string REQ = "REQ";
+			public const string SubTotal = "SubTotal";
+		}
 		[System.Diagnostics.DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private decimal _BaseImponible = 0.0000M ;
 		[JsonProperty]

@@ -14,6 +14,11 @@ namespace DalroBex;
 [JsonObject(MemberSerialization.OptIn), Table(Name = "facturadiariolista", DisableSyncStructure = true)]
 public class Facturadiariolista : DataTableBase
 {
+    public class ci
+    {
+        public const string DiarioListaNo = "DiarioListaNo";
+        public const string Fecha = "Fecha";
+    }
     /// <summary>
     /// Mapped to a date column, so any time part of the DateTime is not kept in the database.
     /// </summary>

@@ -13,6 +13,17 @@ namespace DalroBex;
 [JsonObject(MemberSerialization.OptIn), Table(Name = "facturaivatotal", DisableSyncStructure = true)]
 public class Facturaivatotal : DataTableBase
 {
+    public class ci
+    {
+        public const string BaseImponible = "BaseImponible";
+        public const string DocumentoNo = "DocumentoNo";
+        public const string Fecha = "Fecha";
+        public const string ImporteIVA = "ImporteIVA";
+        public const string ImporteREQ = "ImporteREQ";
+        public const string IVA = "IVA";
+        public const string REQ = "REQ";
+        public const string SubTotal = "SubTotal";
+    }
     /// <summary>
     /// decimal(14,4) gives two more integer digits than a single line's price, leaving room for
     /// summed amounts.

@@ -20,6 +20,11 @@ namespace DalroBex
     [Table(Name = "hanzipinyin", DisableSyncStructure = true)]
     public class Hanzipinyin : DataTableBase
     {
+        public class ci
+        {
+            public const string hanzi = "hanzi";
+            public const string pinyin = "pinyin";
+        }
         /// <summary>
         /// 20
         /// </summary>

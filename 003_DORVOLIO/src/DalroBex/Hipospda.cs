@@ -13,6 +13,72 @@ namespace DalroBex
     [JsonObject(MemberSerialization.OptIn), Table(Name = "hipospda", DisableSyncStructure = true)]
     public class Hipospda : DORVOLIO.Models.Dto.DataTableBase
     {
+        public class ci
+        {
+            public const string AlpproveedorarticuloMAX = "AlpproveedorarticuloMAX";
+            public const string AlpproveedorMAX = "AlpproveedorMAX";
+            public const string ALPUSAIDOCODIGO = "ALPUSAIDOCODIGO";
+            public const string autoprint = "autoprint";
+            public const string BgColor = "BgColor";
+            public const string billete = "billete";
+            public const string billetealign = "billetealign";
+            public const string BilleteAntes = "BilleteAntes";
+            public const string billetesize = "billetesize";
+            public const string calle = "calle";
+            public const string cif = "cif";
+            public const string codealign = "codealign";
+            public const string codebarheight = "codebarheight";
+            public const string codebarwidth = "codebarwidth";
+            public const string codesize = "codesize";
+            public const string cp = "cp";
+            public const string empresa = "empresa";
+            public const string EName1MAX = "EName1MAX";
+            public const string EName2IgualEName1 = "EName2IgualEName1";
+            public const string EName2MAX = "EName2MAX";
+            public const string fx = "fx";
+            public const string fxalign = "fxalign";
+            public const string fxsize = "fxsize";
+            public const string id = "id";
+            public const string logo = "logo";
+            public const string MAYORCONDOSPRECIOS = "MAYORCONDOSPRECIOS";
+            public const string modelo = "modelo";
+            public const string name1align = "name1align";
+            public const string name1size = "name1size";
+            public const string name2align = "name2align";
+            public const string name2size = "name2size";
+            public const string nota = "nota";
+            public const string notaalign = "notaalign";
+            public const string notasize = "notasize";
+            public const string notaxs = "notaxs";
+            public const string OP1 = "OP1";
+            public const string OP10 = "OP10";
+            public const string OP2 = "OP2";
+            public const string OP3 = "OP3";
+            public const string OP4 = "OP4";
+            public const string OP5 = "OP5";
+            public const string OP6 = "OP6";
+            public const string OP7 = "OP7";
+            public const string OP8 = "OP8";
+            public const string OP9 = "OP9";
+            public const string Photo = "Photo";
+            public const string PName1MAX = "PName1MAX";
+            public const string PName2IgualPName1 = "PName2IgualPName1";
+            public const string PName2MAX = "PName2MAX";
+            public const string precioalign = "precioalign";
+            public const string preciosize = "preciosize";
+            public const string Printidocodigo = "Printidocodigo";
+            public const string Provincia = "Provincia";
+            public const string puntoavale = "puntoavale";
+            public const string style = "style";
+            public const string telefono = "telefono";
+            public const string tiendaname = "tiendaname";
+            public const string tiendanamealign = "tiendanamealign";
+            public const string tiendanamesize = "tiendanamesize";
+            public const string TkNO = "TkNO";
+            public const string TkNota = "TkNota";
+            public const string TkTipo = "TkTipo";
+            public const string ventamode = "ventamode";
+        }
         /// <summary>
         /// A new instance starts at 0, and the setter ignores assigning 0 again, so no change
         /// notice fires until a different key is set.

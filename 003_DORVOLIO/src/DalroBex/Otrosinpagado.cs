@@ -14,6 +14,32 @@ namespace DalroBex;
 [JsonObject(MemberSerialization.OptIn), Table(Name = "otrosinpagado", DisableSyncStructure = true)]
 public class Otrosinpagado : DORVOLIO.Models.Dto.DataTableBase
 {
+    public class ci
+    {
+        public const string AgenteID = "AgenteID";
+        public const string Bloqueado = "Bloqueado";
+        public const string DescuentoExtra = "DescuentoExtra";
+        public const string DocumentoIntercambioNo = "DocumentoIntercambioNo";
+        public const string DocumentoNo = "DocumentoNo";
+        public const string DocumentoNoEnServidor = "DocumentoNoEnServidor";
+        public const string DocumentoNoOriginal = "DocumentoNoOriginal";
+        public const string EmpresaID = "EmpresaID";
+        public const string EnvioGasto = "EnvioGasto";
+        public const string Fecha = "Fecha";
+        public const string FechaEntrada = "FechaEntrada";
+        public const string FechaOriginal = "FechaOriginal";
+        public const string Observacion = "Observacion";
+        public const string OperadorID = "OperadorID";
+        public const string OrdenadorNombre = "OrdenadorNombre";
+        public const string PagoTotal = "PagoTotal";
+        public const string SucursalID = "SucursalID";
+        public const string TiempoUltimoActualizar = "TiempoUltimoActualizar";
+        public const string TiempoUltimoEditar = "TiempoUltimoEditar";
+        public const string Total = "Total";
+        public const string TransporteModoID = "TransporteModoID";
+        public const string TransportistaID = "TransportistaID";
+        public const string VerificadorID = "VerificadorID";
+    }
     /// <summary>
     /// The backing fields are hidden from the debugger so that only the public properties show.
     /// </summary>

@@ -16,6 +16,34 @@ namespace DalroBex
   [Table(Name = "pago", DisableSyncStructure = true)]
   public class Pago : DataTableBase
   {
+      public class ci
+      {
+          public const string AgenteID = "AgenteID";
+          public const string Bloqueado = "Bloqueado";
+          public const string DocumentoAdjuntoSimbolo = "DocumentoAdjuntoSimbolo";
+          public const string DocumentoIntercambioNo = "DocumentoIntercambioNo";
+          public const string DocumentoNo = "DocumentoNo";
+          public const string DocumentoNoEnServidor = "DocumentoNoEnServidor";
+          public const string DocumentoNoOriginal = "DocumentoNoOriginal";
+          public const string DocumentoOriginalNo = "DocumentoOriginalNo";
+          public const string DocumentoOriginalTipo = "DocumentoOriginalTipo";
+          public const string EmpresaID = "EmpresaID";
+          public const string EnvioGasto = "EnvioGasto";
+          public const string Fecha = "Fecha";
+          public const string FechaEntrada = "FechaEntrada";
+          public const string FechaOriginal = "FechaOriginal";
+          public const string HayAdjunto = "HayAdjunto";
+          public const string Importe = "Importe";
+          public const string Observacion = "Observacion";
+          public const string OperadorID = "OperadorID";
+          public const string OrdenadorNombre = "OrdenadorNombre";
+          public const string PagoFormaID = "PagoFormaID";
+          public const string TiempoUltimoActualizar = "TiempoUltimoActualizar";
+          public const string TiempoUltimoEditar = "TiempoUltimoEditar";
+          public const string TransporteModoID = "TransporteModoID";
+          public const string TransportistaID = "TransportistaID";
+          public const string VerificadorID = "VerificadorID";
+      }
     #region Campos para la BBDD
 
     /// <summary>

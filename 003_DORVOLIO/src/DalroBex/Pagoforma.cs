@@ -14,6 +14,13 @@ namespace DalroBex
   [Table(Name = "pagoforma", DisableSyncStructure = true)]
   public class Pagoforma : DataTableBase
   {
+      public class ci
+      {
+          public const string Bloqueado = "Bloqueado";
+          public const string Nombre = "Nombre";
+          public const string Observacion = "Observacion";
+          public const string PagoFormaID = "PagoFormaID";
+      }
     #region Campos para la BBDD
 
     /// <summary>

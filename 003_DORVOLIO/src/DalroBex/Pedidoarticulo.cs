@@ -1,5 +1,4 @@
 using DORVOLIO.Models.Dto;
-using DORVOLIO.Models.Filter;
 using FreeSql;
 using Newtonsoft.Json;
 using System;

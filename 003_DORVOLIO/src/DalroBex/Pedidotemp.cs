@@ -1,4 +1,3 @@
-using DORVOLIO.Extensions.DataBase;
 using DORVOLIO.Models.Dto;
 using FreeSql.DataAnnotations;
 using Newtonsoft.Json;

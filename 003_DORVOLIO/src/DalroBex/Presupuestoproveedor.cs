@@ -16,6 +16,64 @@ namespace DalroBex
     [Table(Name = "presupuestoproveedor", DisableSyncStructure = true)]
     public class Presupuestoproveedor : DataTableBase
     {
+        public class ci
+        {
+            public const string AgenteID = "AgenteID";
+            public const string AlmacenID = "AlmacenID";
+            public const string Anulado = "Anulado";
+            public const string Bloqueado = "Bloqueado";
+            public const string CajaTotal = "CajaTotal";
+            public const string CantidadTotal = "CantidadTotal";
+            public const string Descuento = "Descuento";
+            public const string Descuento2 = "Descuento2";
+            public const string DescuentoDirecto = "DescuentoDirecto";
+            public const string DescuentoExtra = "DescuentoExtra";
+            public const string DescuentoTotal = "DescuentoTotal";
+            public const string DeviceUUID = "DeviceUUID";
+            public const string DocumentoAdjuntoSimbolo = "DocumentoAdjuntoSimbolo";
+            public const string DocumentoDestinoNo = "DocumentoDestinoNo";
+            public const string DocumentoDestinoTipo = "DocumentoDestinoTipo";
+            public const string DocumentoHash = "DocumentoHash";
+            public const string DocumentoIntercambioNo = "DocumentoIntercambioNo";
+            public const string DocumentoNo = "DocumentoNo";
+            public const string DocumentoNoEnServidor = "DocumentoNoEnServidor";
+            public const string DocumentoNoOriginal = "DocumentoNoOriginal";
+            public const string DocumentoOrigenNo = "DocumentoOrigenNo";
+            public const string DocumentoOrigenTipo = "DocumentoOrigenTipo";
+            public const string EmailMandado = "EmailMandado";
+            public const string EmpresaID = "EmpresaID";
+            public const string EnvioGasto = "EnvioGasto";
+            public const string Fecha = "Fecha";
+            public const string FechaAlbaranProveedor = "FechaAlbaranProveedor";
+            public const string FechaEntrada = "FechaEntrada";
+            public const string FechaOriginal = "FechaOriginal";
+            public const string FechaStock = "FechaStock";
+            public const string Ganancias = "Ganancias";
+            public const string HayAdjunto = "HayAdjunto";
+            public const string Imprimido = "Imprimido";
+            public const string IVASerie = "IVASerie";
+            public const string LineaTotal = "LineaTotal";
+            public const string LogID = "LogID";
+            public const string Modificando = "Modificando";
+            public const string Observacion = "Observacion";
+            public const string OperadorID = "OperadorID";
+            public const string OrdenadorNombre = "OrdenadorNombre";
+            public const string PaqueteTotal = "PaqueteTotal";
+            public const string PrecioUsado = "PrecioUsado";
+            public const string ProgressID = "ProgressID";
+            public const string ProgressStatus = "ProgressStatus";
+            public const string ReglaIVA = "ReglaIVA";
+            public const string SubTiendaID = "SubTiendaID";
+            public const string SucursalID = "SucursalID";
+            public const string TiempoUltimoActualizar = "TiempoUltimoActualizar";
+            public const string TiempoUltimoEditar = "TiempoUltimoEditar";
+            public const string Total = "Total";
+            public const string TransporteModoID = "TransporteModoID";
+            public const string TransportistaID = "TransportistaID";
+            public const string UsarFechaStock = "UsarFechaStock";
+            public const string VerificadorID = "VerificadorID";
+            public const string VolumenPesoTotal = "VolumenPesoTotal";
+        }
         private ulong documentoNo = 0;
         [JsonProperty]
         [Column(DbType = "bigint(18) unsigned", IsPrimary = true)]

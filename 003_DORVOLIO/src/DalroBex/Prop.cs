@@ -13,6 +13,13 @@ namespace DalroBex {
 	[JsonObject(MemberSerialization.OptIn)]
 	[Table(Name = @"prop", DisableSyncStructure = true)]
 	public class Prop : DataTableBase {
+		public class ci
+		{
+			public const string Bloqueado = "Bloqueado";
+			public const string Nombre = "Nombre";
+			public const string Observacion = "Observacion";
+			public const string PropID = "PropID";
+		}
 
 
 		#region 表字段名

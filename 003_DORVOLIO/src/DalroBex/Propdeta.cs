@@ -13,6 +13,13 @@ namespace DalroBex {
 	[JsonObject(MemberSerialization.OptIn)]
 	[Table(Name = @"propdeta", DisableSyncStructure = true)]
 	public class Propdeta : DataTableBase {
+		public class ci
+		{
+			public const string Bloqueado = "Bloqueado";
+			public const string Nombre = "Nombre";
+			public const string PropDetaID = "PropDetaID";
+			public const string PropID = "PropID";
+		}
 
 
 		#region 表字段名

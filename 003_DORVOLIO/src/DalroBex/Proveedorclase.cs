@@ -12,6 +12,37 @@ namespace DalroBex {
 	[JsonObject(MemberSerialization.OptIn)]
 	[Table(Name = "proveedorclase", DisableSyncStructure = true)]
 	public class Proveedorclase : DORVOLIO.Models.Dto.DataTableBase {
+		public class ci
+		{
+			public const string AgenteID = "AgenteID";
+			public const string AutoEmailDocumento = "AutoEmailDocumento";
+			public const string Bloqueado = "Bloqueado";
+			public const string ChinoProhibido = "ChinoProhibido";
+			public const string ClaseID = "ClaseID";
+			public const string Descuento = "Descuento";
+			public const string EnvioGasto = "EnvioGasto";
+			public const string Extrajero = "Extrajero";
+			public const string FacturaDescuento = "FacturaDescuento";
+			public const string FacturaPorcentaje = "FacturaPorcentaje";
+			public const string Idioma = "Idioma";
+			public const string IdiomaSerie = "IdiomaSerie";
+			public const string ImprimirArticuloOrden = "ImprimirArticuloOrden";
+			public const string IVAClase = "IVAClase";
+			public const string IVASerie = "IVASerie";
+			public const string MaxSobregiro = "MaxSobregiro";
+			public const string NecesitaFactura = "NecesitaFactura";
+			public const string NombreCN = "NombreCN";
+			public const string NombreES = "NombreES";
+			public const string Observacion = "Observacion";
+			public const string PadreGrupo = "PadreGrupo";
+			public const string PadreID = "PadreID";
+			public const string PrecioUsado = "PrecioUsado";
+			public const string Privado = "Privado";
+			public const string ReglaIVA = "ReglaIVA";
+			public const string SerSocio = "SerSocio";
+			public const string TransporteModoID = "TransporteModoID";
+			public const string TransportistaID = "TransportistaID";
+		}
 
 		/// <summary>
 		/// 分类ID

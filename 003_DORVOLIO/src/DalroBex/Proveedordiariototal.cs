@@ -12,6 +12,13 @@ namespace DalroBex {
 	[JsonObject(MemberSerialization.OptIn)]
 	[Table(Name = "proveedordiariototal", DisableSyncStructure = true)]
 	public class Proveedordiariototal : DORVOLIO.Models.Dto.DataTableBase {
+		public class ci
+		{
+			public const string EmpresaID = "EmpresaID";
+			public const string Fecha = "Fecha";
+			public const string Total = "Total";
+			public const string Vez = "Vez";
+		}
 
 		/// <summary>
 		/// 交易日期

@@ -12,6 +12,16 @@ namespace DalroBex {
 	[JsonObject(MemberSerialization.OptIn)]
 	[Table(Name = "proveedorextra", DisableSyncStructure = true)]
 	public class Proveedorextra : DORVOLIO.Models.Dto.DataTableBase {
+		public class ci
+		{
+			public const string ConsultaParcial = "ConsultaParcial";
+			public const string CreateTimeStamp = "CreateTimeStamp";
+			public const string EmpresaID = "EmpresaID";
+			public const string Signo = "Signo";
+			public const string TiempoSigno = "TiempoSigno";
+			public const string TiempoUltimoUsar = "TiempoUltimoUsar";
+			public const string UpdateTimeStamp = "UpdateTimeStamp";
+		}
 
 		/// <summary>
 		/// ID 的供应商与跨公司记录

@@ -13,6 +13,24 @@ namespace DalroBex
 	[Table(Name = "proveedorlogin", DisableSyncStructure = true)]
 	public class Proveedorlogin : DataTableBase
 	{
+		public class ci
+		{
+			public const string Bloqueado = "Bloqueado";
+			public const string Contrasena = "Contrasena";
+			public const string Email = "Email";
+			public const string EmpresaID = "EmpresaID";
+			public const string Idioma = "Idioma";
+			public const string IdiomaSerie = "IdiomaSerie";
+			public const string IM = "IM";
+			public const string LastLoginInfo = "LastLoginInfo";
+			public const string LastLoginTime = "LastLoginTime";
+			public const string LoginID = "LoginID";
+			public const string Nombre = "Nombre";
+			public const string Observacion = "Observacion";
+			public const string SucursalID = "SucursalID";
+			public const string Telefono = "Telefono";
+			public const string Web = "Web";
+		}
 		/// <summary>
 		/// EmpresaID and Nombre together form the primary key, so one company can have several
 		/// logins told apart by name. Changing either on a loaded row changes which row FreeSql
@@ -300,6 +318,27 @@ namespace DalroBex
 	[Table(Name = "proveedorsucursal", DisableSyncStructure = true)]
 	public class Proveedorsucursal : DataTableBase
 	{
+		public class ci
+		{
+			public const string CodigoPostal = "CodigoPostal";
+			public const string CountryID = "CountryID";
+			public const string Domicilio = "Domicilio";
+			public const string Email = "Email";
+			public const string EmpresaID = "EmpresaID";
+			public const string Fax = "Fax";
+			public const string IM = "IM";
+			public const string NombreCN = "NombreCN";
+			public const string NombreES = "NombreES";
+			public const string Observacion = "Observacion";
+			public const string Pais = "Pais";
+			public const string PersonaContacto = "PersonaContacto";
+			public const string Poblacion = "Poblacion";
+			public const string Provincia = "Provincia";
+			public const string SucursalID = "SucursalID";
+			public const string Telefono = "Telefono";
+			public const string Telefono2 = "Telefono2";
+			public const string Web = "Web";
+		}
 		/// <summary>
 		/// EmpresaID plus SucursalID form the key of a branch row; both must be set before saving,
 		/// since the defaults of 0 would collide for every unset row.

@@ -10,6 +10,37 @@ namespace DalroBex {
 	[JsonObject(MemberSerialization.OptIn)]
 	[Table(Name = "stockajuste",DisableSyncStructure=true)]
 	public class Stockajuste: DORVOLIO.Models.Dto.DataTableBase{
+		public class ci
+		{
+			public const string AlmacenID = "AlmacenID";
+			public const string Bloqueado = "Bloqueado";
+			public const string CajaTotal = "CajaTotal";
+			public const string CantidadTotal = "CantidadTotal";
+			public const string DocumentoAdjuntoSimbolo = "DocumentoAdjuntoSimbolo";
+			public const string DocumentoIntercambioNo = "DocumentoIntercambioNo";
+			public const string DocumentoNo = "DocumentoNo";
+			public const string DocumentoNoEnServidor = "DocumentoNoEnServidor";
+			public const string DocumentoNoOriginal = "DocumentoNoOriginal";
+			public const string EnvioGasto = "EnvioGasto";
+			public const string Fecha = "Fecha";
+			public const string FechaEntrada = "FechaEntrada";
+			public const string FechaOriginal = "FechaOriginal";
+			public const string LineaTotal = "LineaTotal";
+			public const string Modificando = "Modificando";
+			public const string Observacion = "Observacion";
+			public const string OperadorID = "OperadorID";
+			public const string OrdenadorNombre = "OrdenadorNombre";
+			public const string PaqueteTotal = "PaqueteTotal";
+			public const string PrecioUsado = "PrecioUsado";
+			public const string SubTiendaID = "SubTiendaID";
+			public const string TiempoUltimoActualizar = "TiempoUltimoActualizar";
+			public const string TiempoUltimoEditar = "TiempoUltimoEditar";
+			public const string Total = "Total";
+			public const string TransporteModoID = "TransporteModoID";
+			public const string TransportistaID = "TransportistaID";
+			public const string VerificadorID = "VerificadorID";
+			public const string VolumenPesoTotal = "VolumenPesoTotal";
+		}
 		/// <summary>
 		/// 单据编号
 		/// </summary>

@@ -16,6 +16,20 @@ namespace DalroBex
     [Table(Name = "ticketoferta", DisableSyncStructure = true)]
     public class Ticketoferta : DataTableBase
     {
+        public class ci
+        {
+            public const string Cupon = "Cupon";
+            public const string CuponNo = "CuponNo";
+            public const string Descuento = "Descuento";
+            public const string DescuentoCliente = "DescuentoCliente";
+            public const string DocumentoNo = "DocumentoNo";
+            public const string Fecha = "Fecha";
+            public const string Observacion = "Observacion";
+            public const string Punto = "Punto";
+            public const string Total = "Total";
+            public const string Vale = "Vale";
+            public const string ValeNo = "ValeNo";
+        }
         /// <summary>
         /// This is the primary key shared with the ticket. Every setter here returns early on an
         /// equal value, so assigning the same value raises no change notification.

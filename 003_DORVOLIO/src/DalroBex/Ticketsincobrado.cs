@@ -15,6 +15,27 @@ namespace DalroBex
     [Table(Name = "ticketsincobrado", DisableSyncStructure = true)]
     public class Ticketsincobrado : DataTableBase
     {
+        public class ci
+        {
+            public const string AgenteID = "AgenteID";
+            public const string Bloqueado = "Bloqueado";
+            public const string CobroTotal = "CobroTotal";
+            public const string DescuentoExtra = "DescuentoExtra";
+            public const string DeviceUUID = "DeviceUUID";
+            public const string DocumentoNo = "DocumentoNo";
+            public const string DocumentoNoEnServidor = "DocumentoNoEnServidor";
+            public const string DocumentoNoOriginal = "DocumentoNoOriginal";
+            public const string EmpresaID = "EmpresaID";
+            public const string EnvioGasto = "EnvioGasto";
+            public const string Fecha = "Fecha";
+            public const string Observacion = "Observacion";
+            public const string OperadorID = "OperadorID";
+            public const string SucursalID = "SucursalID";
+            public const string Total = "Total";
+            public const string TransporteModoID = "TransporteModoID";
+            public const string TransportistaID = "TransportistaID";
+            public const string VerificadorID = "VerificadorID";
+        }
         /// <summary>
         /// This is the primary key. Every setter returns early on an equal value, so a notification
         /// fires only on a real change.

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using DORVOLIO.API;
-using DORVOLIO.Dapper;
 using DORVOLIO.Models;
 using Newtonsoft.Json;
 using FreeSql.DataAnnotations;
@@ -16,6 +15,39 @@ namespace DalroBex
     [FreeSql.DataAnnotations.Table(Name = "vale", DisableSyncStructure = true)]
     public class Vale: DataTableBase
 	{
+        public class ci
+        {
+            public const string Bloqueado = "Bloqueado";
+            public const string Caducado = "Caducado";
+            public const string CreadorID = "CreadorID";
+            public const string DeviceUUID = "DeviceUUID";
+            public const string DocumentoAdjuntoSimbolo = "DocumentoAdjuntoSimbolo";
+            public const string DocumentoDestinoNo = "DocumentoDestinoNo";
+            public const string DocumentoDestinoTipo = "DocumentoDestinoTipo";
+            public const string DocumentoIntercambioNo = "DocumentoIntercambioNo";
+            public const string DocumentoNo = "DocumentoNo";
+            public const string DocumentoNoEnServidor = "DocumentoNoEnServidor";
+            public const string DocumentoNoOriginal = "DocumentoNoOriginal";
+            public const string DocumentoOrigenNo = "DocumentoOrigenNo";
+            public const string DocumentoOrigenTipo = "DocumentoOrigenTipo";
+            public const string EmpresaID = "EmpresaID";
+            public const string Fecha = "Fecha";
+            public const string FechaCaducada = "FechaCaducada";
+            public const string FormaDePago = "FormaDePago";
+            public const string Importe = "Importe";
+            public const string Localizador = "Localizador";
+            public const string Observacion = "Observacion";
+            public const string OrdenadorNombre = "OrdenadorNombre";
+            public const string Origen = "Origen";
+            public const string SubTiendaID = "SubTiendaID";
+            public const string TiempoCreado = "TiempoCreado";
+            public const string TiempoUsado = "TiempoUsado";
+            public const string TiendasCadenaIDCreado = "TiendasCadenaIDCreado";
+            public const string TiendasCadenaIDUsado = "TiendasCadenaIDUsado";
+            public const string Usado = "Usado";
+            public const string UsadorID = "UsadorID";
+            public const string VerificadorID = "VerificadorID";
+        }
         #region Property Change
         /// <summary>
         /// Each setter returns early when the new value equals the stored one, so assigning the

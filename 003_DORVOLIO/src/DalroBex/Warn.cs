@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using DORVOLIO.API;
-using DORVOLIO.Dapper;
 using DORVOLIO.Models;
 using Newtonsoft.Json;
 using FreeSql.DataAnnotations;
@@ -16,6 +15,18 @@ namespace DalroBex
     [FreeSql.DataAnnotations.Table(Name = "warn", DisableSyncStructure = true)]
     public class Warn: DataTableBase
 	{
+        public class ci
+        {
+            public const string Content = "Content";
+            public const string DBVersion = "DBVersion";
+            public const string DeviceIP = "DeviceIP";
+            public const string ProgramName = "ProgramName";
+            public const string UserID = "UserID";
+            public const string WarnID = "WarnID";
+            public const string WarnTime = "WarnTime";
+            public const string WarnType = "WarnType";
+            public const string WarnUrl = "WarnUrl";
+        }
         #region Property Change
         /// <summary>
         /// An identity primary key: the database assigns it on insert, so it stays 0 in a new

@@ -13,6 +13,23 @@ namespace DalroBex
 
   public class Documentointercambio : DORVOLIO.Models.Dto.DataTableBase
   {
+      public class ci
+      {
+          public const string BinaryID = "BinaryID";
+          public const string ContenidoFilePath = "ContenidoFilePath";
+          public const string ContenidoMD5 = "ContenidoMD5";
+          public const string ContenidoXML = "ContenidoXML";
+          public const string DBVersion = "DBVersion";
+          public const string DeviceUUID = "DeviceUUID";
+          public const string DocCount = "DocCount";
+          public const string DocLista = "DocLista";
+          public const string DocumentoNo = "DocumentoNo";
+          public const string LineaTotal = "LineaTotal";
+          public const string Resultado = "Resultado";
+          public const string SubTiendaID = "SubTiendaID";
+          public const string UpdateTimeStamp = "UpdateTimeStamp";
+          public const string ZipFormato = "ZipFormato";
+      }
 
     /// <summary>
     /// DisableSyncStructure means FreeSql never alters the table, so the column attributes here

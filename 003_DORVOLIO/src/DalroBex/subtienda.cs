@@ -12,6 +12,41 @@ namespace DalroBex
     [Table(Name = "subtienda", DisableSyncStructure = true)]
     public class Subtienda: DataTableBase
     {
+        public class ci
+        {
+            public const string Actived = "Actived";
+            public const string AlmacenID = "AlmacenID";
+            public const string AlmacenMovimiento = "AlmacenMovimiento";
+            public const string AuthCode = "AuthCode";
+            public const string CIF = "CIF";
+            public const string CodigoPostal = "CodigoPostal";
+            public const string CountryID = "CountryID";
+            public const string DBBasicSync = "DBBasicSync";
+            public const string DBName = "DBName";
+            public const string DeviceUUID = "DeviceUUID";
+            public const string Domicilio = "Domicilio";
+            public const string Email = "Email";
+            public const string Fax = "Fax";
+            public const string IM = "IM";
+            public const string ImportGoodsPic = "ImportGoodsPic";
+            public const string NombreCN = "NombreCN";
+            public const string NombreES = "NombreES";
+            public const string NumeroIVA = "NumeroIVA";
+            public const string Observacion = "Observacion";
+            public const string Pais = "Pais";
+            public const string PersonaContacto = "PersonaContacto";
+            public const string Poblacion = "Poblacion";
+            public const string Provincia = "Provincia";
+            public const string RegID = "RegID";
+            public const string StockUpdate = "StockUpdate";
+            public const string SubTiendaID = "SubTiendaID";
+            public const string SystemInfo = "SystemInfo";
+            public const string Telefono = "Telefono";
+            public const string Telefono2 = "Telefono2";
+            public const string UpdateTimeStamp = "UpdateTimeStamp";
+            public const string Users = "Users";
+            public const string Web = "Web";
+        }
         // 子分店ID
         [JsonProperty]
         [Column(IsPrimary = true, IsNullable = false, StringLength = 16)]

@@ -11,6 +11,17 @@ namespace DalroBex;
 [Table(Name="tablapropiedad", DisableSyncStructure = true)]
 public class Tablapropiedad: DataTableBase
 {
+    public class ci
+    {
+        public const string Basico = "Basico";
+        public const string Client2Cloud = "Client2Cloud";
+        public const string ContenidoMD5 = "ContenidoMD5";
+        public const string Local4Cloud = "Local4Cloud";
+        public const string Mysql2Sqlite = "Mysql2Sqlite";
+        public const string Publico = "Publico";
+        public const string TablaNombre = "TablaNombre";
+        public const string TiempoActualizar = "TiempoActualizar";
+    }
     // 表名
     [JsonProperty]
     [Column(IsPrimary = true, IsNullable=false, StringLength=100)]

@@ -418,5 +418,53 @@ namespace Prestashop
         public string active { get; set; }
     }
 
+    /// <summary>
+    /// The order fields every reply carries; Order adds the rest.
+    /// </summary>
+    public class OrderLite : BaseInfo
+    {
+        public int id_address_delivery { get; set; }
+        public int id_customer { get; set; }
+    }
+
+    /// <summary>
+    /// The product sent to the shop when adding one (wrapped in ProductNew).
+    /// </summary>
+    public class NewProduct : Product
+    {
+    }
+
+    /// <summary>
+    /// Any reply of the shop's webservice: one item ("order", "product") or a list of ids named
+    /// after the resource ("products": [{"id":1}, ...]). ID_list holds the list of the resource asked for.
+    /// </summary>
+    public class OrderAPI
+    {
+        public Order Order { get; set; }
+        public Product Product { get; set; }
+        public ID[] ID_list { get; set; }
+        public ID[] Addresses { get; set; }
+        public ID[] attachments { get; set; }
+        public ID[] carriers { get; set; }
+        public ID[] contacts { get; set; }
+        public ID[] content_management_system { get; set; }
+        public ID[] countries { get; set; }
+        public ID[] currencies { get; set; }
+        public ID[] Orders { get; set; }
+        public ID[] Products { get; set; }
+        public ID[] Categories { get; set; }
+        public ID[] Suppliers { get; set; }
+        public ID[] Carts { get; set; }
+        public ID[] Combinations { get; set; }
+        public ID[] Configurations { get; set; }
+        public ID[] Customers { get; set; }
+        public ID[] Order_details { get; set; }
+        public ID[] order_states { get; set; }
+        public ID[] Tax_rule_groups { get; set; }
+        public ID[] Tax_rules { get; set; }
+        public ID[] Taxes { get; set; }
+        public ID[] Zones { get; set; }
+        public ID[] Translated_configurations { get; set; }
+    }
 
 }

@@ -1,7 +1,5 @@
 using Newtonsoft.Json;
 using FreeSql.DataAnnotations;
-using DORVOLIO.BaseModel.Attributes;
-using DORVOLIO.Helper.DB;
 
 namespace DORVOLIO.Models.Entity
 {

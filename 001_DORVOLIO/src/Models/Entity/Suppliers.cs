@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using FreeSql.DataAnnotations;
-using DORVOLIO.BaseModel.Attributes;
-using DORVOLIO.Helper.DB;
 
 namespace DORVOLIO.Models.Entity
 {

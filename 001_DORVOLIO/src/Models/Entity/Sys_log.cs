@@ -1,8 +1,6 @@
 using System;
 using Newtonsoft.Json;
 using FreeSql.DataAnnotations;
-using DORVOLIO.BaseModel.Attributes;
-using DORVOLIO.Helper.DB;
 
 namespace DORVOLIO.Models.Entity
 {

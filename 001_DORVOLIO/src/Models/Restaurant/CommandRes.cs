@@ -219,21 +219,6 @@ namespace DORVOLIO.Models.Restaurant
         public int 编号 { get; set; }
     }
 
-    /// <summary>
-    /// Inside this namespace the unqualified name String refers to this class, not System.String.
-    /// The lowercase string keyword is unaffected.
-    /// </summary>
-    [JsonObject(MemberSerialization = MemberSerialization.OptIn)]
-    public class String
-    {
-        [JsonProperty]
-        [Column(StringLength = 50)]
-        public string LanguageName { get; set; }
-        [JsonProperty]
-        [Column(StringLength = 50)]
-        public string LanguageString { get; set; }
-    }
-
     [JsonObject(MemberSerialization = MemberSerialization.OptIn)]
     public class SysInfo
     {
@@ -267,20 +252,6 @@ namespace DORVOLIO.Models.Restaurant
         [Column(StringLength = 128)]
         public string type { get; set; }
     }
-    [JsonObject(MemberSerialization = MemberSerialization.OptIn)]
-    public class TaskList
-    {
-        [JsonProperty]
-        [Column(StringLength = -1)]
-        public int ID { get; set; }
-        [JsonProperty]
-        [Column(StringLength = 128)]
-        public string Code { get; set; }
-        [JsonProperty]
-        [Column(StringLength = 128)]
-        public string Task { get; set; }
-    }
-
     [JsonObject(MemberSerialization = MemberSerialization.OptIn)]
     public class TransString
     {
@@ -327,49 +298,6 @@ namespace DORVOLIO.Models.Restaurant
         [Column(StringLength = -1)]
         public string String9 { get; set; }
     }
-    [JsonObject(MemberSerialization = MemberSerialization.OptIn)]
-    public class users
-    {
-        [JsonProperty]
-        [Column(StringLength = -1)]
-        public int ID { get; set; }
-        [JsonProperty]
-        public DateTime? CreateDate { get; set; }
-        [JsonProperty]
-        [Column(StringLength = 128)]
-        public string deviceToken { get; set; }
-        [JsonProperty]
-        [Column(StringLength = 128)]
-        public string email { get; set; }
-        [JsonProperty]
-        [Column(StringLength = 128)]
-        public string GUID { get; set; }
-        [JsonProperty]
-        [Column(StringLength = 128)]
-        public string ip { get; set; }
-        [JsonProperty]
-        [Column(StringLength = 128)]
-        public string Lang { get; set; }
-        [JsonProperty]
-        [Column(StringLength = 128)]
-        public string last_operation { get; set; }
-        [JsonProperty]
-        [Column(StringLength = 128)]
-        public string password { get; set; }
-        [JsonProperty]
-        [Column(StringLength = 128)]
-        public string sn { get; set; }
-        [JsonProperty]
-        [Column(StringLength = 128)]
-        public string username { get; set; }
-        /// <summary>
-        /// numeric(18,0) has no fraction digits, so only whole version numbers are kept.
-        /// </summary>
-        [JsonProperty]
-        [Column(DbType = "numeric(18,0)")]
-        public decimal? ver { get; set; }
-    }
-
     [JsonObject(MemberSerialization = MemberSerialization.OptIn)]
     public class Vouchers
     {

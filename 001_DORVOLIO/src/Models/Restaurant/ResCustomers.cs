@@ -4,6 +4,7 @@ using FreeSql.DataAnnotations;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 
 namespace DORVOLIO.Models.Restaurant 
 {
@@ -94,6 +95,20 @@ namespace DORVOLIO.Models.Restaurant
         [JsonProperty]
         [Column(StringLength = 128)]
         public string wechat { get; set; }
+        /// <summary>
+        /// Not stored; it travels only in JSON.
+        /// </summary>
+        [JsonProperty]
+        [Column(IsIgnore = true)]
+        [DisplayName("图片")]
+        public string PIC { get; set; }
+        /// <summary>
+        /// Not stored, so it is false again after every load.
+        /// </summary>
+        [JsonProperty]
+        [Column(IsIgnore = true)]
+        [DisplayName("同步标识")]
+        public bool Synced { get; set; }
 
 
         /// <summary>

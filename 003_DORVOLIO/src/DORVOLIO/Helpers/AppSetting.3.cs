@@ -4,7 +4,7 @@ using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Xml.XPath;
-using static DORVOLIO.Enums;
+using DORVOLIO.Enums;
 
 namespace DORVOLIO.Helpers
 {

@@ -1,13 +1,11 @@
-using DORVOLIO.Attributes;
 using BootstrapBlazor.Components;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using static DORVOLIO.Enums;
+using DORVOLIO.Enums;
 
 namespace DORVOLIO.Helpers
 {
-    [AutoGenerateClass(Searchable = true, Sortable = true, Filterable = true)]
     public partial class AppSetting : INotifyPropertyChanged
     {
         /// <summary>

@@ -1,8 +1,3 @@
-using DORVOLIO.API.Apps;
-using DORVOLIO.API.Entities;
-using DORVOLIO.API.Services;
-using DORVOLIO.DataModels;
-using DORVOLIO.DataModels.Models;
 using DORVOLIO.Extensions;
 using DORVOLIO.Models;
 using BootstrapBlazor.Components;

@@ -5,7 +5,6 @@ using System.Diagnostics.CodeAnalysis;
 using DORVOLIO.Enums;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Member;
-using DORVOLIO.Models.Utils;
 using BootstrapBlazor.Components;
 using FreeSql.DataAnnotations;
 using Newtonsoft.Json;

@@ -15,6 +15,17 @@ namespace DORVOLIO.Helpers
     /// </summary>
     public class COREIDS : DataTableBase
     {
+        /// <summary>属性名常量</summary>
+        public static class _核心数据
+        {
+            public const string Name = nameof(COREIDS.Name);
+            public const string COREID = nameof(COREIDS.COREID);
+            public const string SyncPrice = nameof(COREIDS.SyncPrice);
+            public const string SyncProductName = nameof(COREIDS.SyncProductName);
+            public const string SyncUnitsInStock = nameof(COREIDS.SyncUnitsInStock);
+            public const string SyncDiscountRatio = nameof(COREIDS.SyncDiscountRatio);
+        }
+
         #region Name.
         /// <summary>
         /// 分店名称.

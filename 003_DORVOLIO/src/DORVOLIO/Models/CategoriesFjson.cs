@@ -5,7 +5,6 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using FreeSql;
 using FreeSql.DataAnnotations;
-using FreeSql.Extensions.JsonMap;
 using System.ComponentModel.DataAnnotations;
 using OfficeOpenXml.Table;
 using Magicodes.ExporterAndImporter.Core.Models;

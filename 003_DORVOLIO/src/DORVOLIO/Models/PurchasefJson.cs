@@ -14,6 +14,61 @@ namespace DORVOLIO.Models
     [Newtonsoft.Json.JsonObject(Newtonsoft.Json.MemberSerialization.OptIn)]
     public class PurchasefJson : DORVOLIO.Models.Dto.DataTableBase
     {
+        public class ci
+        {
+            public const string AppOrderID = "AppOrderID";
+            public const string AttCost1 = "AttCost1";
+            public const string AttCost2 = "AttCost2";
+            public const string AttCost3 = "AttCost3";
+            public const string cAdder = "cAdder";
+            public const string cAdress = "cAdress";
+            public const string cAdress2 = "cAdress2";
+            public const string cAdressNo = "cAdressNo";
+            public const string cCity = "cCity";
+            public const string cCompany = "cCompany";
+            public const string cCountry = "cCountry";
+            public const string cName = "cName";
+            public const string Cost1 = "Cost1";
+            public const string Cost2 = "Cost2";
+            public const string Cost3 = "Cost3";
+            public const string cPhone = "cPhone";
+            public const string cPostcode = "cPostcode";
+            public const string cRegion = "cRegion";
+            public const string cTaxNo = "cTaxNo";
+            public const string Dimensions = "Dimensions";
+            public const string DIS_NO = "DIS_NO";
+            public const string disEmployeeID = "disEmployeeID";
+            public const string distribute = "distribute";
+            public const string Dto2 = "Dto2";
+            public const string ExOID = "ExOID";
+            public const string ExTitle = "ExTitle";
+            public const string ExUKEY = "ExUKEY";
+            public const string Freight = "Freight";
+            public const string ibee = "ibee";
+            public const string Insurance = "Insurance";
+            public const string myTag = "myTag";
+            public const string OrderSplitStockZoneStatus = "OrderSplitStockZoneStatus";
+            public const string OrgOrderID = "OrgOrderID";
+            public const string PacketStatus = "PacketStatus";
+            public const string Remark = "Remark";
+            public const string row = "row";
+            public const string ShipName = "ShipName";
+            public const string ShipSN = "ShipSN";
+            public const string sourceFile = "sourceFile";
+            public const string SplitOrderID = "SplitOrderID";
+            public const string SplitOrders = "SplitOrders";
+            public const string START = "START";
+            public const string STEP = "STEP";
+            public const string StockZoneID = "StockZoneID";
+            public const string StockZoneName = "StockZoneName";
+            public const string SuppelierID = "SuppelierID";
+            public const string SupplierID = "SupplierID";
+            public const string token = "token";
+            public const string ttPacketId = "ttPacketId";
+            public const string UKEY = "UKEY";
+            public const string Unboxing = "Unboxing";
+            public const string Weight = "Weight";
+        }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _myTag;
 

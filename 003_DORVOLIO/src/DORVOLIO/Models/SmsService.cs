@@ -2,6 +2,7 @@ using DORVOLIO.API;
 using DORVOLIO.Extensions;
 using DORVOLIO.Models.Dto;
 using BootstrapBlazor.Components;
+using Console = System.Console;
 using Microsoft.Extensions.Configuration;
 using Newtonsoft.Json;
 using System;
@@ -318,7 +319,7 @@ namespace DORVOLIO.Models
                 string json = MaskKey(JsonConvert.SerializeObject(datas, AppResService.settingCamelAndNullIgnore_Indented), key);
                 Console.WriteLine(json.Green());
 
-                string result = await restService.fetch(SmsSent.Endpoint, data_str, "POST", "application/json", "access-token", "", "Bearer", "", true, false, false);
+                string result = await restService.fetch(configuration.GetValue("SmsEndpoint", SmsSent.Endpoint), data_str, "POST", "application/json", "access-token", "", "Bearer", "", true, false, false);
                 Console.WriteLine(result);
                 var result_ = JsonConvert.DeserializeObject<SmsResponse>(result);
                 if (result_ == null)  return new SmsResponse { Error_id = "1", Error_msg = "API return null" };
@@ -346,7 +347,7 @@ namespace DORVOLIO.Models
                 string json = MaskKey(JsonConvert.SerializeObject(datas, AppResService.settingCamelAndNullIgnore_Indented), key);
                 Console.WriteLine(json.Green());
 
-                string result = await restService.fetch(SmsBalance.Endpoint, data_str, "POST", "application/json", "access-token", "", "Bearer", "", true, false, false);
+                string result = await restService.fetch(configuration.GetValue("SmsBalanceEndpoint", SmsBalance.Endpoint), data_str, "POST", "application/json", "access-token", "", "Bearer", "", true, false, false);
                 Console.WriteLine(result);
                 var result_ = JsonConvert.DeserializeObject<SmsBalanceResponse>(result);
                 if (result_ == null) return  "API return null" ;

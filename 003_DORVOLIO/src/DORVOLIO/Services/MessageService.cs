@@ -3,6 +3,7 @@ using DORVOLIO.Extensions;
 using DORVOLIO.Models;
 using MailKit.Net.Smtp;
 using MailKit.Security;
+using Microsoft.Extensions.Configuration;
 using MimeKit;
 using Newtonsoft.Json;
 using System;
@@ -19,14 +20,16 @@ namespace DORVOLIO.Services
     public class MessageService : IMessageService
     {
         private readonly SmsService smsService;
+        private readonly IConfiguration configuration;
         /// <summary>
         /// Shared by AddFile and SendMailP and never cleared, so each send carries every earlier
         /// HTML body and attachment added to this instance.
         /// </summary>
         private readonly Multipart multipart = new("mixed");
-        public MessageService(SmsService smsService)
+        public MessageService(SmsService smsService, IConfiguration configuration)
         {
             this.smsService = smsService;
+            this.configuration = configuration;
         }
         /// <summary>
         /// P3
@@ -80,7 +83,7 @@ namespace DORVOLIO.Services
                 multipart.Add(emailBody);
                 emailMessage.Body = multipart;
 
-                client.Connect("mail.shop.example", 465, true);
+                client.Connect(configuration.GetValue("SmtpServer", "mail.shop.example"), configuration.GetValue("SmtpPort", 465), configuration.GetValue("SmtpSsl", true));
                 client.Authenticate("YOUR_SMTP_USER", "YOUR_SMTP_PASSWORD");
                 // The timeout is set after Connect and Authenticate, so it applies only to Send
                 // and Disconnect. 600000 ms is 10 minutes.
@@ -176,7 +179,7 @@ namespace DORVOLIO.Services
         /// <summary>
         /// P2
         /// </summary>
-        public bool SendSMS(string subject = "主题", string html = "信件內容", string to = "recipient@mail.example")
+        public bool SendSMS(string subject = "主题", string html = "信件內容", string to = "recipient@mail.example", System.Net.Mail.MailAddress? from_MailAddress = null)
         {
             // Blocks on the async call through .Result, which can deadlock if called on a thread
             // with a synchronization context.
@@ -193,5 +196,14 @@ namespace DORVOLIO.Services
         {
             return await smsService.GetBalance();
         }
+
+        /// <summary>
+        /// No WeChat channel is configured in this build: the interface names it, nothing sends it.
+        /// </summary>
+        public bool SendWeChat(string subject = "主题", string html = "信件內容", string to = "recipient@mail.example")
+            => throw new NotSupportedException("WeChat");
+
+        public Task<bool> SendWeChatAsync(string subject = "主题", string html = "信件內容", string to = "recipient@mail.example")
+            => throw new NotSupportedException("WeChat");
     }
 }

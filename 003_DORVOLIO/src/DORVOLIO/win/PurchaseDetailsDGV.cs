@@ -1,6 +1,5 @@
 using MiniExcelLibs.Attributes;
 using System.ComponentModel;
-using System.Windows.Forms;
 
 namespace DORVOLIO.win
 {

@@ -5,6 +5,7 @@ using DORVOLIO.Models.Entity;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Newtonsoft.Json;
+using CategoriesDto2 = DORVOLIO.Models.Dto.CategoriesDto2;
 
 namespace MiniProgramApi.Dtos
 {

@@ -4,6 +4,8 @@ using System;
 using System.ComponentModel;
 using System.Collections.Generic;
 using DORVOLIO.Enums;
+using MemberLevel = DORVOLIO.Models.Entity.MemberLevel;
+using CouponList = DORVOLIO.Models.Entity.CouponList;
 
 namespace MiniProgramApi.Model
 {

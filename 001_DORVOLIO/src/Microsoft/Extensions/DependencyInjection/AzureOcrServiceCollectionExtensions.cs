@@ -2,6 +2,7 @@ namespace Microsoft.Extensions.DependencyInjection;
 
 using System.Net.Http;
 using DORVOLIO.Services;
+using BootstrapBlazor.AzureServices;
 
 public static class AzureOcrServiceCollectionExtensions
 {

@@ -1,4 +1,5 @@
 using DORVOLIO.Services;
+using DORVOLIO.Handlers;
 using CSRedis;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
@@ -18,7 +19,7 @@ public static class DORVOLIOServiceCollectionExtensions
         services.AddScoped<DORVOLIO.Helpers.AppSetting>();
         services.AddTransient<DORVOLIO.API.AppResService>();
         services.AddTransient(typeof(IBaseService<>), typeof(BaseService<>));
-        services.AddTransient(typeof(ImportExportServiceT<>));
+        services.AddTransient(typeof(ImportExportService<>));
         // 自动注入本程序集中所有实现了 ISelfService 的类型为 AddTransient
         DORVOLIO.Services.ServiceCollectionExtension.ServiceRegisterLite(services, [typeof(DORVOLIOServiceCollectionExtensions).Assembly]);
 

@@ -1,4 +1,3 @@
-using DORVOLIO.Models.SPK.数据库;
 using Newtonsoft.Json;
 
 namespace DORVOLIO.Models.App

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using DORVOLIO.API;
 using DORVOLIO.Enums;
-using DORVOLIO.Models.Sys;
 using Newtonsoft.Json;
 
 namespace DORVOLIO.Models.AppAdmin;
@@ -15,6 +14,11 @@ namespace DORVOLIO.Models.AppAdmin;
 [FreeSql.DataAnnotations.Table(Name = "config", DisableSyncStructure = true)]
 public class AdminConfigLite : DORVOLIO.Models.Dto.DataTableBase
 {
+    public class ci
+    {
+        public const string fjson = "fjson";
+        public const string ID = "ID";
+    }
     int _ID;
 
     [JsonProperty]

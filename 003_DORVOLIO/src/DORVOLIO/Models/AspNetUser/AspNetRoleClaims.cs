@@ -12,6 +12,14 @@ namespace DORVOLIO.Models.AspNetUser
     [JsonObject(MemberSerialization.OptIn)]
     public class AspNetRoleClaims : DataTableBase
     {
+        public class ci
+        {
+            public const string AspNetRoles = "AspNetRoles";
+            public const string ClaimType = "ClaimType";
+            public const string ClaimValue = "ClaimValue";
+            public const string Id = "Id";
+            public const string RoleId = "RoleId";
+        }
         int Id__ = default;
         [JsonProperty]
         [Column(IsPrimary = true, IsIdentity = true)]

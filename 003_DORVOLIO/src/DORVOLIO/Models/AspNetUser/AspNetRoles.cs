@@ -14,6 +14,14 @@ namespace DORVOLIO.Models.AspNetUser
     [JsonObject(MemberSerialization.OptIn)]
     public class AspNetRoles : DataTableBase
     {
+        public class ci
+        {
+            public const string AspNetRoleClaimss = "AspNetRoleClaimss";
+            public const string ConcurrencyStamp = "ConcurrencyStamp";
+            public const string Id = "Id";
+            public const string Name = "Name";
+            public const string NormalizedName = "NormalizedName";
+        }
         string Id__;
         [JsonProperty]
         [Column(StringLength = 450, IsPrimary = true, IsNullable = false)]

@@ -15,6 +15,14 @@ namespace DORVOLIO.Models.AspNetUser
     [Table(DisableSyncStructure = true)]
     public class AspNetUserClaims : DataTableBase
     {
+        public class ci
+        {
+            public const string AspNetUsers = "AspNetUsers";
+            public const string ClaimType = "ClaimType";
+            public const string ClaimValue = "ClaimValue";
+            public const string Id = "Id";
+            public const string UserId = "UserId";
+        }
         int Id__ = default;
         [JsonProperty]
         [Column(IsPrimary = true, IsIdentity = true)]

@@ -15,6 +15,14 @@ namespace DORVOLIO.Models.AspNetUser
     [JsonObject(MemberSerialization.OptIn)]
     public class AspNetUserCode : DataTableBase
     {
+        public class ci
+        {
+            public const string Code = "Code";
+            public const string Description = "Description";
+            public const string DSID = "DSID";
+            public const string ID = "ID";
+            public const string IsDisabled = "IsDisabled";
+        }
         Guid ID__ = default;
 
         /// <summary>

@@ -15,6 +15,14 @@ namespace DORVOLIO.Models.AspNetUser
     [JsonObject(MemberSerialization.OptIn)]
     public class AspNetUserLogins : DataTableBase
     {
+        public class ci
+        {
+            public const string AspNetUsers = "AspNetUsers";
+            public const string LoginProvider = "LoginProvider";
+            public const string ProviderDisplayName = "ProviderDisplayName";
+            public const string ProviderKey = "ProviderKey";
+            public const string UserId = "UserId";
+        }
         string LoginProvider__;
         [JsonProperty]
         [Column(StringLength = 128, IsPrimary = true, IsNullable = false)]

@@ -13,6 +13,11 @@ namespace DORVOLIO.Models.AspNetUser;
 [JsonObject(MemberSerialization.OptIn)]
 public class DBConnectClients : DataTableBase
 {
+    public class ci
+    {
+        public const string Count = "Count";
+        public const string Name = "Name";
+    }
     /// <summary>
     /// Backing field for Name; the field name differs from the property it serves.
     /// </summary>

@@ -12,6 +12,24 @@ namespace DORVOLIO.Models.AspNetUser;
 /// </summary>
 public class Logrecords : DataTableBase
 {
+    public class ci
+    {
+        public const string Exception = "Exception";
+        public const string id = "id";
+        public const string LogDate = "LogDate";
+        public const string Logger = "Logger";
+        public const string LogLevel = "LogLevel";
+        public const string LogType = "LogType";
+        public const string MachineIp = "MachineIp";
+        public const string MachineName = "MachineName";
+        public const string Message = "Message";
+        public const string NetRequestMethod = "NetRequestMethod";
+        public const string NetRequestUrl = "NetRequestUrl";
+        public const string NetUserAuthtype = "NetUserAuthtype";
+        public const string NetUserIdentity = "NetUserIdentity";
+        public const string NetUserIsauthenticated = "NetUserIsauthenticated";
+        public const string ShowMore = "ShowMore";
+    }
     private int _id;
     private DateTime _LogDate;
     private string _LogLevel;

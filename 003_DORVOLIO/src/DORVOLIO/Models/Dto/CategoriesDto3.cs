@@ -14,7 +14,7 @@ namespace DORVOLIO.Models.Dto
     /// Maps onto the existing Categories table without letting FreeSql change its structure.
     /// </summary>
     [Table(Name = "Categories", DisableSyncStructure = true)]
-    public class CategoriesDto3 : DORVOLIO.Models.DataTableBase
+    public class CategoriesDto3 : DORVOLIO.Models.Dto.DataTableBase
     {
         [JsonProperty(), Column(IsIdentity = true), DisplayName("ID")]
         public System.Int32 CategoryID { get; set; }

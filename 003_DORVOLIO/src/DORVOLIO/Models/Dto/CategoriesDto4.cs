@@ -14,7 +14,7 @@ namespace DORVOLIO.Models.Dto
     /// Narrow view of the Categories table; FreeSql may not alter the schema.
     /// </summary>
     [Table(Name = "Categories", DisableSyncStructure = true)]
-    public class CategoriesDto4 : DORVOLIO.Models.DataTableBase
+    public class CategoriesDto4 : DORVOLIO.Models.Dto.DataTableBase
     {
         [JsonProperty(), Column(IsIdentity = true), DisplayName("ID")]
         public System.Int32 CategoryID { get; set; }

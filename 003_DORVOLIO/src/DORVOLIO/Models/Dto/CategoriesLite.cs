@@ -5,7 +5,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using FreeSql;
 using FreeSql.DataAnnotations;
-using FreeSql.Extensions.JsonMap;
 using Magicodes.ExporterAndImporter.Core;
 using Magicodes.ExporterAndImporter.Excel;
 using Newtonsoft.Json;
@@ -22,7 +21,7 @@ namespace DORVOLIO.Models.Dto
     [Magicodes.ExporterAndImporter.Excel.ExcelExporter(Name = "类别", TableStyle = TableStyles.Light10,
         AutoFitAllColumn = true)]
     [FreeSql.DataAnnotations.Index("uk_CategoryName", nameof(CategoryName), true)]
-    public class CategoriesBase : DORVOLIO.Models.DataTableBase
+    public class CategoriesBase : DORVOLIO.Models.Dto.DataTableBase
     {
         [JsonProperty(), Column(IsIdentity = true), DisplayName("ID")]
         public System.Int32 CategoryID { get; set; }
@@ -235,7 +234,7 @@ namespace DORVOLIO.Models.Dto
     [FreeSql.DataAnnotations.Index("uk_BarCode", nameof(BarCode), true)]
     [FreeSql.DataAnnotations.Index("uk_UserCode", nameof(UserCode), true)]
     [Newtonsoft.Json.JsonObject(Newtonsoft.Json.MemberSerialization.OptIn), FreeSql.DataAnnotations.Table(Name = "Products", DisableSyncStructure = true)]
-    public class ProductsBase : DORVOLIO.Models.DataTableBase
+    public class ProductsBase : DORVOLIO.Models.Dto.DataTableBase
     {
         [DisplayName("ID")]
         [JsonProperty(), Column(IsIdentity = true, Position = 0)]

@@ -1,5 +1,4 @@
 using DORVOLIO.Enums;
-using DORVOLIO.Models.Attributes;
 using DORVOLIO.Models.Entity;
 using BootstrapBlazor.Components;
 using Newtonsoft.Json;

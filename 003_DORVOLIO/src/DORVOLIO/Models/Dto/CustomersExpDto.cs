@@ -16,6 +16,20 @@ namespace DORVOLIO.Models.Dto{
 				[Table(Name = "Customers", DisableSyncStructure = true)]
 				public class CustomersExpDto:DataTableBase
 				{
+					public class ci
+					{
+						public const string Address = "Address";
+						public const string City = "City";
+						public const string CompanyName = "CompanyName";
+						public const string ContactName = "ContactName";
+						public const string CustomerID = "CustomerID";
+						public const string Phone = "Phone";
+						public const string PostalCode = "PostalCode";
+						public const string Region = "Region";
+						public const string Remark = "Remark";
+						public const string TaxNumber = "TaxNumber";
+						public const string VIPID = "VIPID";
+					}
 					#region 成员定义
 
 						/// <summary>

@@ -14,6 +14,11 @@ namespace DORVOLIO.Models.Dto{
 				[Table(Name = "Customers", DisableSyncStructure = true)]
 				public class CustomersHide:DataTableBase
 				{
+					public class ci
+					{
+						public const string CustomerID = "CustomerID";
+						public const string hide = "hide";
+					}
 					#region 成员定义
 
 						/// <summary>

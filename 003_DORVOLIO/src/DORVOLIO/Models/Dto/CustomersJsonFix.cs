@@ -17,6 +17,11 @@ namespace DORVOLIO.Models.Dto{
 				[Table(Name = "Customers", DisableSyncStructure = true)]
 				public class CustomersJsonFix:DataTableBase
 				{
+					public class ci
+					{
+						public const string CustomerID = "CustomerID";
+						public const string fjson = "fjson";
+					}
 					#region 成员定义
 
 						[DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -15,6 +15,12 @@ namespace DORVOLIO.Models.Dto{
 				[Table(Name = "Customers", DisableSyncStructure = true)]
 				public class CustomersLastPurchaseDate:DataTableBase
 				{
+					public class ci
+					{
+						public const string CompanyName = "CompanyName";
+						public const string CustomerID = "CustomerID";
+						public const string LastPurchaseDate = "LastPurchaseDate";
+					}
 					#region 成员定义
 
 						[DebuggerBrowsable(DebuggerBrowsableState.Never)]

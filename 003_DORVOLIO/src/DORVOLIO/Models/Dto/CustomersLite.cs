@@ -8,6 +8,7 @@ using System.ComponentModel.DataAnnotations;
 using System.Diagnostics;
 using System.Linq;
 using ci = DORVOLIO.API.ci;
+using DORVOLIO.Models.Entity;
 
 namespace DORVOLIO.Models.Dto
 {

@@ -14,6 +14,16 @@ namespace DORVOLIO.Models.Dto;
 [Table(Name = "Customers", DisableSyncStructure =true)]
 public class CustomersLitePos : CustomersLite
 {
+    public class ci
+    {
+        public const string Account_Status = "Account_Status";
+        public const string ColumnPunto = "ColumnPunto";
+        public const string ColumnUP = "ColumnUP";
+        public const string ConsumerOnOrderThisYear = "ConsumerOnOrderThisYear";
+        public const string Salesman = "Salesman";
+        public const string Separator = "Separator";
+        public const string VIPIDCol = "VIPIDCol";
+    }
     int fxu;
 
     /// <summary>积分</summary>

@@ -16,6 +16,14 @@ namespace DORVOLIO.Models.Dto;
 [Table(Name = "Customers", DisableSyncStructure = true)]
 public class CustomersNameOnly : DataTableBase
 {
+    public class ci
+    {
+        public const string Color = "Color";
+        public const string CompanyName = "CompanyName";
+        public const string CustomerID = "CustomerID";
+        public const string hide = "hide";
+        public const string ShortName = "ShortName";
+    }
     int fyb;
 
     /// <summary>客户编号 主键</summary>

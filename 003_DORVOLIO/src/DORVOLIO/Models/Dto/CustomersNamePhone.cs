@@ -15,6 +15,10 @@ namespace DORVOLIO.Models.Dto;
 [Table(Name = "Customers", DisableSyncStructure = true)]
 public class CustomersNamePhone : CustomersNameOnly
 {
+    public class ci
+    {
+        public const string Phone = "Phone";
+    }
     string? fyg;
 
     /// <summary>电话</summary>

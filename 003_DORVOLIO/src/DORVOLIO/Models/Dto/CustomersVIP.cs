@@ -16,6 +16,14 @@ namespace DORVOLIO.Models.Dto;
 [Table(Name = "Customers", DisableSyncStructure = true)]
 public class CustomersVIP : DataTableBase
 {
+    public class ci
+    {
+        public const string ConsumerOnOrder = "ConsumerOnOrder";
+        public const string ConsumerOnPurchase = "ConsumerOnPurchase";
+        public const string CustomerID = "CustomerID";
+        public const string Discount = "Discount";
+        public const string VIPID = "VIPID";
+    }
     int fyh;
 
     /// <summary>客户编号 主键</summary>

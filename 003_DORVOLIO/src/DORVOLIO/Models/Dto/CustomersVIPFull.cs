@@ -18,6 +18,23 @@ namespace DORVOLIO.Models.Dto;
 [Table(Name = "Customers", DisableSyncStructure = true)]
 public class CustomersVIPFull : CustomersVIP
 {
+    public class ci
+    {
+        public const string Address = "Address";
+        public const string AddressNumber = "AddressNumber";
+        public const string City = "City";
+        public const string CompanyName = "CompanyName";
+        public const string ContactName = "ContactName";
+        public const string Fax = "Fax";
+        public const string HomePage = "HomePage";
+        public const string Phone = "Phone";
+        public const string PostalCode = "PostalCode";
+        public const string PriceType = "PriceType";
+        public const string Region = "Region";
+        public const string Remark = "Remark";
+        public const string TaxNumber = "TaxNumber";
+        public const string TaxType = "TaxType";
+    }
     string? fyj;
 
     /// <summary>身份证或税号</summary>

@@ -40,6 +40,32 @@ namespace DORVOLIO.Models.Dto
             return true;
         }
 
+        /// <summary>
+        /// Sets the value without raising PropertyChanged unless notifyPropertyChanged is true.
+        /// </summary>
+        protected bool SetProperty<T>(ref T backingStore, T value, string propertyName, bool notifyPropertyChanged)
+        {
+            if (EqualityComparer<T>.Default.Equals(backingStore, value))
+                return false;
+            backingStore = value;
+            if (notifyPropertyChanged) OnPropertyChanged(propertyName);
+            return true;
+        }
+
+        /// <summary>
+        /// Stores the value only; the caller raises PropertyChanged itself.
+        /// </summary>
+        protected bool Set<T>(ref T backingStore, T value, [CallerMemberName] string propertyName = "") =>
+            SetProperty(ref backingStore, value, propertyName, notifyPropertyChanged: false);
+
+        protected bool SetField<T>(ref T backingStore, T value, [CallerMemberName] string propertyName = "") =>
+            SetProperty(ref backingStore, value, propertyName);
+
+        protected bool OnPropertyChanged<T>(ref T backingStore, T value, [CallerMemberName] string propertyName = "") =>
+            SetProperty(ref backingStore, value, propertyName);
+
+        protected void OnPropertyChanged(PropertyChangedEventArgs e) => PropertyChanged?.Invoke(this, e);
+
         public event PropertyChangedEventHandler PropertyChanged;
         protected void OnPropertyChanged([CallerMemberName] string propertyName = "")
         {

@@ -16,6 +16,19 @@ namespace DORVOLIO.Models.Dto;
 [Table(DisableSyncStructure = true)]
 public class DirectDto : DataTableBase
 {
+    public class ci
+    {
+        public const string BarCode = "BarCode";
+        public const string BatchCode = "BatchCode";
+        public const string Discount = "Discount";
+        public const string ExpiryDate = "ExpiryDate";
+        public const string fjson = "fjson";
+        public const string ID = "ID";
+        public const string Leng2Remark = "Leng2Remark";
+        public const string ProductID = "ProductID";
+        public const string Quantity = "Quantity";
+        public const string UnitPrice = "UnitPrice";
+    }
     private int id;
     private string barCode;
     private decimal quantity;

@@ -20,6 +20,21 @@ namespace DORVOLIO.Models.Dto;
 [Table(DisableSyncStructure = true)]
 public class MiniReports2 : DataTableBase
 {
+    public class ci
+    {
+        public const string 区间1单据 = "区间1单据";
+        public const string 区间1合计 = "区间1合计";
+        public const string 区间2单据 = "区间2单据";
+        public const string 区间2合计 = "区间2合计";
+        public const string 区间3单据 = "区间3单据";
+        public const string 区间3合计 = "区间3合计";
+        public const string 区间4单据 = "区间4单据";
+        public const string 区间4合计 = "区间4合计";
+        public const string 区间5单据 = "区间5单据";
+        public const string 区间5合计 = "区间5合计";
+        public const string 合计 = "合计";
+        public const string 日期 = "日期";
+    }
     /// <summary>
     /// Backing fields for the properties below, paired in order: date, total, then a document count
     /// and an amount for each of the five bands.
@@ -69,6 +84,13 @@ public class MiniReports2 : DataTableBase
 [Table(DisableSyncStructure = true)]
 public class MiniReports3 : DataTableBase
 {
+    public class ci
+    {
+        public const string BarCode = "BarCode";
+        public const string ProductName = "ProductName";
+        public const string Quantity = "Quantity";
+        public const string UserCode = "UserCode";
+    }
     string fzk = null!;
     [JsonProperty]
     [DisplayName("商品")] public string ProductName { get => fzk; set { if (string.Equals(fzk, value)) return; fzk = value; OnPropertyChanged(ci.ProductName); } }
@@ -93,6 +115,11 @@ public class MiniReports3 : DataTableBase
 [Table(Name = "MiniUsers", DisableSyncStructure = true)]
 public class MiniUsersNameOnly : DataTableBase
 {
+    public class ci
+    {
+        public const string ID = "ID";
+        public const string username = "username";
+    }
     int _ID;
     [AutoGenerateColumn(IsReadonlyWhenAdd = true, IsReadonlyWhenEdit = true, Order = 1, DefaultSort = true, DefaultSortOrder = SortOrder.Desc)]
     [JsonProperty]
@@ -122,6 +149,14 @@ public class MiniUsersNameOnly : DataTableBase
 [Table(Name = "MiniUsers", DisableSyncStructure = true)]
 public class MiniUsersNameOnlyLinkWithOpenId : DataTableBase
 {
+    public class ci
+    {
+        public const string MiniUsersAtt = "MiniUsersAtt";
+        public const string openId = "openId";
+        public const string Type = "Type";
+        public const string TypeText = "TypeText";
+        public const string username = "username";
+    }
     string fzq = null!;
     [JsonProperty]
     [AutoGenerateColumn(Order = -3, TextEllipsis = true, Visible = false)]
@@ -324,6 +359,11 @@ public class OrderDetailsExportDto
 
 public class OrderDetailsRowID : OrderDetailsLite
 {
+    public class ci
+    {
+        public const string QuantityText = "QuantityText";
+        public const string RowID = "RowID";
+    }
     private int _RowID;
     [JsonProperty]
     [Column(IsIgnore = true)]

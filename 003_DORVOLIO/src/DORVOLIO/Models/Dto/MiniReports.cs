@@ -14,6 +14,13 @@ namespace DORVOLIO.Models.Dto
     [Table(DisableSyncStructure = true)]
     public class MiniReports : DataTableBase
     {
+        public class ci
+        {
+            public const string MiSubTotal = "MiSubTotal";
+            public const string OrderDate = "OrderDate";
+            public const string SubTotal = "SubTotal";
+            public const string Tickets = "Tickets";
+        }
         string? fyv;
 
         /// <summary>日期</summary>

@@ -15,6 +15,14 @@ namespace DORVOLIO.Models.Dto;
 [Table(Name = "MiniUsers", DisableSyncStructure = true)]
 public class MiniUsersHidePrice : DataTableBase
 {
+    public class ci
+    {
+        public const string HidePrice = "HidePrice";
+        public const string HidePriceAtt = "HidePriceAtt";
+        public const string ID = "ID";
+        public const string MiniUsersAtt = "MiniUsersAtt";
+        public const string openId = "openId";
+    }
     private int id;
     private string openIdValue;
     private MiniUsersAtt miniUsersAtt;

@@ -2,6 +2,7 @@ using BootstrapBlazor.Components;
 using FreeSql.DataAnnotations;
 using Newtonsoft.Json;
 using System.ComponentModel;
+using DORVOLIO.Models.Entity;
 
 namespace DORVOLIO.Models.Dto;
 

@@ -1,5 +1,6 @@
 using FreeSql.DataAnnotations;
 using Newtonsoft.Json;
+using DORVOLIO.Models.Entity;
 
 namespace DORVOLIO.Models.Dto;
 

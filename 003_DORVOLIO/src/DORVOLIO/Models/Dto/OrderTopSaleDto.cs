@@ -3,6 +3,7 @@
 using BootstrapBlazor.Components;
 using FreeSql.DataAnnotations;
 using Newtonsoft.Json;
+using DORVOLIO.Models.Entity;
 
 #endregion
 

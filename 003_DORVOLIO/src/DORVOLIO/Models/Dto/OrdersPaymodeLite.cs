@@ -16,6 +16,29 @@ namespace DORVOLIO.Models.Dto
     [Table(Name = "Orders", DisableSyncStructure = true)]
     public class OrdersPaymodeLite : DataTableBase
     {
+        public class ci
+        {
+            public const string AlbaranID = "AlbaranID";
+            public const string AvgOrderValue = "AvgOrderValue";
+            public const string Bank = "Bank";
+            public const string Cash = "Cash";
+            public const string DocType = "DocType";
+            public const string FacturaID = "FacturaID";
+            public const string FacturaID2 = "FacturaID2";
+            public const string FacturaID3 = "FacturaID3";
+            public const string NeedPay = "NeedPay";
+            public const string OrderDate = "OrderDate";
+            public const string OrderRecord = "OrderRecord";
+            public const string PayOthers = "PayOthers";
+            public const string PayOthersCount = "PayOthersCount";
+            public const string Profits = "Profits";
+            public const string Receivd = "Receivd";
+            public const string RequiredDate = "RequiredDate";
+            public const string Status = "Status";
+            public const string StoreNumber = "StoreNumber";
+            public const string SubTotal = "SubTotal";
+            public const string VISA = "VISA";
+        }
         #region [ Fields ]
         private DateTime _orderDate;
         private DateTime _requiredDate;

@@ -8,7 +8,7 @@ namespace DORVOLIO.Models.Dto
     /// Mapped onto the Orders table only to read aggregates, with DisableSyncStructure so FreeSql
     /// never alters that table's schema from this shape.
     /// </summary>
-    [Table(Name = nameof(DORVOLIO.Models.Orders), DisableSyncStructure = true)]
+    [Table(Name = nameof(DORVOLIO.Models.Entity.Orders), DisableSyncStructure = true)]
     public class OrdersSuma
     {
         [AutoGenerateColumn(FormatString = "N2", Align = Alignment.Right)]

@@ -14,6 +14,15 @@ namespace DORVOLIO.Models.Dto;
 [Table(Name = "Products", DisableSyncStructure = true)]
 public class ProductsBase2 : ProductsBase
 {
+    public class ci
+    {
+        public const string Leng2Remark = "Leng2Remark";
+        public const string Leng4Remark = "Leng4Remark";
+        public const string Leng5Remark = "Leng5Remark";
+        public const string ProductName3 = "ProductName3";
+        public const string ReorderLevel = "ReorderLevel";
+        public const string StorageLocation = "StorageLocation";
+    }
     private string leng5Remark;
     private string storageLocation;
     /// <summary>

@@ -20,6 +20,13 @@ namespace DORVOLIO.Models.Dto;
 [Table(Name = "Products", DisableSyncStructure = true)]
 public class ProductsCheckPhoto : DataTableBase
 {
+    public class ci
+    {
+        public const string BarCode = "BarCode";
+        public const string Picture = "Picture";
+        public const string ProductID = "ProductID";
+        public const string UserCode = "UserCode";
+    }
     /// <summary>
     /// Non-nullable, so an unset product has ID 0.
     /// </summary>

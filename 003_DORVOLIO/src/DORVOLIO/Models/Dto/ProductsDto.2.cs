@@ -22,6 +22,23 @@ namespace DORVOLIO.Models.Dto
     [FreeSql.DataAnnotations.Table(Name = "Products", DisableSyncStructure = true)]
     public class ProductsPriceList : DataTableBase
     {
+        public class ci
+        {
+            public const string BarCode = "BarCode";
+            public const string Discount = "Discount";
+            public const string ProductID = "ProductID";
+            public const string ProductName = "ProductName";
+            public const string Tax = "Tax";
+            public const string UnitPrice = "UnitPrice";
+            public const string UnitPrice2 = "UnitPrice2";
+            public const string UnitPrice3 = "UnitPrice3";
+            public const string UnitPrice4 = "UnitPrice4";
+            public const string UnitPrice5 = "UnitPrice5";
+            public const string UnitPrice6 = "UnitPrice6";
+            public const string UnitPrice7 = "UnitPrice7";
+            public const string UnitPrice8 = "UnitPrice8";
+            public const string UserCode = "UserCode";
+        }
         /// <summary>
         /// IsIdentity means the database assigns this key on insert, so a value set before saving
         /// is not written.
@@ -380,6 +397,12 @@ namespace DORVOLIO.Models.Dto
     [FreeSql.DataAnnotations.Table(Name = "Products", DisableSyncStructure = true)]
     public class ProductsReorderLevel : DataTableBase
     {
+        public class ci
+        {
+            public const string ProductID = "ProductID";
+            public const string ReorderLevel = "ReorderLevel";
+            public const string UserCode = "UserCode";
+        }
         private int _ProductID;
         /// <summary>
         /// The ID is hidden from generated grid columns but is still needed to match the row on

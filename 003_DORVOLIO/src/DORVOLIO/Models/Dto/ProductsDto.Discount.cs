@@ -19,6 +19,10 @@ namespace DORVOLIO.Models.Dto;
 [FreeSql.DataAnnotations.Table(Name = "Products", DisableSyncStructure = true)]
 public class ProductsDiscount : ProductsNamePrice
 {
+    public class ci
+    {
+        public const string fjson2 = "fjson2";
+    }
 
     private ProductsJson2 _fJson2;
 

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
-using DORVOLIO.Models.Model;
 using BootstrapBlazor.Components;
 using FreeSql.DataAnnotations;
 using Magicodes.ExporterAndImporter.Core;
@@ -440,7 +439,7 @@ namespace DORVOLIO.Models.Dto
         [AutoGenerateColumn(Ignore = true)]
         [ExporterHeader(IsIgnore = true)]
         [ExcelColumn(Ignore = true)]
-        [Navigate(nameof(Models.Model.ProductsBase.BarCode))]
+        [Navigate(nameof(Models.Dto.ProductsBase.BarCode))]
         public virtual ProductsBase ProductsBases
         {
             get => _ProductsBases;

@@ -9,6 +9,14 @@ namespace DORVOLIO.Models.Dto;
 [FreeSql.DataAnnotations.Table(DisableSyncStructure = true, Name = "Products")]
 public class ProductsNamePriceFilters : ProductsNamePrice
 {
+    public class ci
+    {
+        public const string InventoryLimit = "InventoryLimit";
+        public const string MarketingNO = "MarketingNO";
+        public const string ReorderLevel = "ReorderLevel";
+        public const string StorageLocation = "StorageLocation";
+        public const string UnitsInStock = "UnitsInStock";
+    }
 
     #region 库存
     [JsonProperty]

@@ -12,6 +12,20 @@ namespace DORVOLIO.Models.Dto;
 [FreeSql.DataAnnotations.Table(DisableSyncStructure = true, Name = "Products")]
 public class ProductsPriceDto : DataTableBase
 {
+    public class ci
+    {
+        public const string BarCode = "BarCode";
+        public const string Tag = "Tag";
+        public const string UnitPrice = "UnitPrice";
+        public const string UnitPrice2 = "UnitPrice2";
+        public const string UnitPrice3 = "UnitPrice3";
+        public const string UnitPrice4 = "UnitPrice4";
+        public const string UnitPrice5 = "UnitPrice5";
+        public const string UnitPrice6 = "UnitPrice6";
+        public const string UnitPrice7 = "UnitPrice7";
+        public const string UnitsInStock = "UnitsInStock";
+        public const string UserCode = "UserCode";
+    }
     [ExporterHeader(DisplayName = "编号", IsBold = true)]
     [System.ComponentModel.DisplayName("编号")]
     [JsonProperty]

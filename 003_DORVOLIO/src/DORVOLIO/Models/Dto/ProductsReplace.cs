@@ -1,5 +1,4 @@
 using FreeSql.DataAnnotations;
-using FreeSql.Extensions.JsonMap;
 using Magicodes.ExporterAndImporter.Core;
 using Magicodes.ExporterAndImporter.Excel;
 using Newtonsoft.Json;

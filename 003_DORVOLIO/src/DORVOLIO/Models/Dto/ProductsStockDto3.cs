@@ -1,5 +1,4 @@
 using DORVOLIO.Extensions;
-using DORVOLIO.Extensions.Tablese;
 using BootstrapBlazor.Components;
 using FreeSql.Aop;
 using FreeSql.DataAnnotations;
@@ -11,7 +10,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Linq.Expressions;
 using System.Security.Cryptography;
-using Magicodes.ExporterAndImporter.Core.Filters;
 using Magicodes.ExporterAndImporter.Core.Models;
 
 namespace DORVOLIO.Models.Dto;

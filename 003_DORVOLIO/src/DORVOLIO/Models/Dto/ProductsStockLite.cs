@@ -1,5 +1,4 @@
 using DORVOLIO.Extensions;
-using DORVOLIO.Extensions.Tablese;
 using BootstrapBlazor.Components;
 using FreeSql.Aop;
 using FreeSql.DataAnnotations;
@@ -13,7 +12,6 @@ using System.Linq.Expressions;
 using System.Security.Cryptography;
 using Magicodes.ExporterAndImporter.Core.Models;
 using Newtonsoft.Json;
-using Magicodes.ExporterAndImporter.Core.Filters;
 
 namespace DORVOLIO.Models.Dto;
 

@@ -18,6 +18,18 @@ namespace DORVOLIO.Models.Dto
     [Table(Name = "Products", DisableSyncStructure = true)]
     public class ProductsStock销售排行榜2 : DataTableBase
     {
+        public class ci
+        {
+            public const string BarCode = "BarCode";
+            public const string Photo = "Photo";
+            public const string PhotoWord = "PhotoWord";
+            public const string PriceIncTax = "PriceIncTax";
+            public const string PricePurchase = "PricePurchase";
+            public const string ProductName = "ProductName";
+            public const string Quantity = "Quantity";
+            public const string UnitPrice = "UnitPrice";
+            public const string UserCode = "UserCode";
+        }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string m_UserCode;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

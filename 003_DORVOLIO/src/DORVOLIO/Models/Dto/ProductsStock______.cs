@@ -14,6 +14,19 @@ namespace DORVOLIO.Models.Dto
     [Table(Name = "Products", DisableSyncStructure = true)]
     public class ProductsStock销售发票详情 : DataTableBase
     {
+        public class ci
+        {
+            public const string AlbaranID = "AlbaranID";
+            public const string BarCode = "BarCode";
+            public const string Discount = "Discount";
+            public const string FacturaID = "FacturaID";
+            public const string OrderDate = "OrderDate";
+            public const string ProductName = "ProductName";
+            public const string Quantity = "Quantity";
+            public const string Total = "Total";
+            public const string UnitPrice = "UnitPrice";
+            public const string UserCode = "UserCode";
+        }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string m_UserCode;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

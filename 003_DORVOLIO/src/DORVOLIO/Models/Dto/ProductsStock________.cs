@@ -16,6 +16,18 @@ namespace DORVOLIO.Models.Dto
     [Table(Name = "Products", DisableSyncStructure = true)]
     public class ProductsStock销售排行榜带金额 : DataTableBase
     {
+        public class ci
+        {
+            public const string BarCode = "BarCode";
+            public const string MainALmacenUnitsInStock = "MainALmacenUnitsInStock";
+            public const string order = "order";
+            public const string ProductName = "ProductName";
+            public const string Quantity = "Quantity";
+            public const string SupplierName = "SupplierName";
+            public const string Total = "Total";
+            public const string UnitsInStock = "UnitsInStock";
+            public const string UserCode = "UserCode";
+        }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string supplierName;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -16,6 +16,12 @@ namespace DORVOLIO.Models.Dto
     [Table(DisableSyncStructure = true)]
     public class PuchasePriceDto : DataTableBase
     {
+        public class ci
+        {
+            public const string Quantity = "Quantity";
+            public const string UnitPrice = "UnitPrice";
+            public const string UserCode = "UserCode";
+        }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string m_UserCode;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

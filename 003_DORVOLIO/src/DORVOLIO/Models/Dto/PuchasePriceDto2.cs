@@ -26,6 +26,14 @@ namespace DORVOLIO.Models.Dto;
 [Table(Name = "Products", DisableSyncStructure = true)]
 public class PuchasePriceDto2 : DataTableBase
 {
+    public class ci
+    {
+        public const string BarCode = "BarCode";
+        public const string PricePurchase = "PricePurchase";
+        public const string ProductID = "ProductID";
+        public const string UnitsInStock = "UnitsInStock";
+        public const string UserCode = "UserCode";
+    }
 
     [JsonProperty][Column(IsIdentity = true, CanUpdate = false)] public int ProductID
     {

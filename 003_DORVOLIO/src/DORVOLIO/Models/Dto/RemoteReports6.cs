@@ -13,6 +13,11 @@ namespace DORVOLIO.Models.Dto;
 [Table(DisableSyncStructure = true)]
 public class RemoteReports6 : MiniReports2
 {
+    public class ci
+    {
+        public const string 区间6单据 = "区间6单据";
+        public const string 区间6合计 = "区间6合计";
+    }
     [JsonProperty]
     public int 区间6单据 { get => field; set { if (field == value) return; field = value; OnPropertyChanged(ci.区间6单据); } }
     [Column(DbType = "decimal(19,4)")]

@@ -13,6 +13,15 @@ namespace DORVOLIO.Models.Dto;
 [Table(DisableSyncStructure = true)]
 public class RemoteReports9 : RemoteReports6
 {
+    public class ci
+    {
+        public const string 区间7单据 = "区间7单据";
+        public const string 区间7合计 = "区间7合计";
+        public const string 区间8单据 = "区间8单据";
+        public const string 区间8合计 = "区间8合计";
+        public const string 区间9单据 = "区间9单据";
+        public const string 区间9合计 = "区间9合计";
+    }
     [JsonProperty]
     public int 区间7单据 { get => field; set { if (field == value) return; field = value; OnPropertyChanged(ci.区间7单据); } }
     [Column(DbType = "decimal(19,4)")]

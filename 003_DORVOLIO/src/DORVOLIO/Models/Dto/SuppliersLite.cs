@@ -26,6 +26,24 @@ namespace DORVOLIO.Models.Dto;
 [Table(Name = "Suppliers", DisableSyncStructure = true)]
 public class SuppliersLite : DataTableBase
 {
+    public class ci
+    {
+        public const string Address = "Address";
+        public const string City = "City";
+        public const string CompanyName = "CompanyName";
+        public const string ContactName = "ContactName";
+        public const string EnableProductsBatch = "EnableProductsBatch";
+        public const string fjson = "fjson";
+        public const string hide = "hide";
+        public const string LastPurchaseDate = "LastPurchaseDate";
+        public const string Phone = "Phone";
+        public const string PIC = "PIC";
+        public const string Productss = "Productss";
+        public const string Purchases = "Purchases";
+        public const string size = "size";
+        public const string SupplierID = "SupplierID";
+        public const string Synced = "Synced";
+    }
     private string pic;
     private SupplierFjson _fJson;
     private bool? _hide;

@@ -11,7 +11,7 @@ namespace DORVOLIO.Models.Dto
     /// Reads from Orders without syncing its structure; every field but ID is ignored by FreeSql,
     /// so they are filled by the query projection rather than by column mapping.
     /// </summary>
-    [Table(Name = nameof(DORVOLIO.Models.Orders), DisableSyncStructure = true)]
+    [Table(Name = nameof(DORVOLIO.Models.Entity.Orders), DisableSyncStructure = true)]
     public class TopSale
     {
         [JsonProperty]
@@ -39,7 +39,7 @@ namespace DORVOLIO.Models.Dto
     /// Needs its own Table attribute for the mapping, because it sets DisableSyncStructure again on
     /// the subclass.
     /// </summary>
-    [Table(Name = nameof(DORVOLIO.Models.Orders), DisableSyncStructure = true)]
+    [Table(Name = nameof(DORVOLIO.Models.Entity.Orders), DisableSyncStructure = true)]
     public class TopSaleDate : TopSale
     {
         [AutoGenerateColumn(Ignore = true)]
@@ -48,7 +48,7 @@ namespace DORVOLIO.Models.Dto
         [Column(IsIgnore = true)]
         public string DateString { get; set; }
     }
-    [Table(Name = nameof(DORVOLIO.Models.Orders), DisableSyncStructure = true)]
+    [Table(Name = nameof(DORVOLIO.Models.Entity.Orders), DisableSyncStructure = true)]
     public class TopSale2
     {
         [JsonProperty]
@@ -74,7 +74,7 @@ namespace DORVOLIO.Models.Dto
     /// <summary>
     /// Mapped onto Products; the navigation joins ProductsImports by BarCode rather than by key.
     /// </summary>
-    [Table(Name = nameof(DORVOLIO.Models.Products), DisableSyncStructure = true)]
+    [Table(Name = nameof(DORVOLIO.Models.Entity.Products), DisableSyncStructure = true)]
     public class DirectDtoPurchaseDetails
     {
         public int ProductID { get; set; }

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using BootstrapBlazor.Components;
 using FreeSql.DataAnnotations;
 using Newtonsoft.Json;
+using DORVOLIO.Models.Entity;
 
 namespace DORVOLIO.Models.Dto
 {

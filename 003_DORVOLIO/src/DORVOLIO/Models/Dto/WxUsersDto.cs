@@ -1,6 +1,4 @@
-using DORVOLIO.EntityDto;
 using DORVOLIO.Extensions;
-using DORVOLIO.Models.Extend;
 using BootstrapBlazor.Components;
 using FreeSql.DataAnnotations;
 using System.ComponentModel;

@@ -18,6 +18,47 @@ namespace DORVOLIO.Models.Dto{
     [Table(Name = "WxUsers", DisableSyncStructure = true)]
 	public class WxUsersLite : DataTableBase
 	{
+		public class ci
+		{
+			public const string AnnualConsumption = "AnnualConsumption";
+			public const string AnnualConsumption2 = "AnnualConsumption2";
+			public const string Avatar_url = "Avatar_url";
+			public const string Birthday = "Birthday";
+			public const string City = "City";
+			public const string CompanyName = "CompanyName";
+			public const string Country = "Country";
+			public const string Coupones = "Coupones";
+			public const string couponesLite = "couponesLite";
+			public const string Create_time = "Create_time";
+			public const string Customer = "Customer";
+			public const string Discount = "Discount";
+			public const string Gender = "Gender";
+			public const string Growth = "Growth";
+			public const string IsUsedAnnualOff = "IsUsedAnnualOff";
+			public const string IsUsedMembersDaysOff = "IsUsedMembersDaysOff";
+			public const string IsUsedMonthlyOff = "IsUsedMonthlyOff";
+			public const string Language = "Language";
+			public const string Last_visit_time = "Last_visit_time";
+			public const string LastPurchaseDate = "LastPurchaseDate";
+			public const string memberLevel = "memberLevel";
+			public const string memberLevelName = "memberLevelName";
+			public const string MonthlyConsumption = "MonthlyConsumption";
+			public const string MonthlyConsumptionOverValueTimes = "MonthlyConsumptionOverValueTimes";
+			public const string MonthlyPromotionID = "MonthlyPromotionID";
+			public const string Name = "Name";
+			public const string Nick_name = "Nick_name";
+			public const string Open_id = "Open_id";
+			public const string Phone = "Phone";
+			public const string Province = "Province";
+			public const string Remark = "Remark";
+			public const string Session_key = "Session_key";
+			public const string Skey = "Skey";
+			public const string Status = "Status";
+			public const string TotalConsumption = "TotalConsumption";
+			public const string UsedAnnualConsumption = "UsedAnnualConsumption";
+			public const string VipLevel = "VipLevel";
+			public const string WxUsersID = "WxUsersID";
+		}
 		[JsonProperty]
 		[Column(IsIdentity = true)]
 		[DisplayName("卡号")]

@@ -281,7 +281,7 @@ public class AppIndexSection : DataTableBase
     /// </summary>
     [JsonProperty]
     [DisplayName("子项目")]
-    [Navigate(nameof(AppIndexSectionID))]
+    [Navigate(nameof(AppCarouselList.AppIndexSectionID))]
     [AutoGenerateColumn(Ignore = true)]
     public virtual List<AppCarouselList> CarouselList
     {

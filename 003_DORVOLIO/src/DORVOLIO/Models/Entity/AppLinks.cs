@@ -11,6 +11,15 @@ namespace DORVOLIO.Models.Entity;
 [JsonObject(MemberSerialization.OptIn)]
 public class AppLinks : DataTableBase
 {
+	public class ci
+	{
+		public const string id = "id";
+		public const string Link = "Link";
+		public const string Name = "Name";
+		public const string PIC = "PIC";
+		public const string Synced = "Synced";
+		public const string UserID = "UserID";
+	}
 	/// <summary>
 	/// id
 	/// </summary>

@@ -1,7 +1,6 @@
 using DORVOLIO.Enums;
 using BootstrapBlazor.Components;
 using FreeSql.DataAnnotations;
-using Magicodes.IE.Core;
 using Newtonsoft.Json;
 using System.Runtime.CompilerServices;
 

@@ -16,6 +16,30 @@ namespace DORVOLIO.Models.Entity
 	[JsonObject(MemberSerialization.OptIn)]
 	public class Categories : DataTableBase
 	{
+		public class ci
+		{
+			public const string CategoriesParents = "CategoriesParents";
+			public const string CategoryID = "CategoryID";
+			public const string CategoryName = "CategoryName";
+			public const string CategoryName2 = "CategoryName2";
+			public const string CategoryName2ES = "CategoryName2ES";
+			public const string CategoryNameES = "CategoryNameES";
+			public const string CategoryParentID = "CategoryParentID";
+			public const string Color = "Color";
+			public const string Description = "Description";
+			public const string DiscountsStart = "DiscountsStart";
+			public const string fjson = "fjson";
+			public const string Picture = "Picture";
+			public const string PrintCookTicket = "PrintCookTicket";
+			public const string PrintCookTicket2 = "PrintCookTicket2";
+			public const string PrintCookTicketII = "PrintCookTicketII";
+			public const string PrintGroup = "PrintGroup";
+			public const string Reserve_function = "Reserve_function";
+			public const string SellerID = "SellerID";
+			public const string SupplierID = "SupplierID";
+			public const string TimeStampPicture = "TimeStampPicture";
+			public const string type1 = "type1";
+		}
 		[JsonProperty]
 		[Column(IsIdentity = true)]
 		public int CategoryID

@@ -16,6 +16,14 @@ namespace DORVOLIO.Models.Entity
 	[JsonObject(MemberSerialization.OptIn)]
 	public class CountryName:DataTableBase
 	{
+		public class ci
+		{
+			public const string CnName = "CnName";
+			public const string Code = "Code";
+			public const string Country = "Country";
+			public const string ID = "ID";
+			public const string LocalName = "LocalName";
+		}
 		public CountryName()
 		{ 
 		}

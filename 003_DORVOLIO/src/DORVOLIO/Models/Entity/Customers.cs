@@ -19,6 +19,86 @@ namespace DORVOLIO.Models.Entity;
 public class Customers
     : DataTableBase
 {
+    public class ci
+    {
+        public const string Address = "Address";
+        public const string Address2 = "Address2";
+        public const string Address3 = "Address3";
+        public const string Address4 = "Address4";
+        public const string AddressFloorRoomII = "AddressFloorRoomII";
+        public const string AddressII = "AddressII";
+        public const string AddressNumber = "AddressNumber";
+        public const string AddressNumberII = "AddressNumberII";
+        public const string app = "app";
+        public const string AttachTax = "AttachTax";
+        public const string Birthday = "Birthday";
+        public const string City = "City";
+        public const string CityII = "CityII";
+        public const string Color = "Color";
+        public const string CompanyName = "CompanyName";
+        public const string CompanyNameII = "CompanyNameII";
+        public const string ConsumerOnOrder = "ConsumerOnOrder";
+        public const string ConsumerOnPurchase = "ConsumerOnPurchase";
+        public const string ContactName = "ContactName";
+        public const string Country = "Country";
+        public const string CountryII = "CountryII";
+        public const string CusGroup = "CusGroup";
+        public const string CustomerID = "CustomerID";
+        public const string CustomerPays = "CustomerPays";
+        public const string CustomerType = "CustomerType";
+        public const string Discount = "Discount";
+        public const string email = "email";
+        public const string email2 = "email2";
+        public const string emailAtt = "emailAtt";
+        public const string EmployeeID = "EmployeeID";
+        public const string Fax = "Fax";
+        public const string field1 = "field1";
+        public const string field2 = "field2";
+        public const string field3 = "field3";
+        public const string fjson = "fjson";
+        public const string groupName = "groupName";
+        public const string hide = "hide";
+        public const string HomePage = "HomePage";
+        public const string last_operation = "last_operation";
+        public const string lastOnline = "lastOnline";
+        public const string LastOnlinetime = "LastOnlinetime";
+        public const string LastPurchaseDate = "LastPurchaseDate";
+        public const string NeedPay = "NeedPay";
+        public const string Order = "Order";
+        public const string OrdersRes = "OrdersRes";
+        public const string Orderss = "Orderss";
+        public const string password = "password";
+        public const string PayDays = "PayDays";
+        public const string PaymentType = "PaymentType";
+        public const string Phone = "Phone";
+        public const string PhoneII = "PhoneII";
+        public const string PIC = "PIC";
+        public const string Picture = "Picture";
+        public const string PostalCode = "PostalCode";
+        public const string PostalCodeII = "PostalCodeII";
+        public const string Prepaid = "Prepaid";
+        public const string PriceType = "PriceType";
+        public const string pw = "pw";
+        public const string PY = "PY";
+        public const string Region = "Region";
+        public const string RegionII = "RegionII";
+        public const string Remark = "Remark";
+        public const string SellerID = "SellerID";
+        public const string ShipType = "ShipType";
+        public const string ShortName = "ShortName";
+        public const string Synced = "Synced";
+        public const string TaxNumber = "TaxNumber";
+        public const string TaxNumber2 = "TaxNumber2";
+        public const string TaxNumberAtt = "TaxNumberAtt";
+        public const string TaxNumberII = "TaxNumberII";
+        public const string TaxType = "TaxType";
+        public const string UseBirthdayGift = "UseBirthdayGift";
+        public const string username = "username";
+        public const string UUID = "UUID";
+        public const string VipExpDate = "VipExpDate";
+        public const string VIPID = "VIPID";
+        public const string wechat = "wechat";
+    }
     /// <summary>
     /// Backing fields for the properties below. Every setter checks equality before it assigns and
     /// notifies, so reassigning the same value raises no PropertyChanged.

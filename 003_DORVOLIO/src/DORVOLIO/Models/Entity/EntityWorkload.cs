@@ -16,6 +16,19 @@ namespace DORVOLIO.Models.Entity
     [JsonObject(MemberSerialization.OptIn)]
     public class Workload : DataTableBase
     {
+        public class ci
+        {
+            public const string Bultos = "Bultos";
+            public const string Bultos2nd = "Bultos2nd";
+            public const string EmployeeID = "EmployeeID";
+            public const string End = "End";
+            public const string OrgOrderID = "OrgOrderID";
+            public const string Quantity = "Quantity";
+            public const string SKU = "SKU";
+            public const string SplitOrderID = "SplitOrderID";
+            public const string Start = "Start";
+            public const string WorkloadID = "WorkloadID";
+        }
         /// <summary>
         /// Identity column: the database assigns the number on insert, so it stays 0 until saved.
         /// </summary>

@@ -10,6 +10,28 @@ namespace DORVOLIO.Models.Entity
     [Table(Name = "IndexConfig")]
     public class IndexConfig : Dto.DataTableBase
     {
+        public class ci
+        {
+            public const string cellheight = "cellheight";
+            public const string CFG_url1 = "CFG_url1";
+            public const string CFG_url2 = "CFG_url2";
+            public const string CFG_url3 = "CFG_url3";
+            public const string CFG_url4 = "CFG_url4";
+            public const string CFG_url5 = "CFG_url5";
+            public const string CFG_url6 = "CFG_url6";
+            public const string Description1 = "Description1";
+            public const string Description2 = "Description2";
+            public const string Description3 = "Description3";
+            public const string Description4 = "Description4";
+            public const string Description5 = "Description5";
+            public const string Description6 = "Description6";
+            public const string ID = "ID";
+            public const string Name = "Name";
+            public const string number = "number";
+            public const string PIC = "PIC";
+            public const string Synced = "Synced";
+            public const string type = "type";
+        }
         /// <summary>
         /// Each public property stores its value in one of these private fields, so the setters can
         /// skip unchanged values before raising change notifications.

@@ -14,6 +14,19 @@ namespace DORVOLIO.Models.Entity;
 [JsonObject(MemberSerialization.OptIn)]
 public class MemberVoucherPlot : DataTableBase
 {
+	public class ci
+	{
+		public const string BirthdayVouchers = "BirthdayVouchers";
+		public const string ID = "ID";
+		public const string MembersDay = "MembersDay";
+		public const string MembersDayoffValue = "MembersDayoffValue";
+		public const string MembersDayType = "MembersDayType";
+		public const string MembersDayUptoAmount = "MembersDayUptoAmount";
+		public const string MembersPrivilegeCardUptoAmount = "MembersPrivilegeCardUptoAmount";
+		public const string MembersPrivilegeCardValue = "MembersPrivilegeCardValue";
+		public const string ValueThresholdAnnual = "ValueThresholdAnnual";
+		public const string ValueThresholdMonthly = "ValueThresholdMonthly";
+	}
 	/// <summary>
 	/// ID
 	/// </summary>

@@ -1,5 +1,4 @@
 using BootstrapBlazor.Components;
-using BootstrapBlazor.DataAnnotations;
 using FreeSql.DataAnnotations;
 using Newtonsoft.Json;
 

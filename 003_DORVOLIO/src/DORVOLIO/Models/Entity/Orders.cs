@@ -6,6 +6,7 @@ using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
+using DORVOLIO.Models.Dto;
 
 namespace DORVOLIO.Models.Entity
 {

@@ -8,8 +8,8 @@ using System.Runtime.CompilerServices;
 namespace DORVOLIO.Models.Entity
 {
     /// <summary>
-    /// A narrow mapping of the Products table: only the key and ProductName2 are read, written or
-    /// serialized.
+    /// A narrow mapping of the Products table: only the key, ProductName2 and OptionS1 are read,
+    /// written or serialized.
     /// </summary>
     [JsonObject(MemberSerialization.OptIn)]
     [Table(Name = "Products", DisableSyncStructure = true)]
@@ -31,6 +31,14 @@ namespace DORVOLIO.Models.Entity
             get { return productName2; }
             // There is no force here, so assigning an equal string raises no PropertyChanged.
             set { SetProperty(ref productName2, value); }
+        }
+
+        private string optionS1;
+        [JsonProperty]
+        public string OptionS1
+        {
+            get { return optionS1; }
+            set { SetProperty(ref optionS1, value); }
         }
 
 

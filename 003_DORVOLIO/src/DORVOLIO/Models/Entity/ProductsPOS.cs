@@ -19,6 +19,14 @@ namespace DORVOLIO.Models.Entity
     [JsonObject(MemberSerialization.OptIn)]
     public class ProductsPOS : Products
     {
+        public class Ci
+        {
+            public const string Barcodes = "Barcodes";
+            public const string OrderDetailss = "OrderDetailss";
+            public const string PurchaseDetailss = "PurchaseDetailss";
+            public const string Suppliers = "Suppliers";
+            public const string SuppliersFull = "SuppliersFull";
+        }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         Suppliers _SuppliersFull;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

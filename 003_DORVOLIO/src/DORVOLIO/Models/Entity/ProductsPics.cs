@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using DORVOLIO.Models.Common;
 using DORVOLIO.Models.Dto;
 using FreeSql.DataAnnotations;
 using Newtonsoft.Json;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using BootstrapBlazor.Components;
 using FreeSql;
 using FreeSql.DataAnnotations;
-using Magicodes.IE.Core;
 using Newtonsoft.Json;
 using Magicodes.ExporterAndImporter.Core;
 using System.ComponentModel;
@@ -213,9 +212,14 @@ namespace DORVOLIO.Models.Entity
         [Column(StringLength = (128))]
         [DisplayName("批次")]
         public string? BatchCode { get; set; }//批次号
+        [JsonProperty]
+        [Column(StringLength = 450)]
+        public string OrderUID { get; set; }
 
         /// <summary>
         /// Loaded through OrderID and cleared when OrderID changes.
+        /// Purchases and Products are left out of JSON because they have no JsonProperty; only the
+        /// key ids are sent.
         /// </summary>
         [BootstrapBlazor.Components.AutoGenerateColumn(Ignore = (true))]
         [Navigate("OrderID")]

@@ -15,6 +15,17 @@ namespace DORVOLIO.Models.Entity
     [JsonObject(MemberSerialization.OptIn)]
     public class PurchaseDetailsDto : Dto.DataTableBase
     {
+        public class Ci
+        {
+            public const string Discount = "Discount";
+            public const string ID = "ID";
+            public const string OrderID = "OrderID";
+            public const string ProductName = "ProductName";
+            public const string Quantity = "Quantity";
+            public const string Subtotal = "Subtotal";
+            public const string UnitPrice = "UnitPrice";
+            public const string UserCode = "UserCode";
+        }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         int _ID;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

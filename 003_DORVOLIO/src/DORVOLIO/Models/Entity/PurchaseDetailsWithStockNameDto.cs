@@ -15,6 +15,18 @@ namespace DORVOLIO.Models.Entity
     [JsonObject(MemberSerialization.OptIn)]
     public class PurchaseDetailsWithStockNameDto : Dto.DataTableBase
     {
+        public class Ci
+        {
+            public const string BarCode = "BarCode";
+            public const string Discount = "Discount";
+            public const string PriceSale = "PriceSale";
+            public const string ProductName = "ProductName";
+            public const string Quantity = "Quantity";
+            public const string StockName = "StockName";
+            public const string StorageLocation = "StorageLocation";
+            public const string UnitPrice = "UnitPrice";
+            public const string UserCode = "UserCode";
+        }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         string _UserCode;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

@@ -17,6 +17,26 @@ namespace DORVOLIO.Models.Entity
     [Table(Name = "Orders", DisableSyncStructure = true)]
     public class ReportsMounth : DataTableBase
     {
+        public class ci
+        {
+            public const string CompanyName = "CompanyName";
+            public const string CustomerID = "CustomerID";
+            public const string Customers = "Customers";
+            public const string Customers1 = "Customers1";
+            public const string EmployeeID = "EmployeeID";
+            public const string Employes = "Employes";
+            public const string Employes1 = "Employes1";
+            public const string ETotal = "ETotal";
+            public const string FacturaID = "FacturaID";
+            public const string OrderDate = "OrderDate";
+            public const string OrderDetailss = "OrderDetailss";
+            public const string OrderID = "OrderID";
+            public const string PayMode = "PayMode";
+            public const string Remark = "Remark";
+            public const string Status = "Status";
+            public const string SubTotal = "SubTotal";
+            public const string UserID = "UserID";
+        }
         int OrderID__ = default;
         /// <summary>
         /// 订单编号

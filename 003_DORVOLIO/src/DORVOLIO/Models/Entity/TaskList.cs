@@ -3,7 +3,7 @@ using System.ComponentModel.DataAnnotations;
 using DORVOLIO.Models.Dto;
 using FreeSql.DataAnnotations;
 using Newtonsoft.Json;
-using static DORVOLIO.Models.Enums;
+using DORVOLIO.Enums;
 
 namespace DORVOLIO.Models.Entity
 {   

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using Magicodes.ExporterAndImporter.Core;
 using Newtonsoft.Json;
 using static BootstrapBlazor.Components.CascaderItem;
-using DORVOLIO.API.Helpers;
 using System;
 
 namespace DORVOLIO.Models.Entity

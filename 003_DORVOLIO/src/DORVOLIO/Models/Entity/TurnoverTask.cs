@@ -17,6 +17,23 @@ namespace DORVOLIO.Models.Entity
     [JsonObject(MemberSerialization.OptIn)]
     public class TurnoverTask : DataTableBase
     {
+        public class ci
+        {
+            public const string id = "id";
+            public const string Quota1 = "Quota1";
+            public const string Quota10 = "Quota10";
+            public const string Quota11 = "Quota11";
+            public const string Quota12 = "Quota12";
+            public const string Quota2 = "Quota2";
+            public const string Quota3 = "Quota3";
+            public const string Quota4 = "Quota4";
+            public const string Quota5 = "Quota5";
+            public const string Quota6 = "Quota6";
+            public const string Quota7 = "Quota7";
+            public const string Quota8 = "Quota8";
+            public const string Quota9 = "Quota9";
+            public const string Year = "Year";
+        }
         /// <summary>
         /// Identity column, so the database assigns the value on insert; the grid sorts on it
         /// descending by default, putting the newest rows first.

@@ -17,6 +17,25 @@ namespace DORVOLIO.Models.Entity
     [JsonObject(MemberSerialization.OptIn)]
     public class WarrantyItem : DataTableBase
     {
+        public class ci
+        {
+            public const string Brand = "Brand";
+            public const string Category = "Category";
+            public const string Details = "Details";
+            public const string Factory = "Factory";
+            public const string Handler = "Handler";
+            public const string HandlerID = "HandlerID";
+            public const string ID = "ID";
+            public const string IsComplete = "IsComplete";
+            public const string IsEditing = "IsEditing";
+            public const string Model = "Model";
+            public const string PID = "PID";
+            public const string SerialNumber = "SerialNumber";
+            public const string ThemeColorParameter = "ThemeColorParameter";
+            public const string Title = "Title";
+            public const string WarrantyDate = "WarrantyDate";
+            public const string WarrantyDescription = "WarrantyDescription";
+        }
         /// <summary>
         /// ID
         /// </summary>

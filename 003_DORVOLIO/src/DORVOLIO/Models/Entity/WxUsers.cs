@@ -11,6 +11,10 @@ namespace DORVOLIO.Models.Entity;
 [JsonObject(MemberSerialization.OptIn)]
 public class WxUsers : WxUsersLite
 {
+	public class ci
+	{
+		public const string WxUsersID = "WxUsersID";
+	}
 	/// <summary>
 	/// 卡号
 	/// </summary>

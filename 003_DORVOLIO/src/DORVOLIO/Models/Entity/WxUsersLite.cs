@@ -6,7 +6,6 @@ using FreeSql.DataAnnotations;
 
 using Magicodes.ExporterAndImporter.Core;
 
-using Magicodes.IE.Core;
 
 using System;
 

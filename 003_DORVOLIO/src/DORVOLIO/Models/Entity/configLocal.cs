@@ -17,6 +17,15 @@ namespace DORVOLIO.Models.Entity
 	[JsonObject(MemberSerialization.OptIn)]
 	public class configLocal : DataTableBase
 	{
+		public class ci
+		{
+			public const string bitOnly = "bitOnly";
+			public const string Descr = "Descr";
+			public const string ID = "ID";
+			public const string kevalue = "kevalue";
+			public const string keyGroup = "keyGroup";
+			public const string keyname = "keyname";
+		}
 		[JsonProperty]
 		[Column(IsIdentity = true)]
 		public int ID

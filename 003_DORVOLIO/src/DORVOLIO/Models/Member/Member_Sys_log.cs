@@ -13,6 +13,14 @@ namespace DORVOLIO.Models.Member
     [JsonObject(MemberSerialization = MemberSerialization.OptIn)]
     public class Sys_log : DataTableBase
     {
+        public class ci
+        {
+            public const string Employye = "Employye";
+            public const string ID = "ID";
+            public const string OrderDate = "OrderDate";
+            public const string OrderID = "OrderID";
+            public const string SubTotal = "SubTotal";
+        }
         /// <summary>
         /// 获取 ID 属性
         /// </summary>

@@ -14,6 +14,12 @@ namespace DORVOLIO.Models.Member
     [JsonObject(MemberSerialization = MemberSerialization.OptIn)]
     public class Update_log : DataTableBase
     {
+        public class ci
+        {
+            public const string ID = "ID";
+            public const string Note = "Note";
+            public const string OrderDate = "OrderDate";
+        }
         /// <summary>
         /// 获取 ID 属性
         /// </summary>

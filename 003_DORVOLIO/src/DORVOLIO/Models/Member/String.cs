@@ -14,6 +14,13 @@ namespace DORVOLIO.Models.Member
     [JsonObject(MemberSerialization = MemberSerialization.OptIn)]
     public class String : DataTableBase
     {
+        public class ci
+        {
+            public const string LanguageName = "LanguageName";
+            public const string LanguageString = "LanguageString";
+            public const string TaxType = "TaxType";
+            public const string TaxTypeName = "TaxTypeName";
+        }
         /// <summary>
         /// 获取 LanguageName 属性
         /// </summary>

@@ -13,6 +13,23 @@ namespace DORVOLIO.Models.Member
     [JsonObject(MemberSerialization = MemberSerialization.OptIn)]
     public class TransString : DataTableBase
     {
+        public class ci
+        {
+            public const string ID = "ID";
+            public const string String1 = "String1";
+            public const string String10 = "String10";
+            public const string String11 = "String11";
+            public const string String12 = "String12";
+            public const string String13 = "String13";
+            public const string String2 = "String2";
+            public const string String3 = "String3";
+            public const string String4 = "String4";
+            public const string String5 = "String5";
+            public const string String6 = "String6";
+            public const string String7 = "String7";
+            public const string String8 = "String8";
+            public const string String9 = "String9";
+        }
         /// <summary>
         /// 获取 ID 属性
         /// </summary>

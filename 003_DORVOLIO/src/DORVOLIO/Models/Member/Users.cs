@@ -13,6 +13,14 @@ namespace DORVOLIO.Models.Member
     /// </summary>
     public class Users : UsersBase
     {
+        public class ci
+        {
+            public const string PortForwardEnable = "PortForwardEnable";
+            public const string PortForwardKey = "PortForwardKey";
+            public const string PortForwardPort = "PortForwardPort";
+            public const string PortForwardString = "PortForwardString";
+            public const string PortForwardToken = "PortForwardToken";
+        }
         /// <summary>
         /// 获取 PortForwardEnable 属性
         /// </summary>

@@ -18,6 +18,44 @@ namespace DORVOLIO.Models.Member
     [JsonObject(MemberSerialization.OptIn)]
     public class UsersBase : DORVOLIO.Models.Dto.DataTableBase
 	{
+        public class ci
+        {
+            public const string admin = "admin";
+            public const string autkey = "autkey";
+            public const string charge = "charge";
+            public const string CompanyName = "CompanyName";
+            public const string dbddns = "dbddns";
+            public const string dbname = "dbname";
+            public const string dbpassword = "dbpassword";
+            public const string dbport = "dbport";
+            public const string DbSizes = "DbSizes";
+            public const string dnservername = "dnservername";
+            public const string EmployeeID = "EmployeeID";
+            public const string EmployeeName = "EmployeeName";
+            public const string ExpiredDate = "ExpiredDate";
+            public const string FileSizes = "FileSizes";
+            public const string ID = "ID";
+            public const string Lastdate = "Lastdate";
+            public const string LastLoginUser = "LastLoginUser";
+            public const string LastOnline = "LastOnline";
+            public const string Online = "Online";
+            public const string P1inventory = "P1inventory";
+            public const string P2orders = "P2orders";
+            public const string P3report = "P3report";
+            public const string P4purchase = "P4purchase";
+            public const string P5wms = "P5wms";
+            public const string Password = "Password";
+            public const string PDAs = "PDAs";
+            public const string Phone = "Phone";
+            public const string Region = "Region";
+            public const string Remark = "Remark";
+            public const string TaxNumber = "TaxNumber";
+            public const string token = "token";
+            public const string TotalLogin = "TotalLogin";
+            public const string UserName = "UserName";
+            public const string usertype = "usertype";
+            public const string VIPID = "VIPID";
+        }
 
 		/// <summary>
 		/// The table hides this column but sorts by it descending by default, so the newest

@@ -16,6 +16,18 @@ namespace DORVOLIO.Models.Member;
 [JsonObject(MemberSerialization.OptIn)]
 public class UsersFeaturesLite : DORVOLIO.Models.Dto.DataTableBase
 {
+    public class ci
+    {
+        public const string ExpiredDate = "ExpiredDate";
+        public const string Feature = "Feature";
+        public const string Features = "Features";
+        public const string Key = "Key";
+        public const string LastDate = "LastDate";
+        public const string RegDate = "RegDate";
+        public const string Region = "Region";
+        public const string TaxNumber = "TaxNumber";
+        public const string Token = "Token";
+    }
     private string _key;
     private string _token;
     private string _taxNumber;
@@ -93,6 +105,17 @@ public class UsersFeaturesLite : DORVOLIO.Models.Dto.DataTableBase
 
 public class UsersFeatures : UsersFeaturesLite
 {
+    public class ci
+    {
+        public const string Charge = "Charge";
+        public const string CompanyName = "CompanyName";
+        public const string EmployeeID = "EmployeeID";
+        public const string EmployeeName = "EmployeeName";
+        public const string ID = "ID";
+        public const string Phone = "Phone";
+        public const string Remark = "Remark";
+        public const string VIPID = "VIPID";
+    }
     private int _id;
     private string _companyName;
     private string _phone;

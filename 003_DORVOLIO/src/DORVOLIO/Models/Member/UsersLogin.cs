@@ -8,6 +8,20 @@ namespace DORVOLIO.Models.Member;
 [JsonObject(MemberSerialization.OptIn)]
 public class UsersLogin : DORVOLIO.Models.Dto.DataTableBase
 {
+    public class ci
+    {
+        public const string ID = "ID";
+        public const string IP = "IP";
+        public const string LastOnline = "LastOnline";
+        public const string LoginStatus = "LoginStatus";
+        public const string LoginUser = "LoginUser";
+        public const string LoginUserID = "LoginUserID";
+        public const string SessionID = "SessionID";
+        public const string Tablename = "Tablename";
+        public const string UserAgent = "UserAgent";
+        public const string UserID = "UserID";
+        public const string UserName = "UserName";
+    }
     private int _id;
 
     /// <summary>

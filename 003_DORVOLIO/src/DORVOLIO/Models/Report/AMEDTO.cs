@@ -255,6 +255,12 @@ namespace DORVOLIO.Models.Entity
         [JsonProperty]
         [FreeSql.DataAnnotations.Column(StringLength = 200)]
         public string CategoryName2 { get; set; }
+
+        /// <summary>
+        /// The parent category (CategoriesParents.Categories loads by it).
+        /// </summary>
+        [JsonProperty]
+        public int? CategoryParentID { get; set; }
         /// <summary>
         /// StringLength = -1 maps to the database's unlimited-length text type rather than a fixed
         /// size.

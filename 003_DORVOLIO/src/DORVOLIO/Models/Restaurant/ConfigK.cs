@@ -15,6 +15,29 @@ namespace DORVOLIO.Models.Restaurant
 	[Table(Name = "Config")]
 	public class ConfigK : DORVOLIO.Models.Dto.DataTableBase
 	{
+		public class ci
+		{
+			public const string Authority_Vouchers = "Authority_Vouchers";
+			public const string Config = "Config";
+			public const string CustomerPay = "CustomerPay";
+			public const string DelDB = "DelDB";
+			public const string EditCustomer = "EditCustomer";
+			public const string EditProduct = "EditProduct";
+			public const string EmployeeID = "EmployeeID";
+			public const string FeePaymentRecord = "FeePaymentRecord";
+			public const string fjson = "fjson";
+			public const string Language = "Language";
+			public const string OrderList = "OrderList";
+			public const string ProductionRecord = "ProductionRecord";
+			public const string ReportDay = "ReportDay";
+			public const string ReportHide = "ReportHide";
+			public const string ReportMonth = "ReportMonth";
+			public const string SalesRecord = "SalesRecord";
+			public const string User_hide = "User_hide";
+			public const string UserID = "UserID";
+			public const string UserPW = "UserPW";
+			public const string webaut = "webaut";
+		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private int fno;
 

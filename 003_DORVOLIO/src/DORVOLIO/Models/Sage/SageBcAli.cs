@@ -15,6 +15,37 @@ namespace DORVOLIO.Models.Sage;
 [JsonObject(MemberSerialization.OptIn), Table(Name = "EMBFOOD.ZITMNAPPCH", DisableSyncStructure = true)]
 public class sage_PROTO_ZITMNAPPCH : DORVOLIO.Models.Dto.DataTableBase
 {
+    public class ci
+    {
+        public const string ADDINFO_0 = "ADDINFO_0";
+        public const string ADDINFO_ES = "ADDINFO_ES";
+        public const string BARCODE_0 = "BARCODE_0";
+        public const string CATEGORYDES_0 = "CATEGORYDES_0";
+        public const string CATEGORYID_0 = "CATEGORYID_0";
+        public const string CategoryName2ES = "CategoryName2ES";
+        public const string CategoryNameES = "CategoryNameES";
+        public const string CatePhotoUrl = "CatePhotoUrl";
+        public const string CREDATART_0 = "CREDATART_0";
+        public const string PACKUNIT_0 = "PACKUNIT_0";
+        public const string PhotoUrl = "PhotoUrl";
+        public const string PMG_0 = "PMG_0";
+        public const string PMM_0 = "PMM_0";
+        public const string PRICEPURCHAS_0 = "PRICEPURCHAS_0";
+        public const string productES = "productES";
+        public const string PRODUCTNAME_0 = "PRODUCTNAME_0";
+        public const string PRODUCTNAME_ES = "PRODUCTNAME_ES";
+        public const string PV_0 = "PV_0";
+        public const string QTYPERUNIT_0 = "QTYPERUNIT_0";
+        public const string ROWID = "ROWID";
+        public const string SUBCATEGDES_0 = "SUBCATEGDES_0";
+        public const string SUBCATEGID_0 = "SUBCATEGID_0";
+        public const string TopPhotoUrl = "TopPhotoUrl";
+        public const string UNITPORPACK_0 = "UNITPORPACK_0";
+        public const string UNITSINSTOCK_0 = "UNITSINSTOCK_0";
+        public const string USERCODE_0 = "USERCODE_0";
+        public const string ZESTADO_0 = "ZESTADO_0";
+        public const string ZFECRECEP_0 = "ZFECRECEP_0";
+    }
     [AutoGenerateColumn(Visible = false)]
     [DisplayName("ID"), JsonProperty, Column(IsIdentity = true, IsPrimary = true)]
     public int ROWID { get => field; set { if (field == value) return; field = value; OnPropertyChanged(ci.ROWID); } }
@@ -235,6 +266,16 @@ public class sage_PROTO_ZITMNAPPSPLite
 [JsonObject(MemberSerialization.OptIn), Table(Name = "EMBFOOD.ZSOHNAPP", DisableSyncStructure = true)]
 public class sage_PROTO_ZSOHNAPP : DORVOLIO.Models.Dto.DataTableBase
 {
+    public class ci
+    {
+        public const string CUSTOMER_0 = "CUSTOMER_0";
+        public const string ESTADO_0 = "ESTADO_0";
+        public const string ORDERREF_0 = "ORDERREF_0";
+        public const string REMARK_0 = "REMARK_0";
+        public const string ROWID = "ROWID";
+        public const string sage_Orders = "sage_Orders";
+        public const string UPDDATTIM_0 = "UPDDATTIM_0";
+    }
     [AutoGenerateColumn(Visible = false)]
     [DisplayName("ID"), JsonProperty, Column(IsIdentity = true, IsPrimary = true)]
     public int ROWID

@@ -1,7 +1,6 @@
 using DORVOLIO.API;
 using DORVOLIO.Models.Dto;
 using BootstrapBlazor.Components;
-using Densen.BootstrapBlazor.Abtracts;
 using FreeSql.DataAnnotations;
 using Newtonsoft.Json;
 using System;
@@ -15,6 +14,19 @@ namespace DORVOLIO.Models.Sage
     [JsonObject(MemberSerialization.OptIn), Table(Name = "ds_Categories")]
     public class sage_Categories : DataTableBase
     {
+        public class ci
+        {
+            public const string CategoryID = "CategoryID";
+            public const string CategoryName = "CategoryName";
+            public const string CategoryName2 = "CategoryName2";
+            public const string CategoryName2ES = "CategoryName2ES";
+            public const string CategoryNameES = "CategoryNameES";
+            public const string Description = "Description";
+            public const string PhotoUrl = "PhotoUrl";
+            public const string Reserve_function = "Reserve_function";
+            public const string TopPhotoUrl = "TopPhotoUrl";
+            public const string type1 = "type1";
+        }
         private string _categoryId = string.Empty;
         private string _categoryName2 = string.Empty;
         private string _categoryName = string.Empty;
@@ -201,6 +213,10 @@ namespace DORVOLIO.Models.Sage
     [JsonObject(MemberSerialization.OptIn), Table(Name = "ds_Categories")]
     public class sage_Categories_es : sage_Categories
     {
+        public class ci
+        {
+            public const string PhotoUrl = "PhotoUrl";
+        }
         [AutoGenerateColumn(Order = 3, IsReadonlyWhenEdit = true, IsReadonlyWhenAdd = true)]
         [JsonProperty]
         [Column(IsIgnore = true)]

@@ -1,4 +1,3 @@
-using DORVOLIO.EntityDto;
 using FreeSql.DataAnnotations;
 using System;
 using System.Net;
@@ -6,12 +5,9 @@ using System.Net.NetworkInformation;
 using static System.Net.WebRequestMethods;
 using DORVOLIO.Extensions;
 using DORVOLIO.Models.Dto;
-using DORVOLIO.Models.Extend;
 using System.ComponentModel;
 using BootstrapBlazor.Components;
-using DORVOLIO.Invokes.Helpers;
 using System.Resources;
-using DORVOLIO.BatchTask.Dto;
 
 namespace DORVOLIO.Models.Sage
 {

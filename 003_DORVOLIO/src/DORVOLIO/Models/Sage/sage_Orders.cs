@@ -16,6 +16,32 @@ using Newtonsoft.Json;
 [Table(Name = "ZALNOVIK.ZSORDER")]
 public class sage_Orders : DataTableBase
 {
+    public class ci
+    {
+        public const string APPORDERID_0 = "APPORDERID_0";
+        public const string AUUID_0 = "AUUID_0";
+        public const string CLOSEDATE_0 = "CLOSEDATE_0";
+        public const string CREDATTIM_0 = "CREDATTIM_0";
+        public const string CREUSR_0 = "CREUSR_0";
+        public const string CUSTOMERID_0 = "CUSTOMERID_0";
+        public const string EMPLOYE_0 = "EMPLOYE_0";
+        public const string ORDERDATE_0 = "ORDERDATE_0";
+        public const string orderDetails = "orderDetails";
+        public const string ORDERID_0 = "ORDERID_0";
+        public const string ORDERTIME_0 = "ORDERTIME_0";
+        public const string PROCESSSTAT1_0 = "PROCESSSTAT1_0";
+        public const string PROCESSSTAT2_0 = "PROCESSSTAT2_0";
+        public const string PROCESSSTAT3_0 = "PROCESSSTAT3_0";
+        public const string PROCESSSTAT4_0 = "PROCESSSTAT4_0";
+        public const string PROCESSSTAT5_0 = "PROCESSSTAT5_0";
+        public const string REMARK_0 = "REMARK_0";
+        public const string ROWID = "ROWID";
+        public const string STAT_0 = "STAT_0";
+        public const string SUBTOTAL_0 = "SUBTOTAL_0";
+        public const string UPDDATTIM_0 = "UPDDATTIM_0";
+        public const string UPDTICK_0 = "UPDTICK_0";
+        public const string UPDUSR_0 = "UPDUSR_0";
+    }
     /// <summary>
     /// ID， 由数据库自动生成。
     /// </summary>

@@ -17,6 +17,25 @@ namespace DORVOLIO.Models.Sage
     [JsonObject(MemberSerialization.OptIn), Table(Name = "ZALNOVIK.ZBPCNAPP", DisableSyncStructure = true)]
     public class sage_PROTO_ZBPCNAPP : DataTableBase
     {
+        public class ci
+        {
+            public const string ADDRESS_0 = "ADDRESS_0";
+            public const string CITY_0 = "CITY_0";
+            public const string COUNTRY_0 = "COUNTRY_0";
+            public const string CREDATTIM_0 = "CREDATTIM_0";
+            public const string CREUSR_0 = "CREUSR_0";
+            public const string CRN_0 = "CRN_0";
+            public const string CUSTOMERID_0 = "CUSTOMERID_0";
+            public const string CUSTOMERNAME_0 = "CUSTOMERNAME_0";
+            public const string MAIL_0 = "MAIL_0";
+            public const string POSCOD_0 = "POSCOD_0";
+            public const string ROWID = "ROWID";
+            public const string SAT_0 = "SAT_0";
+            public const string TEL_0 = "TEL_0";
+            public const string TIPOTARIFA_0 = "TIPOTARIFA_0";
+            public const string UPDDATTIM_0 = "UPDDATTIM_0";
+            public const string USERPASSW_0 = "USERPASSW_0";
+        }
         /// <summary>
         /// ID
         /// </summary>		

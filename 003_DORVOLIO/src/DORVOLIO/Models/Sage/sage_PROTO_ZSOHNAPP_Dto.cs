@@ -1,7 +1,6 @@
 using DORVOLIO.API;
 using DORVOLIO.Models.Dto;
 using BootstrapBlazor.Components;
-using Densen.BootstrapBlazor.Abtracts;
 using FreeSql.DataAnnotations;
 using Newtonsoft.Json;
 using System;
@@ -16,6 +15,12 @@ namespace DORVOLIO.Models.Sage
     [JsonObject(MemberSerialization.OptIn), Table(Name = "EMBFOOD.ZSOHNAPP", DisableSyncStructure = true)]
     public class sage_PROTO_ZSOHNAPP_Dto : DataTableBase
     {
+        public class ci
+        {
+            public const string APPORDERID = "APPORDERID";
+            public const string ESTADO = "ESTADO";
+            public const string ORDERID = "ORDERID";
+        }
         private string _appOrderId;
         private string _estado;
         private int _orderId;

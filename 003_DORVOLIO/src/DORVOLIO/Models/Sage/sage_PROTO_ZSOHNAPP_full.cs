@@ -1,7 +1,6 @@
 using DORVOLIO.API;
 using DORVOLIO.Models.Dto;
 using BootstrapBlazor.Components;
-using Densen.BootstrapBlazor.Abtracts;
 using FreeSql.DataAnnotations;
 using Newtonsoft.Json;
 using System;
@@ -17,6 +16,15 @@ namespace DORVOLIO.Models.Sage
     [JsonObject(MemberSerialization.OptIn), Table(Name = "EMBFOOD.ZSOHNAPP", DisableSyncStructure = true)]
     public class sage_PROTO_ZSOHNAPP_Full : sage_PROTO_ZSOHNAPP
     {
+        public class ci
+        {
+            public const string CREDATTIM_0 = "CREDATTIM_0";
+            public const string CREUSR_0 = "CREUSR_0";
+            public const string ORDERDATE_0 = "ORDERDATE_0";
+            public const string ORDERID_0 = "ORDERID_0";
+            public const string UPDTICK_0 = "UPDTICK_0";
+            public const string UPDUSR_0 = "UPDUSR_0";
+        }
         private DateTime _creDatTim;
         private DateTime _orderDate;
         private string _creUsr;

@@ -18,6 +18,43 @@ namespace DORVOLIO.Models.Sage
     [Table(Name = "ds_ProductsAll")]
     public class sage_Products : DORVOLIO.Models.Dto.DataTableBase
     {
+        public class ci
+        {
+            public const string AddInfo = "AddInfo";
+            public const string BaleVolume = "BaleVolume";
+            public const string BarCode = "BarCode";
+            public const string CategoryDescription = "CategoryDescription";
+            public const string CategoryID = "CategoryID";
+            public const string CategoryName = "CategoryName";
+            public const string CategoryName2 = "CategoryName2";
+            public const string CompanyName = "CompanyName";
+            public const string Discount = "Discount";
+            public const string ImagePath = "ImagePath";
+            public const string MarketingNO = "MarketingNO";
+            public const string PackUnit = "PackUnit";
+            public const string Picture = "Picture";
+            public const string PricePurchase = "PricePurchase";
+            public const string ProductName = "ProductName";
+            public const string ProductName2 = "ProductName2";
+            public const string ProductName3 = "ProductName3";
+            public const string QuantityPerUnit = "QuantityPerUnit";
+            public const string QuantityPerUnit2nd = "QuantityPerUnit2nd";
+            public const string Remark = "Remark";
+            public const string StorageLocation = "StorageLocation";
+            public const string SupplierID = "SupplierID";
+            public const string Tax = "Tax";
+            public const string timestamp = "timestamp";
+            public const string UnitPrice = "UnitPrice";
+            public const string UnitPrice2 = "UnitPrice2";
+            public const string UnitPrice3 = "UnitPrice3";
+            public const string UnitPrice4 = "UnitPrice4";
+            public const string UnitPrice5 = "UnitPrice5";
+            public const string UnitPrice6 = "UnitPrice6";
+            public const string UnitPrice7 = "UnitPrice7";
+            public const string UnitPrice8 = "UnitPrice8";
+            public const string UnitsInStock = "UnitsInStock";
+            public const string UserCode = "UserCode";
+        }
         /// <summary>
         /// 父类别 
         /// </summary>

@@ -5,7 +5,7 @@ using System.Diagnostics;
 using System.ComponentModel.DataAnnotations;
 using FreeSql.DatabaseModel;
 using Magicodes.ExporterAndImporter.Core;
-using static DORVOLIO.API;
+using DORVOLIO.API;
 using DORVOLIO.Models.Dto;
 
 namespace DORVOLIO.Models.mysql {
@@ -16,6 +16,16 @@ namespace DORVOLIO.Models.mysql {
     [Table(Name = "camara")]
     public class Camara: DataTableBase
     {
+        public class ci
+        {
+            public const string id = "id";
+            public const string ip = "ip";
+            public const string password = "password";
+            public const string remark1 = "remark1";
+            public const string remark2 = "remark2";
+            public const string remark22 = "remark22";
+            public const string username = "username";
+        }
 
         #region 表字段定义
 

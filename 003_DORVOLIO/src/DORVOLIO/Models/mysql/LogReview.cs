@@ -14,6 +14,13 @@ namespace DORVOLIO.Models.mysql
     /// </summary>
     public class LogReview : DataTableBase
     {
+        public class ci
+        {
+            public const string ID = "ID";
+            public const string Operatorname = "Operatorname";
+            public const string ReviewDate = "ReviewDate";
+            public const string Reviews = "Reviews";
+        }
         /// <summary>
         /// 获取 ID 属性
         /// </summary>

@@ -7,7 +7,7 @@ using System.Diagnostics;
 using System.ComponentModel.DataAnnotations;
 using FreeSql.DatabaseModel;
 using Magicodes.ExporterAndImporter.Core;
-using static DORVOLIO.API;
+using DORVOLIO.API;
 using DORVOLIO.Models.Dto;
 using BootstrapBlazor.Components;
 
@@ -18,6 +18,28 @@ namespace DORVOLIO.Models.mysql {
     [JsonObject(MemberSerialization.OptIn)]
     public class reg2011 : DataTableBase , ICloneable
     {
+        public class ci
+        {
+            public const string _log = "_log";
+            public const string cif = "cif";
+            public const string empid = "empid";
+            public const string ExpiryDate = "ExpiryDate";
+            public const string hddid = "hddid";
+            public const string id = "id";
+            public const string ip = "ip";
+            public const string operatorname = "operatorname";
+            public const string password = "password";
+            public const string regdate = "regdate";
+            public const string regkey = "regkey";
+            public const string regkey2 = "regkey2";
+            public const string remark1 = "remark1";
+            public const string remark2 = "remark2";
+            public const string remark22 = "remark22";
+            public const string Review = "Review";
+            public const string shopname = "shopname";
+            public const string type = "type";
+            public const string username = "username";
+        }
 
         #region 表字段定义
 

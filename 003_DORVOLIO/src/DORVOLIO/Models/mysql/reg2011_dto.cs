@@ -5,7 +5,7 @@ using Newtonsoft.Json;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
-using static DORVOLIO.API;
+using DORVOLIO.API;
 namespace DORVOLIO.Models.mysql
 {
     /// <summary>
@@ -15,6 +15,18 @@ namespace DORVOLIO.Models.mysql
     [Table(Name = "reg2011", DisableSyncStructure = true)]
     public class reg2011_dto : DataTableBase
     {
+        public class ci
+        {
+            public const string cif = "cif";
+            public const string empid = "empid";
+            public const string hddid = "hddid";
+            public const string id = "id";
+            public const string operatorname = "operatorname";
+            public const string regdate = "regdate";
+            public const string Review = "Review";
+            public const string shopname = "shopname";
+            public const string type = "type";
+        }
         #region 表字段定义
 
 

@@ -200,6 +200,20 @@ namespace MiniProgramApi.Model.Requests
         /// </summary>
         public class MyCoupons : DataTableBase
         {
+            public class ci
+            {
+                public const string Amount = "Amount";
+                public const string Avatar_url = "Avatar_url";
+                public const string CouponGuid = "CouponGuid";
+                public const string CouponID = "CouponID";
+                public const string Create_time = "Create_time";
+                public const string Details = "Details";
+                public const string ExpiryDate = "ExpiryDate";
+                public const string Image = "Image";
+                public const string Name = "Name";
+                public const string Open_id = "Open_id";
+                public const string Status = "Status";
+            }
             /// <summary>
             /// Backing fields below hold the values; each setter returns early on an equal value,
             /// so change notification fires only on a real change.

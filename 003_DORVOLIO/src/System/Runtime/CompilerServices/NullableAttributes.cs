@@ -4,6 +4,7 @@ namespace System.Runtime.CompilerServices;
 [AttributeUsage(AttributeTargets.Module, AllowMultiple = false, Inherited = false)]
 internal sealed partial class RefSafetyRulesAttribute : Attribute
 {
+    public readonly int Version;
     public RefSafetyRulesAttribute(int a) 
      => Version = a;
 }
@@ -12,6 +13,7 @@ internal sealed partial class RefSafetyRulesAttribute : Attribute
 [AttributeUsage(AttributeTargets.Class | AttributeTargets.Delegate | AttributeTargets.Interface | AttributeTargets.Method | AttributeTargets.Struct, AllowMultiple = false, Inherited = false)]
 internal sealed partial class NullableContextAttribute : Attribute
 {
+    public readonly byte Flag;
     public NullableContextAttribute(byte a) 
      => Flag = a;
 }
@@ -22,6 +24,7 @@ internal sealed partial class NullableContextAttribute : Attribute
     )]
 internal sealed partial class NullableAttribute : Attribute
 {
+    public readonly byte[] NullableFlags;
     public NullableAttribute(byte a) 
      => NullableFlags = new byte[] { a };
     public NullableAttribute(byte[] a) 

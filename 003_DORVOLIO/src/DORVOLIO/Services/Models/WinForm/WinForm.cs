@@ -11,6 +11,15 @@ namespace DORVOLIO.Services.Models.WinForm
     /// </summary>
     public class RopaProduct : ProductsLite
     {
+        public class ci
+        {
+            public const string MU = "MU";
+            public const string Pcolor = "Pcolor";
+            public const string preOrderQty = "preOrderQty";
+            public const string preQty = "preQty";
+            public const string Psize = "Psize";
+            public const string Units2 = "Units2";
+        }
         private string _MU;
         private string _preQty;
         private string _Pcolor;
@@ -111,6 +120,31 @@ namespace DORVOLIO.Services.Models.WinForm
     /// </summary>
     public class Settings: DataTableBase
     {
+        public class ci
+        {
+            public const string Adress = "Adress";
+            public const string AutoLoginID = "AutoLoginID";
+            public const string AutoLoginPW = "AutoLoginPW";
+            public const string CashDrawer = "CashDrawer";
+            public const string City = "City";
+            public const string CompanyName = "CompanyName";
+            public const string ds_shopConnectionString = "ds_shopConnectionString";
+            public const string EditPW = "EditPW";
+            public const string foot_txt2 = "foot_txt2";
+            public const string foot_txt3 = "foot_txt3";
+            public const string Language = "Language";
+            public const string Phone = "Phone";
+            public const string PostalCode = "PostalCode";
+            public const string PRINT_PREVIEW = "PRINT_PREVIEW";
+            public const string PrinterCookName = "PrinterCookName";
+            public const string PrinterName = "PrinterName";
+            public const string PrintTicket = "PrintTicket";
+            public const string PrintTicketLang1 = "PrintTicketLang1";
+            public const string PrnOneLineWords = "PrnOneLineWords";
+            public const string Region = "Region";
+            public const string TaxNo = "TaxNo";
+            public const string test = "test";
+        }
         /// <summary>
         /// AI保存
         /// CA GUARDAR

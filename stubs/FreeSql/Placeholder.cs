@@ -1,2 +1,0 @@
-// Stand-in for the FreeSql ORM: placeholder until the stand-in's types land.
-namespace FreeSql { }

@@ -1,0 +1,252 @@
+// Stand-in for Magicodes.IE.Excel: ExcelExporter writes real .xlsx files through MiniExcel, from a
+// class's [ExporterHeader] columns, from a DataTable, several blocks over one or more sheets, or by
+// filling an .xlsx template. Templates may use Magicodes' tags ({{Field}}, {{Table>>List|Field}},
+// {{Field|>>Table}}, {{Image::Field?...}}); they are rewritten to MiniExcel's ({{Field}}, {{List.Field}})
+// in a copy before MiniExcel fills it.
+using System.Data;
+using System.Text.RegularExpressions;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Spreadsheet;
+using Magicodes.ExporterAndImporter.Core;
+using Magicodes.ExporterAndImporter.Core.Internal;
+using Magicodes.ExporterAndImporter.Core.Models;
+using MiniExcelLibs;
+using MiniExcelLibs.Attributes;
+using MiniExcelLibs.OpenXml;
+
+namespace Magicodes.ExporterAndImporter.Excel
+{
+    /// <summary>Excel settings of a class: sheet name, table style, column widths.</summary>
+    [AttributeUsage(AttributeTargets.Class)]
+    public class ExcelExporterAttribute : ExporterAttribute
+    {
+        public OfficeOpenXml.Table.TableStyles TableStyle { get; set; } = OfficeOpenXml.Table.TableStyles.Medium10;
+        public bool AutoFitAllColumn { get; set; }
+    }
+
+    public class ExcelExporter
+    {
+        class Sheet
+        {
+            public string Name;
+            public List<ExportTable> Blocks = new List<ExportTable>();
+            public bool AutoFit;
+            public bool NoStyle;
+        }
+
+        readonly List<Sheet> _sheets = new List<Sheet>();
+        bool _newSheet = true;
+
+        public Task<ExportFileInfo> Export<T>(string fileName, ICollection<T> dataItems) where T : class, new()
+            => Save(fileName, OneSheet<T>(ExportTable.From(dataItems)));
+
+        public Task<ExportFileInfo> Export<T>(string fileName, DataTable dataItems) where T : class, new()
+            => Save(fileName, OneSheet<T>(ExportTable.From<T>(dataItems ?? new DataTable())));
+
+        public Task<byte[]> ExportAsByteArray<T>(ICollection<T> dataItems) where T : class, new()
+        {
+            using var ms = new MemoryStream();
+            Write(ms, new[] { OneSheet<T>(ExportTable.From(dataItems)) });
+            return Task.FromResult(ms.ToArray());
+        }
+
+        /// <summary>Adds a block of rows; it goes on the current sheet unless SeparateBySheet was called before.</summary>
+        public ExcelExporter Append<T>(ICollection<T> dataItems) where T : class, new()
+        {
+            var block = ExportTable.From(dataItems);
+            if (_newSheet || _sheets.Count == 0) _sheets.Add(OneSheet<T>(block));
+            else _sheets[^1].Blocks.Add(block);
+            _newSheet = false;
+            return this;
+        }
+
+        public ExcelExporter SeparateBySheet()
+        {
+            _newSheet = true;
+            return this;
+        }
+
+        public Task<ExportFileInfo> ExportAppendData(string fileName)
+        {
+            var info = Save(fileName, _sheets.ToArray());
+            _sheets.Clear();
+            _newSheet = true;
+            return info;
+        }
+
+        /// <summary>Fills the .xlsx template with data's properties (lists fill the table rows) and saves it as fileName.</summary>
+        public Task<ExportFileInfo> ExportByTemplate<T>(string fileName, T data, string template) where T : class
+        {
+            if (string.IsNullOrEmpty(fileName)) throw new ArgumentException("文件名必须填写!", nameof(fileName));
+            if (!File.Exists(template)) throw new FileNotFoundException("模板文件不存在", template);
+            Prepare(fileName);
+            var bytes = MiniExcelTemplate(File.ReadAllBytes(template));
+            MiniExcel.SaveAsByTemplate(fileName, bytes, data);
+            return Task.FromResult(new ExportFileInfo(fileName, "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet"));
+        }
+
+        static Sheet OneSheet<T>(ExportTable block)
+        {
+            var attr = typeof(T).GetCustomAttributes(typeof(ExcelExporterAttribute), true).FirstOrDefault() as ExcelExporterAttribute;
+            return new Sheet
+            {
+                Name = block.Title,
+                Blocks = { block },
+                AutoFit = attr?.AutoFitAllColumn == true || block.Columns.Any(c => c.IsAutoFit),
+                NoStyle = attr != null && attr.TableStyle == OfficeOpenXml.Table.TableStyles.None
+            };
+        }
+
+        static Task<ExportFileInfo> Save(string fileName, params Sheet[] sheets)
+        {
+            if (string.IsNullOrEmpty(fileName)) throw new ArgumentException("文件名必须填写!", nameof(fileName));
+            Prepare(fileName);
+            using (var fs = File.Create(fileName)) Write(fs, sheets);
+            return Task.FromResult(new ExportFileInfo(fileName, "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet"));
+        }
+
+        static void Prepare(string fileName)
+        {
+            var dir = Path.GetDirectoryName(Path.GetFullPath(fileName));
+            if (!Directory.Exists(dir)) Directory.CreateDirectory(dir);
+            if (File.Exists(fileName)) File.Delete(fileName);
+        }
+
+        static void Write(Stream stream, Sheet[] sheets)
+        {
+            var workbook = new Dictionary<string, object>();
+            foreach (var sheet in sheets)
+            {
+                var name = SheetName(sheet.Name, workbook.Count);
+                while (workbook.ContainsKey(name)) name += "_";
+                workbook[name] = Rows(sheet);
+            }
+            if (workbook.Count == 0) workbook["Sheet1"] = new List<Dictionary<string, object>>();
+            var first = sheets.FirstOrDefault();
+            var config = new OpenXmlConfiguration
+            {
+                EnableAutoWidth = first?.AutoFit == true,
+                FastMode = first?.AutoFit == true, // MiniExcel measures widths only in fast mode
+                TableStyles = first?.NoStyle == true ? MiniExcelLibs.OpenXml.TableStyles.None : MiniExcelLibs.OpenXml.TableStyles.Default
+            };
+            MiniExcel.SaveAs(stream, workbook, excelType: ExcelType.XLSX, configuration: config);
+        }
+
+        /// <summary>The first block's headers name the columns; later blocks on the same sheet bring their header as a row.</summary>
+        static List<Dictionary<string, object>> Rows(Sheet sheet)
+        {
+            var rows = new List<Dictionary<string, object>>();
+            var keys = new List<string>();
+            foreach (var h in sheet.Blocks[0].Columns.Select(c => c.Header))
+            {
+                var k = h;
+                while (keys.Contains(k)) k += " ";
+                keys.Add(k);
+            }
+            string Key(int i)
+            {
+                while (keys.Count <= i) keys.Add("Column" + (keys.Count + 1));
+                return keys[i];
+            }
+            for (int b = 0; b < sheet.Blocks.Count; b++)
+            {
+                var block = sheet.Blocks[b];
+                if (b > 0)
+                {
+                    var head = new Dictionary<string, object>();
+                    for (int i = 0; i < block.Columns.Count; i++) head[Key(i)] = block.Columns[i].Header;
+                    rows.Add(head);
+                }
+                foreach (var values in block.Rows)
+                {
+                    var row = new Dictionary<string, object>();
+                    for (int i = 0; i < block.Columns.Count; i++)
+                    {
+                        var c = block.Columns[i];
+                        row[Key(i)] = c.Image != null
+                            ? (object)ExportTable.ImageBytes(values[i]) ?? c.Image.Alt
+                            : ExportTable.Cell(c, values[i]);
+                    }
+                    rows.Add(row);
+                }
+            }
+            // every row carries every column, so MiniExcel keeps the columns of later blocks
+            foreach (var row in rows)
+                foreach (var k in keys)
+                    if (!row.ContainsKey(k)) row[k] = null;
+            return rows;
+        }
+
+        static string SheetName(string name, int index)
+        {
+            name = Regex.Replace(name ?? "", @"[\[\]:*?/\\]", "");
+            if (name.Length > 31) name = name.Substring(0, 31);
+            return name.Length == 0 ? "Sheet" + (index + 1) : name;
+        }
+
+        static readonly Regex Tag = new Regex(@"\{\{(.*?)\}\}");
+
+        /// <summary>Copy of the template with Magicodes tags rewritten to MiniExcel's.</summary>
+        static byte[] MiniExcelTemplate(byte[] template)
+        {
+            using var ms = new MemoryStream();
+            ms.Write(template, 0, template.Length);
+            ms.Position = 0;
+            using (var doc = SpreadsheetDocument.Open(ms, true))
+            {
+                var wb = doc.WorkbookPart;
+                var sst = wb.SharedStringTablePart?.SharedStringTable;
+                var strings = sst?.Elements<SharedStringItem>().Select(i => i.InnerText).ToList() ?? new List<string>();
+                foreach (var wsPart in wb.WorksheetParts)
+                {
+                    var changed = false;
+                    foreach (var row in wsPart.Worksheet.Descendants<Row>())
+                    {
+                        var cells = row.Elements<Cell>().ToList();
+                        var texts = cells.Select(c => CellText(c, strings)).ToList();
+                        var list = texts.Select(t => t == null ? null : Regex.Match(t, @"\{\{\s*Table\s*>>\s*([^|}\s]+)\s*\|").Groups[1].Value)
+                            .FirstOrDefault(l => !string.IsNullOrEmpty(l));
+                        for (int i = 0; i < cells.Count; i++)
+                        {
+                            if (texts[i] == null || !texts[i].Contains("{{")) continue;
+                            var text = Tag.Replace(texts[i], m => "{{" + ToMiniTag(m.Groups[1].Value, list) + "}}");
+                            if (text == texts[i]) continue;
+                            cells[i].DataType = CellValues.InlineString;
+                            cells[i].CellValue = null;
+                            cells[i].RemoveAllChildren<InlineString>();
+                            cells[i].AppendChild(new InlineString(new Text(text)));
+                            changed = true;
+                        }
+                    }
+                    if (changed) wsPart.Worksheet.Save();
+                }
+            }
+            return ms.ToArray();
+        }
+
+        static string CellText(Cell cell, List<string> strings)
+        {
+            if (cell.DataType?.Value == CellValues.SharedString && int.TryParse(cell.CellValue?.Text, out var i) && i < strings.Count) return strings[i];
+            if (cell.DataType?.Value == CellValues.InlineString) return cell.InlineString?.InnerText;
+            if (cell.DataType?.Value == CellValues.String) return cell.CellValue?.Text;
+            return null;
+        }
+
+        /// <summary>"Table>>Items|No" -> "Items.No"; "Name|>>Table" and plain "Name" inside a table row -> "Items.Name"; "Image::Photo?w=1" -> "Photo".</summary>
+        static string ToMiniTag(string tag, string list)
+        {
+            tag = tag.Trim();
+            var m = Regex.Match(tag, @"^Table\s*>>\s*([^|]+)\|(.+)$");
+            if (m.Success) return m.Groups[1].Value.Trim() + "." + Field(m.Groups[2].Value);
+            var field = Field(Regex.Replace(tag, @"\|\s*>>\s*Table$", ""));
+            return list != null && !field.Contains('.') ? list + "." + field : field;
+        }
+
+        static string Field(string tag)
+        {
+            tag = tag.Trim();
+            if (tag.StartsWith("Image::")) tag = tag.Substring(7).Split('?')[0];
+            return tag.Split('|')[0].Trim();
+        }
+    }
+}

@@ -1,0 +1,185 @@
+using System.Diagnostics;
+using DORVOLIO.Example;
+using DORVOLIO.Services;
+using Microsoft.Extensions.DependencyInjection;
+using Xunit;
+
+namespace DORVOLIO.Tests
+{
+    /// <summary>Core jobs: registration, database, settings, cache, audit log, users, helpers.</summary>
+    public class CoreTests
+    {
+        private static string NewFolder()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "dorvolio-core-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        private static IServiceProvider Build(out string folder)
+        {
+            folder = NewFolder();
+            return Program.BuildServices(Path.Combine(folder, "shop.db"));
+        }
+
+        [Fact]
+        public void J01_RegisterLibrary()
+        {
+            var sp = Build(out _);
+            using var scope = sp.CreateScope();
+            // marked classes come in through ServiceRegisterLite with the lifetime of their marker
+            Assert.NotNull(scope.ServiceProvider.GetRequiredService<LogDataService>());
+            Assert.Same(scope.ServiceProvider.GetRequiredService<CacheService>(), scope.ServiceProvider.GetRequiredService<CacheService>());
+            Assert.NotSame(scope.ServiceProvider.GetRequiredService<LogDataService>(), scope.ServiceProvider.GetRequiredService<LogDataService>());
+            Assert.NotNull(scope.ServiceProvider.GetRequiredService<Connector>());
+        }
+
+        [Fact]
+        public void J02_OpenShopDatabaseByName()
+        {
+            var sp = Build(out var folder);
+            using var scope = sp.CreateScope();
+            var connector = scope.ServiceProvider.GetRequiredService<Connector>();
+            var name = "sqlite:" + Path.Combine(folder, "other");
+            var fsql = connector.ib连接数据(name);
+            Assert.NotNull(fsql);
+            Assert.True(connector.检测连接(fsql));
+            Assert.Same(fsql, connector.ib连接数据(name));
+            Assert.True(File.Exists(Path.Combine(folder, "other.db")));
+        }
+
+        [Fact]
+        public void J02_ConnectionStringsByNamePrefix()
+        {
+            var local = Connector.建立连接字符串("local:srv*,1500,shop2,u1,p1");
+            Assert.Equal("shop2", local[1]);
+            Assert.StartsWith("Data Source=srv,1500;Initial Catalog=shop2;", local[0]);
+            Assert.Contains("User ID=u1;Password=p1;", local[0]);
+            var given = Connector.建立连接字符串("x", "Data Source=a;Initial Catalog=b");
+            Assert.Equal("Data Source=a;Initial Catalog=b;connection lifetime=15;min pool size=1", given[0]);
+        }
+
+        [Fact]
+        public void J04_BackupAndRestoreTableAsJson()
+        {
+            var sp = Build(out var folder);
+            using var scope = sp.CreateScope();
+            var connector = scope.ServiceProvider.GetRequiredService<Connector>();
+            var fsql = connector.ib连接数据("sqlite:" + Path.Combine(folder, "backup"));
+            fsql.CodeFirst.SyncStructure<DORVOLIO.Models.Entity.TransString>();
+            fsql.Insert(new[]
+            {
+                new DORVOLIO.Models.Entity.TransString { String1 = "a", String2 = "1" },
+                new DORVOLIO.Models.Entity.TransString { String1 = "b", String2 = "2" },
+            }).ExecuteAffrows();
+
+            var exeDir = Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName);
+            var backup = Path.Combine(exeDir, "数据", "备份", DateTime.Now.ToString("yyyy-MM-dd"), "TransString.txt");
+            var init = Path.Combine(exeDir, "数据", "init", "TransString.txt");
+            try
+            {
+                connector.导出表<DORVOLIO.Models.Entity.TransString>();
+                Assert.True(File.Exists(backup));
+                Assert.Equal(2, Newtonsoft.Json.Linq.JArray.Parse(File.ReadAllText(backup)).Count);
+
+                fsql.Insert(new DORVOLIO.Models.Entity.TransString { String1 = "c" }).ExecuteAffrows();
+                Directory.CreateDirectory(Path.GetDirectoryName(init));
+                File.Copy(backup, init, true);
+                connector.导入表<DORVOLIO.Models.Entity.TransString>(true);
+                var rows = fsql.Select<DORVOLIO.Models.Entity.TransString>().ToList();
+                Assert.Equal(new[] { "a", "b" }, rows.Select(a => a.String1).OrderBy(a => a).ToArray());
+            }
+            finally
+            {
+                File.Delete(init);
+                File.Delete(backup);
+            }
+        }
+
+        [Fact]
+        public void J06_LoadSettingsFromIni()
+        {
+            var folder = NewFolder();
+            File.WriteAllText(Path.Combine(folder, "config.ini"), "DSID=shop1\nFilterStock=true\nChunkSize=50\n");
+            var sp = Program.BuildServices(Path.Combine(folder, "shop.db"));
+            using var scope = sp.CreateScope();
+            var 公共 = scope.ServiceProvider.GetRequiredService<GlobalValue>();
+            Assert.Equal("shop1", 公共.appSetting.DSID);
+            Assert.True(公共.appSetting.FilterStock);
+            Assert.Equal(50, 公共.appSetting.ChunkSize);
+            Assert.Equal(Path.Combine(folder, "shop1"), 公共.FolderPathDSID);
+        }
+
+        [Fact]
+        public void J07_InProcessCache()
+        {
+            var sp = Build(out _);
+            using var scope = sp.CreateScope();
+            var cache = scope.ServiceProvider.GetRequiredService<CacheService>();
+            var key = "core-" + Guid.NewGuid().ToString("N");
+            Assert.Equal(1, cache.AddOrGetExisting(key, () => 1, cache.cacheItemPolicy10));
+            Assert.Equal(1, cache.AddOrGetExisting(key, () => 2, cache.cacheItemPolicy10));
+            cache.Remove(key);
+            Assert.Equal(3, cache.AddOrGetExisting(key, () => 3, cache.cacheItemPolicy10));
+        }
+
+        [Fact]
+        public async Task J09_WriteAuditLog()
+        {
+            var sp = Build(out _);
+            using var scope = sp.CreateScope();
+            var log = scope.ServiceProvider.GetRequiredService<POSLogService>();
+            log.sale(12, "test", 10m);
+            await log.WriteSaleLog();
+            var rows = scope.ServiceProvider.GetRequiredService<LogDataService>().日志查询();
+            var row = Assert.Single(rows);
+            Assert.Equal(12, row.OrderID);
+            Assert.Equal(10m, row.SubTotal);
+        }
+
+        [Fact]
+        public async Task J10_BrowseAndCleanLog()
+        {
+            var sp = Build(out _);
+            using var scope = sp.CreateScope();
+            var log = scope.ServiceProvider.GetRequiredService<POSLogService>();
+            log.sale(5, "a", 1m);
+            log.sale(5, "b", 2m);
+            log.sale(5, "c");
+            log.sale(6, "d", 4m);
+            await log.WriteSaleLog();
+            var logs = scope.ServiceProvider.GetRequiredService<LogDataService>();
+            Assert.Equal(new[] { 5 }, logs.操作日志OrderID列表().Select(a => a.OrderID).ToArray());
+            // clearing keeps the rows written with the default SubTotal 9999
+            Assert.Equal(3, logs.清空操作日志());
+            Assert.Equal("c", Assert.Single(logs.日志查询()).Employye);
+        }
+
+        [Fact]
+        public void J11_EmployeesPermissionsAndLogin()
+        {
+            var sp = Build(out _);
+            using var scope = sp.CreateScope();
+            var fsql = scope.ServiceProvider.GetRequiredService<DORVOLIO.Models.SessionState>().fsql;
+            fsql.CodeFirst.SyncStructure<DORVOLIO.Models.Restaurant.ConfigK>();
+            fsql.Insert(new DORVOLIO.Models.Restaurant.ConfigK { UserID = "ana" }).ExecuteAffrows();
+            fsql.Insert(new DORVOLIO.Models.Restaurant.ConfigK { UserID = "bea" }).ExecuteAffrows();
+            var user = scope.ServiceProvider.GetRequiredService<UsersDataService>().读取权限(2);
+            Assert.Equal(2, user.EmployeeID);
+            Assert.Same(user, scope.ServiceProvider.GetRequiredService<GlobalValue>().当前用户);
+
+            var auth = scope.ServiceProvider.GetRequiredService<UserAuthority>();
+            var before = auth.登录成功;
+            auth.模拟登录();
+            Assert.NotEqual(before, auth.登录成功);
+        }
+
+        [Fact]
+        public void J84_AesRoundTrip()
+        {
+            var secret = DORVOLIO.Model.Tools.CryptAES.EncryptByAES("x");
+            Assert.NotEqual("x", secret);
+            Assert.Equal("x", DORVOLIO.Model.Tools.CryptAES.DecryptByAES(secret));
+        }
+    }
+}

@@ -1,0 +1,70 @@
+using DORVOLIO.Services;
+using Microsoft.Extensions.DependencyInjection;
+using MySqlConnector;
+using Xunit;
+
+namespace DORVOLIO.Tests
+{
+    /// <summary>
+    /// Import from another POS database (issue 11). Runs against the local MariaDB server, reached as
+    /// user dorvolio/dorvolio on 127.0.0.1:3306 (.ci/run starts it and creates the user); the test
+    /// creates its own database and rows.
+    /// </summary>
+    public class ExternalEntitiesTests
+    {
+        const string Server = "Server=127.0.0.1;Port=3306;User ID=dorvolio;Password=dorvolio";
+
+        static string CreateDb(params string[] sql)
+        {
+            var name = "britelix_" + Guid.NewGuid().ToString("N")[..8];
+            using (var c = new MySqlConnection(Server))
+            {
+                c.Open();
+                using var cmd = c.CreateCommand();
+                cmd.CommandText = $"CREATE DATABASE {name} CHARACTER SET utf8";
+                cmd.ExecuteNonQuery();
+            }
+            var constr = $"{Server};Database={name}";
+            using (var c = new MySqlConnection(constr))
+            {
+                c.Open();
+                foreach (var s in sql)
+                {
+                    using var cmd = c.CreateCommand();
+                    cmd.CommandText = s;
+                    cmd.ExecuteNonQuery();
+                }
+            }
+            return constr;
+        }
+
+        [Fact]
+        public void J75_ImportFromBritelix()
+        {
+            var constr = CreateDb(
+                "CREATE TABLE proveedor (ProveedorID varchar(10) NOT NULL PRIMARY KEY, NombreES varchar(60) NOT NULL, NombreCN varchar(60) NOT NULL, PersonaContacto varchar(60) NOT NULL, Telefono varchar(20) NOT NULL, Domicilio varchar(120) NOT NULL, ConsultaParcial varchar(30) NOT NULL)",
+                "INSERT INTO proveedor VALUES ('P2','Suministros Sur','','Ana','600000002','Calle 2',''), ('P1','Distribuciones Norte','','Luis','600000001','Calle 1','')",
+                "CREATE TABLE agente (AgenteID smallint unsigned NOT NULL PRIMARY KEY, Nombre varchar(60) NOT NULL, Telefono varchar(20) NOT NULL)",
+                "INSERT INTO agente VALUES (1,'pedro','')",
+                "CREATE TABLE cliente (EmpresaID bigint(12) unsigned NOT NULL PRIMARY KEY, AgenteID smallint unsigned NOT NULL, NombreES varchar(60), NombreCN varchar(60), CIF varchar(30), Domicilio varchar(120), CodigoPostal varchar(20), Poblacion varchar(60), Provincia varchar(60), Pais varchar(60), Telefono varchar(20), Email varchar(60), Descuento decimal(5,2), IVAClase tinyint unsigned, ReglaIVA tinyint unsigned)",
+                "INSERT INTO cliente VALUES (7,1,'Bar Central','','B12345678','Plaza 1','28001','Madrid','Madrid','ES','910000000','bar@example.com',5,0,1)");
+            var sp = DORVOLIO.Example.Program.BuildServices(Path.Combine(Path.GetTempPath(), $"j75_{Guid.NewGuid():N}.db"));
+            var ext = sp.GetRequiredService<ExternalDatasService>();
+
+            var suppliers = ext.BritelixSupplier(constr).ToList();
+            Assert.Equal(new[] { "P1", "P2" }, suppliers.Select(a => a.ProveedorID));
+            Assert.Equal("Distribuciones Norte", suppliers[0].NombreES);
+
+            var clients = ext.BritelixClientV1(constr).ToList();
+            Assert.Equal("pedro", Assert.Single(clients).Agente);
+            Assert.Equal(1, ext.BritelixClientV1Import(constr, clients));
+
+            var db = sp.GetRequiredService<DORVOLIO.Models.SessionState>().fsql;
+            var customer = db.Select<DORVOLIO.Models.Dto.CustomersLite>().Where(a => a.CompanyName == "Bar Central").First();
+            Assert.Equal("B12345678", customer.TaxNumber);
+            Assert.Equal(5, customer.Discount);
+            var agent = db.Select<DORVOLIO.Models.Dto.ConfigLite>().Where(a => a.Username == "pedro").First();
+            Assert.Equal(agent.EmployeeID, customer.EmployeeID);
+        }
+    }
+}

@@ -1,0 +1,367 @@
+using System.ComponentModel.DataAnnotations;
+using System.Net;
+using DORVOLIO.Models;
+using DORVOLIO.Services;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging;
+using Xunit;
+using Dto = DORVOLIO.Models.Dto;
+using Entity = DORVOLIO.Models.Entity;
+
+namespace DORVOLIO.Tests
+{
+    /// <summary>
+    /// Sales, purchasing and master-data jobs (issue 8), each on a fresh SQLite shop built by the example's setup.
+    /// </summary>
+    public class SalesTests
+    {
+        static (IServiceScope scope, IFreeSql fsql) Shop()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "dorvolio-sales-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var scope = DORVOLIO.Example.Program.BuildServices(Path.Combine(dir, "shop.db")).CreateScope();
+            return (scope, scope.ServiceProvider.GetRequiredService<SessionState>().fsql);
+        }
+
+        static T Get<T>(IServiceScope s) => s.ServiceProvider.GetRequiredService<T>();
+
+        static void Products(IFreeSql fsql, params (string code, string name, decimal price)[] items)
+        {
+            foreach (var p in items)
+                fsql.Insert(new Dto.ProductsLite { BarCode = p.code, UserCode = p.code, ProductName = p.name, UnitPrice = p.price }).ExecuteAffrows();
+        }
+
+        [Fact]
+        public async Task J12_Customers()
+        {
+            var (s, fsql) = Shop();
+            var svc = Get<CustomersDataService>(s);
+            await svc.Init(fsql, pagesize: 2);
+            foreach (var name in new[] { "Ana", "Bea", "Carl" })
+            {
+                svc.AddNewItem();
+                svc.objOneItem.CompanyName = name;
+                await svc.SaveItem();
+            }
+            Assert.Equal(3, svc.记录数量);
+            Assert.Equal(2, svc._itemList.Count);
+            svc.后一页();
+            Assert.Single(svc._itemList);
+
+            svc.SearchText = "Be";
+            Assert.Equal(1, svc.记录数量);
+            var bea = Assert.Single(svc._itemList);
+
+            bea.CompanyName = "Beatriz";
+            await svc.SaveItem(bea);
+            svc.SearchText = "Beatriz";
+            Assert.Single(svc._itemList);
+
+            await svc.DeleteItem(svc._itemList[0]);
+            Assert.Equal(2, fsql.Select<Dto.CustomersLite>().Count());
+
+            var empty = new Dto.CustomersLite { CompanyName = "" };
+            Assert.False(Validator.TryValidateObject(empty, new ValidationContext(empty), new List<ValidationResult>(), true));
+        }
+
+        [Fact]
+        public async Task J13_Categories()
+        {
+            var (s, fsql) = Shop();
+            var svc = Get<CategoriesDataService>(s);
+            await svc.Init(fsql);
+            foreach (var name in new[] { "Drinks", "Food" })
+            {
+                svc.AddNewItem();
+                svc.objOneItem.CategoryName = name;
+                await svc.SaveItem();
+            }
+            Assert.Equal(2, svc.记录数量);
+            svc.初始化父类();
+            Assert.All(fsql.Select<Dto.CategoriesLite>().ToList(), c => Assert.Equal("Catálogo", c.CategoryName2));
+            svc.SearchText = "Foo";
+            Assert.Equal("Food", Assert.Single(svc._itemList).CategoryName);
+        }
+
+        [Fact]
+        public async Task J14_Suppliers()
+        {
+            var (s, fsql) = Shop();
+            var svc = Get<SuppliersDataService>(s);
+            await svc.Init(fsql);
+            foreach (var name in new[] { "Zeta", "Alfa", "Mora" })
+            {
+                svc.AddNewItem();
+                svc.objOneItem.CompanyName = name;
+                await svc.SaveItem();
+            }
+            Assert.Equal(new[] { "Alfa", "Mora", "Zeta" }, svc.SuppliersList(true).Select(a => a.CompanyName).ToArray());
+        }
+
+        [Fact]
+        public async Task J16_ImportProducts()
+        {
+            var (s, fsql) = Shop();
+            var import = new ImportExportService<Dto.ProductsImport>(s.ServiceProvider.GetRequiredService<ILogger<ImportExportService<Dto.ProductsImport>>>(),
+                Get<SessionState>(s), Get<GlobalValue>(s), Get<Connector>(s), Get<ReportService>(s));
+            var text = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllLines(text, new[] { "Drinks", "A1\tCola\t1.5", "A2\tFanta\t1.4" });
+            var items = import.ImportFormText(text, null).ToList();
+            Assert.Equal(2, items.Count);
+            Assert.All(items, a => Assert.Equal("Drinks", a.CategoryName));
+            Assert.Equal(new List<int> { 2, 0, 0, 0 }, await import.ImportProducts(items));
+            Assert.Equal(2, fsql.Select<Dto.ProductsLite>().Count());
+
+            var exports = Get<ImportExportsService>(s);
+            var xlsx = await exports.Export(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")), items, Densen.Service.ExportType.MiniExcel);
+            var back = (await exports.ImportFormExcel<Dto.ProductsImport>(xlsx)).ToList();
+            Assert.Equal(new[] { "Cola", "Fanta" }, back.Select(a => a.ProductName).ToArray());
+        }
+
+        [Fact]
+        public async Task J17_Export()
+        {
+            var (s, _) = Shop();
+            var exports = Get<ImportExportsService>(s);
+            var rows = new List<Dto.ProductsImport> { new() { BarCode = "A1", ProductName = "Cola" }, new() { BarCode = "A2", ProductName = "Fanta" } };
+            var dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            var xlsx = await exports.Export(Path.Combine(dir, "p"), rows, Densen.Service.ExportType.Excel);
+            Assert.Equal(Path.Combine(dir, "p.xlsx"), xlsx);
+            Assert.Equal(3, MiniExcelLibs.MiniExcel.Query(xlsx).Count());
+            var docx = await exports.Export(Path.Combine(dir, "p"), rows, Densen.Service.ExportType.Word);
+            Assert.True(new FileInfo(docx).Length > 0);
+            var html = await exports.Export(Path.Combine(dir, "p"), rows, Densen.Service.ExportType.HTML);
+            Assert.Contains("Fanta", File.ReadAllText(html));
+        }
+
+        static async Task<(IServiceScope s, IFreeSql fsql, int order)> OrderWithLines()
+        {
+            var (s, fsql) = Shop();
+            Products(fsql, ("A1", "Cola", 1.5m), ("A2", "Fanta", 1.4m));
+            var orders = Get<OrdersService>(s);
+            int id = orders.NewOrder(new OrdersOptions { CustomerID = 1 });
+            Assert.True(id > 0);
+            await orders.批量生成订单(id, new List<Dto.DirectDto> { new() { BarCode = "A1", Quantity = 2 }, new() { BarCode = "A2", Quantity = 3 } }, "");
+            return (s, fsql, id);
+        }
+
+        [Fact]
+        public async Task J23_NewOrderWithManyLines()
+        {
+            var (_, fsql, id) = await OrderWithLines();
+            var lines = fsql.Select<Dto.OrderDetailsLite>().Where(a => a.OrderID == id).OrderBy(a => a.ID).ToList();
+            Assert.Equal(new[] { 2m, 3m }, lines.Select(a => a.Quantity).ToArray());
+            Assert.Equal(new[] { "Cola", "Fanta" }, lines.Select(a => a.ProductName).ToArray());
+        }
+
+        [Fact]
+        public async Task J23_ReversalNegatesQuantities()
+        {
+            var (s, fsql) = Shop();
+            Products(fsql, ("A1", "Cola", 1.5m));
+            var orders = Get<OrdersService>(s);
+            int id = orders.NewOrder(new OrdersOptions { CustomerID = 1 });
+            await orders.批量生成订单(id, new List<Dto.DirectDto> { new() { BarCode = "A1", Quantity = 2 }, new() { BarCode = "ZZ", Quantity = 9 } }, "反冲");
+            Assert.Equal(-2m, Assert.Single(fsql.Select<Dto.OrderDetailsLite>().Where(a => a.OrderID == id).ToList()).Quantity);
+        }
+
+        [Fact]
+        public async Task J24_EditOrderLines()
+        {
+            var (s, fsql) = Shop();
+            Products(fsql, ("A1", "Cola", 1.5m));
+            var orders = Get<OrdersService>(s);
+            int id = orders.NewOrder(new OrdersOptions { CustomerID = 1 });
+            var cart = Get<OrderDetailsDataService>(s);
+            await cart.初始化(fsql, id);
+            Assert.True(cart.详单添加商品(id, "A1", 2) > 0);
+            Assert.Equal(-1, cart.详单添加商品(id, "NOPE", 1));
+            await cart.计算合计(true);
+            Assert.Equal(3.0m, fsql.Select<Dto.OrdersLite>().Where(a => a.OrderID == id).First().SubTotal);
+            var line = fsql.Select<Dto.OrderDetailsLite>().Where(a => a.OrderID == id).First();
+            await cart.AddQuantity(line, 2);
+            Assert.Equal(6.0m, fsql.Select<Dto.OrdersLite>().Where(a => a.OrderID == id).First().SubTotal);
+        }
+
+        [Fact]
+        public async Task J25_ListOrdersAndSendToWms()
+        {
+            var (s, fsql) = Shop();
+            fsql.Insert(new Dto.OrdersLite { OrderDate = DateTime.Now, Status = "服务中", CustomerID = 1, Remark = "新网络订单 x" }).ExecuteAffrows();
+            fsql.Insert(new Dto.OrdersLite { OrderDate = DateTime.Now, Status = "已结账", CustomerID = 1, Remark = "" }).ExecuteAffrows();
+            var svc = Get<OrderDataService>(s);
+            await svc.Init(fsql);
+            var o = Assert.Single(svc._itemList);
+            Assert.True(svc.单据转WMS(o));
+            var saved = fsql.Select<Dto.OrdersLite>().Where(a => a.OrderID == o.OrderID).First();
+            Assert.Equal("WMS", saved.Status);
+            Assert.StartsWith("WMS\r\n", saved.Remark);
+            Assert.False(svc.单据转WMS(null));
+        }
+
+        [Fact]
+        public async Task J26_Picking()
+        {
+            var (s, fsql, id) = await OrderWithLines();
+            fsql.Update<Dto.OrdersLite>().Set(a => a.Status, "WMS").Where(a => a.OrderID == id).ExecuteAffrows();
+            var pick = Get<OrderPickupDataService>(s);
+            await pick.初始化(fsql, id);
+            var l1 = fsql.Select<Dto.OrderDetailsLite>().Where(a => a.OrderID == id && a.Quantity == 2).First();
+            pick.确认单行(l1, "confirmed");
+            await Task.Delay(200);
+            var info = pick.订单信息();
+            Assert.Contains("总商品数量 : 5", info);
+            Assert.Contains("确  认 : 2", info);
+            Assert.Contains("未确认 : 3", info);
+        }
+
+        [Fact]
+        public async Task J29_ReceiptText()
+        {
+            var (s, fsql, id) = await OrderWithLines();
+            var cart = Get<OrderDetailsDataService>(s);
+            await cart.初始化(fsql, id);
+            await cart.计算合计(true);
+            var text = Get<OrdersService>(s).PrnDay(new DORVOLIO.Model.TicketOptions { OrderID = id, fsql = fsql });
+            Assert.Contains("Cola", text);
+            Assert.Contains("Fanta", text);
+            Assert.Contains(7.2m.ToString("N2"), text);
+        }
+
+        [Fact]
+        public async Task J35_CustomerDisplay()
+        {
+            using var display = new DisplayStandIn();
+            var svc = new DisplayService();
+            Assert.Equal((false, "显示屏地址未设置"), await svc.Start(""));
+            Assert.Equal((true, "显示屏连接成功"), await svc.Start(display.Url));
+            await svc.SentMessage("Total 7,20");
+            await svc.ProcessVoice("gracias");
+            Assert.Contains(display.Requests, r => r.StartsWith("POST /puts") && r.Contains("Total 7,20"));
+            Assert.Contains("GET /command?cmd=gracias", display.Requests);
+        }
+
+        [Fact]
+        public async Task J36_RestaurantTableOrder()
+        {
+            var (s, fsql) = Shop();
+            Products(fsql, ("P1", "Paella", 12m), ("P2", "Agua", 2m));
+            var table = new DORVOLIO.Models.Restaurant.ResCustomersDto { CustomerID = "T1", CompanyName = "T1" };
+            var svc = Get<ResOrdersDataService>(s);
+            await svc.初始化(fsql, 0, table);
+            Assert.True(svc.OrderID > 0);
+            fsql.Insert(new ResOrderDetails { OrderID = svc.OrderID, ProductID = 1, ProductName = "Paella", UnitPrice = 12m, Quantity = 2 }).ExecuteAffrows();
+            fsql.Insert(new ResOrderDetails { OrderID = svc.OrderID, ProductID = 2, ProductName = "Agua", UnitPrice = 2m, Quantity = 1 }).ExecuteAffrows();
+            await svc.计算合计(true);
+            Assert.Equal(26m, svc.SubTotal);
+            Assert.Equal(3, svc.TotalQty);
+        }
+
+        [Fact]
+        public async Task J37_VipWebShop()
+        {
+            var (s, fsql) = Shop();
+            fsql.Insert(new Dto.CustomersLite { CompanyName = "Vip", username = "u", pw = "p", app = true, UUID = "uuid-1" }).ExecuteAffrows();
+            var login = Get<VIPLoginDataService>(s);
+            await login.Init(fsql, 初始化搜索: false);
+            login.vipenter.Username = "u";
+            login.vipenter.Pw = "wrong";
+            login.VIP登录();
+            Assert.Empty(login._itemList);
+            login.vipenter.Pw = "p";
+            login.VIP登录();
+            Assert.Single(login._itemList);
+            Assert.True(login.userAuthority.登录成功);
+
+            var cart = Get<VOrderDetailsDataService>(s);
+            cart.userAuthority.UUID = "uuid-1";
+            await cart.初始化(fsql, 0, 自动建立新单: true);
+            Assert.True(await cart.发送单据());
+            var sent = fsql.Select<Dto.OrdersLite>().Where(a => a.OrderID == cart.OrderID).First();
+            Assert.Equal("服务中", sent.Status);
+            Assert.StartsWith("新网络订单", sent.Remark);
+        }
+
+        [Fact]
+        public async Task J38_PurchaseOrder()
+        {
+            var (s, fsql) = Shop();
+            Products(fsql, ("A1", "Cola", 1.5m));
+            var svc = Get<PurchaseService>(s);
+            var user = new Entity.ConfigLite { EmployeeID = 1 };
+            int id = svc.NewPucharse(new PurchaseService.PurchaseOptions { 当前用户 = user });
+            Assert.True(id > 0);
+            await svc.批量生成进货单(id, new List<Dto.DirectDto> { new() { BarCode = "A1", Quantity = 5 } }, "");
+            int rev = svc.NewPucharse(new PurchaseService.PurchaseOptions { 当前用户 = user });
+            await svc.批量生成进货单(rev, new List<Dto.DirectDto> { new() { BarCode = "A1", Quantity = 5 } }, "反冲");
+            Assert.Equal(5m, fsql.Select<Entity.PurchaseDetails>().Where(a => a.OrderID == id).First().Quantity);
+            Assert.Equal(-5m, fsql.Select<Entity.PurchaseDetails>().Where(a => a.OrderID == rev).First().Quantity);
+        }
+
+        [Fact]
+        public async Task J65_Coupons()
+        {
+            var (s, fsql) = Shop();
+            fsql.Insert(new Coupon { CouponID = 3, Name = "5€", ExpiryDate = DateTime.Now.AddYears(1) }).ExecuteAffrows();
+            var svc = Get<CouponDataService>(s);
+            long listId = await svc.生成优惠券("o1", 3, null, fsql_PUNTOServer: fsql);
+            Assert.True(listId > 0);
+            var row = fsql.Select<CouponList>().Where(a => a.ID == listId).First();
+            Assert.Equal(DateTime.Now.AddDays(30).Date, row.ExpiryDate.Value.Date);
+            var found = await svc.CheckCoupon(row.CouponGuid.ToString(), fsql);
+            Assert.Single(((System.Collections.IEnumerable)found.data).Cast<object>());
+            Assert.Equal(0, (await svc.UseCoupon(3, "o1", 9, fsql)).code);
+            Assert.Equal("您没有此优惠券.", (await svc.UseCoupon(3, "o1", 9, fsql)).message);
+            Assert.Empty(((System.Collections.IEnumerable)(await svc.CheckCoupon(row.CouponGuid.ToString(), fsql)).data).Cast<object>());
+        }
+
+        [Fact]
+        public async Task J66_LoyaltyGrowth()
+        {
+            var (s, fsql) = Shop();
+            fsql.Insert(new Entity.WxUsers { Open_id = "m1", Growth = 0 }).ExecuteAffrows();
+            fsql.Insert(new Entity.MemberVoucherPlot { MembersDay = 0 }).ExecuteAffrows();
+            var msg = await Get<CouponDataService>(s).更新用户销售额以及自动送回馈代金券("m1", 5, 12.5m, fsql, "test");
+            Assert.Equal("更新用户资料OK", msg);
+            var m = fsql.Select<Entity.WxUsers>().Where(a => a.Open_id == "m1").First();
+            Assert.Equal(12, m.Growth);
+            Assert.Equal(12.5m, m.TotalConsumption);
+        }
+
+        /// <summary>
+        /// Stand-in for the LAN customer display (a device): an HTTP listener on a free local port that
+        /// answers every request with 200 and records "METHOD /path?query body".
+        /// </summary>
+        sealed class DisplayStandIn : IDisposable
+        {
+            readonly HttpListener listener = new();
+            public List<string> Requests { get; } = new();
+            public string Url { get; }
+
+            public DisplayStandIn()
+            {
+                var port = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+                port.Start();
+                int p = ((IPEndPoint)port.LocalEndpoint).Port;
+                port.Stop();
+                Url = $"http://127.0.0.1:{p}/";
+                listener.Prefixes.Add(Url);
+                listener.Start();
+                _ = Task.Run(async () =>
+                {
+                    while (listener.IsListening)
+                    {
+                        HttpListenerContext ctx;
+                        try { ctx = await listener.GetContextAsync(); } catch { return; }
+                        var body = new StreamReader(ctx.Request.InputStream).ReadToEnd();
+                        lock (Requests) Requests.Add($"{ctx.Request.HttpMethod} {ctx.Request.Url.PathAndQuery}" + (body.Length > 0 ? " " + body : ""));
+                        ctx.Response.StatusCode = 200;
+                        ctx.Response.Close();
+                    }
+                });
+            }
+
+            public void Dispose() => listener.Close();
+        }
+    }
+}
