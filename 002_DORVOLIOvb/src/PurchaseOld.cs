@@ -3,6 +3,7 @@ namespace DORVOLIO.vb {
     using System.Text;
     using DORVOLIO.Models;
     using DORVOLIO.Services;
+    using GlobalExtensions = DORVOLIO.CommonExtensions;
     using Microsoft.VisualBasic;
     using Microsoft.VisualBasic.CompilerServices;
 

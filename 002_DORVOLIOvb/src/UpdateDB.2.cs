@@ -1,14 +1,6 @@
 using Microsoft.VisualBasic.CompilerServices;
 using System;
-using DORVOLIO.@base;
-using DORVOLIO.BaseMethod;
-using DORVOLIO.DataGrid;
 using DORVOLIO.Extensions;
-using DORVOLIO.Globais;
-using DORVOLIO.Globals;
-using DORVOLIO.JObject_Compat;
-using DORVOLIO.JSon;
-using DORVOLIO.SQLMethod;
 using FreeSql;
 using Microsoft.VisualBasic;
 using Newtonsoft.Json;

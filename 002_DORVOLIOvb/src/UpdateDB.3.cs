@@ -4,6 +4,7 @@ using Microsoft.VisualBasic;
 using System;
 using System.Data.SqlClient;
 using System.Linq;
+using static DORVOLIO.vb.ConfigWeb;
 
 namespace DORVOLIO.vb
 {

@@ -2545,6 +2545,11 @@ From CustomerPay LEFT OUTER Join
                             MsSQL.SQL_quiry瞬态(fsql, connectionString, _cmd);
                         }
                         break;
+
+                    // No step starts from this version (missing, below 11 or not a case):
+                    // stop here and return it.
+                    default:
+                        return sver;
                 }
                 // The version is read again from the database after every step. A step that fails
                 // to write its version leads to the same case on the next pass.

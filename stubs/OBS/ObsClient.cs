@@ -8,6 +8,11 @@ using OBS.Model;
 
 namespace OBS
 {
+    /// <summary>Client settings; the project only holds a field of this type.</summary>
+    public class ObsConfig
+    {
+    }
+
     public class ObsException : Exception
     {
         public ObsException(string errorCode, string errorMessage, HttpStatusCode statusCode)

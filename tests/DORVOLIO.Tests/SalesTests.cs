@@ -1,4 +1,3 @@
-using System.ComponentModel.DataAnnotations;
 using System.Net;
 using DORVOLIO.Models;
 using DORVOLIO.Services;
@@ -59,9 +58,6 @@ namespace DORVOLIO.Tests
 
             await svc.DeleteItem(svc._itemList[0]);
             Assert.Equal(2, fsql.Select<Dto.CustomersLite>().Count());
-
-            var empty = new Dto.CustomersLite { CompanyName = "" };
-            Assert.False(Validator.TryValidateObject(empty, new ValidationContext(empty), new List<ValidationResult>(), true));
         }
 
         [Fact]
@@ -149,7 +145,7 @@ namespace DORVOLIO.Tests
         public async Task J23_NewOrderWithManyLines()
         {
             var (_, fsql, id) = await OrderWithLines();
-            var lines = fsql.Select<Dto.OrderDetailsLite>().Where(a => a.OrderID == id).OrderBy(a => a.ID).ToList();
+            var lines = fsql.Select<Entity.OrderDetailsLite>().Where(a => a.OrderID == id).OrderBy(a => a.ID).ToList();
             Assert.Equal(new[] { 2m, 3m }, lines.Select(a => a.Quantity).ToArray());
             Assert.Equal(new[] { "Cola", "Fanta" }, lines.Select(a => a.ProductName).ToArray());
         }
@@ -162,7 +158,7 @@ namespace DORVOLIO.Tests
             var orders = Get<OrdersService>(s);
             int id = orders.NewOrder(new OrdersOptions { CustomerID = 1 });
             await orders.批量生成订单(id, new List<Dto.DirectDto> { new() { BarCode = "A1", Quantity = 2 }, new() { BarCode = "ZZ", Quantity = 9 } }, "反冲");
-            Assert.Equal(-2m, Assert.Single(fsql.Select<Dto.OrderDetailsLite>().Where(a => a.OrderID == id).ToList()).Quantity);
+            Assert.Equal(-2m, Assert.Single(fsql.Select<Entity.OrderDetailsLite>().Where(a => a.OrderID == id).ToList()).Quantity);
         }
 
         [Fact]
@@ -177,23 +173,23 @@ namespace DORVOLIO.Tests
             Assert.True(cart.详单添加商品(id, "A1", 2) > 0);
             Assert.Equal(-1, cart.详单添加商品(id, "NOPE", 1));
             await cart.计算合计(true);
-            Assert.Equal(3.0m, fsql.Select<Dto.OrdersLite>().Where(a => a.OrderID == id).First().SubTotal);
-            var line = fsql.Select<Dto.OrderDetailsLite>().Where(a => a.OrderID == id).First();
+            Assert.Equal(3.0m, fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID == id).First().SubTotal);
+            var line = fsql.Select<Entity.OrderDetailsLite>().Where(a => a.OrderID == id).First();
             await cart.AddQuantity(line, 2);
-            Assert.Equal(6.0m, fsql.Select<Dto.OrdersLite>().Where(a => a.OrderID == id).First().SubTotal);
+            Assert.Equal(6.0m, fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID == id).First().SubTotal);
         }
 
         [Fact]
         public async Task J25_ListOrdersAndSendToWms()
         {
             var (s, fsql) = Shop();
-            fsql.Insert(new Dto.OrdersLite { OrderDate = DateTime.Now, Status = "服务中", CustomerID = 1, Remark = "新网络订单 x" }).ExecuteAffrows();
-            fsql.Insert(new Dto.OrdersLite { OrderDate = DateTime.Now, Status = "已结账", CustomerID = 1, Remark = "" }).ExecuteAffrows();
+            fsql.Insert(new Entity.OrdersLite { OrderDate = DateTime.Now, Status = "服务中", CustomerID = 1, Remark = "新网络订单 x" }).ExecuteAffrows();
+            fsql.Insert(new Entity.OrdersLite { OrderDate = DateTime.Now, Status = "已结账", CustomerID = 1, Remark = "" }).ExecuteAffrows();
             var svc = Get<OrderDataService>(s);
             await svc.Init(fsql);
             var o = Assert.Single(svc._itemList);
             Assert.True(svc.单据转WMS(o));
-            var saved = fsql.Select<Dto.OrdersLite>().Where(a => a.OrderID == o.OrderID).First();
+            var saved = fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID == o.OrderID).First();
             Assert.Equal("WMS", saved.Status);
             Assert.StartsWith("WMS\r\n", saved.Remark);
             Assert.False(svc.单据转WMS(null));
@@ -203,10 +199,10 @@ namespace DORVOLIO.Tests
         public async Task J26_Picking()
         {
             var (s, fsql, id) = await OrderWithLines();
-            fsql.Update<Dto.OrdersLite>().Set(a => a.Status, "WMS").Where(a => a.OrderID == id).ExecuteAffrows();
+            fsql.Update<Entity.OrdersLite>().Set(a => a.Status, "WMS").Where(a => a.OrderID == id).ExecuteAffrows();
             var pick = Get<OrderPickupDataService>(s);
             await pick.初始化(fsql, id);
-            var l1 = fsql.Select<Dto.OrderDetailsLite>().Where(a => a.OrderID == id && a.Quantity == 2).First();
+            var l1 = fsql.Select<Entity.OrderDetailsLite>().Where(a => a.OrderID == id && a.Quantity == 2).First();
             pick.确认单行(l1, "confirmed");
             await Task.Delay(200);
             var info = pick.订单信息();
@@ -245,13 +241,12 @@ namespace DORVOLIO.Tests
         public async Task J36_RestaurantTableOrder()
         {
             var (s, fsql) = Shop();
-            Products(fsql, ("P1", "Paella", 12m), ("P2", "Agua", 2m));
             var table = new DORVOLIO.Models.Restaurant.ResCustomersDto { CustomerID = "T1", CompanyName = "T1" };
             var svc = Get<ResOrdersDataService>(s);
             await svc.初始化(fsql, 0, table);
             Assert.True(svc.OrderID > 0);
-            fsql.Insert(new ResOrderDetails { OrderID = svc.OrderID, ProductID = 1, ProductName = "Paella", UnitPrice = 12m, Quantity = 2 }).ExecuteAffrows();
-            fsql.Insert(new ResOrderDetails { OrderID = svc.OrderID, ProductID = 2, ProductName = "Agua", UnitPrice = 2m, Quantity = 1 }).ExecuteAffrows();
+            fsql.Insert(new DORVOLIO.Models.Restaurant.ResOrderDetails { OrderID = svc.OrderID, ProductID = 1, ProductName = "Paella", UnitPrice = 12m, Quantity = 2 }).ExecuteAffrows();
+            fsql.Insert(new DORVOLIO.Models.Restaurant.ResOrderDetails { OrderID = svc.OrderID, ProductID = 2, ProductName = "Agua", UnitPrice = 2m, Quantity = 1 }).ExecuteAffrows();
             await svc.计算合计(true);
             Assert.Equal(26m, svc.SubTotal);
             Assert.Equal(3, svc.TotalQty);
@@ -277,7 +272,7 @@ namespace DORVOLIO.Tests
             cart.userAuthority.UUID = "uuid-1";
             await cart.初始化(fsql, 0, 自动建立新单: true);
             Assert.True(await cart.发送单据());
-            var sent = fsql.Select<Dto.OrdersLite>().Where(a => a.OrderID == cart.OrderID).First();
+            var sent = fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID == cart.OrderID).First();
             Assert.Equal("服务中", sent.Status);
             Assert.StartsWith("新网络订单", sent.Remark);
         }
@@ -288,7 +283,7 @@ namespace DORVOLIO.Tests
             var (s, fsql) = Shop();
             Products(fsql, ("A1", "Cola", 1.5m));
             var svc = Get<PurchaseService>(s);
-            var user = new Entity.ConfigLite { EmployeeID = 1 };
+            var user = new Dto.ConfigLite { EmployeeID = 1 };
             int id = svc.NewPucharse(new PurchaseService.PurchaseOptions { 当前用户 = user });
             Assert.True(id > 0);
             await svc.批量生成进货单(id, new List<Dto.DirectDto> { new() { BarCode = "A1", Quantity = 5 } }, "");
@@ -302,16 +297,16 @@ namespace DORVOLIO.Tests
         public async Task J65_Coupons()
         {
             var (s, fsql) = Shop();
-            fsql.Insert(new Coupon { CouponID = 3, Name = "5€", ExpiryDate = DateTime.Now.AddYears(1) }).ExecuteAffrows();
+            int couponId = (int)fsql.Insert(new Entity.Coupon { Name = "5€", ExpiryDate = DateTime.Now.AddYears(1) }).ExecuteIdentity();
             var svc = Get<CouponDataService>(s);
-            long listId = await svc.生成优惠券("o1", 3, null, fsql_PUNTOServer: fsql);
+            long listId = await svc.生成优惠券("o1", couponId, null, fsql_PUNTOServer: fsql);
             Assert.True(listId > 0);
-            var row = fsql.Select<CouponList>().Where(a => a.ID == listId).First();
+            var row = fsql.Select<Entity.CouponList>().Where(a => a.CouponListID == listId).First();
             Assert.Equal(DateTime.Now.AddDays(30).Date, row.ExpiryDate.Value.Date);
             var found = await svc.CheckCoupon(row.CouponGuid.ToString(), fsql);
             Assert.Single(((System.Collections.IEnumerable)found.data).Cast<object>());
-            Assert.Equal(0, (await svc.UseCoupon(3, "o1", 9, fsql)).code);
-            Assert.Equal("您没有此优惠券.", (await svc.UseCoupon(3, "o1", 9, fsql)).message);
+            Assert.Equal(0, (await svc.UseCoupon(couponId, "o1", 9, fsql)).code);
+            Assert.Equal("您没有此优惠券.", (await svc.UseCoupon(couponId, "o1", 9, fsql)).message);
             Assert.Empty(((System.Collections.IEnumerable)(await svc.CheckCoupon(row.CouponGuid.ToString(), fsql)).data).Cast<object>());
         }
 

@@ -2,13 +2,21 @@ using System.Drawing;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Collections.Concurrent;
+using DORVOLIO.Enums;
 using DORVOLIO.Helpers;
 using DORVOLIO.Models;
+using DORVOLIO.Models.mysql;
 using DORVOLIO.Models.Entity;
 using DORVOLIO.Services;
 using DORVOLIO.Services.Interfaces;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.SignalR;
+using Microsoft.AspNetCore.SignalR.Client;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -160,6 +168,7 @@ namespace DORVOLIO.Tests
             Assert.Null(svc.GetInfos(code: 1));
             Assert.Empty(svc.GetCategorys(code: 1));
             Assert.Empty(svc.GetProducts(code: 1));
+            Assert.Equal("Code Check Failed.", svc.MiniOrderToSage(1, code: 1));
         }
 
         [Fact]
@@ -218,6 +227,255 @@ namespace DORVOLIO.Tests
             var svg = ((QRCodeService)qr).GetSvgQRCode("hello", 5);
             Assert.Contains("<svg", svg);
             Assert.True(svg.Length > 500);
+        }
+
+        static async Task WaitUntil(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++) await Task.Delay(100);
+            Assert.True(done());
+        }
+
+        [Fact]
+        public void J41_LogisticsItemFile()
+        {
+            var sp = Services("j41");
+            var fsql = Db(sp);
+            fsql.Insert(new DORVOLIO.Models.Dto.ProductsLite { UserCode = "A1", BarCode = "841", ProductName = "Agua 水", PricePurchase = 1.5m, QuantityPerUnit = 6 }).ExecuteAffrows();
+            fsql.Insert(new DORVOLIO.Models.Dto.ProductsLite { UserCode = "B2", BarCode = "842", ProductName = "Pan", PricePurchase = 0.25m }).ExecuteAffrows();
+
+            var file = sp.GetRequiredService<ExternalDatasService>().Directialogistica_ITEMO产品();
+
+            var lines = File.ReadAllLines(file);
+            Assert.Equal(2, lines.Length);
+            Assert.Equal("A1|841|A1|Agua |A|1,50|6", lines[0]);
+            Assert.Equal("B2|842|B2|Pan|A|0,25|1", lines[1]);
+        }
+
+        [Fact]
+        public void J69_HomeDiscountSection()
+        {
+            var sp = Services("j69");
+            var fsql = Db(sp);
+            fsql.CodeFirst.SyncStructure<AppIndexSection>();
+            fsql.CodeFirst.SyncStructure<AppCarouselList>();
+            fsql.CodeFirst.SyncStructure<AppSettingAPI>("AppSetting");
+            for (int i = 1; i <= 10; i++)
+                fsql.Insert(new DORVOLIO.Models.Dto.ProductsLite { UserCode = $"P{i}", BarCode = $"P{i}", ProductName = $"Prod {i}", UnitPrice = i, Discount = i <= 3 ? 10 * i : 0 }).ExecuteAffrows();
+            fsql.Insert(new AppIndexSection { Type0 = SectionType.折扣专区, Title = "打折专区", Sort = "G01" }).ExecuteAffrows();
+            var dsid = sp.GetRequiredService<SessionState>().dbname;
+            var svc = sp.GetRequiredService<AppIndexSectionDataService>();
+
+            Assert.Equal("完成", svc.初始化首页_折扣商品(dsid, "https://photos.example/uploads/demo"));
+            var items = fsql.Select<AppCarouselList>().ToList();
+            Assert.Equal(new[] { "P1", "P2", "P3" }, items.Select(a => a.Usercode).OrderBy(a => a));
+            Assert.All(items, a => Assert.StartsWith("https://photos.example/uploads/demo/Product/P", a.Imagesrc));
+            Assert.Contains(items, a => a.Title == "-10% Prod 1");
+
+            // a second run replaces the section's rows; a bad DSID is answered, not thrown
+            svc.初始化首页_折扣商品(dsid, "https://photos.example/uploads/demo/");
+            Assert.Equal(3, fsql.Select<AppCarouselList>().Count());
+            Assert.Equal("处理折扣商品故障,请重试!", svc.初始化首页_折扣商品(null, null));
+        }
+
+        [Fact]
+        public async Task J71_MergeCustomerOrders()
+        {
+            var sp = Services("j71");
+            var fsql = Db(sp);
+            fsql.CodeFirst.SyncStructure<MiniOrders>();
+            fsql.CodeFirst.SyncStructure<MiniOrderDetails>();
+            var first = new MiniOrders { openId = "o1", Status = "发送成功", Amount = 10, OrderDate = DateTime.Today.AddHours(9) };
+            var second = new MiniOrders { openId = "o1", Status = "发送成功", Amount = 15, OrderDate = DateTime.Today.AddHours(10) };
+            first.MiniOrderId = (int)fsql.Insert(first).ExecuteIdentity();
+            second.MiniOrderId = (int)fsql.Insert(second).ExecuteIdentity();
+            fsql.Insert(new MiniOrderDetails { MiniOrderId = second.MiniOrderId }).ExecuteAffrows();
+            var svc = sp.GetRequiredService<MiniProgramOrderDataService>();
+            await svc.Init(null);
+
+            // two sent orders of one customer stop the forward and offer the merge, oldest first
+            Assert.False(await svc.单据转WMS(second));
+            Assert.True(svc.ShowMergeOrders);
+            Assert.Equal(first.MiniOrderId, svc._itemMergeList.First().MiniOrderId);
+
+            Assert.True(await svc.合并单据(false));
+            var orders = fsql.Select<MiniOrders>().ToList().ToDictionary(o => o.MiniOrderId);
+            Assert.Equal(25m, orders[first.MiniOrderId].Amount);
+            Assert.Equal("合并到" + first.MiniOrderId, orders[second.MiniOrderId].Status);
+            Assert.Equal(first.MiniOrderId, fsql.Select<MiniOrderDetails>().First().MiniOrderId);
+            Assert.Single(svc._itemMergeList);
+        }
+
+        [Fact]
+        public async Task J73_VendorBackendClient()
+        {
+            // mode 1 is the vendor backend on this machine: a stand-in answers with the path it was asked for
+            using var backend = new HttpListener();
+            backend.Prefixes.Add("http://localhost:5000/");
+            backend.Start();
+            _ = Task.Run(async () =>
+            {
+                var ctx = await backend.GetContextAsync();
+                var body = Encoding.UTF8.GetBytes(new JArray(new JObject { ["path"] = ctx.Request.Url.AbsolutePath }).ToString(Newtonsoft.Json.Formatting.None));
+                await ctx.Response.OutputStream.WriteAsync(body);
+                ctx.Response.Close();
+            });
+            var api = Services("j73").GetRequiredService<DORVOLIO.API.AppResService>();
+            api.mode = 1;
+
+            Assert.Equal("[{\"path\":\"/Product/GetCategorys\"}]", await api.GetCategorys(""));
+        }
+
+        [Fact]
+        public void J78_ObsPutAndList()
+        {
+            var obs = Services("j78").GetRequiredService<HuaweiObsServices>();
+            var bucket = "test" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Assert.True(obs.Init("ak", "sk", bucket, "fotos").Success);
+            var file = Path.Combine(Directory.CreateTempSubdirectory("obs").FullName, "a.jpg");
+            File.WriteAllBytes(file, new byte[] { 1, 2, 3 });
+
+            Assert.True(obs.PutObject(file).Success);
+            Assert.Contains(obs.ListObjects().datas, o => o.Name == "fotos/a.jpg");
+        }
+
+        [Fact]
+        public async Task J76_B2bUploadInBatches()
+        {
+            var sp = Services("j76");
+            var fsql = Db(sp);
+            for (int i = 1; i <= 150; i++)
+                fsql.Insert(new DORVOLIO.Models.Dto.ProductsLite { UserCode = $"C{i}", BarCode = $"84{i}", ProductName = $"Item {i}", UnitPrice = 2, UnitsInStock = i }).ExecuteAffrows();
+            var market = new B2bMarket();
+            sp.GetRequiredService<GlobalValue>().appSetting.FTPs = new List<FTPs>
+            {
+                new FTPs { Name = "1.Directialogistica" },
+                new FTPs { Name = "2.Saveb2b", HostName = market.Url, Username = "shop@example.com", Password = "pw" },
+            };
+
+            var svc = sp.GetRequiredService<ExternalDatasService>();
+            Assert.Equal("tok-shop@example.com", await svc.Saveb2b_getToken());
+            await svc.Saveb2b_产品(100);
+
+            Assert.Equal(new[] { 100, 50 }, market.Batches.Select(b => b.Count));
+            var first = market.Batches[0][0];
+            Assert.Equal("C1", (string)first["model"]);
+            Assert.Equal("https://shop.example/uploads/demo/Product/C1.jpg", (string)first["image"]);
+        }
+
+        [Fact]
+        public void J83_RegistrationSweepRunsAsWritten()
+        {
+            var sp = Services("j83");
+            var reg = new FreeSql.FreeSqlBuilder()
+                .UseConnectionString(FreeSql.DataType.Sqlite, $"Data Source={Path.Combine(Path.GetTempPath(), $"store_reg_{Guid.NewGuid():N}.db")}")
+                .UseAutoSyncStructure(true).Build();
+            sp.GetRequiredService<IdleBus<IFreeSql>>().TryRegister("mysqlreg", () => reg);
+            reg.CodeFirst.SyncStructure<reg2011>();
+            reg.Insert(new reg2011 { regkey = "K1", type = 类型.客户端使用, ExpiryDate = DateTime.Today.AddDays(1) }).ExecuteAffrows();
+            reg.Insert(new reg2011 { regkey = "K2", type = 类型.客户端使用, ExpiryDate = DateTime.Today.AddDays(-1) }).ExecuteAffrows();
+            reg.Insert(new reg2011 { regkey = "K3", type = 类型.默认, ExpiryDate = DateTime.Today.AddDays(1) }).ExecuteAffrows();
+
+            var svc = sp.GetRequiredService<AutoServiceRegExpiry>();
+            Assert.Equal("清理1个注册项目", svc.清理过期注册());
+
+            // the filter as written picks client registrations dated today or later
+            var rows = reg.Select<reg2011>().ToList().ToDictionary(r => r.regkey.TrimEnd('*'));
+            Assert.Equal("K1**", rows["K1"].regkey);
+            Assert.Equal(类型.已过期, rows["K1"].type);
+            Assert.Equal(类型.客户端使用, rows["K2"].type);
+            Assert.Equal("K3", rows["K3"].regkey);
+            // a marked registration is not picked again
+            Assert.Equal("清理0个注册项目", svc.清理过期注册());
+        }
+
+        [Fact]
+        public async Task J82_GroupNoticeReachesHub()
+        {
+            var port = FreePort();
+            var builder = WebApplication.CreateSlimBuilder();
+            builder.WebHost.UseUrls($"http://127.0.0.1:{port}");
+            builder.Logging.ClearProviders();
+            builder.Services.AddSignalR();
+            builder.Services.AddSingleton<ChatHub.Log>();
+            await using var app = builder.Build();
+            app.MapHub<ChatHub>("/chatHub");
+            await app.StartAsync();
+            var log = app.Services.GetRequiredService<ChatHub.Log>();
+
+            var sp = Services("j82");
+            sp.GetRequiredService<IConfiguration>()["SignalRServer"] = $"http://127.0.0.1:{port}/chatHub";
+            var notice = sp.GetRequiredService<SignalRNoticeService>();
+            await WaitUntil(() => notice.connection.State == HubConnectionState.Connected);
+
+            notice.SendMessageToGroup("g", null, "hi", "u");
+            notice.SendMessageToGroup("g", "pedido", "nuevo", "u");
+            await WaitUntil(() => log.Count >= 2);
+            Assert.Contains("SendMessageToGroup g hi u", log);
+            Assert.Contains("SendSystemMessageToGroup g pedido nuevo u", log);
+        }
+
+        /// <summary>Local SignalR hub stand-in: the hub methods the clients invoke, passed on to the group as the clients' handlers expect.</summary>
+        public class ChatHub : Hub
+        {
+            public class Log : ConcurrentQueue<string> { }
+            readonly Log log;
+            public ChatHub(Log log) => this.log = log;
+
+            public Task AddToGroup(string group, string user) => Groups.AddToGroupAsync(Context.ConnectionId, group);
+
+            public Task ConnectionSucceeded(string user, string type, string message) =>
+                Clients.Others.SendAsync("SystemMessage", user, type, message, Context.ConnectionId);
+
+            public Task SendMessageToGroup(string group, string message, string user)
+            {
+                log.Enqueue($"SendMessageToGroup {group} {message} {user}");
+                return Clients.Group(group).SendAsync("GroupMessage", user, message, Context.ConnectionId);
+            }
+
+            public Task SendSystemMessageToGroup(string group, string type, string message, string user)
+            {
+                log.Enqueue($"SendSystemMessageToGroup {group} {type} {message} {user}");
+                return Clients.Group(group).SendAsync("SystemMessage", user, type, message, Context.ConnectionId);
+            }
+
+            public Task SendPhotoToGroup(string group, string filename, string base64, string user) =>
+                Clients.Group(group).SendAsync("GroupPhoto", user, filename, base64, Context.ConnectionId);
+        }
+
+        /// <summary>Local B2B marketplace stand-in: a token for the seller's login, and each product batch it is sent.</summary>
+        sealed class B2bMarket
+        {
+            readonly HttpListener listener = new();
+            public string Url { get; }
+            public List<JArray> Batches { get; } = new();
+
+            public B2bMarket()
+            {
+                Url = $"http://127.0.0.1:{FreePort()}";
+                listener.Prefixes.Add(Url + "/");
+                listener.Start();
+                _ = Task.Run(async () =>
+                {
+                    while (listener.IsListening)
+                    {
+                        var ctx = await listener.GetContextAsync();
+                        var body = await new StreamReader(ctx.Request.InputStream).ReadToEndAsync();
+                        string reply;
+                        if (ctx.Request.Url.AbsolutePath.EndsWith("/login"))
+                            reply = new JObject { ["access_token"] = "tok-" + System.Web.HttpUtility.ParseQueryString(body)["email"] }.ToString();
+                        else
+                        {
+                            var batch = JArray.Parse(body);
+                            lock (Batches) Batches.Add(batch);
+                            reply = new JObject { ["success"] = true, ["count"] = batch.Count }.ToString();
+                        }
+                        var bytes = Encoding.UTF8.GetBytes(reply);
+                        ctx.Response.ContentType = "application/json";
+                        await ctx.Response.OutputStream.WriteAsync(bytes);
+                        ctx.Response.Close();
+                    }
+                });
+            }
         }
 
         /// <summary>Local SMTP stand-in: answers the ESMTP dialogue and keeps every mail it receives.</summary>

@@ -20,6 +20,11 @@ using GalaSoft.MvvmLight.Messaging;
 using DORVOLIO.Helpers;
 using System.Linq.Expressions;
 using Microsoft.Extensions.Logging;
+using CategoriesNameOnly = DORVOLIO.Models.Dto.CategoriesNameOnly;
+using SuppliersNameOnly = DORVOLIO.Models.Dto.SuppliersNameOnly;
+using CategoriesLite = DORVOLIO.Models.Dto.CategoriesLite;
+using ProductsLite = DORVOLIO.Models.Dto.ProductsLite;
+using ProductsDtoWinform = DORVOLIO.Models.Dto.ProductsDtoWinform;
 
 namespace DORVOLIO.Services;
 

@@ -1,4 +1,3 @@
-using DORVOLIO.Zeus;
 using DORVOLIO.Helpers;
 using System;
 using System.Collections.Generic;
@@ -14,7 +13,6 @@ using Microsoft.Extensions.Logging;
 using BootstrapBlazor.Components;
 using Magicodes.ExporterAndImporter.Excel;
 using CSRedis;
-using DORVOLIO.EVENTs.DataBus;
 using DORVOLIO.Enums;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
@@ -26,9 +24,9 @@ using static QRCoder.QRCodeGenerator;
 using System.Text.Encodings.Web;
 using FreeSql.Internal.Model;
 using static FreeSql.Internal.GlobalFilter;
-using DORVOLIO.Zeus.Connector;
 using DORVOLIO.Salvador;
 using System.Net.Http;
+using CustomersLite = DORVOLIO.Models.Dto.CustomersLite;
 
 namespace DORVOLIO.Services;
 public partial class ReportService : ServiceCollectionExtension.ITransientDependency
@@ -44,7 +42,7 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
         {
             E_Invoice eInv = new E_Invoice()
             {
-                OrderID = OrderID
+                OrderID = (int)OrderID
             };
             // Only a null subscription code is rejected here; an empty string passes this check.
             if (_公共.appSetting.SalvadorEInvoiceCode == null)
@@ -562,14 +560,14 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
                 // catch then returns it as the response Error instead of the service response.
                 throw new Exception(eInv.Error);
             }
-            _log.sale(OrderID, $"{pcNameAndUid} Salvador电子发票 Qr ：{eInv.Url}", 9999m, SysLog类型.导出Excel, $"导出SalvadorEInvoice");
+            _log.sale((int)OrderID, $"{pcNameAndUid} Salvador电子发票 Qr ：{eInv.Url}", 9999m, SysLog类型.导出Excel, $"导出SalvadorEInvoice");
 
             return Result;
         }
         catch (Exception ex)
         {
             Exception mex = ex;
-            _log.sale(OrderID, $"{pcNameAndUid} Salvador电子发票错误 ：{mex.Message}", 9999m, SysLog类型.导出Excel, $"导出SalvadorEInvoice");
+            _log.sale((int)OrderID, $"{pcNameAndUid} Salvador电子发票错误 ：{mex.Message}", 9999m, SysLog类型.导出Excel, $"导出SalvadorEInvoice");
             return new AltaFacturaResponse()
             {
                 ErrorCode = 1,

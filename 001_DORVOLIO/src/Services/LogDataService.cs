@@ -149,7 +149,7 @@ namespace DORVOLIO.Services
             // sqlstr is appended as a raw WHERE fragment exactly as given.
             var selectDto = Fsql.Select<Sys_log_All>()
                 .WhereIf(类型 != default
-                , a => a.type == 类型)
+                , a => a.type == 类型.ToString())
                 .WhereIf(sqlstr != null, sqlstr)
                 .WhereIf(!string.IsNullOrEmpty(SelectedLogType) && SelectedLogType != SysLog类型.无.ToString()
                 , a => a.Employye.Contains(SelectedLogType))
@@ -211,7 +211,7 @@ namespace DORVOLIO.Services
                 .Having(a => a.Count() > 1)
                 .ToList(a => new ListOrderID
                 {
-                    OrderID = a.Key
+                    OrderID = (int)a.Key
                 });
         }
     }

@@ -23,6 +23,7 @@ using static FreeSql.Internal.GlobalFilter;
 
 using Microsoft.Extensions.Logging;
 using GalaSoft.MvvmLight.Command;
+using ProductsLite = DORVOLIO.Models.Dto.ProductsLite;
 
 namespace DORVOLIO.Services
 {
@@ -730,7 +731,7 @@ namespace DORVOLIO.Services
                     Bultos2nd = new int?(Convert.ToInt32(SQL_Quantity / rsss.QuantityPerUnit2nd)),
                     EDiscount = new double?(0.0),
                     EC = new decimal?(0m),
-                    fjson = new OrderDetailsfJson(),
+                    fjson = Newtonsoft.Json.JsonConvert.SerializeObject(new OrderDetailsfJson()),
                     weight = new double?(0.0),
                     DiscountO = new double?(折扣0),
                     DiscountI = new double?(折扣II),

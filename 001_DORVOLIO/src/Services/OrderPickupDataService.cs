@@ -11,6 +11,8 @@ using System.Diagnostics;
 using System.Linq;
 using System.Windows.Input;
 using System.Threading.Tasks;
+using CustomersLite = DORVOLIO.Models.Dto.CustomersLite;
+using ProductsLite = DORVOLIO.Models.Dto.ProductsLite;
 
 namespace DORVOLIO.Services
 {
@@ -730,7 +732,7 @@ namespace DORVOLIO.Services
                 objOneItem订单.Status = 新单据Status;
                 // The customer is matched by phone in the target database; with no match the order
                 // keeps the CustomerID it came with. fjson must not be null here.
-                CustomersLite Client = fsqlRemote.Select<CustomersLite>().Where(a => a.Phone == objOneItem订单.fjson.cPhone).First();
+                CustomersLite Client = fsqlRemote.Select<CustomersLite>().Where(a => a.Phone == objOneItem订单.fJsons.cPhone).First();
                 if (Client != null) objOneItem订单.CustomerID = Client.CustomerID;
                 // Inserting yields a new identity in the target, and that value becomes the
                 // OrderID of every forwarded line.

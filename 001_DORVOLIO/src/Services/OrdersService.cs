@@ -6,6 +6,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;
 using DORVOLIO.Helpers;
+using DORVOLIO.Model;
 using DORVOLIO.Model.EncryptTools;
 using CryptAES = DORVOLIO.Model.Tools.CryptAES;
 using DORVOLIO.Models;
@@ -727,7 +728,7 @@ namespace DORVOLIO.Services
                             details = details + CRLF + RedsysLocalQuerySaleToptxt + CRLF;
                         }
                     }
-                    if (ObjOne.TaxInclude || options.ImpAllNO)
+                    if (ObjOne.TaxInclude == true || options.ImpAllNO)
                     {
                         details = details + CRLF + strtaxPrefix + options.TicketStr.TicketIvaInclu_txt + CRLF;
                     }

@@ -1,5 +1,4 @@
 using DORVOLIO.Enums;
-using DORVOLIO.Extensions.BaseClass;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Entity;
 using FreeSql;
@@ -90,7 +89,7 @@ namespace DORVOLIO.Services
                 OrderDate = DateTime.Now,
                 Employye = EmployyeAndStatus,
                 SubTotal = SubTotal,
-                type = type
+                type = type.ToString()
             };
             _公共.Log队列.Add(log_All);
            
@@ -265,7 +264,7 @@ namespace DORVOLIO.Services
             {
                 fsql.Insert(new Sys_log_All()
                 {
-                    OrderID = OrderID, OrderDate = DateTime.Now, Employye = EmployyeAndStatus, SubTotal = SubTotal, type = type
+                    OrderID = OrderID, OrderDate = DateTime.Now, Employye = EmployyeAndStatus, SubTotal = SubTotal, type = type.ToString()
                 }).ExecuteAffrows();
             }
             catch

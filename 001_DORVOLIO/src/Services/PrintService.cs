@@ -106,19 +106,19 @@ namespace DORVOLIO.Services {
             // Rebu text, Ecuador footer, then the prize.
             if (_公共.appSetting.TicketWithJsonRemark) {
                 ObjectUtils.AddNewLine (ref strOutputData, "Info:", true);
-                ObjectUtils.AddNewLine (ref strOutputData, Order.fjson.cCompany, true);
-                ObjectUtils.AddNewLine (ref strOutputData, Order.fjson.cPhone, true);
-                if (!string.IsNullOrEmpty (Order.fjson.cAdder)) {
-                    ObjectUtils.AddNewLine (ref strOutputData, Order.fjson.cAdder, true);
+                ObjectUtils.AddNewLine (ref strOutputData, Order.fJsons.cCompany, true);
+                ObjectUtils.AddNewLine (ref strOutputData, Order.fJsons.cPhone, true);
+                if (!string.IsNullOrEmpty (Order.fJsons.cAdder)) {
+                    ObjectUtils.AddNewLine (ref strOutputData, Order.fJsons.cAdder, true);
                 } else {
                     // With no single-line cAdder the address is built from its parts, for example
                     // "Main St,12 B" followed by city and region lines.
-                    ObjectUtils.AddNewLine (ref strOutputData, Order.fjson.cAdress + "," + Order.fjson.cAdressNo + " " + Order.fjson.cAdress2, true);
-                    ObjectUtils.AddNewLine (ref strOutputData, Order.fjson.cCity, true);
-                    ObjectUtils.AddNewLine (ref strOutputData, Order.fjson.cRegion, true);
+                    ObjectUtils.AddNewLine (ref strOutputData, Order.fJsons.cAdress + "," + Order.fJsons.cAdressNo + " " + Order.fJsons.cAdress2, true);
+                    ObjectUtils.AddNewLine (ref strOutputData, Order.fJsons.cCity, true);
+                    ObjectUtils.AddNewLine (ref strOutputData, Order.fJsons.cRegion, true);
                 }
-                ObjectUtils.AddNewLine (ref strOutputData, Order.fjson.cPostcode, true);
-                ObjectUtils.AddNewLine (ref strOutputData, Order.fjson.cCountry, true);
+                ObjectUtils.AddNewLine (ref strOutputData, Order.fJsons.cPostcode, true);
+                ObjectUtils.AddNewLine (ref strOutputData, Order.fJsons.cCountry, true);
             }
             if (_公共.appSetting.TicketWithRemark) {
                 var rem = Order.Remark;
@@ -172,17 +172,17 @@ namespace DORVOLIO.Services {
             if (Order == null) return;
             if (_公共.appSetting.A4WithJsonRemark) {
                 ObjectUtils.AddNewLine (ref strOutputData, "Info:", true);
-                ObjectUtils.AddNewLine (ref strOutputData, Order.fjson.cCompany, true);
-                ObjectUtils.AddNewLine (ref strOutputData, Order.fjson.cPhone, true);
-                if (!string.IsNullOrEmpty (Order.fjson.cAdder)) {
-                    ObjectUtils.AddNewLine (ref strOutputData, Order.fjson.cAdder, true);
+                ObjectUtils.AddNewLine (ref strOutputData, Order.fJsons.cCompany, true);
+                ObjectUtils.AddNewLine (ref strOutputData, Order.fJsons.cPhone, true);
+                if (!string.IsNullOrEmpty (Order.fJsons.cAdder)) {
+                    ObjectUtils.AddNewLine (ref strOutputData, Order.fJsons.cAdder, true);
                 } else {
-                    ObjectUtils.AddNewLine (ref strOutputData, Order.fjson.cAdress + "," + Order.fjson.cAdressNo + " " + Order.fjson.cAdress2, true);
-                    ObjectUtils.AddNewLine (ref strOutputData, Order.fjson.cCity, true);
-                    ObjectUtils.AddNewLine (ref strOutputData, Order.fjson.cRegion, true);
+                    ObjectUtils.AddNewLine (ref strOutputData, Order.fJsons.cAdress + "," + Order.fJsons.cAdressNo + " " + Order.fJsons.cAdress2, true);
+                    ObjectUtils.AddNewLine (ref strOutputData, Order.fJsons.cCity, true);
+                    ObjectUtils.AddNewLine (ref strOutputData, Order.fJsons.cRegion, true);
                 }
-                ObjectUtils.AddNewLine (ref strOutputData, Order.fjson.cPostcode, true);
-                ObjectUtils.AddNewLine (ref strOutputData, Order.fjson.cCountry, true);
+                ObjectUtils.AddNewLine (ref strOutputData, Order.fJsons.cPostcode, true);
+                ObjectUtils.AddNewLine (ref strOutputData, Order.fJsons.cCountry, true);
             }
             if (_公共.appSetting.A4WithClientDataII) {
                 ObjectUtils.AddNewLine (ref strOutputData, "InfoII:", true);

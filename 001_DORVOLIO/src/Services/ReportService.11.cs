@@ -1,17 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using DORVOLIO.Connector;
-using DORVOLIO.Models.DbRemote;
-using DORVOLIO.Models.Entity.IdleBus;
 using DORVOLIO.Services;
 using DORVOLIO.Models;
-using DORVOLIO.Models.Customer;
-using DORVOLIO.Models.DTO;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
-using ExtensionMethods = Densen.BootstrapBlazor.Abtracts.ExtensionMethods;
-using StyleMethods = Densen.BootstrapBlazor.Abtracts.StyleMethods;
+using CustomersLite = DORVOLIO.Models.Dto.CustomersLite;
 
 
 namespace DORVOLIO.Services;

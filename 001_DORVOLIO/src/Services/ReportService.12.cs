@@ -13,6 +13,8 @@ using System.Data;
 using System.Linq;
 using System.Net.NetworkInformation;
 using System.Runtime.Versioning;
+using Dto = DORVOLIO.Models.Dto;
+using Entity = DORVOLIO.Models.Entity;
 
 
 namespace DORVOLIO.Services;

@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using ProductsLite = DORVOLIO.Models.Dto.ProductsLite;
 
 namespace DORVOLIO.Services
 {

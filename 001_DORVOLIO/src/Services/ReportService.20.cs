@@ -13,7 +13,6 @@ using MiniSoftware;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
-using DORVOLIO.Connector;
 
 namespace DORVOLIO.Services;
 public partial class ReportService : ServiceCollectionExtension.ITransientDependency

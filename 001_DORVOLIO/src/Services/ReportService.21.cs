@@ -3,13 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using DORVOLIO.API;
-using DORVOLIO.Connector;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
 using CSRedis;
 
 using FreeSql;
+using CustomersLite = DORVOLIO.Models.Dto.CustomersLite;
+using ProductsLite = DORVOLIO.Models.Dto.ProductsLite;
 
 namespace DORVOLIO.Services;
 

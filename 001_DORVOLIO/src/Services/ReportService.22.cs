@@ -1,7 +1,5 @@
 using DORVOLIO.API;
-using DORVOLIO.Connector;
 using DORVOLIO.Enums;
-using DORVOLIO.Model.Pay;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;

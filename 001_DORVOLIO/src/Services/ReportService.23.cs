@@ -1,5 +1,4 @@
 using DORVOLIO.API;
-using DORVOLIO.Connector;
 using DORVOLIO.Enums;
 using DORVOLIO.Extensions;
 using DORVOLIO.Models;
@@ -20,6 +19,8 @@ using System.Data;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
+using DirectDto = DORVOLIO.Models.Dto.DirectDto;
+using ProductsLite = DORVOLIO.Models.Dto.ProductsLite;
 
 namespace DORVOLIO.Services
 {
@@ -134,7 +135,7 @@ namespace DORVOLIO.Services
                     .WithSql(CacheSqlstr)
                     .CommandTimeout(50)
                     .Sum(a => a.UnitsInStock),
-                CacheService.cacheItemPolicy10, true, forceRecreate: false);
+                CacheService.cacheItemPolicy10, true, forceReload: false);
         }
 
         //从缓存数据库读取数据

@@ -12,12 +12,11 @@ using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
 using static DORVOLIO.Services.ServiceCollectionExtension;
 using System.Runtime.Caching;
-using DORVOLIO.Connector;
 using System.Data.SqlClient;
 using System.Data;
-using DORVOLIO.API.Recibo;
 using System.Collections.Generic;
 using System.Xml.Serialization;
+using ProductsLite = DORVOLIO.Models.Dto.ProductsLite;
 
 namespace DORVOLIO.Services
 {

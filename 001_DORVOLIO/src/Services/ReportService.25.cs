@@ -1,4 +1,3 @@
-using DORVOLIO.CloudService;
 using DORVOLIO.Extensions;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
@@ -9,6 +8,7 @@ using System.Data;
 using System.Linq;
 using System.Text.Json;
 using System.Threading.Tasks;
+using ProductsLite = DORVOLIO.Models.Dto.ProductsLite;
 
 namespace DORVOLIO.Services;
 

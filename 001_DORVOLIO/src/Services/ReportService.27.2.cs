@@ -5,6 +5,7 @@ using DORVOLIO.Enums;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
+using CustomersLite = DORVOLIO.Models.Dto.CustomersLite;
 
 namespace DORVOLIO.Services
 {

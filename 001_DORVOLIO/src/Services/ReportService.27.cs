@@ -5,13 +5,10 @@ using FreeSql;
 using System.Diagnostics;
 using DORVOLIO.Models.Entity;
 using DORVOLIO.Models.Dto;
-using DORVOLIO.Models.Base;
 using DORVOLIO.API;
 using DORVOLIO.Model;
-using DORVOLIO.Model.Pay;
 using DORVOLIO.Extensions;
 using DORVOLIO.Models;
-using DORVOLIO.Base;
 using System.Data;
 
 namespace DORVOLIO.Services

@@ -1,8 +1,6 @@
 using DORVOLIO.API;
 using DORVOLIO.Enums;
-using DORVOLIO.Logic;
 using DORVOLIO.Extensions;
-using DORVOLIO.Connector;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
@@ -21,6 +19,8 @@ using System.Runtime.CompilerServices;
 using System.Text.Json;
 using System.Threading;
 using System.Threading.Tasks;
+using CustomersLite = DORVOLIO.Models.Dto.CustomersLite;
+using CustomersVIP = DORVOLIO.Models.Dto.CustomersVIP;
 
 namespace DORVOLIO.Services
 {

@@ -19,6 +19,8 @@ using System.Runtime.Caching;
 using System.Security.Cryptography;
 using System.Security.Policy;
 using static System.Net.Mime.MediaTypeNames;
+using SelectFilter = DORVOLIO.Models.SelectFilter;
+using VouchersLite = DORVOLIO.Models.Dto.VouchersLite;
 
 namespace DORVOLIO.Services
 {

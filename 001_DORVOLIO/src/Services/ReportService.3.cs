@@ -183,7 +183,7 @@ namespace DORVOLIO.Services
             }
             if (OrderListShowDistributeInfo)
             {
-                list.ForEach(a => a.UserID = a.UserID + (a.fjson?.disEmployeeID != null ? $"{{{a.fjson?.disEmployeeID}}}" : "") + (a.fjson?.DIS_NO != null ? $"SN:{a.fjson?.DIS_NO}" : ""));
+                list.ForEach(a => a.UserID = a.UserID + (a.fJsons?.disEmployeeID != null ? $"{{{a.fJsons?.disEmployeeID}}}" : "") + (a.fJsons?.DIS_NO != null ? $"SN:{a.fJsons?.DIS_NO}" : ""));
             }
             return list;
         }

@@ -6,6 +6,7 @@ using FreeSql;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using SelectFilter = DORVOLIO.Models.SelectFilter;
 
 namespace DORVOLIO.Services
 {
@@ -96,7 +97,7 @@ namespace DORVOLIO.Services
                         OrderDate = DateTime.Today,
                         Employye = "业务员佣金结算，单号： " + String.Join(",", salesRecordIDs),
                         SubTotal = OrderId,
-                        type = SysLog类型.业务员佣金结算,
+                        type = SysLog类型.业务员佣金结算.ToString(),
                     });
                 }
                 // Only CommissionSettlementDate and SettlementID are written, so the other

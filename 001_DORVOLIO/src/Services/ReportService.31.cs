@@ -313,7 +313,7 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
         return (pos.HasValue && sp.Count >= pos!) ? " " + sp[pos.Value - 1] : "";
     }
 
-    private void egh(dk<float, decimal?, decimal?> a)
+    private void egh((float Tax, decimal? PriceBasePrint, decimal? PriceBase) a)
     {
         // Tax is scaled by 100 for display, so 0.21 prints as "21%". The columns are
         // tab-separated.
@@ -321,9 +321,9 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
                 $"{a.Tax * 100}%\t{a.PriceBasePrint}\t\t{a.PriceBase}");
     }
 
-    private static OrderDetailsLite egi(int OrderID, int pid, ref vg a)
+    private static OrderDetailsLite egi(int OrderID, int pid, ref TransportDocs a)
     {
-        // Builds a one-unit line with zero price, tax and discount. The name uses a.Order.OrderID,
+        // Builds a one-unit line with zero price, tax and discount. The name uses a.OrderID,
         // not the OrderID argument.
         return new OrderDetailsLite()
         {
@@ -331,7 +331,7 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
             ProductID = pid,
             BarCode = "TD01",
             UserCode = "TD01",
-            ProductName = $"运输单{a.Order.OrderID}",
+            ProductName = $"运输单{a.OrderID}",
             UnitPrice = 0,
             UnitPricePuchase = 0,
             Tax = 0,

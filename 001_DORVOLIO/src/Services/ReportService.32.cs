@@ -1,4 +1,5 @@
 using DORVOLIO.Models.Dto;
+using DORVOLIO.Models.Entity;
 using BootstrapBlazor.Components;
 using Magicodes.ExporterAndImporter.Core;
 using MiniExcelLibs.Attributes;
@@ -431,7 +432,6 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
         public List<Report高级销售员提成_销售员报表> 提成TotalList { get; set; }
     }
 
-    [AutoGenerateClass(Searchable = true, Filterable = true, Sortable = true)]
     public partial class Report高级销售员提成_销售员报表
     {
         [DisplayName("日期")]

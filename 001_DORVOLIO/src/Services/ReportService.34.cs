@@ -35,7 +35,7 @@ using System.Security.Policy;
 
 namespace DORVOLIO.Services
 {
-    public partial class ReportService : ITransientDependency
+    public partial class ReportService : ServiceCollectionExtension.ITransientDependency
     {
 
         #region 软件业最低支付期限合并港湾业最低支付期限  

@@ -21,7 +21,6 @@ using static Azure.Core.HttpHeader;
 using DORVOLIO.TicketBAI.to.external;
 
 using System.Text.Json;
-using static DORVOLIO.Services.OrderFacturasCloudService;
 
 namespace DORVOLIO.Services
 {

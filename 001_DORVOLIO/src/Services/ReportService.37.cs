@@ -55,7 +55,7 @@ namespace DORVOLIO.Services
                     类型 = a.CustomerID == 1 ? 客户类型.VentaAlConsumidorFinal : 客户类型.Pasaporte,
                     Identificacion = string.IsNullOrWhiteSpace(a.Customers.TaxNumber) ? a.Customers.TaxNumber2 : a.Customers.TaxNumber,
                     Razon_social = a.Customers.CompanyName,
-                    direccion = string.Format("{0} ,{1},{2},{3},", a.Customers.Address, a.Customers.PostalCode, a.Customers.City, a.Customers.Region),
+                    direccion = string.Format("{0} ,{1},{2},{3},", new object[] { a.Customers.Address, a.Customers.PostalCode, a.Customers.City, a.Customers.Region }),
                     telefono = a.Customers.Phone,
                     correo = a.Customers.email,
                     TaxType = a.TaxType == null ? 2 : Convert.ToInt32(a.TaxType),
@@ -123,7 +123,7 @@ namespace DORVOLIO.Services
                     Documento_modificado = new Documento_Modi
                     {
                         Codigo_documento_sustento = "01",
-                        Numero_documento_sustento = numero.Replace("-", ""),
+                        Numero_documento_sustento = (f.Select<OrdersLite>().Where(a => a.OrderID == OrderID).First(a => a.EInvoiceNumber) ?? "").Replace("-", ""),
                         OrderDate = DateTime.Now,
                         Motivo="ANULACION DE FACTURAS / QUITAMOS UN PRODUCTO",
                         Anula_comprobante = "SI",

@@ -1,5 +1,4 @@
 using DORVOLIO.API;
-using DORVOLIO.Connector;
 using DORVOLIO.Enums;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
@@ -60,7 +59,7 @@ namespace DORVOLIO.Services
                         客户类型 = a.CustomerID == 1 ? 客户类型.客户类别_普通散户 : 客户类型.客户类别_正式客户,//先把零售店用1
                         customer_document_number = string.IsNullOrWhiteSpace(a.Customers.TaxNumber) ? a.Customers.TaxNumber2 : a.Customers.TaxNumber,
                         customer_name = a.Customers.CompanyName,
-                        customer_address = string.Format("{0} ,{1},{2},{3},", a.Customers.Address, a.Customers.PostalCode, a.Customers.City, a.Customers.Region),
+                        customer_address = string.Format("{0} ,{1},{2},{3},", new object[] { a.Customers.Address, a.Customers.PostalCode, a.Customers.City, a.Customers.Region }),
                         customer_phone = a.Customers.Phone,
                         customer_email = a.Customers.email,
                         TaxType = a.TaxType == null ? 2 : Convert.ToInt32(a.TaxType),

@@ -8,7 +8,6 @@ using FreeSql;
 using System.Linq;
 using DORVOLIO.Enums;
 using System.Security.Cryptography;
-using DORVOLIO.Models.Dto.Fiscal;
 
 namespace DORVOLIO.Services
 {

@@ -1,10 +1,7 @@
-using DORVOLIO.Connector;
 using DORVOLIO.Extensions;
 using DORVOLIO.Models;
-using DORVOLIO.Models.Base;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
-using DORVOLIO.Services.ReportServices;
 using DORVOLIO.TicketBAI;
 using BootstrapBlazor.Components;
 using CSRedis;

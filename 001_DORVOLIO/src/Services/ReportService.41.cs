@@ -6,9 +6,9 @@ using FreeSql;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
-using DORVOLIO.Model.Pay;
 using DORVOLIO.Extensions;
 using Microsoft.Extensions.Logging;
+using CustomersLite = DORVOLIO.Models.Dto.CustomersLite;
 
 namespace DORVOLIO.Services
 {

@@ -9,7 +9,6 @@ using DORVOLIO.Models;
 using DORVOLIO.Enums;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.TicketBAI.EcuadorEInvoice;
-using DORVOLIO.TicketBAI.EcuadorEInvoice.订单类;
 
 namespace DORVOLIO.Services
 {
@@ -60,7 +59,7 @@ namespace DORVOLIO.Services
                         类型 = a.CustomerID == 1 ? 客户类型.放弃或者未注明: 客户类型.Pasaporte,
                         Identificacion = string.IsNullOrWhiteSpace(a.Customers.TaxNumber) ? a.Customers.TaxNumber2 : a.Customers.TaxNumber,
                         Razon_social = a.Customers.CompanyName,
-                        direccion = string.Format("{0} ,{1},{2},{3},", a.Customers.Address, a.Customers.PostalCode, a.Customers.City, a.Customers.Region),
+                        direccion = string.Format("{0} ,{1},{2},{3},", new object[] { a.Customers.Address, a.Customers.PostalCode, a.Customers.City, a.Customers.Region }),
                         telefono = a.Customers.Phone,
                         correo = a.Customers.email,
                         TaxType = a.TaxType == null ? 2 : Convert.ToInt32(a.TaxType),
@@ -226,8 +225,8 @@ namespace DORVOLIO.Services
                         Ultis.Log("发票:");
                         Ultis.Log($"     Clave acceso: {发票登记结果结果.claveacceso} ");
                     }
-                    this._log.sale(OrderID, $"{pcNameAndUid} Ecuador电子发票 ：{发票登记结果结果.claveacceso}", operUserName: "导出EcuadorEInvoice");
-                    this._log.sale(OrderID, $"    ID: {发票登记结果结果.id_comprobante} ", operUserName: "导出EcuadorEInvoice");
+                    this._log.sale(OrderID, $"{pcNameAndUid} Ecuador电子发票 ：{发票登记结果结果.claveacceso}", 9999, SysLog类型.导出, "导出EcuadorEInvoice");
+                    this._log.sale(OrderID, $"    ID: {发票登记结果结果.id_comprobante} ", 9999, SysLog类型.导出, "导出EcuadorEInvoice");
 
                     return 发票登记结果结果;
 
@@ -243,7 +242,7 @@ namespace DORVOLIO.Services
                         .Set(a => a.EInvoiceNote == ex.Message)
                         .Where(a => a.OrderID == OrderID)
                         .ExecuteAffrows();
-                    this._log.sale(OrderID, $"{pcNameAndUid} Ecuador电子发票错误 ：{ex.Message}", operUserName: "导出EcuadorEInvoice");
+                    this._log.sale(OrderID, $"{pcNameAndUid} Ecuador电子发票错误 ：{ex.Message}", 9999, SysLog类型.导出, "导出EcuadorEInvoice");
                     return new EcuadorEInvoiceRespone
                     {
                         ErrorCodigo = 1,
@@ -257,7 +256,7 @@ namespace DORVOLIO.Services
                 // Failures before the invoice row exists are only logged here. This includes
                 // First() finding no order. Both catches return ErrorCodigo 1 with the message in
                 // ErrorDescripcion2.
-                this._log.sale(OrderID, $"{pcNameAndUid} Ecuador电子发票错误 ：{ex.Message}", operUserName: "导出EcuadorEInvoice");
+                this._log.sale(OrderID, $"{pcNameAndUid} Ecuador电子发票错误 ：{ex.Message}", 9999, SysLog类型.导出, "导出EcuadorEInvoice");
                 return new EcuadorEInvoiceRespone
                 {
                     ErrorCodigo = 1,

@@ -15,11 +15,8 @@ using System.IO.Compression;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Xml.XPath;
-using Customers = DORVOLIO.Models.Dto.Customers;
 using  DORVOLIO.Models.Dto;
 using FreeSql;
-using DORVOLIO.Models.Enums;
-using DORVOLIO.Models.Tables;
 
 
 

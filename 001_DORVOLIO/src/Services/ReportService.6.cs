@@ -6,6 +6,10 @@ using FreeSql;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using CategoriesNameOnly = DORVOLIO.Models.Dto.CategoriesNameOnly;
+using ConfigNameOnly = DORVOLIO.Models.Dto.ConfigNameOnly;
+using CustomersNameOnly = DORVOLIO.Models.Dto.CustomersNameOnly;
+using SuppliersNameOnly = DORVOLIO.Models.Dto.SuppliersNameOnly;
 
 namespace DORVOLIO.Services
 {

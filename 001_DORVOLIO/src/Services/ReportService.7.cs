@@ -4,6 +4,7 @@ using System.Linq;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
+using OrdersfJson = DORVOLIO.Models.OrdersfJson;
 
 namespace DORVOLIO.Services
 {

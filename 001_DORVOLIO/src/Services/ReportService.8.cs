@@ -17,8 +17,6 @@ using System.Net.Http;
 using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 using System.Security.AccessControl;
-using static DORVOLIO.Models.Dto.Reports;
-using static DORVOLIO.Services.ManagerService;
 using static DORVOLIO.Services.ReportService;
 
 namespace DORVOLIO.Services

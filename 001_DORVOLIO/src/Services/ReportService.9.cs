@@ -1,12 +1,9 @@
 using DORVOLIO.API;
-using DORVOLIO.Connector;
 using DORVOLIO.Extensions;
 using DORVOLIO.Helpers;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
-using DORVOLIO.Models.Queue;
-using Densen.BootstrapBlazor.Abtracts;
 using Microsoft.Extensions.Logging;
 using static DORVOLIO.Services.ServiceCollectionExtension;
 using System;
@@ -15,6 +12,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Timers;
 using static DORVOLIO.Services.ReportService;
+using ProductsLite = DORVOLIO.Models.Dto.ProductsLite;
 
 namespace DORVOLIO.Services
 {

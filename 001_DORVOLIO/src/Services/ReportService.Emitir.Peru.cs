@@ -53,7 +53,7 @@ namespace DORVOLIO.Services
 
                     customer_document_number = string.IsNullOrWhiteSpace(a.Customers.TaxNumber) ? a.Customers.TaxNumber2 : a.Customers.TaxNumber,
                     customer_name = a.Customers.CompanyName,
-                    customer_address = string.Format("{0} ,{1},{2},{3},",a.Customers.Address,a.Customers.PostalCode, a.Customers.City, a.Customers.Region),
+                    customer_address = string.Format("{0} ,{1},{2},{3},", new object[] { a.Customers.Address,a.Customers.PostalCode, a.Customers.City, a.Customers.Region }),
                     customer_phone = a.Customers.Phone,
                     customer_email = a.Customers.email,
                     TaxType = a.TaxType == null ? 2 : Convert.ToInt32(a.TaxType),

@@ -3,7 +3,6 @@ using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
 using DORVOLIO.TicketBAI.EcuadorEInvoice;
-using DORVOLIO.TicketBAI.PolandEInvoice;
 using BootstrapBlazor.Components;
 using FreeSql;
 using GalaSoft.MvvmLight.Messaging;
@@ -78,7 +77,7 @@ namespace DORVOLIO.Services
                     FacturaID = a.FacturaID,
                     Identificacion = string.IsNullOrWhiteSpace(a.Customers.TaxNumber) ? a.Customers.TaxNumber2 : a.Customers.TaxNumber,
                     Razon_social = a.Customers.CompanyName,
-                    direccion = string.Format("{0} ,{1},{2},{3},", a.Customers.Address, a.Customers.PostalCode, a.Customers.City, a.Customers.Region),
+                    direccion = string.Format("{0} ,{1},{2},{3},", new object[] { a.Customers.Address, a.Customers.PostalCode, a.Customers.City, a.Customers.Region }),
                     telefono = a.Customers.Phone,
                     correo = a.Customers.email,
                     SubTotal = a.SubTotal,
@@ -131,7 +130,7 @@ namespace DORVOLIO.Services
                 {
                     // The anonymous buyer is sent with fixed placeholder identity and contact
                     // fields instead of the customer record.
-                    oAlbaranes.类型 = DORVOLIO.TicketBAI.EcuadorEInvoice.客户类型.最终消费者;
+                    oAlbaranes.类型 = DORVOLIO.Enums.客户类型.最终消费者;
                     oAlbaranes.Identificacion = "9999999999999";
                     oAlbaranes.Razon_social = "CONSUMIDOR FINAL";
                     oAlbaranes.direccion = "N/A";
@@ -148,7 +147,7 @@ namespace DORVOLIO.Services
                     // keep the type chosen in the query above.
                     if (oAlbaranes.Identificacion != null && oAlbaranes.Identificacion.Length < 13)
                     {
-                        oAlbaranes.类型 = DORVOLIO.TicketBAI.EcuadorEInvoice.客户类型.Cedula;
+                        oAlbaranes.类型 = DORVOLIO.Enums.客户类型.Cedula;
                     }
                 }
 

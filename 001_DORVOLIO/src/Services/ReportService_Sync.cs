@@ -22,6 +22,7 @@ using System.Security.Policy;
 using System.Threading.Tasks;
 using System.Xml.Linq;
 using static System.Net.Mime.MediaTypeNames;
+using CustomersVIP = DORVOLIO.Models.Dto.CustomersVIP;
 
 namespace DORVOLIO.Services
 {

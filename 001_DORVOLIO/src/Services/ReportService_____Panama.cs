@@ -1,10 +1,8 @@
 using DORVOLIO.API;
-using DORVOLIO.Connector;
 using DORVOLIO.Enums;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
-using DORVOLIO.Models.Models;
 using DORVOLIO.TicketBAI.PanamaModels;
 using FreeSql;
 using System;
@@ -12,7 +10,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using TfhkaPaWebService;
-using static DORVOLIO.Enums.EnumAPI;
 
 namespace DORVOLIO.Services
 {

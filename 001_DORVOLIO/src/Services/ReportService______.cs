@@ -1,13 +1,9 @@
 using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
-using DORVOLIO.Models.传真;
-using DORVOLIO.Models.科目;
-using DORVOLIO.Services.CreateInvoice;
 using FreeSql;
 using FreeSql.Aop;
 using MiniExcelLibs;
 using Microsoft.Extensions.DependencyInjection;
-using DORVOLIO.Datas;
 using DORVOLIO.Models;
 using QRCoder;
 using DORVOLIO.Enums;

@@ -4,7 +4,6 @@ using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Restaurant;
 using DORVOLIO.Services;
-using Densen.Extensions;
 using FreeSql;
 using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Extensions.Configuration;

@@ -1,6 +1,7 @@
 using DORVOLIO.Models;
 using DORVOLIO.Models.Entity;
 using DORVOLIO.Models.Restaurant;
+using DORVOLIO.Enums;
 using GalaSoft.MvvmLight.Messaging;
 using Microsoft.Extensions.Logging;
 using System;
@@ -151,7 +152,7 @@ namespace DORVOLIO.Services
                 var customer = tables.FirstOrDefault(a => a.CustomerID.Equals(ordersDto2.CustomerID));
                 if (customer != null)
                 {
-                    customer.Status = ordersDto2.Status;
+                    customer.Status = ordersDto2.Status?.ToString();
                     customer.OrderID = ordersDto2.OrderID;
                     customer.RequiredDate = ordersDto2.RequiredDate;
                     customer.ShipType = ordersDto2.ShipType;

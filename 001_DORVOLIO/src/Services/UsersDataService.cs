@@ -1,6 +1,7 @@
 using DORVOLIO.Models;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
+using ConfigLite = DORVOLIO.Models.Dto.ConfigLite;
 using DORVOLIO.Winforms;
 using FreeSql;
 using System;

@@ -1,5 +1,4 @@
 using BootstrapBlazor.Components;
-using Densen.Extension;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -15,6 +14,10 @@ using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
 using DORVOLIO.Enums;
 using NLogUsage.CommonUtils;
+using CustomersLite = DORVOLIO.Models.Dto.CustomersLite;
+using ProductsLite = DORVOLIO.Models.Dto.ProductsLite;
+using CategoriesNameOnly = DORVOLIO.Models.Dto.CategoriesNameOnly;
+using OrdersfJson = DORVOLIO.Models.OrdersfJson;
 namespace DORVOLIO.Services
 {
     public class VOrderDetailsDataService : BaseService<DORVOLIO.Models.Entity.OrderDetailsLite>, ServiceCollectionExtension.ITransientDependency
@@ -599,7 +602,7 @@ namespace DORVOLIO.Services
                         "城市:" + objOneItem订单.Customers.CityII + "\r\n" +
                         "省份:" + objOneItem订单.Customers.RegionII + "\r\n" +
                         "备注:" + objOneItem订单.Remark + "\r\n";
-                objOneItem订单.fjson = newOrdersfJson;
+                objOneItem订单.fjson = OrdersfJson.ToString(newOrdersfJson);
                 await fsqlRemote.GetRepository<OrdersLite>().InsertOrUpdateAsync(objOneItem订单);
                 return true;
             }

@@ -41,9 +41,11 @@ namespace DORVOLIO.API
         {
             if (urltype == false)
             {
-                if (mode == 0) url = "http://203.0.113.18:801" + url;
-                else if (mode == 1) url = "http://localhost:5000" + url;
-                else url = "https://api.shop.example"+url;
+                // Each base address is a setting (AppResService:Host0/Host1/Host2) with the old fixed address as default.
+                var cfg = Microsoft.Extensions.DependencyInjection.DORVOLIOServiceCollectionExtensions._config;
+                if (mode == 0) url = (cfg?["AppResService:Host0"] ?? "http://203.0.113.18:801") + url;
+                else if (mode == 1) url = (cfg?["AppResService:Host1"] ?? "http://localhost:5000") + url;
+                else url = (cfg?["AppResService:Host2"] ?? "https://api.shop.example")+url;
               
             }
             // Headers are cleared on the shared client each call, so tokens from an earlier

@@ -28,6 +28,7 @@ namespace DORVOLIO.API
         public const string ArticuloID = "ArticuloID";
         public const string AssociationID = "AssociationID";
         public const string AssociationTable = "AssociationTable";
+        public const string AttachTax = "AttachTax";
         public const string BarTenderID = "BarTenderID";
         public const string BaseImponible = "BaseImponible";
         public const string BinaryFile = "BinaryFile";
@@ -49,6 +50,7 @@ namespace DORVOLIO.API
         public const string CityNameK = "CityNameK";
         public const string CodigoBarra = "CodigoBarra";
         public const string CodigoBarraBalanza = "CodigoBarraBalanza";
+        public const string Color = "Color";
         public const string Comentario = "Comentario";
         public const string CommandSet = "CommandSet";
         public const string CompanyName = "CompanyName";
@@ -57,8 +59,10 @@ namespace DORVOLIO.API
         public const string Configuracion = "Configuracion";
         public const string ConsumerOnOrder = "ConsumerOnOrder";
         public const string ConsumerOnPurchase = "ConsumerOnPurchase";
+        public const string ContactName = "ContactName";
         public const string ContenidoMD5 = "ContenidoMD5";
         public const string Content = "Content";
+        public const string Country = "Country";
         public const string CountryII = "CountryII";
         public const string CuentaTipo = "CuentaTipo";
         public const string Cupon = "Cupon";
@@ -86,6 +90,7 @@ namespace DORVOLIO.API
         public const string DiarioListaNo = "DiarioListaNo";
         public const string Dibujo = "Dibujo";
         public const string DibujoID = "DibujoID";
+        public const string Discount = "Discount";
         public const string DocumentoAdjuntoSimbolo = "DocumentoAdjuntoSimbolo";
         public const string DocumentoDestinoNo = "DocumentoDestinoNo";
         public const string DocumentoHash = "DocumentoHash";
@@ -190,6 +195,7 @@ namespace DORVOLIO.API
         public const string Orderss = "Orderss";
         public const string PaqueteTotal = "PaqueteTotal";
         public const string PayDate = "PayDate";
+        public const string PayDays = "PayDays";
         public const string PaymentDate = "PaymentDate";
         public const string PaymentType = "PaymentType";
         public const string PayMode = "PayMode";
@@ -204,6 +210,7 @@ namespace DORVOLIO.API
         public const string PrecioPrivado = "PrecioPrivado";
         public const string PrecioUsado = "PrecioUsado";
         public const string Prepaid = "Prepaid";
+        public const string PriceType = "PriceType";
         public const string ProgramName = "ProgramName";
         public const string ProgressID = "ProgressID";
         public const string ProgressStatus = "ProgressStatus";
@@ -215,7 +222,9 @@ namespace DORVOLIO.API
         public const string Propiedad = "Propiedad";
         public const string PropIndex = "PropIndex";
         public const string pw = "pw";
+        public const string PY = "PY";
         public const string Quantity = "Quantity";
+        public const string Region = "Region";
         public const string RegionII = "RegionII";
         public const string ReglaIVA = "ReglaIVA";
         public const string Remark = "Remark";
@@ -252,7 +261,11 @@ namespace DORVOLIO.API
         public const string TaskDate = "TaskDate";
         public const string TaskDescription = "TaskDescription";
         public const string TaskPrivate = "TaskPrivate";
+        public const string TaxNumber = "TaxNumber";
+        public const string TaxNumber2 = "TaxNumber2";
+        public const string TaxNumberAtt = "TaxNumberAtt";
         public const string TaxNumberII = "TaxNumberII";
+        public const string TaxType = "TaxType";
         public const string TemplateMD5 = "TemplateMD5";
         public const string TemplateSQL = "TemplateSQL";
         public const string Temporal = "Temporal";
@@ -281,6 +294,7 @@ namespace DORVOLIO.API
         public const string version = "version";
         public const string Vez = "Vez";
         public const string VipExpDate = "VipExpDate";
+        public const string VIPID = "VIPID";
         public const string Volume = "Volume";
         public const string VolumenPesoTotal = "VolumenPesoTotal";
         public const string Weight = "Weight";

@@ -507,7 +507,7 @@ namespace DORVOLIO.Helpers
         /// is.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private Enums.调试级别 jxe;
+        private 调试常量.调试级别 jxe;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private int jxp = 60;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 
 namespace DORVOLIO.Helpers
 {
-    [AutoGenerateClass(Searchable = true, Sortable = true, Filterable = true)]
     public partial class AppSetting : INotifyPropertyChanged
     {
         #region 刷卡机

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
+using DORVOLIO.Enums;
 
 namespace DORVOLIO.Helpers;
 

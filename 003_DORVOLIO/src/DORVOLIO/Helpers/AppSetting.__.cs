@@ -167,12 +167,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.Windows桌面, 分组 = Enums.设置分组.调试)]
         public bool UseMonitorCommand { get; set; } = false;
         /// <summary>
-        /// No initializer, so DebugLevel starts at the zero value of Enums.调试级别, unlike the
+        /// No initializer, so DebugLevel starts at the zero value of 调试常量.调试级别, unlike the
         /// explicit defaults around it.
         /// </summary>
         [DisplayName("调试级别")]
         [特性(平台 = Enums.平台.Windows桌面, 分组 = Enums.设置分组.调试)]
-        public Enums.调试级别 DebugLevel { get; set; }
+        public 调试常量.调试级别 DebugLevel { get; set; }
         [DisplayName("监控连接池")]
         [特性(平台 = Enums.平台.Windows桌面, 分组 = Enums.设置分组.调试)]
         public bool UseMonitorPoolStatistics { get; set; } = false; //使用监控连接池

@@ -1,5 +1,6 @@
 using FreeSql;
 using FreeSql.Internal;
+using Microsoft.Extensions.Configuration;
 using System;
 using System.Security.Principal;
 
@@ -11,10 +12,15 @@ namespace DORVOLIO.Services
     public class RegService
     {
         private IFreeSql? fsqlRegMysql;
+        private readonly IConfiguration configuration;
+        public RegService(IConfiguration configuration)
+        {
+            this.configuration = configuration;
+        }
         private IFreeSql ffsqlRegMysql()
         {
             // The pool is capped at 2 connections with a 15-second connection lifetime.
-            var connectionString = "Data Source=db.shop.example;Port=3306;User ID=YOUR_DB_USER;Password=YOUR_DB_PASSWORD;Initial Catalog=shop;Charset=utf8;SslMode=none;Max pool size=2;connection lifetime=15";
+            var connectionString = configuration.GetValue("RegMysqlConnection", "Data Source=db.shop.example;Port=3306;User ID=YOUR_DB_USER;Password=YOUR_DB_PASSWORD;Initial Catalog=shop;Charset=utf8;SslMode=none;Max pool size=2;connection lifetime=15");
             return new FreeSqlBuilder()
                 .UseConnectionString(FreeSql.DataType.MySql, connectionString)
                 .UseMonitorCommand(

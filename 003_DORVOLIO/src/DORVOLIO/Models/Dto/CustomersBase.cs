@@ -21,30 +21,6 @@ namespace DORVOLIO.Models.Dto
 				[Table(Name = "Customers", DisableSyncStructure = true)]
 				public class CustomersBase:DataTableBase
 				{
-					public class ci
-					{
-						public const string Address = "Address";
-						public const string AttachTax = "AttachTax";
-						public const string City = "City";
-						public const string Color = "Color";
-						public const string CompanyName = "CompanyName";
-						public const string ContactName = "ContactName";
-						public const string Country = "Country";
-						public const string CustomerID = "CustomerID";
-						public const string Discount = "Discount";
-						public const string PayDays = "PayDays";
-						public const string Phone = "Phone";
-						public const string PostalCode = "PostalCode";
-						public const string PriceType = "PriceType";
-						public const string PY = "PY";
-						public const string Region = "Region";
-						public const string TaxNumber = "TaxNumber";
-						public const string TaxNumber2 = "TaxNumber2";
-						public const string TaxNumberAtt = "TaxNumberAtt";
-						public const string TaxType = "TaxType";
-						public const string VIPID = "VIPID";
-					}
-
 					#region 成员定义
 
 						/// <summary>

@@ -100,6 +100,36 @@ namespace DORVOLIO.Models.Entity
             set => _blankStr = value;
         }
 
+        [JsonMap, JsonProperty, Column(StringLength = -2), DisplayName("发送数据Salvador")]
+        public DORVOLIO.Salvador.AltaFacturaRequest RequestSalvador { get; set; }
+
+        [JsonMap, JsonProperty, Column(StringLength = -2), DisplayName("接收数据Salvador")]
+        public DORVOLIO.Salvador.AltaFacturaResponse ResponseSalvador { get; set; }
+
+        [JsonMap, JsonProperty, Column(StringLength = -2), DisplayName("发送数据Peru")]
+        public DORVOLIO.TicketBAI.PeruModels.PeruInvoice RequestPeru { get; set; }
+
+        [JsonMap, JsonProperty, Column(StringLength = -2), DisplayName("接收数据Peru")]
+        public DORVOLIO.TicketBAI.PeruModels.PeruEInvoiceRespone ResponsePeru { get; set; }
+
+        [JsonMap, JsonProperty, Column(StringLength = -2), DisplayName("发送数据Ecuador")]
+        public DORVOLIO.TicketBAI.EcuadorEInvoice.EcuadorInvoice RequestEcuador { get; set; }
+
+        [JsonMap, JsonProperty, Column(StringLength = -2), DisplayName("接收数据Ecuador")]
+        public DORVOLIO.TicketBAI.EcuadorEInvoice.EcuadorEInvoiceRespone ResponseEcuador { get; set; }
+
+        [JsonMap, JsonProperty, Column(StringLength = -2), DisplayName("发送数据Panama")]
+        public TfhkaPaWebService.DocumentoElectronico RequestPanama { get; set; }
+
+        [JsonMap, JsonProperty, Column(StringLength = -2), DisplayName("接收数据Panama")]
+        public DORVOLIO.TicketBAI.PanamaModels.PanamaEInvoiceRespone ResponsePanama { get; set; }
+
+        [JsonMap, JsonProperty, Column(StringLength = -2), DisplayName("发送数据VeriFactu")]
+        public DORVOLIO.Verifac.AltaFacturaRequest RequestVeriFactu { get; set; }
+
+        [JsonMap, JsonProperty, Column(StringLength = -2), DisplayName("接收数据VeriFactu")]
+        public DORVOLIO.Verifac.AltaFacturaResponse ResponseVeriFactu { get; set; }
+
         private string _blankStr;
     }
 }

@@ -16,6 +16,10 @@ public class OrderFrom
     public string? CusLogModiDelOldLogNo { get; set; }
     private decimal vouchers = decimal.Zero;
     public decimal Vouchers代金券 { get => vouchers; set => vouchers = value; }
+    /// <summary>
+    /// Despite the name, this is a double, not a string.
+    /// </summary>
+    public double VouchersStr { get; set; }
 }
 /// <summary>
 /// Ticket-printing settings. Every setter returns early when the value is unchanged, so
