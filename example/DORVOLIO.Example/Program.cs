@@ -1,12 +1,122 @@
+using DORVOLIO.CommonUtils;
+using DORVOLIO.Helpers;
+using DORVOLIO.Models;
+using DORVOLIO.Services;
+using Microsoft.Extensions.Configuration;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Logging;
+using NLogUsage.CommonUtils;
+
 namespace DORVOLIO.Example
 {
     /// <summary>The shortest host of the DORVOLIO service layer.</summary>
     public static class Program
     {
+        /// <summary>
+        /// The one setup method: registers what the library's caller hands in (an IdleBus of IFreeSql,
+        /// the IDBConnector implementation, logging, configuration with Redis at 127.0.0.1:6379),
+        /// calls AddDorvolioServices, opens "sqlite:&lt;file&gt;" through Connector.ib连接数据 for every
+        /// scope's SessionState, syncs the tables and loads the settings through SystemInit.
+        /// </summary>
+        public static IServiceProvider BuildServices(string sqliteFile)
+        {
+            var dbname = "sqlite:" + Path.GetFullPath(sqliteFile);
+            var folder = Path.GetDirectoryName(Path.GetFullPath(sqliteFile));
+            var configuration = new ConfigurationBuilder()
+                .AddInMemoryCollection(new Dictionary<string, string> { ["RedisServer"] = "127.0.0.1:6379" })
+                .Build();
+
+            var services = new ServiceCollection();
+            services.AddLogging(b => b.AddSimpleConsole().SetMinimumLevel(LogLevel.Warning));
+            services.AddSingleton(new IdleBus<IFreeSql>(TimeSpan.FromMinutes(10)));
+            services.AddScoped<IDBConnector, DBConnector>();
+            services.AddSingleton<IServerTools, ServerTools>();
+            services.AddDorvolioServices(new DORVOLIOServiceCollectionExtensions.DorvolioServicesExtensions { Configuration = configuration });
+
+            // Each scope (one user session) works on the shop database and the settings of this host.
+            services.AddScoped(sp => new SessionState(sp.GetRequiredService<Connector>()) { dbname = dbname });
+            services.AddScoped(sp =>
+            {
+                var 公共 = new GlobalValue { FolderPath = folder };
+                var init = new SystemInit(公共, sp.GetRequiredService<IDBConnector>(), sp.GetRequiredService<AppSetting>());
+                init.初始化设置项("config");
+                init.初始化文件夹();
+                return 公共;
+            });
+
+            var provider = services.BuildServiceProvider();
+            ServiceCollectionExtension.ServiceProvider = provider;
+
+            using (var scope = provider.CreateScope())
+            {
+                // The first Connector to open the database holds it: it syncs every entity table.
+                var connector = scope.ServiceProvider.GetRequiredService<Connector>();
+                if (connector.ib连接数据(dbname) == null) throw new InvalidOperationException("cannot open " + dbname);
+                connector.同步实体类型到数据库();
+            }
+            return provider;
+        }
+
         public static int Main(string[] args)
         {
             Console.WriteLine("DORVOLIO example host");
+            var file = args.Length > 0 ? args[0] : Path.Combine(AppContext.BaseDirectory, "shop.db");
+            var provider = BuildServices(file);
+            using var scope = provider.CreateScope();
+            var sp = scope.ServiceProvider;
+
+            var 公共 = sp.GetRequiredService<GlobalValue>();
+            Console.WriteLine("settings: " + 公共.LocalConfigFile);
+
+            var log = sp.GetRequiredService<POSLogService>();
+            log.sale(1, "example: 新单", 12.5m);
+            log.WriteSaleLog().GetAwaiter().GetResult();
+            var logs = sp.GetRequiredService<LogDataService>().日志查询(DateTime.Today, DateTime.Today.AddDays(1));
+            Console.WriteLine("audit log rows today: " + logs.Count);
+
+            var cache = sp.GetRequiredService<CacheService>();
+            Console.WriteLine("cached: " + cache.AddOrGetExisting("example", () => DateTime.Now.ToString("s"), cache.cacheItemPolicy10));
             return 0;
         }
+    }
+
+    /// <summary>
+    /// The host's IDBConnector: joined to Connector's connection-string and connection-test code,
+    /// and to the VB part's upgrade (UpdateDB.updateDB0) for 旧升级.
+    /// </summary>
+    public class DBConnector : IDBConnector
+    {
+        private readonly IServiceProvider provider;
+
+        public DBConnector(IServiceProvider provider)
+        {
+            this.provider = provider;
+        }
+
+        private Connector connector => provider.GetRequiredService<Connector>();
+
+        public string[] 连接字符串2020(string coreID) => Connector.建立连接字符串(coreID);
+
+        public async Task<string[]> 测试连接Async(string coreID, bool show_info = true)
+        {
+            var conn = 连接字符串2020(coreID);
+            try
+            {
+                var ok = await Task.Run(() => connector.检测连接(connector.freeSqlSqlserver连接(conn[0])));
+                if (show_info) Console.WriteLine("测试连接 " + conn[1] + ": " + ok);
+                return ok ? conn : null;
+            }
+            catch (Exception ex)
+            {
+                if (show_info) Console.WriteLine("测试连接 " + conn[1] + ": " + ex.Message);
+                return null;
+            }
+        }
+
+        public IFreeSql fsql_dropbox() => connector.ib连接数据("dropbox");
+
+        public string 旧升级(string connstr) => 旧升级(connstr, null);
+
+        public string 旧升级(string connstr, IFreeSql fsql = null) => DORVOLIO.vb.UpdateDB.updateDB0(connstr, fsql);
     }
 }

@@ -49,6 +49,20 @@ namespace DORVOLIO.Tests
         }
 
         [Fact]
+        public void J02_OtherDatabaseByConnectionStringAlone()
+        {
+            var sp = Build(out var folder);
+            using var scope = sp.CreateScope();
+            var connector = scope.ServiceProvider.GetRequiredService<Connector>();
+            var constr = "sqlite:" + Path.Combine(folder, "otherpos");
+            // no name: pooled under the connection string; useCache false opens a fresh one
+            var pooled = connector.ib连接数据(null, constr, null, true);
+            Assert.Same(pooled, connector.ib连接数据(null, constr, null, true));
+            Assert.NotSame(pooled, connector.ib连接数据(null, constr, null, false));
+            Assert.Null(connector.ib连接数据(null, null, null, true));
+        }
+
+        [Fact]
         public void J02_ConnectionStringsByNamePrefix()
         {
             var local = Connector.建立连接字符串("local:srv*,1500,shop2,u1,p1");
@@ -135,6 +149,18 @@ namespace DORVOLIO.Tests
             var row = Assert.Single(rows);
             Assert.Equal(12, row.OrderID);
             Assert.Equal(10m, row.SubTotal);
+        }
+
+        [Fact]
+        public async Task J09_AuditLogCreatesMissingTableAndKeepsTheBatch()
+        {
+            var sp = Build(out _);
+            using var scope = sp.CreateScope();
+            scope.ServiceProvider.GetRequiredService<DORVOLIO.Models.SessionState>().fsql.Ado.ExecuteNonQuery("DROP TABLE Sys_log_All");
+            var log = scope.ServiceProvider.GetRequiredService<POSLogService>();
+            log.sale(7, "first write", 3m);
+            await log.WriteSaleLog();
+            Assert.Equal(7, Assert.Single(scope.ServiceProvider.GetRequiredService<LogDataService>().日志查询()).OrderID);
         }
 
         [Fact]

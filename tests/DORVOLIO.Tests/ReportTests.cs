@@ -259,6 +259,298 @@ namespace DORVOLIO.Tests
             Assert.Equal(999, (await report.Prestashop销售单(8)).ErrorCode);
         }
 
+        [Fact]
+        public void J44_BusinessHistory()
+        {
+            var (_, fsql, report) = Shop();
+            var a = Order(fsql, DateTime.Today, ("A1", 1, 2m, 0.21f), ("A2", 1, 3m, 0.21f));
+            Order(fsql, DateTime.Today, ("A1", 1, 2m, 0.21f));
+            Order(fsql, DateTime.Today.AddDays(-5), ("A1", 1, 2m, 0.21f));
+
+            Assert.Equal(2, report.经营历程(DateTime.Today, DateTime.Today.AddDays(1), true).Count);
+            Assert.Equal(2, report.经营历程详单(a).Count);
+        }
+
+        [Fact]
+        public void J45_PaymentDetail()
+        {
+            var (_, fsql, report) = Shop();
+            fsql.Insert(new Entity.OrdersLite { OrderDate = DateTime.Today, Status = "已结账", SubTotal = 100m, Receivd = 40m }).ExecuteAffrows();
+            fsql.Insert(new Entity.OrdersLite { OrderDate = DateTime.Today, Status = "已结账", SubTotal = 30m, Receivd = 30m }).ExecuteAffrows();
+
+            var debts = report.销售付款明细(DateTime.Today, DateTime.Today.AddDays(1), null, 仅欠款: true);
+            Assert.Equal(60m, debts.付款明细List.Single().NeedPay);
+            Assert.Equal(2, report.销售付款明细(DateTime.Today, DateTime.Today.AddDays(1), null).付款明细List.Count);
+        }
+
+        [Fact]
+        public async Task J31_SplitOrder()
+        {
+            var (s, fsql, report) = Shop();
+            s.ServiceProvider.GetRequiredService<GlobalValue>().appSetting.SplitOrderChar = "*";
+            var id = Order(fsql, DateTime.Today, ("X1*", 1, 2m, 0.21f), ("A2", 1, 3m, 0.21f));
+
+            var (ok, err) = await report.一键分单(id);
+            Assert.Null(err);
+            var parts = fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID != id).ToList();
+            Assert.Equal(2, parts.Count);
+            Assert.All(parts, p => Assert.Equal(1, fsql.Select<Entity.OrderDetailsLite>().Where(d => d.OrderID == p.OrderID).Count()));
+
+            // every line marked: nothing is left for the second order
+            var all = Order(fsql, DateTime.Today, ("X1*", 1, 2m, 0.21f));
+            Assert.Equal((null, "没有找到分单数据"), await report.一键分单(all));
+        }
+
+        [Fact]
+        public void J19_BatchStock()
+        {
+            var (_, fsql, report) = Shop();
+            fsql.Insert(new Entity.ProductBatch { ProductID = 7, BatchCode = "L1", Quantity = 10 }).ExecuteAffrows();
+
+            Assert.Equal(1, report.处理商品批次(7, "L1", 7));
+            Assert.Equal(7m, fsql.Select<Entity.ProductBatch>().Where(a => a.BatchCode == "L1").First().Quantity);
+            Assert.Equal(-3, fsql.Select<Entity.ProductBatchList>().First().Quantity);
+            // an unknown batch writes nothing
+            Assert.Equal(0, report.处理商品批次(7, "L9", 1));
+        }
+
+        [Fact]
+        public void J20_StockLocations()
+        {
+            var (_, fsql, report) = Shop();
+            fsql.Insert(new Entity.Stock { ProductID = 3 }).ExecuteAffrows();
+            fsql.Insert(new Entity.Stock { ProductID = 3 }).ExecuteAffrows();
+            fsql.Insert(new Entity.Stock { ProductID = 4 }).ExecuteAffrows();
+
+            Assert.Equal(2, report.库位查询(3).Count);
+            Assert.Equal(3, report.库位查询().Count);
+        }
+
+        [Fact]
+        public void J40_PostcodeZones()
+        {
+            var (_, _, report) = Shop();
+            var canarias = new Entity.TransportDocsDetails { CP = "35001" };
+            var peninsula = new Entity.TransportDocsDetails { CP = "28001" };
+            report.处理邮编(canarias);
+            report.处理邮编(peninsula);
+            Assert.Equal(Entity.TransportDocsDetails.EnumTransportTaxType.Taxfree, canarias.TaxType);
+            Assert.Equal(Entity.TransportDocsDetails.EnumTransportTaxType.Peninsula, peninsula.TaxType);
+        }
+
+        [Fact]
+        public void J48_SalesRegister()
+        {
+            var (_, fsql, report) = Shop();
+            var id = Order(fsql, DateTime.Today, ("A1", 1, 20m, 0.21f));
+
+            Assert.Equal(2, report.销售登记表存入(id));
+            Assert.Equal(1, report.销售登记表存入(id));
+            Assert.True(report.销售登记表取消(id));
+            Assert.Equal(0m, fsql.Select<Entity.SalesRecord>().Where(a => a.OrderID == id).First().OrderTotal);
+            Assert.False(report.销售登记表取消(id + 1));
+        }
+
+        [Fact]
+        public void J52_ProductTaxCheck()
+        {
+            var (_, fsql, report) = Shop();
+            fsql.Insert(new Entity.Products { BarCode = "A1", UserCode = "A1", ProductName = "ok", Tax = 0.21f }).ExecuteAffrows();
+            fsql.Insert(new Entity.Products { BarCode = "B1", UserCode = "B1", ProductName = "bad", Tax = 0.19f }).ExecuteAffrows();
+
+            var wrong = report.商品税率错误(new List<Entity.TaxGroup> { new() { Iva = 0.21f }, new() { Iva = 0.10f } });
+            Assert.Equal("B1", wrong.Single().BarCode);
+            Assert.Equal("19%", wrong.Single().Tax);
+        }
+
+        [Fact]
+        public async Task J63_VipCard()
+        {
+            var (s, fsql, report) = Shop();
+            var set = s.ServiceProvider.GetRequiredService<GlobalValue>().appSetting;
+            set.VipEnable = true;
+            set.VipType = DORVOLIO.Enums.enumVipType.puntoWx.ToString();
+            fsql.Insert(new Entity.Customers { CompanyName = "V", VIPID = "abc" }).ExecuteAffrows();
+
+            Assert.Equal(("abc", (string)null), await report.VIP卡号("openid=abc&d=15"));
+            Assert.Equal(15, fsql.Select<Entity.Customers>().Where(a => a.VIPID == "abc").First().Discount);
+            Assert.Equal(((string)null, "zzz"), await report.VIP卡号("openid=zzz&d=15"));
+
+            // the spending notice goes to the central server named by the VipAPI setting
+            using var central = new System.Net.HttpListener();
+            var port = FreePort();
+            central.Prefixes.Add($"http://127.0.0.1:{port}/");
+            central.Start();
+            set.VipAPI = $"http://127.0.0.1:{port}/notifyUser?openid={{0}}&total={{1}}";
+            string asked = null;
+            var serve = Task.Run(async () =>
+            {
+                var ctx = await central.GetContextAsync();
+                asked = ctx.Request.Url.PathAndQuery;
+                var body = System.Text.Encoding.UTF8.GetBytes("{\"code\":200,\"msg\":\"ok\"}");
+                ctx.Response.OutputStream.Write(body);
+                ctx.Response.Close();
+            });
+            Assert.Equal((true, "ok"), await report.VIP消费("abc", 12.5m));
+            await serve;
+            Assert.Equal("/notifyUser?openid=abc&total=12.5", asked);
+        }
+
+        static int FreePort()
+        {
+            var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            l.Start();
+            var port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        [Fact]
+        public async Task J64_VipSync()
+        {
+            var (s, fsql, report) = Shop();
+            // the central membership database: a second shop file on this machine
+            var centralFile = Path.Combine(Path.GetTempPath(), "central_" + Guid.NewGuid().ToString("N") + ".db");
+            var central = s.ServiceProvider.GetRequiredService<Connector>().ib连接数据("sqlite:" + centralFile);
+            central.CodeFirst.SyncStructure<Entity.Customers>();
+            central.Insert(new Entity.Customers { CompanyName = "One", VIPID = "V1", Discount = 5 }).ExecuteAffrows();
+            central.Insert(new Entity.Customers { CompanyName = "Two", VIPID = "V2", Discount = 7 }).ExecuteAffrows();
+            fsql.Insert(new Entity.Customers { CompanyName = "old", VIPID = "V1" }).ExecuteAffrows();
+
+            Assert.Equal("下载VIP完成", await report.下载VIP客户到本地("sqlite:" + centralFile, "t"));
+            var local = fsql.Select<Entity.Customers>().Where(a => a.VIPID != null).ToList();
+            Assert.Equal(new[] { "V1", "V2" }, local.Select(a => a.VIPID).OrderBy(a => a).ToArray());
+            Assert.Equal("One", local.Single(a => a.VIPID == "V1").CompanyName);
+        }
+
+        [Fact]
+        public void J08_MultiPoint()
+        {
+            var (s, _, report) = Shop();
+            var 公共 = s.ServiceProvider.GetRequiredService<GlobalValue>();
+            var files = new[] { "p1", "p2" }.Select(n => "sqlite:" + Path.Combine(Path.GetTempPath(), n + Guid.NewGuid().ToString("N") + ".db")).ToArray();
+            公共.appSetting.COREIDS = files.Select((f, i) => new DORVOLIO.Helpers.COREIDS { Name = "S" + i, COREID = f }).ToList();
+
+            Assert.True(report.多点数据预热());
+            // the shop's own database first, then each store
+            Assert.Equal(new[] { "本机", "S0", "S1" }, 公共.多点数据.Select(a => a.Name).ToArray());
+            Assert.Equal(files[1], 公共.多点数据[2].SQL);
+        }
+
+        [Fact]
+        public void J18_ProductGroupsAndDates()
+        {
+            var (_, fsql, report) = Shop();
+            var group = report.新建商品组合();
+            Assert.True(group.ID > 0);
+            Assert.Equal(string.Empty, report.商品组合详单SaveData(group, new Entity.ProductGroupDetails()));
+            Assert.Equal(group.ID, fsql.Select<Entity.ProductGroupDetails>().First().GroupID);
+
+            var dates = report.新建商品过期日(7);
+            Assert.Equal(7, dates.ProductID);
+            Assert.Equal(string.Empty, report.商品过期日详单SaveData(dates, new Entity.ProductsDates()));
+        }
+
+        [Fact]
+        public void J22_ServiceRegister()
+        {
+            var (s, fsql, _) = Shop();
+            foreach (var c in new[] { 5, 5, 6 })
+                fsql.Insert(new Entity.ServiceItem { ID = Guid.NewGuid(), CustomerID = c, ServiceDate = DateTime.Today, Title = "T" + c }).ExecuteAffrows();
+            var svc = s.ServiceProvider.GetRequiredService<ServiceItemService>();
+            svc.CustomerID = 5;
+            svc.搜索();
+            Assert.Equal(2, svc._itemList.Count);
+        }
+
+        [Fact]
+        public async Task J30_OrderA4Export()
+        {
+            var (s, fsql, report) = Shop();
+            var 公共 = s.ServiceProvider.GetRequiredService<GlobalValue>();
+            公共.appSetting.TemplateOrderA4 = "J30_" + Guid.NewGuid().ToString("N");
+            公共.appSetting.AfterCheckoutExportPath = Path.Combine(Path.GetTempPath(), "j30_" + Guid.NewGuid().ToString("N"));
+            MiniExcelLibs.MiniExcel.SaveAs(Path.Combine(StaticURL.TemplatePath, 公共.appSetting.TemplateOrderA4 + ".xlsx"),
+                new[] { new { A = "{{Table>>OrderDetailsRowIDs|ProductName}}", B = "{{Quantity|>>Table}}" } }, printHeader: false);
+            var id = Order(fsql, DateTime.Today, ("A1", 1, 1m, 0.21f), ("A2", 2, 1m, 0.21f), ("A3", 3, 1m, 0.21f));
+
+            var (file, err) = await report.导出Excel带客户资料和合计(id, true, false, footerText: new List<string> { "left", "centre" });
+            Assert.Null(err);
+            var rows = MiniExcelLibs.MiniExcel.Query(file).Cast<IDictionary<string, object>>().ToList();
+            Assert.Equal(new[] { "A1", "A2", "A3" }, rows.Select(a => a["A"]?.ToString()).ToArray());
+            Assert.Equal(6m, rows.Sum(a => Convert.ToDecimal(a["B"])));
+        }
+
+        [Fact]
+        public void J32_VolumeDiscount()
+        {
+            var (_, fsql, report) = Shop();
+            fsql.Insert(new Entity.Products { UserCode = "A1", BarCode = "A1", ProductName = "A", fjson2 = "{\"DiscountRatioOn\":true,\"DiscountRatio2\":10,\"DiscountRatioPrice2\":0.9}" }).ExecuteAffrows();
+
+            Assert.Equal(0.9m, report.CalcDiscountRatio("A1", 12, 1.0m, true));
+            Assert.Equal(1.0m, report.CalcDiscountRatio("A1", 5, 1.0m, true));
+        }
+
+        [Fact]
+        public void J34_PrizeDraw()
+        {
+            var (_, fsql, report) = Shop();
+            var lottery = report.新建抽奖();
+            fsql.Update<Entity.Lottery>().Set(a => a.Enable, true).Set(a => a.Amount, 10m).Where(a => a.ID == lottery.ID).ExecuteAffrows();
+            Assert.Equal(string.Empty, report.抽奖详单SaveData(lottery, new Entity.LotteryDetails { Name = "Prize", Probability = 100 }, 0, new System.ComponentModel.BindingList<Entity.LotteryDetails>()));
+
+            var first = report.抽奖(50, 1);
+            Assert.Equal(("Prize", null), (first.x?.Name, first.Remark));
+            // the same order again: its prize, as a reprint
+            var again = report.抽奖(50, 1);
+            Assert.Equal(("Prize", "[重打]"), (again.x?.Name, again.Remark));
+            Assert.Equal("[不符合条件]", report.抽奖(5, 3).Remark);
+        }
+
+        [Fact]
+        public void J39_PurchaseHistory()
+        {
+            var (_, fsql, report) = Shop();
+            foreach (var (date, status) in new[] { (new DateTime(2026, 1, 5), "已结账"), (new DateTime(2026, 1, 20), "已结账"), (new DateTime(2026, 1, 25), "锁定中"), (new DateTime(2026, 2, 1), "已结账") })
+            {
+                var id = (int)fsql.Insert(new Entity.Purchase { OrderDate = date, Status = status }).ExecuteIdentity();
+                fsql.Insert(new Entity.PurchaseDetails { OrderID = id, UserCode = "A1", Quantity = 2, UnitPrice = 3m }).ExecuteAffrows();
+            }
+
+            var res = report.进货历程(new DateTime(2026, 1, 1), new DateTime(2026, 1, 31), null);
+            Assert.Equal(2, res.List.Count);
+            Assert.Equal(12m, res.Totals.Total);
+        }
+
+        [Fact]
+        public void J49_Mod347ByTaxNumber()
+        {
+            var (_, fsql, report) = Shop();
+            foreach (var tax in new[] { "B123", "B123", "X9" })
+            {
+                var cid = (int)fsql.Insert(new Entity.Customers { TaxNumber = tax, CompanyName = tax }).ExecuteIdentity();
+                fsql.Insert(new Entity.OrdersLite { CustomerID = cid, OrderDate = DateTime.Today, Status = "已结账", FacturaID = cid, SubTotal = 10m * cid }).ExecuteAffrows();
+            }
+            // not invoiced: left out
+            fsql.Insert(new Entity.OrdersLite { CustomerID = 1, OrderDate = DateTime.Today, Status = "已结账", FacturaID = 0, SubTotal = 99m }).ExecuteAffrows();
+
+            var rows = report.单个客户发票合计_税号分组("B123", DateTime.Today, DateTime.Today.AddDays(1));
+            Assert.Equal(2, rows.Count);
+            Assert.Equal(30m, rows.Sum(a => a.SubTotal));
+        }
+
+        [Fact]
+        public void J53_CleanPurchaseDetails()
+        {
+            var (_, fsql, report) = Shop();
+            var id = (int)fsql.Insert(new Entity.Purchase { OrderDate = DateTime.Today, Status = "已结账" }).ExecuteIdentity();
+            fsql.Insert(new Entity.PurchaseDetails { OrderID = id, UserCode = "A1", Quantity = 1 }).ExecuteAffrows();
+            fsql.Insert(new Entity.PurchaseDetails { OrderID = id + 50, UserCode = "A1", Quantity = 1 }).ExecuteAffrows();
+
+            Assert.Contains("清理进货详表1条", report.调整中心_清理进货详表());
+            Assert.Equal(new int?[] { id }, fsql.Select<Entity.PurchaseDetails>().ToList(a => a.OrderID).ToArray());
+        }
+
         /// <summary>Local stand-in of the shop's web service: order 7 exists, nothing else.</summary>
         class ShopStandIn : HttpMessageHandler
         {

@@ -135,7 +135,7 @@ namespace DORVOLIO.Tests
             var (s, fsql) = Shop();
             Products(fsql, ("A1", "Cola", 1.5m), ("A2", "Fanta", 1.4m));
             var orders = Get<OrdersService>(s);
-            int id = orders.NewOrder(new OrdersOptions { CustomerID = 1 });
+            int id = orders.NewOrder(new DORVOLIO.Model.OrdersOptions { CustomerID = 1 });
             Assert.True(id > 0);
             await orders.批量生成订单(id, new List<Dto.DirectDto> { new() { BarCode = "A1", Quantity = 2 }, new() { BarCode = "A2", Quantity = 3 } }, "");
             return (s, fsql, id);
@@ -156,7 +156,7 @@ namespace DORVOLIO.Tests
             var (s, fsql) = Shop();
             Products(fsql, ("A1", "Cola", 1.5m));
             var orders = Get<OrdersService>(s);
-            int id = orders.NewOrder(new OrdersOptions { CustomerID = 1 });
+            int id = orders.NewOrder(new DORVOLIO.Model.OrdersOptions { CustomerID = 1 });
             await orders.批量生成订单(id, new List<Dto.DirectDto> { new() { BarCode = "A1", Quantity = 2 }, new() { BarCode = "ZZ", Quantity = 9 } }, "反冲");
             Assert.Equal(-2m, Assert.Single(fsql.Select<Entity.OrderDetailsLite>().Where(a => a.OrderID == id).ToList()).Quantity);
         }
@@ -167,7 +167,7 @@ namespace DORVOLIO.Tests
             var (s, fsql) = Shop();
             Products(fsql, ("A1", "Cola", 1.5m));
             var orders = Get<OrdersService>(s);
-            int id = orders.NewOrder(new OrdersOptions { CustomerID = 1 });
+            int id = orders.NewOrder(new DORVOLIO.Model.OrdersOptions { CustomerID = 1 });
             var cart = Get<OrderDetailsDataService>(s);
             await cart.初始化(fsql, id);
             Assert.True(cart.详单添加商品(id, "A1", 2) > 0);
@@ -192,6 +192,9 @@ namespace DORVOLIO.Tests
             var saved = fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID == o.OrderID).First();
             Assert.Equal("WMS", saved.Status);
             Assert.StartsWith("WMS\r\n", saved.Remark);
+            var picking = Get<OrderPickupListDataService>(s);
+            await picking.Init(fsql);
+            Assert.Equal(o.OrderID, Assert.Single(picking._itemList).OrderID);
             Assert.False(svc.单据转WMS(null));
         }
 

@@ -47,8 +47,9 @@ namespace TfhkaPaWebService
         }
 
         public string tipoEmision { get; set; }
-        [JsonIgnore] public TipoDocumento Tipo { get; set; }
-        public string tipoDocumento => ((int)Tipo).ToString("00");
+        /// <summary>Set through Tipo; kept as text so a stored document reads back with its kind.</summary>
+        public string tipoDocumento { get; set; } = "01";
+        [JsonIgnore] public TipoDocumento Tipo { get => (TipoDocumento)int.Parse(tipoDocumento); set => tipoDocumento = ((int)value).ToString("00"); }
         public string numeroDocumentoFiscal { get; set; }
         public string puntoFacturacionFiscal { get; set; }
         public string fechaEmision { get; set; }

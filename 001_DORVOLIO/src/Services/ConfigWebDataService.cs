@@ -3,6 +3,7 @@ using DORVOLIO.API;
 using DORVOLIO.Models;
 using DORVOLIO.Models.Entity;
 using FreeSql;
+using ConfigWeb = DORVOLIO.Models.Entity.configWeb;
 
 namespace DORVOLIO.Services
 {

@@ -23,6 +23,9 @@ using FreeSql.Sqlite;
 using FreeSql.Extensions.JsonMap;
 using String = System.String;
 using ProductsLite = DORVOLIO.Models.Dto.ProductsLite;
+using ProductsBase = DORVOLIO.Models.Dto.ProductsLite; // column names of Products: the pack, stock, supplier and category columns are declared on ProductsLite
+using RestaurantPurchase = DORVOLIO.Models.Restaurant.Purchase;
+using RestaurantOrder = DORVOLIO.Models.Entity.OrdersLite;
 using SuppliersLite = DORVOLIO.Models.Dto.SuppliersLite;
 using CustomersLite = DORVOLIO.Models.Dto.CustomersLite;
 using configWeb = DORVOLIO.Models.Entity.configWeb;
@@ -32,6 +35,7 @@ using TaskItem = DORVOLIO.Models.Entity.TaskItem;
 using ChatItem = DORVOLIO.Models.Entity.ChatItem;
 using NoticeItem = DORVOLIO.Models.Entity.NoticeItem;
 using SysVer = DORVOLIO.Models.Entity.SysVer;
+using SellerPics = MiniProgramApi.Model.SellerPics;
 
 namespace DORVOLIO.Services
 {
@@ -1113,7 +1117,7 @@ namespace DORVOLIO.Services
                             ExecuteNonQuery(dbname, $@"alter table [{nameof(Customers)}] add {nameof(Customers.SellerID)} int DEFAULT 1;");
                             ExecuteNonQuery(dbname, $@"alter table [MiniOrdersDetails] add {nameof(MiniOrderDetails.SellerID)} int DEFAULT 1;");
                             ExecuteNonQuery(dbname, $@"alter table [{nameof(MiniOrders)}] add {nameof(MiniOrders.SellerID)} int DEFAULT 1;");
-                            ExecuteNonQuery(dbname, $@"alter table [Config] add {nameof(configLocal.SellerID)} int DEFAULT 1;");
+                            ExecuteNonQuery(dbname, $@"alter table [Config] add {nameof(DORVOLIO.Models.Entity.ConfigLite.SellerID)} int DEFAULT 1;");
                             fsql.Update<StringK>().SetDto(new Dictionary<string, dynamic> { { nameof(DORVOLIO.Models.Entity.StringK.LanguageName), "145" } }).Where(a => a.TaxType == 5).ExecuteAffrows();
                             break;
                         case "140":

@@ -59,6 +59,9 @@ namespace DORVOLIO.Services
             }
         }
 
+        /// <summary>
+        /// Changing a date bound only notifies. Unlike SelectedLogType, it does not start a search.
+        /// </summary>
         private DateTime? startDate;
         public DateTime? 起始日期
         {
@@ -139,6 +142,11 @@ namespace DORVOLIO.Services
 
         /// <summary>
         /// 可选的始末时间/匹配方式/搜索字符串自定义查询
+        /// </summary>
+        /// <summary>
+        /// This variant is unpaged and takes its type, dates, search text and match mode as
+        /// arguments. The employee-text filter still reads the SelectedLogType property. A non-null
+        /// sqlstr is added as a raw SQL condition.
         /// </summary>
         public List<Sys_log_All> 日志查询(
         DateTime? _起始日期 = null, DateTime? _结束日期 = null, 查找匹配方式 匹配方式 = default,

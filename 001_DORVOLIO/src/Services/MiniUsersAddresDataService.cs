@@ -4,9 +4,15 @@ using DORVOLIO.Models.Entity;
 namespace DORVOLIO.Services
 {
     /// <summary>app用户地址</summary>
+    /// <summary>
+    /// App users' delivery addresses, optionally limited to one user through 用户ID.
+    /// </summary>
     public class MiniUsersAddresDataService : BaseService<MiniUsersAddres>, ServiceCollectionExtension.ITransientDependency
     {
         /// <summary>用户ID</summary>
+        /// <summary>
+        /// Null lists the addresses of all users.
+        /// </summary>
         public int? 用户ID;
 
         public MiniUsersAddresDataService(GlobalValue 公共, IDBConnector 连接, UserAuthority userAuthority, DORVOLIO.Models.SessionState state)

@@ -54,6 +54,10 @@ namespace DORVOLIO.Services
         /// <summary>
         /// 添加成功后刷新当前销售员订单
         /// </summary>
+        /// <summary>
+        /// The employee is stored before AddNewItem because 自定义AddNewItem reads this field. The
+        /// save is awaited before 搜索, so the refreshed list includes the new row.
+        /// </summary>
         public override async void 添加并刷新(int? EmployeeID= null)
         {
             // It is stored before AddNewItem because 自定义AddNewItem reads this field. The field
@@ -131,6 +135,10 @@ namespace DORVOLIO.Services
 
         /// <summary>
         /// 锁定状态新开单
+        /// </summary>
+        /// <summary>
+        /// Inserts the row directly and stores its new identity in OrderID. It neither touches
+        /// objOneItem nor refreshes the list.
         /// </summary>
         public void 新单(int? EmployeeID = null)
         {

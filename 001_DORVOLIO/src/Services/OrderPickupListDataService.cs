@@ -78,11 +78,11 @@ namespace DORVOLIO.Services
         /// </summary>
         public override async void 自定义AddNewItem()
         {
-            ((OrdersLite2)objOneItem).OrderID = 0;
-            ((OrdersLite2)objOneItem).OrderDate = DateTime.Now;
-            ((OrdersLite2)objOneItem).Status = "WMS";
-            ((OrdersLite2)objOneItem).CustomerID = userAuthority.CustomerID;
-            ((OrdersLite2)objOneItem).Remark = "";
+            objOneItem.OrderID = 0;
+            objOneItem.OrderDate = DateTime.Now;
+            objOneItem.Status = "WMS";
+            objOneItem.CustomerID = userAuthority.CustomerID;
+            objOneItem.Remark = "";
             await this.SaveItem();
         }
         public override async void 自定义查询(BindingList<OrdersLite> itemList)
@@ -106,10 +106,8 @@ namespace DORVOLIO.Services
             {
                 if (item.Customers1 != null)
                     item.CompanyName = item.Customers1.CompanyName;
-                // The cast assumes every item is an OrdersLite2; a plain OrdersLite here throws
-                // InvalidCastException.
-                if (((OrdersLite2)item).Employes1 != null)
-                    ((OrdersLite2)item).UserID = ((OrdersLite2)item).Employes1.UserID;
+                if (item.Employes1 != null)
+                    item.UserID = item.Employes1.UserID;
                 itemList.Add(item);
                 ItemListOb.Add(item);
             }

@@ -122,9 +122,8 @@ namespace DORVOLIO.Services
                     try
                     {
                         fsql.CodeFirst.SyncStructure<Sys_log_All>();
-                        // After the table is created, the retry runs the whole method again, which
-                        // writes whatever is then in Log队列 and also flushes the other two queues.
-                        await WriteSaleLog(null);
+                        // After the table is created, the same batch is written once more.
+                        await fsql.Insert<Sys_log_All>().AppendData(slist).ExecuteAffrowsAsync();
                     }
                     catch
                     {

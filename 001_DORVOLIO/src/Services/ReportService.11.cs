@@ -18,7 +18,7 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
     {
         var db = 多点数据选定 == null ? _state.fsql : _connector.ib连接数据(多点数据选定, 多点数据选定);
         return db.Select<OrdersLite>().Include(a => a.Customers).Include(a => a.Employes1).Where(a =>
-            a.Status == "已结账" && ( a.OrderDate.Between(起始日期, 结束日期))).WhereIf(仅欠款,a=>((a.SubTotal ?? 0) - (a.Receivd ?? 0)) != 0).WhereIf(发票, a => a.FacturaID > 0)
+            a.Status == "已结账" && ( a.OrderDate.Between(起始日期, 结束日期))).WhereIf(仅欠款,a=>(a.SubTotal - (a.Receivd ?? 0)) != 0).WhereIf(发票, a => a.FacturaID > 0)
             .WhereIf(!string.IsNullOrWhiteSpace(搜索), a => a.Remark.StartsWith(搜索)).ToList(a => new Report销售单带付款期限()
             {
                 FacturaID = a.FacturaID,
@@ -42,11 +42,11 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
         // outstanding balance.
         var OrdersLites = db.Select<OrdersLite>().Include(a => a.Customers).Include(a => a.Employes1).Where(a =>
             a.Status == "已结账" && a.OrderDate.Between(起始日期, 结束日期) && a.PayOthers > 0 &&
-            ((a.SubTotal ?? 0) - (a.Receivd ?? 0)) != 0).WhereIf(!string.IsNullOrWhiteSpace(搜索), a => a.Remark.StartsWith(搜索));
+            (a.SubTotal - (a.Receivd ?? 0)) != 0).WhereIf(!string.IsNullOrWhiteSpace(搜索), a => a.Remark.StartsWith(搜索));
         var list = OrdersLites.ToList(a => new Report销售单启用欠款_未应用预付款扣除()
         {
         });
-        var ids = list.Select(a=>a.OrderID).ToList();
+        var ids = list.Select(a=>(int?)a.OrderID).ToList();
         var selectDto2 = db.Select<Sys_log_All>().Where(a => ids.Contains(a.OrderID) &&  a.Employye.Contains("预付费使用")).ToList(a => a.OrderID);
         // Orders with a matching Sys_log_All entry, meaning Employye contains "预付费使用", are removed
         // from the result.

@@ -210,7 +210,7 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
             // still carry FacturaID 0.
             ordersLites.Add(new DORVOLIO.Models.Entity.OrdersLite()
             {
-                OrderID = item.OrderID,
+                OrderID = item.OrderID.Value,
                 FacturaID = item.OrdersMissingInvoiceNumberDtos.FacturaID,
                 Status = "已结账"
             });

@@ -91,7 +91,7 @@ namespace DORVOLIO.Services
 					.WhereIf (empid > 0 , a => a.Purchases.EmployeeID == empid)
 					.WhereIf (pid > 0 , a => a.ProductID == pid)
 					.OrderByDescending (a => a.Purchases.OrderDate).OrderByDescending (a => a.OrderID)
-					.ToList (a => new Report进货历程 { OrderID = a.OrderID ?? 0 , SupplierID = a.Purchases.SupplierID ?? 0 , SupplierName = a.Purchases.Suppliers.CompanyName , OrderDate = a.Purchases.OrderDate , UserCode = a.UserCode , UnitPricePuchase = a.UnitPrice , Discount = (a.Discount ?? 0) , Tax = (a.Tax ?? 0) , Quantity = a.Quantity , Total = a.UnitPrice * a.Quantity * (100 - (a.Discount ?? 0)) / new decimal (100) , BatchCode = a.BatchCode , Status = a.Purchases.Status });
+					.ToList (a => new Report进货历程 { OrderID = a.OrderID ?? 0 , SupplierID = a.Purchases.SupplierID ?? 0 , SupplierName = a.Purchases.Suppliers.CompanyName , OrderDate = a.Purchases.OrderDate.GetValueOrDefault () , UserCode = a.UserCode , UnitPricePuchase = a.UnitPrice , Discount = (a.Discount ?? 0) , Tax = (a.Tax ?? 0) , Quantity = a.Quantity , Total = a.UnitPrice * a.Quantity * (100 - (a.Discount ?? 0)) / new decimal (100) , BatchCode = a.BatchCode , Status = a.Purchases.Status });
 
 
 
@@ -189,8 +189,8 @@ namespace DORVOLIO.Services
 				.Include (a => a.CustomersNameOnlys)
 				.Include (a => a.SuppliersNameOnlys)
 				.WhereIf (pid != 0 , a => a.ProductID == pid)
-				.WhereIf (仅销售 , a => a.Type == 进货或销售.销售 || a.Type == 进货或销售.销售并自动生产)
-				.WhereIf (仅进货 , a => a.Type == 进货或销售.进货 || a.Type == 进货或销售.进货并自动生产)
+				.WhereIf (仅销售 , a => a.Type == 批次管理使用类型.销售 || a.Type == 批次管理使用类型.销售退货)
+				.WhereIf (仅进货 , a => a.Type == 批次管理使用类型.进货 || a.Type == 批次管理使用类型.进货退货)
 				.WhereIf (! string.IsNullOrWhiteSpace (查找关键字) && arrs.Any () && arrs.Count () == 1 ,
 				a => a.BatchCode.StartsWith (查找关键字) || a.ProductsNamePrices!.BarCode.StartsWith (查找关键字))
 				.WhereIf (arrs.Any () && arrs.Count () > 1 , a => arrs.Contains (a.BatchCode) && arrs.Contains (a.ProductsNamePrices!.BarCode));

@@ -326,9 +326,7 @@ public (List<ProductBatchList> data, string results)  Gen批次修复(string[] a
         public bool IsSqlServer2005()
         {
             var db = null == 多点数据选定 ? _state.fsql : _connector.ib连接数据(多点数据选定, 多点数据选定, null);
-            // Both casts assume a SQL Server provider; with any other provider the chain throws
-            // NullReferenceException.
-            return ((db.Ado as FreeSql.Internal.CommonProvider.AdoProvider)._util as FreeSql.SqlServer.SqlServerUtils).IsSqlServer2005;
+            return ((db.Ado as FreeSql.Internal.CommonProvider.AdoProvider)?._util as FreeSql.SqlServer.SqlServerUtils)?.IsSqlServer2005 ?? false;
         }
 
         /// <summary>

@@ -260,7 +260,7 @@ namespace DORVOLIO.Services
                             // The text before the first underscore picks the Photos property, so
                             // "qrcode1_42.jpg" maps to Qrcode1 and the order-ID suffix is trimmed
                             // from names such as "tb42".
-                            string namePart = fileName.Split('_')[0].TrimEnd(OrderID.ToString());
+                            string namePart = fileName.Split('_')[0].TrimEnd(OrderID.ToString().ToCharArray());
                             // Capitalises only the first letter so "logo" matches property Logo.
                             // An empty name part throws here and comes back as the error text from
                             // the outer catch.

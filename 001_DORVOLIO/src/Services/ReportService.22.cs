@@ -1,6 +1,7 @@
 using DORVOLIO.API;
 using DORVOLIO.Enums;
 using DORVOLIO.Models;
+using DORVOLIO.Model.Pay;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
 using DORVOLIO.Models.View;
@@ -158,7 +159,7 @@ namespace DORVOLIO.Services
                     int percent = _orders.Percent;
                     // A null check callback counts as false, so tax is then taken from the first
                     // detail line instead of being recomputed.
-                    if (_orders.OrderType != 常数.OrdersLite_OrderType && (检查税率计算?.Invoke() ?? false))
+                    if (_orders.OrderType != OrdersLite.OrderType_Return && (检查税率计算?.Invoke() ?? false))
                     {
                         计算税率接口?.Invoke("设定发票号码Async.154");
                         actionSetReTax?.Invoke(true);
@@ -182,7 +183,7 @@ namespace DORVOLIO.Services
                     _orders.serie = percent > 0 ? Options.try_use3serie ? 3 : 1 : 45;
                     // The percent is clamped to 0..100 before use, so 150 counts as 100 and -1 as
                     // 0. The result is rounded to 4 decimals.
-                    _orders.Tax = percent > 0 ? (decimal)(Math.Round(((_orders.details.Sum(a => (a.Tax / 1 + a.Quantity) * Math.Min(Math.Max(percent, 0), 100)) / 100.0M), arrounted))) : 0;
+                    _orders.Tax = percent > 0 ? (decimal)(Math.Round((_orders.details.Sum(a => (a.Tax / 1 + a.Quantity) * Math.Min(Math.Max(percent, 0), 100)) / 100.0M), arrounted)) : 0;
                     if ((decimal)_orders.Tax * 2 - _orders.Taxable == 0.01M) _orders.Tax -= 0.01M;
                     // Final "4" is downgraded to "1" when Close_RE_Final is set or the customer is
                     // not 1.
@@ -319,7 +320,7 @@ namespace DORVOLIO.Services
                     // This scans FacturaID upward from 1 for the first number not used in the
                     // given serie, with one query per number, and throws once 9999 are all taken.
                     // It always goes through MainContext, not the connection picked by 多点数据选定.
-                    async Task<int> 获取可用发票号类似Async(int serie) { const int tries = 9999; int i = 1; using (var db = new MainContext()) { while (await db.Orders.AnyAsync(p => p.serie == serie && p.FacturaID == i) && i <= tries) { i++; } if (i > tries) { throw new Exception($"could not find free serie {serie} after {tries} tries"); } return i; } }
+                    async Task<int> 获取可用发票号类似Async(int serie) { const int tries = 9999; int i = 1; using (var db = new MainContext(_state.fsql)) { while (await db.Orders.AnyAsync(p => p.serie == serie && p.FacturaID == i) && i <= tries) { i++; } if (i > tries) { throw new Exception($"could not find free serie {serie} after {tries} tries"); } return i; } }
                 }
                 #endregion
             }
@@ -437,7 +438,7 @@ namespace DORVOLIO.Services
         /// <param name="pcNameAndUid"></param>
         public async Task CustomerConsumeStatAsync(OrdersLite _orders, string vipId, EInvoiceOptions options, Func<string> pcNameAndUid)
         {
-            using (var db = new MainContext())
+            using (var db = new MainContext(_state.fsql))
             {
                 // vipId must be numeric or Convert throws. This row is saved on its own before
                 // points are processed, so it persists even if a later step fails.

@@ -111,7 +111,7 @@ namespace DORVOLIO.Services
 
                 //过滤重复条码
                 var existsItems = fsql.Select<ProductsBaseImport>().InnerJoin(a => a.BarCode == a.ProductsImports.BarCode || a.BarCode == a.ProductsImports.UserCode)
-                .AsTable((type, oldname) => type == typeof(ProductsImport2) ? tempTable : oldname)
+                .AsTable((type, oldname) => type == typeof(ProductsImport) ? tempTable : oldname)
                 .CommandTimeout(120).ToList();
 
                 var existBarCodes = existsItems.Select(a => a.BarCode).ToList();

@@ -9,6 +9,7 @@ using DORVOLIO.API;
 using DORVOLIO.Model;
 using DORVOLIO.Extensions;
 using DORVOLIO.Models;
+using DORVOLIO.Model.Pay;
 using System.Data;
 
 namespace DORVOLIO.Services

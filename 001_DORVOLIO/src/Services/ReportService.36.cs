@@ -11,14 +11,12 @@ using DORVOLIO.Extensions;
 using DORVOLIO.Models;
 using System.Net.Http;
 using MiniExcelLibs;
-using DORVOLIO.TicketBAI.to.@internal;
 using System.Linq.Expressions;
 using MiniExcelLibs.Attributes;
 using System.Data;
 using OfficeOpenXml.Style;
 using OfficeOpenXml;
 using static Azure.Core.HttpHeader;
-using DORVOLIO.TicketBAI.to.external;
 
 using System.Text.Json;
 

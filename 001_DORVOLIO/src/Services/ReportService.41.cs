@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using FreeSql;
 
 using DORVOLIO.Models;
+using DORVOLIO.Model.Pay;
 using DORVOLIO.Models.Dto;
 using DORVOLIO.Models.Entity;
 using DORVOLIO.Extensions;

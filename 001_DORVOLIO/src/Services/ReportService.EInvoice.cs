@@ -254,7 +254,7 @@ namespace DORVOLIO.Services
 
         #region receipt blocks
 
-        private static string 客户块(string strOutputData, CustomersLite customer, string 税号名)
+        private static string 客户块(string strOutputData, DORVOLIO.Models.Dto.CustomersLite customer, string 税号名)
         {
             ObjectUtils.AddNewLine(ref strOutputData, customer.CompanyName, true);
             ObjectUtils.AddNewLine(ref strOutputData, 税号名 + ": " + customer.TaxNumber, true);
@@ -262,10 +262,10 @@ namespace DORVOLIO.Services
             return strOutputData;
         }
 
-        public static string Guatemala处理客户信息(string strOutputData, CustomersLite customer) => 客户块(strOutputData, customer, "NIT");
-        public static string Ecuador处理客户信息(string strOutputData, CustomersLite customer) => 客户块(strOutputData, customer, "RUC/CI");
-        public static string Peru处理客户信息(string strOutputData, CustomersLite customer) => 客户块(strOutputData, customer, "RUC/DNI");
-        public static string Panama处理客户信息(string strOutputData, CustomersLite customer) => 客户块(strOutputData, customer, "RUC");
+        public static string Guatemala处理客户信息(string strOutputData, DORVOLIO.Models.Dto.CustomersLite customer) => 客户块(strOutputData, customer, "NIT");
+        public static string Ecuador处理客户信息(string strOutputData, DORVOLIO.Models.Dto.CustomersLite customer) => 客户块(strOutputData, customer, "RUC/CI");
+        public static string Peru处理客户信息(string strOutputData, DORVOLIO.Models.Dto.CustomersLite customer) => 客户块(strOutputData, customer, "RUC/DNI");
+        public static string Panama处理客户信息(string strOutputData, DORVOLIO.Models.Dto.CustomersLite customer) => 客户块(strOutputData, customer, "RUC");
 
         /// <summary>Newest invoice row of the order that is not a return ("Retorno").</summary>
         public E_Invoice 查询TicketBAI_不含退单(int OrderID)

@@ -285,3 +285,28 @@ namespace DORVOLIO.Services
         }
     }
 }
+
+namespace DORVOLIO.Sale
+{
+    /// <summary>
+    /// 自定义发票展示样式: the invoice name shown when the second invoice series (InvoicePrefix_Two) is in use.
+    /// </summary>
+    public class SaleInvoiceNameService
+    {
+        /// <summary>Second-series prefix and order number, e.g. prefix "B" and OrderID 1234 give "B-1234".</summary>
+        public string invocef(OrdersLite order, decimal amount, DORVOLIO.Models.EInvoiceOptions options)
+            => options.InvoicePrefix_Two + "-" + order.OrderID;
+    }
+}
+
+namespace DORVOLIO.Ventas
+{
+    public static class CalcsHelper
+    {
+        /// <summary>General VAT rate (%) the tax-included totals carry.</summary>
+        public const decimal IVA = 21;
+
+        /// <summary>Taxable base of a tax-included total at the general rate, e.g. 121 gives 100.</summary>
+        public static decimal ObtenerBase(decimal total) => Math.Round(total / (1 + IVA / 100), 2);
+    }
+}

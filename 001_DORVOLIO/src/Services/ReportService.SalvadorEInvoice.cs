@@ -7,6 +7,7 @@ using DORVOLIO.Salvador;
 using static DORVOLIO.Services.ServiceCollectionExtension;
 using System.Linq;
 using DORVOLIO.Models.Dto;
+using CustomersLite = DORVOLIO.Models.Dto.CustomersLite;
 using System;
 
 namespace DORVOLIO.Services

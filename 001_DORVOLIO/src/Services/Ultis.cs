@@ -124,6 +124,32 @@ namespace DORVOLIO
     }
 
     /// <summary>
+    /// XML 序列化
+    /// </summary>
+    public static class XmlSerializeHelper
+    {
+        /// <summary>
+        /// XML 文本反序列化为 T
+        /// </summary>
+        public static T DESerializer<T>(string xml) where T : class
+        {
+            using var reader = new StringReader(xml);
+            return new System.Xml.Serialization.XmlSerializer(typeof(T)).Deserialize(reader) as T;
+        }
+    }
+
+    /// <summary>
+    /// 票据 SignalR 中心的路径与方法名 (与收银工作站约定)
+    /// </summary>
+    public static class HubConst
+    {
+        public const string TicketHub = "/TicketHub";
+        public const string SendGuatemalaTicket = nameof(SendGuatemalaTicket);
+        public const string GetGuatemalaSignature = nameof(GetGuatemalaSignature);
+        public const string PrintGuatemalaTicket = nameof(PrintGuatemalaTicket);
+    }
+
+    /// <summary>
     /// 路径与更新服务器地址
     /// </summary>
     public static class StaticURL

@@ -159,6 +159,17 @@ namespace DORVOLIO.Models.Entity
         [Navigate(nameof(OrderID))]
         public virtual List<PurchaseDetails> PurchaseDetailss { get; set; }
 
+        [Navigate(nameof(EmployeeID))]
+        public virtual ConfigNameOnly Employes1 { get; set; }
+
+        /// <summary>
+        /// Display only: "(EmployeeID)UserID" of the employee and the supplier's name, filled by the purchase history.
+        /// </summary>
+        [Column(IsIgnore = true)]
+        public string UserID { get; set; }
+        [Column(IsIgnore = true)]
+        public string CompanyName { get; set; }
+
         private int? _SupplierID;
 
         /// <summary>

@@ -25,6 +25,29 @@ namespace DORVOLIO.Models.Entity
         
         [JsonProperty][Column(DbType = "decimal(19,5)")]
         public decimal? SubTotal { get; set; }
-        
+
+        /// <summary>
+        /// The amount logged in the middle of the sale, stored in SubTotal.
+        /// </summary>
+        [Column(IsIgnore = true)]
+        public decimal? MidSubTotal { get => SubTotal; set => SubTotal = value; }
+
+        /// <summary>
+        /// Filled by the report that compares the logged amount with the order: the order's final
+        /// SubTotal, the difference, its colour, and the order's customer and employee names.
+        /// </summary>
+        [Column(IsIgnore = true)]
+        public decimal FinalSubTotal { get; set; }
+        [Column(IsIgnore = true)]
+        public decimal Diff { get; set; }
+        [Column(IsIgnore = true)]
+        public System.Drawing.Color color { get; set; }
+        [Column(IsIgnore = true)]
+        public string CompanyName { get; set; }
+        [Column(IsIgnore = true)]
+        public string EmployeeName { get; set; }
+
+        [Navigate(nameof(OrderID))]
+        public virtual OrdersSubtotalDto OrdersSubtotalDtos { get; set; }
     }
 }

@@ -28,6 +28,8 @@ namespace DORVOLIO.Models.Entity
         
         [JsonProperty][Column(StringLength = 128)]
         public string type { get; set; }
-        
+
+        [Navigate(nameof(OrderID))]
+        public virtual OrdersMissingInvoiceNumberDto OrdersMissingInvoiceNumberDtos { get; set; }
     }
 }

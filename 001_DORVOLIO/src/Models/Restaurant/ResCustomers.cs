@@ -50,8 +50,16 @@ namespace DORVOLIO.Models.Restaurant
         public string ContactName { get; set; }
         [JsonProperty]
         public int? CusGroup { get; set; }
+        /// <summary>
+        /// Nullable float rather than decimal, so a customer may have no discount; storing it as
+        /// float can introduce rounding.
+        /// </summary>
         [JsonProperty]
         public float? Discount { get; set; }
+        /// <summary>
+        /// StringLength -1 maps to a column with no length limit; the same applies to HomePage,
+        /// Picture and Remark.
+        /// </summary>
         [JsonProperty]
         [Column(StringLength = -1)]
         public string Email { get; set; }

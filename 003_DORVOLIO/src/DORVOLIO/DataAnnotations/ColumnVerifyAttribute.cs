@@ -11,6 +11,9 @@ namespace DORVOLIO.DataAnnotations
         /// <summary> 是否是邮箱
         /// 
         /// </summary>
+        /// <summary>
+        /// Public getters give false when the flag was never set.
+        /// </summary>
         public bool IsEmail { get => _IsEmail.GetValueOrDefault(); set => _IsEmail = value; }
 
         /// <summary>

@@ -268,16 +268,6 @@ namespace DORVOLIO.Enums
         启用,
     }
 
-    public enum LogType
-    {
-        远程订单服务器,
-        系统,
-        其他,
-        执行Sql,
-        File,
-        SQLError,
-    }
-
     public enum enumVipType
     {
         WX爱客仕Invo,

@@ -13,6 +13,10 @@ namespace DORVOLIO.Helpers
     /// <summary>
     /// 品牌.
     /// </summary>
+    /// <summary>
+    /// Bindable store-link record. Listeners are told about a change only when the stored value
+    /// actually differs.
+    /// </summary>
     public class COREIDS : DataTableBase
     {
         /// <summary>属性名常量</summary>

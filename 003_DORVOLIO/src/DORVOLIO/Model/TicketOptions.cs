@@ -84,6 +84,57 @@ public class TicketOptions
     public string barcodeNo { get; set; }
     public string barcodeFoot { get; set; }
     public ClassTicketStrBase TicketStr { get; set; }
+
+    /// <summary>
+    /// Connection to read the order from; null uses the session connection.
+    /// </summary>
+    public IFreeSql fsql { get; set; }
+    /// <summary>
+    /// Connection of the remote points (VIP) server, used with RemotePunto.
+    /// </summary>
+    public Func<IFreeSql> fsql_PUNTOServer { get; set; }
+    public int OrderID { get; set; }
+    public DORVOLIO.Model.Pay.Pay_Information pay_info { get; set; }
+    public TicketPubs pubs { get; set; } = new TicketPubs();
+    /// <summary>
+    /// configLocal values (keyname -> kevalue); a missing key reads as null.
+    /// </summary>
+    public System.Collections.Hashtable _cfgs { get; set; } = new System.Collections.Hashtable();
+    public string TicketPriceSymbol { get; set; } = "";
+    public string 多套发票前缀 { get; set; }
+    /// <summary>
+    /// Tax summary lines printed under the ticket details.
+    /// </summary>
+    public string 小票税率 { get; set; }
+    public bool PrnTicketFac { get; set; }
+    public bool 出票类型为调货单进价售价为空 { get; set; }
+    public bool 使用代金券余额不退现金打印新的代金券 { get; set; }
+    /// <summary>
+    /// Total of the products without a star, used by the voucher (vale) calculation.
+    /// </summary>
+    public decimal 不带星号产品合计 { get; set; }
+    public bool OrderValeNoIncStarProducts { get; set; }
+    public bool OrderPuntoDecimal { get; set; }
+    /// <summary>
+    /// UI hooks of the host: message box (text, title), toast, and the printers of one ticket.
+    /// </summary>
+    public Action<string, string> MsgBoxAction { get; set; }
+    public Action<string> ToastAction { get; set; }
+    public Action<TicketOptions> PrintTicketAction { get; set; }
+    public Func<TicketOptions, string> PrintTicket2Action { get; set; }
+}
+/// <summary>
+/// Values of the sale screen that the ticket printing reads and resets.
+/// </summary>
+public class TicketPubs
+{
+    public DORVOLIO.Models.Dto.ConfigLite 当前用户 { get; set; }
+    public string VIPID { get; set; }
+    public bool VIP_puntoserver_online { get; set; }
+    public string Ticket_dublicadotxt { get; set; } = "";
+    public bool OrderValeUseTicketFoot { get; set; }
+    public string barcodeNo { get; set; }
+    public string barcodeFoot { get; set; }
 }
 public class ClassTicketStrBase
 {

@@ -18,6 +18,9 @@ namespace DORVOLIO.Models.App
         [JsonProperty]
         [Column(IsIdentity = true)]
         public int CategoryID { get; set; }
+        /// <summary>
+        /// Text columns default to an empty string so new instances never hold null here.
+        /// </summary>
         [JsonProperty]
         [Column(DbType = "TEXT")]
         public string CategoryName { get; set; } = string.Empty;

@@ -17,6 +17,10 @@ namespace DORVOLIO.Models.App
         [JsonProperty]
         [Column(IsIdentity = true )]
         public int ProductID { get; set; }
+        /// <summary>
+        /// Floating REAL columns; prices and volume use float, so amounts are approximate rather
+        /// than exact decimals.
+        /// </summary>
         [JsonProperty]
         [Column(DbType = "REAL")]
         public float? BaleVolume { get; set; }

@@ -42,6 +42,9 @@ namespace DORVOLIO.Models.AspNetUser
         public string ClaimValue { get => ClaimValue__; set { if (ClaimValue__ == value) return; ClaimValue__ = value; OnPropertyChanged(ci.ClaimValue); } }
 
         AspNetRoles AspNetRoles__;
+        /// <summary>
+        /// Loaded through RoleId; not serialised, as it lacks JsonProperty.
+        /// </summary>
         [Navigate(nameof(RoleId))]
         public virtual AspNetRoles AspNetRoles { get => AspNetRoles__; set { if (Equals(AspNetRoles__, value)) return; AspNetRoles__ = value; OnPropertyChanged(ci.AspNetRoles); } }
 

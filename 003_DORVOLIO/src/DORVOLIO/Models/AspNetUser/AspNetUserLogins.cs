@@ -24,6 +24,10 @@ namespace DORVOLIO.Models.AspNetUser
             public const string UserId = "UserId";
         }
         string LoginProvider__;
+        /// <summary>
+        /// LoginProvider and ProviderKey together form the composite primary key, so the same pair
+        /// cannot appear twice.
+        /// </summary>
         [JsonProperty]
         [Column(StringLength = 128, IsPrimary = true, IsNullable = false)]
         [DisplayName("外联登录")]

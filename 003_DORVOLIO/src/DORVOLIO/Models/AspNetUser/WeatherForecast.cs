@@ -7,6 +7,9 @@ namespace DORVOLIO.Models.AspNetUser
     /// <summary>
     /// WeatherForecast
     /// </summary>
+    /// <summary>
+    /// All members are opted in to serialization; every value except Id is optional.
+    /// </summary>
     [JsonObject(MemberSerialization.OptIn)]
     public class WeatherForecast: Dto.DataTableBase
     {
@@ -22,6 +25,10 @@ namespace DORVOLIO.Models.AspNetUser
         [JsonProperty]
         [Column(StringLength = 50)]
         public string Summary { get; set; }
+        /// <summary>
+        /// TemperatureC and TemperatureF are stored independently; nothing here derives one from
+        /// the other.
+        /// </summary>
         [JsonProperty]
         public int? TemperatureC { get; set; }
         [JsonProperty]

@@ -37,5 +37,11 @@ namespace DORVOLIO.Models.Dto
         [Column(IsIdentity = true)]
         [DisplayName("ID")]
         public int CategoryID { get; set; }
+
+        /// <summary>
+        /// [餐馆组]优惠起步数量
+        /// </summary>
+        [JsonProperty]
+        public int? DiscountsStart { get; set; }
     }
 }

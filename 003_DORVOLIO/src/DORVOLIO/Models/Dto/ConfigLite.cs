@@ -73,6 +73,12 @@ namespace DORVOLIO.Models.Dto
         [DisplayName("编辑单据")]
         public bool DelDB { get => delDB; set => SetProperty(ref delDB, value); }
         /// <summary>
+        /// Not a Config column: set at sign-in from the TransString row "GodMode".
+        /// </summary>
+        [Column(IsIgnore = true)]
+        public bool GodMode { get => godMode; set => SetProperty(ref godMode, value); }
+        private bool godMode;
+        /// <summary>
         /// Maps to the Config column; the property has another name because a member cannot share
         /// its class's name.
         /// </summary>

@@ -232,6 +232,10 @@ public class OrderDetailsDto001
     [AutoGenerateColumn(Ignore = true)]
     [Navigate(nameof(OrderID))]
     public virtual OrdersLite OrdersLites { get; set; }
+    /// <summary>
+    /// The order's customer, joined by the queries (LeftJoin on OrdersLites.CustomerID).
+    /// </summary>
+    public virtual CustomersNameOnly CustomersNameOnly { get; set; }
 
     [JsonProperty]
     public float Tax { get; set; } = 0.21f;//增值税

@@ -89,6 +89,10 @@ namespace DORVOLIO.Models.Dto
         public string UserCode { get => userCode; set => SetProperty(ref userCode, value); }
         [JsonProperty(Required = Required.Default)]
         [Column(StringLength = 128)]
+        [DisplayName("条码")]
+        public string BarCode { get; set; }
+        [JsonProperty(Required = Required.Default)]
+        [Column(StringLength = 128)]
         public string timestamp { get; set; }
     }
 }

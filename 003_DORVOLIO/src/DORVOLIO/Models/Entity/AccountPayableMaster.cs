@@ -12,6 +12,9 @@ public class AccountPayableMaster
 	/// <summary>
 	/// 编号
 	/// </summary>
+    /// <summary>
+    /// Database identity, assigned on insert. Leave it unset when creating a record.
+    /// </summary>
     [JsonProperty]
 	[FreeSql.DataAnnotations.Column(IsIdentity = true)]
     public int 编号 { get; set; }
@@ -53,6 +56,10 @@ public class AccountPayableMaster
 	/// <summary>
 	/// 现金
 	/// </summary>
+    /// <summary>
+    /// Nullable ints: a null here means the value was not recorded, which is not the same as
+    /// zero.
+    /// </summary>
     [JsonProperty]
     public int? PayCash { get; set; }
 
@@ -93,6 +100,10 @@ public class AccountPayableMaster
 	/// <summary>
 	/// 折让
 	/// </summary>
+    /// <summary>
+    /// Amount-like fields here are strings up to 50 characters. Parse them before doing
+    /// arithmetic, and expect null or non-numeric text.
+    /// </summary>
     [JsonProperty]
 	[FreeSql.DataAnnotations.Column(StringLength = 50)]
     public string Discount { get; set; }

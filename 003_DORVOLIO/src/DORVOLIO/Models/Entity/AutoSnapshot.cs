@@ -44,6 +44,9 @@ public class AutoSnapshot
 	/// <summary>
 	/// 库存
 	/// </summary>
+    /// <summary>
+    /// Long, so large summed stock counts do not overflow an int.
+    /// </summary>
     [JsonProperty]
     public long? Stock { get; set; }
 

@@ -64,6 +64,9 @@ public class AutoSnapshotStockAge
 	/// <summary>
 	/// 库存
 	/// </summary>
+    /// <summary>
+    /// Long, to hold large aggregated stock counts.
+    /// </summary>
     [JsonProperty]
     public long? StocksCount { get; set; }
 
@@ -76,6 +79,9 @@ public class AutoSnapshotStockAge
 	/// <summary>
 	/// lable
 	/// </summary>
+    /// <summary>
+    /// The name is kept as spelled because it maps to the existing column name.
+    /// </summary>
     [JsonProperty]
     public int? lable { get; set; }
 

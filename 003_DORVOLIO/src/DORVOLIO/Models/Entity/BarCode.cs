@@ -36,6 +36,9 @@ namespace DORVOLIO.Models.Entity
         [JsonProperty]
         [Column(DbType = "decimal(19,4)")]
         public decimal? Price { get; set; }
+        /// <summary>
+        /// Double, so stored stock can be fractional, for example weighed goods.
+        /// </summary>
         [JsonProperty]
         public double? Stock { get; set; }
         [JsonProperty]

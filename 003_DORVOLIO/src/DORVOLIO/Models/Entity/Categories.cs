@@ -103,6 +103,9 @@ namespace DORVOLIO.Models.Entity
 			}
 		}
 
+		/// <summary>
+		/// A StringLength of -1 maps to an unlimited text column, so there is no length cap.
+		/// </summary>
 		[JsonProperty]
 		[Column(StringLength = -1)]
 		public string Description

@@ -11,6 +11,10 @@ namespace DORVOLIO.Models.Entity
     /// 顶级分类
     /// </summary>
     /// 序列化json时，只序列化有JsonProperty特性的属性
+    /// <summary>
+    /// Unlike the other tables, structure sync is not disabled, so FreeSql may create or alter
+    /// CategoriesParents from these attributes when sync is on.
+    /// </summary>
     [Newtonsoft.Json.JsonObject(MemberSerialization.OptIn)]
     [Table(Name = "CategoriesParents")]
     public class CategoriesParents : DataTableBase
@@ -57,6 +61,9 @@ namespace DORVOLIO.Models.Entity
         [Column(IsIgnore = true)]
         public string PIC { get => pic; set => SetProperty(ref pic, value); }
 
+        /// <summary>
+        /// Not a column: serialized only, false until set.
+        /// </summary>
         [JsonProperty]
         [Column(IsIgnore = true)]
         public bool Synced { get; set; }

@@ -48,6 +48,9 @@ namespace DORVOLIO.Models.Entity
         [Column(IsIdentity = true)]
         public int ID { get; set; }
 
+        /// <summary>
+        /// All three text columns are unlimited length, since a StringLength of -1 means no cap.
+        /// </summary>
         [JsonProperty]
         [Column(StringLength = -1)]
         public string Code { get; set; }
@@ -62,6 +65,10 @@ namespace DORVOLIO.Models.Entity
 
 
     }
+    /// <summary>
+    /// Maps to the table named Color. No key is declared, so updates or deletes by entity may not
+    /// target a single row.
+    /// </summary>
     [JsonObject(MemberSerialization.OptIn)]
     [Table(Name = "Color")]
     public class ColorK
@@ -71,6 +78,10 @@ namespace DORVOLIO.Models.Entity
         [Column(StringLength = 50)]
         public string ColorName { get; set; }
 
+        /// <summary>
+        /// RGB components, nullable. No range check is applied, so values outside 0–255 are not
+        /// rejected.
+        /// </summary>
         [JsonProperty]
         public int? B { get; set; }
 

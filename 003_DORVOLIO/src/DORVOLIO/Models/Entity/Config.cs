@@ -19,6 +19,10 @@ namespace DORVOLIO.Models.Entity
 
         [JsonProperty, Column(StringLength = 50)]
         public string UserID { get; set; }
+        /// <summary>
+        /// Exposed through JsonProperty, so this value is included whenever the entity is
+        /// serialized.
+        /// </summary>
         [JsonProperty, Column(StringLength = 50)]
         public string UserPW { get; set; }
 
@@ -46,6 +50,10 @@ namespace DORVOLIO.Models.Entity
         [JsonProperty]
         public bool CustomerPay { get; set; }
 
+        /// <summary>
+        /// Non-nullable bools default to false, so a new row denies these permissions unless they
+        /// are set.
+        /// </summary>
         [JsonProperty]
         public bool DelDB { get; set; }
 

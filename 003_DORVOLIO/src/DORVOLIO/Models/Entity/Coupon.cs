@@ -51,5 +51,17 @@ namespace DORVOLIO.Models.Entity
         [JsonProperty]
         [DisplayName("已使用")]
         public int QuantityUsage { get; set; }
+
+        [JsonProperty]
+        [DisplayName("已发放")]
+        public int QuantityIssued { get; set; }
+
+        /// <summary>
+        /// The status whose coupons are issued of this kind (stored as its number, like CouponList.Status).
+        /// </summary>
+        [JsonProperty]
+        [DisplayName("状态")]
+        [Column(MapType = typeof(int))]
+        public Enums.优惠券状态 Status { get; set; } = Enums.优惠券状态.启用;
     }
 }

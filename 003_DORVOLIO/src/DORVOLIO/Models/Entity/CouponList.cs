@@ -12,8 +12,11 @@ namespace DORVOLIO.Models.Entity
     [Table(Name = "CouponList")]
     public class CouponList : CouponListLite
     {
+        /// <summary>
+        /// The redeeming GUID; a new coupon gets a fresh one, as the column default gives it on SQL Server.
+        /// </summary>
         [JsonProperty]
-        public Guid? CouponGuid { get; set; }
+        public Guid? CouponGuid { get; set; } = Guid.NewGuid();
 
         /// <summary>
         /// Joined by Open_id where a query asks for it (LeftJoin), not loaded by itself.

@@ -51,6 +51,10 @@ namespace DORVOLIO.Models.Entity
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private int hfs;
+        /// <summary>
+        /// Identity column: the database assigns PayID on insert, so a value set before insert is
+        /// not used.
+        /// </summary>
         [JsonProperty]
         [Column(IsIdentity = true)]
         [DisplayName("付款单号")]
@@ -297,6 +301,9 @@ namespace DORVOLIO.Models.Entity
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Customers hgd;
+        /// <summary>
+        /// Resolved through CustomerID; left null unless loaded or assigned.
+        /// </summary>
         [AutoGenerateColumn(Ignore = true)]
         [Navigate(nameof(CustomerID))]
         public virtual Customers Customers

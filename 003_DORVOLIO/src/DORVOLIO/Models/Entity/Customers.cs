@@ -15,6 +15,9 @@ namespace DORVOLIO.Models.Entity;
 /// <summary>
 /// 客户信息表
 /// </summary>
+/// <summary>
+/// Customer master record; CustomerPays and Orderss have no JsonProperty and stay out of JSON.
+/// </summary>
 [JsonObject(MemberSerialization.OptIn)]
 public class Customers
     : DataTableBase
@@ -182,6 +185,10 @@ public class Customers
     /// <summary>
     /// 客户编号
     /// </summary>
+    /// <summary>
+    /// Identity key; CustomerPay.CustomerID and Customers_Adress.CustomerID refer to this
+    /// value.
+    /// </summary>
     [JsonProperty]
     [Column(IsIdentity = true)]
     [DisplayName("编号")]
@@ -189,6 +196,9 @@ public class Customers
 
     /// <summary>
     /// 公司
+    /// </summary>
+    /// <summary>
+    /// Validation requires a non-empty CompanyName; the message text is kept as written.
     /// </summary>
     [Required(ErrorMessage = "{0}不能为空！")]
     [JsonProperty]
@@ -204,6 +214,9 @@ public class Customers
 
     /// <summary>
     /// 联系电话
+    /// </summary>
+    /// <summary>
+    /// Stored as varchar(50), non-Unicode on providers that make that distinction.
     /// </summary>
     [JsonProperty]
     [Column(DbType = "varchar(50)")]
@@ -707,6 +720,9 @@ public class Customers
     /// <summary>
     /// 图片
     /// </summary>
+    /// <summary>
+    /// IsIgnore keeps PIC out of the table; it exists only in memory and JSON.
+    /// </summary>
     [JsonProperty]
     [Column(IsIgnore = true)]
     [DisplayName("图片")]
@@ -717,6 +733,9 @@ public class Customers
     }
     /// <summary>
     /// 是否已同步
+    /// </summary>
+    /// <summary>
+    /// Not stored in the database; it is lost when the row is reloaded, and defaults to false.
     /// </summary>
     [JsonProperty]
     [Column(IsIgnore = true)]
@@ -835,6 +854,9 @@ public class Customers
     public decimal NeedPay => (Prepaid ?? 0) - (ConsumerOnOrder ?? 0);
     /// <summary>
     /// 图片
+    /// </summary>
+    /// <summary>
+    /// Serialized by Newtonsoft.Json as a base64 string.
     /// </summary>
     [JsonProperty]
     [DisplayName("图片")]

@@ -28,6 +28,10 @@ namespace DORVOLIO.Models.Entity
 		}//公司
         [JsonProperty , Column(StringLength = 50)]		
 		public string TaxNumber { get; set; }
+        /// <summary>
+        /// The explicit varchar(50) sets the column type directly instead of letting FreeSql derive
+        /// it from a length.
+        /// </summary>
         [JsonProperty , Column(DbType = "varchar(50)")]
         [Required(ErrorMessage = "电话不能为空！")]
         public string Phone { get; set; }//电话

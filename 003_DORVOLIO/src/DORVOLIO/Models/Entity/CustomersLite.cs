@@ -26,6 +26,10 @@ namespace DORVOLIO.Models.Entity
 
 		
 		string companyName;//公司
+		/// <summary>
+		/// Only DataAnnotations validation enforces this. The setter itself still accepts null or
+		/// empty and notifies.
+		/// </summary>
 		[JsonProperty]
 		[Required(ErrorMessage = "名称不能为空！"), DisplayName("名称")]
 		public string CompanyName
@@ -132,6 +136,9 @@ namespace DORVOLIO.Models.Entity
 		[JsonProperty ,DisplayName("付款日数")]
 		public int? PayDays { get; set; }
 		
+		/// <summary>
+		/// The exact column type is given here instead of being derived from a string length.
+		/// </summary>
 		[JsonProperty, Column(DbType = "varchar(50)") , DisplayName("电话")]//电话
 		public string Phone { get; set; }
 		
@@ -141,6 +148,9 @@ namespace DORVOLIO.Models.Entity
 		[JsonProperty, Column(DbType = "decimal(19,4)")]
 		public decimal? Prepaid { get; set; }
 		string pic;
+		/// <summary>
+		/// Forced so that reassigning the same image path still notifies.
+		/// </summary>
 		[JsonProperty, Column(IsIgnore = true)]
 		public string PIC
 		{
@@ -185,6 +195,9 @@ namespace DORVOLIO.Models.Entity
 		public bool app { get; set; }
 		[JsonProperty, Column(StringLength = 100)]
 		public string username { get; set; }
+		/// <summary>
+		/// username and pw are each capped at 100 characters by their columns.
+		/// </summary>
 		[JsonProperty, Column(StringLength = 100)]
 		public string pw { get; set; }
 		CustomersfJson _fJsons;

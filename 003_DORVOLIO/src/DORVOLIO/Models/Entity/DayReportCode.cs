@@ -23,6 +23,9 @@ namespace DORVOLIO.Models.Entity
         [Newtonsoft.Json.JsonProperty]
         public DateTime? OrderDate { get; set; }
 
+        /// <summary>
+        /// Nullable, so a row may exist with no code.
+        /// </summary>
         [Newtonsoft.Json.JsonProperty]
         public int? ReportCode { get; set; }
     }

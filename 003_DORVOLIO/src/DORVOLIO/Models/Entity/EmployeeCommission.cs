@@ -9,6 +9,10 @@ namespace DORVOLIO.Models.Entity
     /// <summary>
     /// 佣金计算表
     /// </summary>
+    /// <summary>
+    /// Commission row per employee and order; Commission, EmpID and Oid are non-nullable and
+    /// default to 0 when absent.
+    /// </summary>
     [JsonObject(MemberSerialization.OptOut)]
     public class EmployeeCommission
     {
@@ -47,6 +51,9 @@ namespace DORVOLIO.Models.Entity
 
         /// <summary>
         /// 订单经手人
+        /// </summary>
+        /// <summary>
+        /// Nullable counterpart to Oid; null when unset.
         /// </summary>
         [JsonProperty]
         public int? OidFromEmp { get; set; }

@@ -8,12 +8,18 @@ namespace DORVOLIO.Models.Entity
     /// <summary>
     /// 员工职称表
     /// </summary>
+    /// <summary>
+    /// Job title lookup: Title up to 50 characters, Description up to 200.
+    /// </summary>
     [JsonObject(MemberSerialization.OptOut)]
     public class EmployeeTitle
     {
 
         /// <summary>
         /// ID
+        /// </summary>
+        /// <summary>
+        /// Identity key assigned by the database on insert.
         /// </summary>
         [DisplayName("ID")]
         [JsonProperty]

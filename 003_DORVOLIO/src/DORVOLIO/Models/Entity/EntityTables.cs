@@ -88,6 +88,10 @@ namespace DORVOLIO.Models.Entity
         [Navigate(nameof(EmployeeID))]
         public virtual ConfigLite Employes { get { return _Employes; } set { if (object.Equals(_Employes, value)) return; _Employes = value; OnPropertyChanged(DORVOLIO.API.ci.Employes); } }
 
+        /// <summary>
+        /// Both Customers and Customers1 follow CustomerID. Customers1 loads the name-only customer
+        /// type over the same key.
+        /// </summary>
         [Navigate(nameof(CustomerID))]
         public virtual CustomersNameOnly Customers1 { get { return _Customers1; } set { if (object.Equals(_Customers1, value)) return; _Customers1 = value; OnPropertyChanged(DORVOLIO.API.ci.Customers1); } }
 
@@ -198,12 +202,20 @@ namespace DORVOLIO.Models.Entity
         [Column(IsIgnore = true)]
         public string UserID { get { return _UserID; } set { if (_UserID == value) return; _UserID = value; OnPropertyChanged(DORVOLIO.API.ci.UserID); } }
 
+        /// <summary>
+        /// Without JsonProperty these navigations, like CompanyName and UserID, are skipped by
+        /// OptIn serialization.
+        /// </summary>
         [Navigate(nameof(CustomerID))]
         public virtual CustomersLite Customers { get { return _Customers; } set { if (object.Equals(_Customers, value)) return; _Customers = value; OnPropertyChanged(DORVOLIO.API.ci.Customers); } }
 
         [Navigate(nameof(EmployeeID))]
         public virtual ConfigLite Employes { get { return _Employes; } set { if (object.Equals(_Employes, value)) return; _Employes = value; OnPropertyChanged(DORVOLIO.API.ci.Employes); } }
 
+        /// <summary>
+        /// Customers1 shares the CustomerID key with Customers but loads the name-only customer
+        /// type.
+        /// </summary>
         [Navigate(nameof(CustomerID))]
         public virtual CustomersNameOnly Customers1 { get { return _Customers1; } set { if (object.Equals(_Customers1, value)) return; _Customers1 = value; OnPropertyChanged(DORVOLIO.API.ci.Customers1); } }
 

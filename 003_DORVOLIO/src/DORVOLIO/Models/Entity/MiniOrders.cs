@@ -82,6 +82,9 @@ namespace DORVOLIO.Models.Entity
         }
         private int? _customerId;
 
+        /// <summary>
+        /// Nullable and limited to 100 characters; orders may exist without it.
+        /// </summary>
         [AutoGenerateColumn(Visible = false, TextWrap = true)]
         [JsonProperty]
         [FreeSql.DataAnnotations.Column(StringLength = 100)]
@@ -379,6 +382,9 @@ namespace DORVOLIO.Models.Entity
         /// <summary>
         /// 经度
         ///</summary>   
+        /// <summary>
+        /// Stored, but without JsonProperty this coordinate never appears in JSON output.
+        /// </summary>
         [AutoGenerateColumn(Ignore = true)]
         [ExporterHeader(IsIgnore = true)]
         [ExcelColumn(Ignore = true)]

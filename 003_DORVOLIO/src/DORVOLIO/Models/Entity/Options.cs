@@ -21,6 +21,11 @@ public class Options
     /// <summary>
     /// 获得/设置 选项
     /// </summary>
+    /// <summary>
+    /// The property is named OptionsK because a member cannot share its enclosing class name
+    /// Options; the column attribute maps it back to a column called Options, while JSON uses
+    /// the property name OptionsK.
+    /// </summary>
     [JsonProperty]
     [Column(StringLength = 300, Name = "Options")]
     public string OptionsK { get; set; }
@@ -41,6 +46,10 @@ public class Options
 
     /// <summary>
     /// 获得/设置 类型
+    /// </summary>
+    /// <summary>
+    /// The lowercase property name is used as is for both the column and the JSON key, so
+    /// renaming it changes the stored and serialized name.
     /// </summary>
     [JsonProperty]
     [Column(StringLength = 300)]

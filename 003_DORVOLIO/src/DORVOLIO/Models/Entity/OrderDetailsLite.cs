@@ -11,6 +11,11 @@ namespace DORVOLIO.Models.Entity
     /// <summary>
     /// Order Details
     /// </summary>
+    /// <summary>
+    /// Shares the "Order Details" table with OrderDetailsLite2, and DisableSyncStructure keeps
+    /// FreeSql from creating or altering that table from this class. The navigations have no
+    /// JsonProperty, so opt-in serialization leaves them out.
+    /// </summary>
     [JsonObject(MemberSerialization.OptIn), Table(Name = "Order Details", DisableSyncStructure = true)]
     public class OrderDetailsLite : INotifyPropertyChanged
     {
@@ -196,6 +201,29 @@ namespace DORVOLIO.Models.Entity
 		
 		[JsonProperty ]
 		public double? weight { get; set; }
+
+		/// <summary>
+		/// 原折扣 / 折上折I / 折上折II: a null value reads as 0.
+		/// </summary>
+		[JsonProperty]
+		public double? DiscountO { get => _DiscountO ?? 0; set => _DiscountO = value; }
+		private double? _DiscountO;
+		[JsonProperty]
+		public double? DiscountI { get => _DiscountI ?? 0; set => _DiscountI = value; }
+		private double? _DiscountI;
+		[JsonProperty]
+		public double? DiscountII { get => _DiscountII ?? 0; set => _DiscountII = value; }
+		private double? _DiscountII;
+		[JsonProperty]
+		public int? Option1 { get => _Option1 ?? 0; set => _Option1 = value; }
+		private int? _Option1;
+		/// <summary>
+		/// 不含税打印
+		/// </summary>
+		[JsonProperty, Column(DbType = "decimal(19,4)")]
+		public decimal? PriceBasePrint { get; set; }
+		[JsonProperty, Column(StringLength = -1)]
+		public string Remark { get; set; }
 		decimal discountedPrice;
 		
 		[JsonProperty, Column(IsIgnore = true)]
@@ -250,6 +278,12 @@ namespace DORVOLIO.Models.Entity
 		[Navigate("ProductID")]
 
 		public virtual ProductsLite ProductsLite { get; set; }
+		[Navigate("OrderID")]
+		public virtual OrdersLite OrdersLites { get; set; }
+		[Navigate("ProductID")]
+		public virtual ProductsLite ProductsLites { get; set; }
+		[Navigate("ProductID")]
+		public virtual ProductsDtoName2 ProductsDtoName2s { get; set; }
 		/// <summary>
 		/// The 数量2 and 数量3 setters pass _Quantity here, so the event carries the calling property's
 		/// name.

@@ -91,7 +91,10 @@ namespace DORVOLIO.Models.Entity
             set => SetProperty(ref _fJsons, value);
         }
         private OrdersfJson _fJsons;
-        [JsonProperty] public int? TaxType { get; set; }
+        /// <summary>
+        /// 计税方式 of the order, stored as its number.
+        /// </summary>
+        [JsonProperty][Column(MapType = typeof(int?))] public DORVOLIO.Enums.计税方式_销售经营历程? TaxType { get; set; }
         [JsonProperty][Column(IsIgnore = true)] public string TaxTypeStr { get; set; }
         [JsonProperty] public bool? TaxInclude { get; set; }
         [JsonProperty][Column(DbType = "decimal(19,4)")] public decimal? AttachTax { get; set; }
@@ -128,7 +131,143 @@ namespace DORVOLIO.Models.Entity
         /// <summary>
         /// 小程序订单对应微信订单
         /// </summary>
+        /// <summary>
+        /// This column has no JsonProperty, so it is stored but never appears in JSON.
+        /// </summary>
         public int? MiniOrderId { get; set; }
+
+        /// <summary>
+        /// Serie chosen when the order was opened (DefaultSeriel / UseMoreFacturaSerielDefaultSeriel); null when none.
+        /// </summary>
+        [JsonProperty] public int? StoreNumber { get; set; }
+        /// <summary>
+        /// Price level the order was sold at (1大客户 2VIP 3普通 4特别 5批发 6临时 7灰色 8短期 9包装).
+        /// </summary>
+        [JsonProperty] public int? PriceType { get; set; }
+        /// <summary>
+        /// Short key unique on the workstation that opened the order (LocalUniqueShortString).
+        /// </summary>
+        [JsonProperty][Column(StringLength = 50)] public string ShortUnique { get; set; }
+        /// <summary>
+        /// 附加单据: the kind and id of the document this order was made from (e.g. a transport document).
+        /// </summary>
+        [JsonProperty][Column(MapType = typeof(int?))] public DORVOLIO.Enums.附加单据类型? DocType { get; set; }
+        [JsonProperty] public int? DocID { get; set; }
+        /// <summary>
+        /// 验货单备注
+        /// </summary>
+        [JsonProperty][Column(StringLength = -1)] public string CheckRemark { get; set; }
+        /// <summary>
+        /// Second order discount (restaurant), added to the table with default 0.
+        /// </summary>
+        [JsonProperty] public double? DiscountII { get; set; }
+        /// <summary>
+        /// 正式发票状态: 1 = official invoice; the column defaults to 0.
+        /// </summary>
+        [JsonProperty] public int? Type19 { get; set; }
+        [JsonProperty][Column(IsIgnore = true)] public bool Type19正式发票 { get => Type19 == 1; set => Type19 = value ? 1 : 0; }
+        /// <summary>
+        /// Card payment reference written only by UpdateRedsysID.
+        /// </summary>
+        [JsonProperty] public int? RedsysID { get; set; }
+        [JsonProperty][Column(StringLength = -1)] public string RedsysText { get; set; }
+        /// <summary>
+        /// Number the e-invoice authority gave the return (credit note) of this order.
+        /// </summary>
+        [JsonProperty] public int? ReturnID { get; set; }
+        /// <summary>
+        /// Electronic invoice: the UUID the tax authority returned ("0" = not sent yet), its number and note.
+        /// </summary>
+        [JsonProperty][Column(StringLength = 100)] public string EInvoiceUUID { get; set; }
+        [JsonProperty][Column(StringLength = 100)] public string EInvoiceNumber { get; set; }
+        [JsonProperty][Column(StringLength = 500)] public string EInvoiceNote { get; set; }
+        /// <summary>
+        /// The e-invoice note as printed on the A4 document.
+        /// </summary>
+        [Column(IsIgnore = true)] public string EInvoiceRemark => EInvoiceNote;
+        /// <summary>
+        /// Salvador DTE document type of the order.
+        /// </summary>
+        [JsonProperty][Column(MapType = typeof(int))] public DORVOLIO.Salvador.enumSalvadorDTEType DTEType { get; set; }
+
+        #region 开票计算 (not stored)
+        public const int OrderType_Factura = (int)DORVOLIO.Enums.销售单类型.Factura_发票;
+        public const int OrderType_Invoice_Simplified = (int)DORVOLIO.Enums.销售单类型.简化发票;
+        public const int OrderType_Albaran = (int)DORVOLIO.Enums.销售单类型.Albaran_出货单;
+        /// <summary>
+        /// Returns (devolución, the "D-" prefix of percent -1).
+        /// </summary>
+        public const int OrderType_Return = -1;
+        [Column(IsIgnore = true)] public bool IsInvoice { get; set; }
+        [Column(IsIgnore = true)] public int Percent { get; set; }
+        [Column(IsIgnore = true)] public int TempSerie { get; set; }
+        [Column(IsIgnore = true)] public int serie { get; set; }
+        [Column(IsIgnore = true)] public string ID_ { get; set; }
+        [Column(IsIgnore = true)] public decimal Taxable { get; set; }
+        [Column(IsIgnore = true)] public decimal? Tax { get; set; }
+        [Column(IsIgnore = true)] public decimal? PayedTax { get; set; }
+        [Column(IsIgnore = true)] public decimal? Surcharges { get; set; }
+        [Column(IsIgnore = true)] public decimal? Discount_Sub_Total_Tax { get; set; }
+        [Column(IsIgnore = true)] public decimal? Paid { get; set; }
+        [Column(IsIgnore = true)] public decimal? paymoney { get; set; }
+        [Column(IsIgnore = true)] public decimal? Reference { get; set; }
+        /// <summary>
+        /// The amount received, stored as Receivd.
+        /// </summary>
+        [Column(IsIgnore = true)] public decimal? Received { get => Receivd; set => Receivd = value; }
+        /// <summary>
+        /// The order total, stored as SubTotal.
+        /// </summary>
+        [Column(IsIgnore = true)] public decimal Total => SubTotal;
+        [Column(IsIgnore = true)] public string PaymentDue { get; set; }
+        [Column(IsIgnore = true)] public string PassportID { get; set; }
+        [Column(IsIgnore = true)] public string TextXml { get; set; }
+        [Column(IsIgnore = true)] public string RemarkExtras { get; set; }
+        [Column(IsIgnore = true)] public string VIPID { get; set; }
+        [Column(IsIgnore = true)] public string CustomerName { get; set; }
+        [Column(IsIgnore = true)] public string Surname { get; set; }
+        [Column(IsIgnore = true)] public string CustomerCompany { get; set; }
+        [Column(IsIgnore = true)] public string NomFiscal { get; set; }
+        /// <summary>
+        /// Tax lines of the order being invoiced (tax amount, quantity and the discounted subtotal with tax).
+        /// </summary>
+        [Column(IsIgnore = true)] public List<DetailTax> details { get; set; } = new List<DetailTax>();
+        public class DetailTax
+        {
+            public decimal Tax { get; set; }
+            public decimal Quantity { get; set; }
+            public decimal? SubTotal_TaxDiscount { get; set; }
+        }
+        /// <summary>
+        /// Amount of the order discount: Discount percent of SubTotal, rounded to cents.
+        /// </summary>
+        [Column(IsIgnore = true)] public decimal DiscountValue => Math.Round(SubTotal * (decimal)(Discount ?? 0) / 100, 2);
+        [Column(IsIgnore = true)] public string DiscountTotalString => DiscountValue.ToString();
+        /// <summary>
+        /// True when the order carries recargo de equivalencia (REQ).
+        /// </summary>
+        public bool WithREQ() => (ECTotal ?? 0) != 0;
+        /// <summary>
+        /// Clears the key and every document number so the same object can be inserted again as a new order.
+        /// </summary>
+        public void ResetNumbers()
+        {
+            OrderID = 0;
+            FacturaID = null; FacturaID2 = null; FacturaID3 = null; AlbaranID = null;
+            InvoiceA = null; InvoiceB = null; InvoiceC = null; InvoiceD = null;
+            EInvoiceUUID = null; EInvoiceNumber = null; EInvoiceNote = null; ReturnID = null;
+            UUID = null;
+            sn = FreeUtil.NewMongodbId().ToString();
+        }
+        #endregion
+
+        #region A4 导出 (not stored)
+        [JsonProperty][Column(IsIgnore = true)] public string QuantityTotal { get; set; }
+        [JsonProperty][Column(IsIgnore = true)] public string BultosTotal { get; set; }
+        [JsonProperty][Column(IsIgnore = true)] public string DistributeInfo { get; set; }
+        [JsonProperty][Column(IsIgnore = true)] public string TaxDetailString { get; set; }
+        [JsonProperty][Column(IsIgnore = true)] public List<TaxInfo> TaxInfo { get; set; }
+        #endregion
 
         #region UI操作
         /// <summary>
@@ -147,8 +286,11 @@ namespace DORVOLIO.Models.Entity
         /// <summary>
         /// 客户导
         /// </summary>
-        [Navigate(nameof(CustomerID))] public virtual CustomersLite Customers { get => customers; set => SetProperty(ref customers, value); }
-        CustomersLite customers;
+        /// <summary>
+        /// Navigation assignments go through SetProperty, so bindings see a newly loaded customer.
+        /// </summary>
+        [Navigate(nameof(CustomerID))] public virtual Dto.CustomersLite Customers { get => customers; set => SetProperty(ref customers, value); }
+        Dto.CustomersLite customers;
         [Navigate(nameof(CustomerID))] public virtual CustomersApp CustomersApp { get => customersApp; set => SetProperty(ref customersApp, value); }
         CustomersApp customersApp;
         /// <summary>
@@ -167,6 +309,13 @@ namespace DORVOLIO.Models.Entity
         [Navigate(nameof(OrderID))] public virtual List<OrderDetailsLite> OrderDetailsLites { get; set; }
         [Navigate(nameof(OrderID))] public virtual List<OrderListDetailsDto> OrderListDetailsDtos { get; set; }
         [Navigate(nameof(OrderID))] public virtual List<OrderListTaxDto> OrderListTaxDtos { get; set; }
+        [Navigate(nameof(OrderID))] public virtual List<OrderDetailsRowID> OrderDetailsRowIDs { get; set; }
+        [Navigate(nameof(OrderID))] public virtual InvoiceSerial FacturaSeriels { get; set; }
+        [Navigate(nameof(OrderID))] public virtual OrderDiscount OrderDiscounts { get; set; }
+        /// <summary>
+        /// Commission row of the order (EmployeeCommission.Oid = OrderID); queries join it with LeftJoin.
+        /// </summary>
+        public virtual EmployeeCommission EmployeeCommissions { get; set; }
 
         #endregion
 
@@ -263,6 +412,11 @@ namespace DORVOLIO.Models.Entity
         [JsonProperty]
         public string SalesMan { get; set; }
         public event PropertyChangedEventHandler PropertyChanged;
+        /// <summary>
+        /// Returns false and raises nothing when the value is unchanged, unless force is set.
+        /// onChanged runs before PropertyChanged fires. This class's own properties are
+        /// auto-properties and never call it.
+        /// </summary>
         protected bool SetProperty<T>(ref T backingStore, T value, [CallerMemberName] string propertyName = "",
             Action onChanged = null, bool force = false)
         {

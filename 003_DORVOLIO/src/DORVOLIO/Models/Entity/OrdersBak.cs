@@ -50,6 +50,9 @@ namespace DORVOLIO.Models.Entity
 		[JsonProperty]
 		public DateTime? CloseTime { get; set; }
 
+		/// <summary>
+		/// In OrdersBak the CustomerID is a plain property, so changing it has no side effect.
+		/// </summary>
 		[JsonProperty]
 		public int? CustomerID { get; set; }
 

@@ -10,6 +10,9 @@ namespace DORVOLIO.Models.Entity
 	[JsonObject(MemberSerialization.OptIn)]
 	public class OrdersRemote
 	{
+		/// <summary>
+		/// ID is assigned by the database on insert.
+		/// </summary>
 		[JsonProperty]
 		[Column(IsIdentity = true)]
 		public int ID { get; set; }

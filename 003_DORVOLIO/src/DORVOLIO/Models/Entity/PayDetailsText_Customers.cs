@@ -12,6 +12,10 @@ public class PayDetailsText_Customers
 	/// <summary>
 	/// 流水账编号
 	/// </summary>
+    /// <summary>
+    /// ExpenseIncomeID is the identity key of this table, and PayDetails_Customers refers to it
+    /// through its own nullable ExpenseIncomeID.
+    /// </summary>
     [JsonProperty]
 	[FreeSql.DataAnnotations.Column(IsIdentity = true)]
     public int ExpenseIncomeID { get; set; }

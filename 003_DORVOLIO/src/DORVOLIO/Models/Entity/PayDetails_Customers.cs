@@ -12,6 +12,9 @@ public class PayDetails_Customers
 	/// <summary>
 	/// 编号
 	/// </summary>
+    /// <summary>
+    /// ID is assigned by the database on insert.
+    /// </summary>
     [JsonProperty]
 	[FreeSql.DataAnnotations.Column(IsIdentity = true)]
     public int ID { get; set; }
@@ -19,6 +22,9 @@ public class PayDetails_Customers
 	/// <summary>
 	/// 流水账编号
 	/// </summary>
+    /// <summary>
+    /// ExpenseIncomeID is nullable, so a payment row may have no matching text entry.
+    /// </summary>
     [JsonProperty]
     public int? ExpenseIncomeID { get; set; }
 
@@ -45,6 +51,10 @@ public class PayDetails_Customers
 	/// <summary>
 	/// 金额
 	/// </summary>
+    /// <summary>
+    /// Value is stored as text of up to 50 characters, not as a decimal, so sums over it need a
+    /// parse that copes with text that is not a number.
+    /// </summary>
     [JsonProperty]
 	[FreeSql.DataAnnotations.Column(StringLength = 50)]
     public string Value { get; set; }

@@ -11,6 +11,12 @@ namespace DORVOLIO.Models.Entity
     /// <summary>
     /// 商品
     /// </summary>
+    /// <summary>
+    /// OptIn serialization means only members marked JsonProperty are written to JSON, so
+    /// CategoryID and the Suppliers, OrderDetailss and PurchaseDetailss navigations never appear in
+    /// it. The two unique indexes make a second product with a BarCode or UserCode already in the
+    /// table fail on insert.
+    /// </summary>
     [Index("uk_BarCode", nameof(BarCode), true)]
     [Index("uk_UserCode", nameof(UserCode), true)]
     [JsonObject(MemberSerialization.OptIn)]
@@ -18,6 +24,10 @@ namespace DORVOLIO.Models.Entity
     {
         /// <summary>
         /// ProductID
+        /// </summary>
+        /// <summary>
+        /// Database identity column; the value is assigned on insert, so a value set before
+        /// inserting is not the one that gets stored.
         /// </summary>
         [JsonProperty]
         [Column(IsIdentity = true)]
@@ -48,12 +58,19 @@ namespace DORVOLIO.Models.Entity
         /// 商品名称
         /// </summary>
 
+        /// <summary>
+        /// The Required check only runs where data-annotation validation is invoked; the column
+        /// itself has no length limit set here.
+        /// </summary>
         [Required(ErrorMessage = "{0}不能为空"), JsonProperty]
         [DisplayName("商品名称")]
         public string ProductName { get; set; }
 
         /// <summary>
         /// 外文名
+        /// </summary>
+        /// <summary>
+        /// ProductName2 to ProductName5 are optional, carry no validation and have no length set.
         /// </summary>
         [JsonProperty]
         public string ProductName2 { get; set; }
@@ -80,6 +97,10 @@ namespace DORVOLIO.Models.Entity
 
         /// <summary>
         /// 进货价格
+        /// </summary>
+        /// <summary>
+        /// Purchase price is nullable, unlike UnitPrice, so a missing cost stays null instead of
+        /// reading as 0.
         /// </summary>
         [JsonProperty]
         [Column(DbType = "decimal(19,4)")]
@@ -242,6 +263,9 @@ namespace DORVOLIO.Models.Entity
         /// <summary>
         /// 停产
         /// </summary>
+        /// <summary>
+        /// New products default to not discontinued.
+        /// </summary>
         [JsonProperty]
         public bool? Discontinued { get; set; } = false;
 
@@ -267,11 +291,18 @@ namespace DORVOLIO.Models.Entity
         /// <summary>
         /// 开始日期
         /// </summary>
+        /// <summary>
+        /// Nullable start and end of a date range; nothing here checks that the start comes before
+        /// the end.
+        /// </summary>
         [JsonProperty]    
         public DateTime? DtoStartDate { get; set; }
 
         /// <summary>
         /// 截止日期
+        /// </summary>
+        /// <summary>
+        /// Property name kept exactly as spelled, since it also serves as the JSON key.
         /// </summary>
         [JsonProperty]    
         public DateTime? DtoExipDate { get; set; }
@@ -285,6 +316,9 @@ namespace DORVOLIO.Models.Entity
 
         /// <summary>
         /// 库存警报
+        /// </summary>
+        /// <summary>
+        /// Nullable with no default, unlike the stock counters around it, which start at 0.
         /// </summary>
         [JsonProperty]
         [DisplayName("库存警报")]
@@ -301,6 +335,10 @@ namespace DORVOLIO.Models.Entity
         /// <summary>
         /// timestamp
         /// </summary>    
+        /// <summary>
+        /// Plain string of up to 128 characters, not a database row version, so it is not used for
+        /// concurrency checks.
+        /// </summary>
         [JsonProperty]
         [Column(StringLength = 128)]
         public string timestamp { get; set; }
@@ -308,6 +346,9 @@ namespace DORVOLIO.Models.Entity
         /// <summary>
         /// Picture
         /// </summary>    
+        /// <summary>
+        /// StringLength -1 maps to an unlimited-length text column.
+        /// </summary>
         [JsonProperty]
         [Column(StringLength = -1)]
         public string Picture { get; set; }
@@ -321,6 +362,10 @@ namespace DORVOLIO.Models.Entity
         /// <summary>
         /// 自定义字段
         /// </summary>     
+        /// <summary>
+        /// Both JSON text fields are capped at 3000 characters; longer content will not fit the
+        /// column.
+        /// </summary>
         [JsonProperty]
         [Column(StringLength = 3000)]
         public string fjson { get; set; }
@@ -328,6 +373,9 @@ namespace DORVOLIO.Models.Entity
         /// <summary>
         /// 自定义字段
         /// </summary>     
+        /// <summary>
+        /// Same 3000-character cap as fjson.
+        /// </summary>
         [JsonProperty]
         [Column(StringLength = 3000)]
         public string fjson2 { get; set; }
@@ -400,6 +448,10 @@ namespace DORVOLIO.Models.Entity
         /// <summary>
         /// BigProductID
         /// </summary>  
+        /// <summary>
+        /// String reference of up to 128 characters; there is no navigation attribute on it in this
+        /// class.
+        /// </summary>
         [JsonProperty]
         [Column(StringLength = 128)]
         public string BigProductID { get; set; }
@@ -407,6 +459,9 @@ namespace DORVOLIO.Models.Entity
         /// <summary>
         /// 型号(逗号分隔)
         /// </summary> 
+        /// <summary>
+        /// Free text of up to 300 characters; no structure is enforced.
+        /// </summary>
         [JsonProperty]
         [Column(StringLength = 300)]
         public string colorsize { get; set; }
@@ -455,6 +510,10 @@ namespace DORVOLIO.Models.Entity
         /// <summary>
         /// image
         /// </summary>
+        /// <summary>
+        /// Raw bytes; Newtonsoft.Json writes a byte array as a base64 string, which makes JSON
+        /// payloads larger.
+        /// </summary>
         [JsonProperty]
         public byte[] Image { get; set; }
 
@@ -495,6 +554,9 @@ namespace DORVOLIO.Models.Entity
         /// <summary>
         /// 母商品编码
         /// </summary>  
+        /// <summary>
+        /// String reference of up to 128 characters, with no navigation defined for it here.
+        /// </summary>
         [JsonProperty]
         [Column(StringLength = 128)]
         public string Parent { get; set; }
@@ -509,6 +571,10 @@ namespace DORVOLIO.Models.Entity
         /// <summary>
         /// 商品图片
         /// </summary> 
+        /// <summary>
+        /// One-to-many collection loaded by matching ProductID; it is serialized, so loading it
+        /// enlarges the JSON.
+        /// </summary>
         [JsonProperty]
         [Navigate(nameof(ProductsPics.ProductID))]
         public virtual List<ProductsPics> pics { get; set; }
@@ -516,6 +582,9 @@ namespace DORVOLIO.Models.Entity
         /// <summary>
         /// 商品型号
         /// </summary> 
+        /// <summary>
+        /// Collection loaded by ProductID and included in JSON.
+        /// </summary>
         [JsonProperty]
         [Navigate(nameof(SpecList.ProductID))]
         public virtual List<SpecList> specList { get; set; }
@@ -592,6 +661,9 @@ namespace DORVOLIO.Models.Entity
         /// </summary>
         [Navigate(nameof(SupplierID))]
         public virtual Suppliers SuppliersFull { get; set; }
+        /// <summary>
+        /// Navigation keyed on SupplierID; the SupplierID setter clears it whenever the id changes.
+        /// </summary>
         [Navigate(nameof(SupplierID))]
         public virtual SuppliersNameOnly Suppliers { get; set; }
 
@@ -608,6 +680,9 @@ namespace DORVOLIO.Models.Entity
         [Navigate(nameof(ProductID))]
         public virtual List<OrderDetails> OrderDetailss { get; set; }
 
+        /// <summary>
+        /// Purchase lines are also kept out of JSON under OptIn.
+        /// </summary>
         [Navigate(nameof(ProductID))]
         public virtual List<PurchaseDetails> PurchaseDetailss { get; set; }
 
@@ -641,6 +716,9 @@ namespace DORVOLIO.Models.Entity
         /// <summary>
         /// 活动状态
         /// </summary> 
+        /// <summary>
+        /// Defaults to 0 on new instances.
+        /// </summary>
         [JsonProperty]
         [DisplayName("状态")]
         public int? MarketingNO { get; set; } = 0;
@@ -659,6 +737,9 @@ namespace DORVOLIO.Models.Entity
 
         /// <summary>
         /// 高
+        /// </summary>
+        /// <summary>
+        /// height, width, length and weight default to 0, not null; no unit is set in this class.
         /// </summary>
         [JsonProperty]
         public double? height { get; set; } = 0;

@@ -8,8 +8,8 @@ using System.Runtime.CompilerServices;
 namespace DORVOLIO.Models.Entity
 {
     /// <summary>
-    /// A narrow mapping of the Products table: only the key, ProductName2 and OptionS1 are read,
-    /// written or serialized.
+    /// A narrow mapping of the Products table: only the key, ProductName2, OptionS1 and the supplier
+    /// are read, written or serialized.
     /// </summary>
     [JsonObject(MemberSerialization.OptIn)]
     [Table(Name = "Products", DisableSyncStructure = true)]
@@ -24,6 +24,9 @@ namespace DORVOLIO.Models.Entity
         public int ProductID { get; set; }
 
 
+        /// <summary>
+        /// The ProductName2 setter does not force, so assigning the same name raises no event.
+        /// </summary>
         private String productName2;
         [JsonProperty]
         public string ProductName2
@@ -40,6 +43,15 @@ namespace DORVOLIO.Models.Entity
             get { return optionS1; }
             set { SetProperty(ref optionS1, value); }
         }
+
+        /// <summary>
+        /// The supplier of the product, printed on A4 documents with supplier names.
+        /// </summary>
+        [JsonProperty]
+        public int? SupplierID { get; set; }
+
+        [Navigate(nameof(SupplierID))]
+        public virtual Suppliers Suppliers { get; set; }
 
 
 

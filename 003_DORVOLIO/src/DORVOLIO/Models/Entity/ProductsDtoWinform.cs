@@ -114,6 +114,12 @@ namespace DORVOLIO.Models.Entity
         /// <summary>
         /// 计算属性，存在会报错，所以显式忽略
         /// </summary>
+        /// <summary>
+        /// Derived and not stored. UnitsInStock is cast to int before the divide, so the fraction
+        /// is dropped and the division is integer: 25.7 in stock with QuantityPerUnit 12 gives 25 /
+        /// 12 = 2. Null stock counts as 0, and a pack size of 0 is treated as 1 so the divide never
+        /// throws.
+        /// </summary>
         [JsonProperty]
         [Column(IsIgnore = true)] 
         public int Unit2
@@ -124,6 +130,9 @@ namespace DORVOLIO.Models.Entity
             get { return (Int32)(UnitsInStock ?? 0) / (QuantityPerUnit == 0 ? 1 : QuantityPerUnit) ; }  
         }
 
+        /// <summary>
+        /// Same rule as Unit2 but uses QuantityPerUnit2nd: 25.7 in stock with 10 per unit gives 2.
+        /// </summary>
         [JsonProperty]
         [Column(IsIgnore = true)]
         public int Unit3
@@ -148,6 +157,10 @@ namespace DORVOLIO.Models.Entity
         [Column(StringLength = 100)]
         public string StorageLocation { get; set; }
 
+        /// <summary>
+        /// The fields marked IsIgnore are filled from joins or by the screen, and FreeSql never
+        /// reads or writes them as columns.
+        /// </summary>
         [Column(IsIgnore = true)]
         public string CategoryName { get; set; }
 

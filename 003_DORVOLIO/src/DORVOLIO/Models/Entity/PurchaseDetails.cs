@@ -12,6 +12,9 @@ namespace DORVOLIO.Models.Entity
     ///<summary>
     ///进货单明细 
     ///</summary>
+    /// <summary>
+    /// The table name holds a space, so FreeSql has to quote it in generated SQL.
+    /// </summary>
     [JsonObject(MemberSerialization.OptIn)]
     [Table(Name = "Purchase Details")]
     public class PurchaseDetails
@@ -34,6 +37,10 @@ namespace DORVOLIO.Models.Entity
         [Column(IsIdentity = true)]
         public int ID { get; set; }//编号
 
+        /// <summary>
+        /// Backing fields let the key setters below clear the matching navigation when the id
+        /// changes.
+        /// </summary>
         private int? _OrderID;
         [JsonProperty()]
         public int? OrderID

@@ -16,6 +16,9 @@ namespace DORVOLIO.Models.Entity
         public int ID { get; set; }
         [JsonProperty()]
         public double? DDNS { get; set; } 
+        /// <summary>
+        /// Name and SQL are unlimited text columns, so whole query bodies fit without truncation.
+        /// </summary>
         [JsonProperty()]
         [Column(StringLength = -1)]
         public string? Name { get; set; }

@@ -157,6 +157,10 @@ namespace DORVOLIO.Models.Entity
         /// <summary>
         /// 客户
         /// </summary>
+        /// <summary>
+        /// Navigations have no JsonProperty, so OptIn leaves them, CompanyName and UserID out of
+        /// JSON.
+        /// </summary>
         [Navigate(nameof(CustomerID))]
         public virtual CustomersLite Customers { get => Customers__; set { if (Equals(Customers__, value)) return; Customers__ = value; OnPropertyChanged(ci.Customers); } }
 
@@ -170,6 +174,10 @@ namespace DORVOLIO.Models.Entity
         public virtual ConfigLite Employes { get => Employes__; set { if (Equals(Employes__, value)) return; Employes__ = value; OnPropertyChanged(ci.Employes); } }
 
         CustomersNameOnly Customers1__;
+        /// <summary>
+        /// Customers1 is a second navigation over CustomerID that loads the name-only customer
+        /// type.
+        /// </summary>
         [Navigate(nameof(CustomerID))]
         public virtual CustomersNameOnly Customers1 { get => Customers1__; set { if (Equals(Customers1__, value)) return; Customers1__ = value; OnPropertyChanged(ci.Customers1); } }
 

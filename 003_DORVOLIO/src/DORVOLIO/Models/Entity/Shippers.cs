@@ -7,6 +7,11 @@ namespace DORVOLIO.Models.Entity
     ///		承运公司
     ///		model
     /// <summary>
+    /// <summary>
+    /// Opt-in JSON entity for carriers. ShipperID is an identity key set by the database.
+    /// CompanyName is capped at 40 characters and Phone at 24, so longer input will not fit the
+    /// columns.
+    /// </summary>
     [JsonObject(MemberSerialization.OptIn)]
     public class Shippers
     {

@@ -10,6 +10,12 @@ namespace DORVOLIO.Models.Entity
     /// <summary>
     /// 商品库存
     /// </summary>
+    /// <summary>
+    /// Opt-in JSON entity for one stock detail row, keyed by the identity column id. Employee is
+    /// nchar(50), which is fixed length, so values read back padded with trailing spaces and may
+    /// need trimming before comparison. Remark uses StringLength -1, an unlimited-length text
+    /// column. StockId refers to a stock location by number, and every reference is nullable.
+    /// </summary>
     [JsonObject(MemberSerialization.OptIn)]
     public class Stock : DataTableBase
     {

@@ -8,6 +8,10 @@ using System.ComponentModel;
 
 namespace DORVOLIO.Models.Entity;
 
+/// <summary>
+/// Opt-in JSON entity for a stock location. The identity id is what Stock.StockId refers to by
+/// number. stock_ID is a separate varchar(200) label. StockZoneID links to StockZoneName.
+/// </summary>
 [JsonObject(MemberSerialization.OptIn)]
 public class StockName : DataTableBase
 {

@@ -55,6 +55,10 @@ namespace DORVOLIO.Models.Entity
         public DateTime? LastPurchaseDate { get; set; }
 
 
+        /// <summary>
+        /// The PIC setter passes force: true, so every assignment raises PropertyChanged even with
+        /// the same text. IsIgnore keeps it out of the table, while JSON still carries it.
+        /// </summary>
         private string pic;
         [JsonProperty]
         [Column(IsIgnore = true)]
@@ -116,6 +120,10 @@ namespace DORVOLIO.Models.Entity
     [Table(Name = "Suppliers", DisableSyncStructure = true)]
     public class SuppliersNameOnly
     {
+        /// <summary>
+        /// Only the name and identifier are mapped, and structure sync is off, so this view never
+        /// alters the existing Suppliers table.
+        /// </summary>
         [JsonProperty]
         public string CompanyName { get; set; }
 

@@ -10,6 +10,10 @@ namespace DORVOLIO.Models.Entity
     /// <summary>
     /// 打印队列
     /// </summary>
+    /// <summary>
+    /// Opt-in JSON entity for a task. ID is the identity key, while Code is a separate string of up
+    /// to 128 characters. Nothing shown makes Code unique.
+    /// </summary>
     [JsonObject(MemberSerialization.OptIn)]
     public class TaskList : DataTableBase
     {

@@ -27,7 +27,9 @@ namespace DORVOLIO.Models.Entity
             /// default; inserting or reordering members would change the meaning of rows already
             /// saved.
             /// </summary>
-            半岛, 内岛, 外岛, 葡萄牙, 国外, 其他
+            半岛, 内岛, 外岛, 葡萄牙, 国外, 其他,
+            // The names the postcode rule of the transport document uses, on the same values.
+            Peninsula = 半岛, Canarias = 内岛, Taxfree = 外岛, Andorra = 国外, Other = 其他
         }
 
 

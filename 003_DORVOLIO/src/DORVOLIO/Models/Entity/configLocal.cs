@@ -92,6 +92,9 @@ namespace DORVOLIO.Models.Entity
 		}
 
 
+		/// <summary>
+		/// The name is kept as spelled because it maps to the existing column.
+		/// </summary>
 		[JsonProperty]
 		[Column(StringLength = -2)]
 		public string kevalue

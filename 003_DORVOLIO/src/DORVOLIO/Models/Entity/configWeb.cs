@@ -26,6 +26,10 @@ namespace DORVOLIO.Models.Entity
 		/// <summary>
         ///     值
         /// </summary>
+        /// <summary>
+        /// The name is kept as spelled because it maps to the existing column. Values are capped at
+        /// 3000 characters.
+        /// </summary>
         [JsonProperty]
         [Column(StringLength = 3000)]
         public string kevalue { get; set; }

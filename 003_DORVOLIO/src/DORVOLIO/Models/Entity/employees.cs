@@ -8,6 +8,9 @@ namespace DORVOLIO.Models.Entity
     /// <summary>
     /// 员工信息表
     /// </summary>
+    /// <summary>
+    /// Employee record; the string length limits are enforced by the database column sizes.
+    /// </summary>
     [JsonObject(MemberSerialization.OptOut)]
     public class Employees : EmployeesLite
     {
@@ -23,6 +26,9 @@ namespace DORVOLIO.Models.Entity
 
         /// <summary>
         /// 上级代号
+        /// </summary>
+        /// <summary>
+        /// Nullable employee id; null means no value is set.
         /// </summary>
         [DisplayName("上级代号")]
         [JsonProperty]
@@ -61,12 +67,19 @@ namespace DORVOLIO.Models.Entity
         /// <summary>
         /// 扩展号
         /// </summary>
+        /// <summary>
+        /// At most four characters; a longer extension will not fit the column.
+        /// </summary>
         [JsonProperty]
         [Column(StringLength = 4)]
         public string Extension { get; set; }
 
         /// <summary>
         /// 名子
+        /// </summary>
+        /// <summary>
+        /// FirstName allows 10 characters and LastName 20, so longer names fail or are cut by the
+        /// database.
         /// </summary>
         [JsonProperty]
         [Column(StringLength = 10)]
@@ -80,6 +93,9 @@ namespace DORVOLIO.Models.Entity
 
         /// <summary>
         /// 照片
+        /// </summary>
+        /// <summary>
+        /// Raw bytes, written to JSON as base64.
         /// </summary>
         [JsonProperty]
         public byte[] Photo { get; set; }

@@ -8,6 +8,9 @@ namespace DORVOLIO.Models.Entity
     /// <summary>
     /// 订单停车系统
     /// </summary>
+    /// <summary>
+    /// Parking ticket row, optionally tied to an order through the nullable OrderID.
+    /// </summary>
     [Newtonsoft.Json.JsonObject(Newtonsoft.Json.MemberSerialization.OptOut)]
     public class exParkingSystem 
     {
@@ -33,6 +36,9 @@ namespace DORVOLIO.Models.Entity
          
         /// <summary>
         /// 进入时间
+        /// </summary>
+        /// <summary>
+        /// Both dates are nullable, so a car still parked can have no ParkOutDate.
         /// </summary>
         [Newtonsoft.Json.JsonProperty]
         public DateTime? ParkInDate { get; set; } 

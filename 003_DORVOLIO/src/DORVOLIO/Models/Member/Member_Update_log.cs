@@ -40,6 +40,9 @@ namespace DORVOLIO.Models.Member
         /// <summary>
         /// 获取 Note 属性
         /// </summary>
+        /// <summary>
+        /// Notes are limited to 1000 characters by the column length.
+        /// </summary>
         [JsonProperty, FreeSql.DataAnnotations.Column(StringLength = 1000)]
         public string? Note
         {
@@ -56,6 +59,9 @@ namespace DORVOLIO.Models.Member
 
         /// <summary>
         /// 获取 OrderDate 属性
+        /// </summary>
+        /// <summary>
+        /// Nullable, so a row may have no date; sorting by it must handle null.
         /// </summary>
         [JsonProperty]
         public DateTime? OrderDate
@@ -89,10 +95,16 @@ namespace DORVOLIO.Models.Member
     public class Update_log_app : Update_log
     {
     }
+    /// <summary>
+    /// Same shape as Update_log; only the table differs.
+    /// </summary>
     [JsonObject(MemberSerialization = MemberSerialization.OptIn)]
     public class Update_log_pos : Update_log
     {
     }
+    /// <summary>
+    /// Same shape as Update_log; only the table differs.
+    /// </summary>
     [JsonObject(MemberSerialization = MemberSerialization.OptIn)]
     public class Update_log_res : Update_log
     {

@@ -79,6 +79,9 @@ namespace DORVOLIO.Models.Member
         /// <summary>
         /// 获取 TaxTypeName 属性
         /// </summary>
+        /// <summary>
+        /// Fixed-width nchar(20), so stored values are padded to twenty characters.
+        /// </summary>
         [JsonProperty, FreeSql.DataAnnotations.Column(DbType = "nchar(20)")]
         public string? TaxTypeName
         {

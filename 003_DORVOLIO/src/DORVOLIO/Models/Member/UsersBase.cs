@@ -129,6 +129,9 @@ namespace DORVOLIO.Models.Member
 			}
 		}
 
+		/// <summary>
+		/// varchar(50) is non-Unicode and holds at most 50 characters.
+		/// </summary>
 		[JsonProperty]
 		[Column(DbType = "varchar(50)")]
 		[DisplayName("电话")]
@@ -572,6 +575,9 @@ namespace DORVOLIO.Models.Member
 			}
 		}
 
+		/// <summary>
+		/// At most 10 characters.
+		/// </summary>
 		[JsonProperty]
 		[Column(StringLength = 10)]
 		[DisplayName("用户类型")]
@@ -719,6 +725,10 @@ namespace DORVOLIO.Models.Member
 			}
 		}
 
+		/// <summary>
+		/// nchar(10) pads to a fixed length of 10, so read values can carry trailing spaces and
+		/// comparisons should trim them.
+		/// </summary>
 		[JsonProperty]
 		[Column(DbType = "nchar(10)")]
 		[DisplayName("VIP编号")]

@@ -54,13 +54,22 @@ public class UsersLogin : DORVOLIO.Models.Dto.DataTableBase
     [ColumnAttribute(StringLength = 1000)]
     public string SessionID { get => _sessionID; set { if (_sessionID == value) return; _sessionID = value; OnPropertyChanged(ci.SessionID ); } }
 
+    /// <summary>
+    /// A string table name is kept here; read it as the table the login row refers to.
+    /// </summary>
     [JsonProperty]
     public string Tablename { get => _tablename; set { if (_tablename == value) return; _tablename = value; OnPropertyChanged(ci.Tablename ); } }
 
+    /// <summary>
+    /// Limited to 1000 characters; a longer agent string will not fit.
+    /// </summary>
     [JsonProperty]
     [ColumnAttribute(StringLength = 1000)]
     public string UserAgent { get => _userAgent; set { if (_userAgent == value) return; _userAgent = value; OnPropertyChanged(ci.UserAgent ); } }
 
+    /// <summary>
+    /// Non-nullable, so it defaults to 0 when not set.
+    /// </summary>
     [JsonProperty]
     public int UserID { get => _userID; set { if (_userID == value) return; _userID = value; OnPropertyChanged(ci.UserID ); } }
 

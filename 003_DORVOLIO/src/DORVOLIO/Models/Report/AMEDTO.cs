@@ -26,6 +26,10 @@ namespace DORVOLIO.Models.Report
         [JsonProperty]
         [FreeSql.DataAnnotations.Column(DbType = "decimal(19,4)")]
         public decimal 合计 { get; set; } = 0;
+        /// <summary>
+        /// Each of the five ranges pairs a document count with its total. Adding a range means
+        /// adding both properties.
+        /// </summary>
         [JsonProperty]
         public int 区间1单据 { get; set; } = 0;
         [JsonProperty]
@@ -53,6 +57,10 @@ namespace DORVOLIO.Models.Report
         public decimal 区间5合计 { get; set; } = 0;
     }
 
+    /// <summary>
+    /// Also excluded from schema sync. This class only receives per-product quantity rows from a
+    /// report query.
+    /// </summary>
     [Table(DisableSyncStructure = true)]
     public class MiniReports3
     {
@@ -84,6 +92,9 @@ namespace DORVOLIO.Models.Entity
         [JsonProperty]
         [FreeSql.DataAnnotations.Column(IsIgnore = true)]
         public string ibnumber { get; set; } = null;
+        /// <summary>
+        /// Defaults to empty rather than null, so serialized output never has a null name.
+        /// </summary>
         [JsonProperty]
         [FreeSql.DataAnnotations.Column(StringLength = 200)]
         public string CategoryName { get; set; } = string.Empty;
@@ -183,9 +194,16 @@ namespace DORVOLIO.Models.Entity
         [JsonProperty]
         public double UnitsInStock { get; set; } = 0;
     }
+    /// <summary>
+    /// DisableSyncStructure stops FreeSql from creating or changing a table for this class. With no
+    /// JsonObject OptIn, Newtonsoft serializes every public property, JsonProperty or not.
+    /// </summary>
     [Table(DisableSyncStructure = true)]
     public class ProductsDto2//Products
     {
+        /// <summary>
+        /// Marked primary and identity here, where Products relies on identity alone.
+        /// </summary>
         [JsonProperty]
         [FreeSql.DataAnnotations.Column(IsPrimary = true, IsIdentity = true)]
         public int ProductID { get; set; }
@@ -195,6 +213,9 @@ namespace DORVOLIO.Models.Entity
         [JsonProperty]
         [FreeSql.DataAnnotations.Column(StringLength = 128)]
         public string BarCode { get; set; } = string.Empty;
+        /// <summary>
+        /// Defaults to the empty string, so a new instance never has a null name.
+        /// </summary>
         [JsonProperty]
         public string ProductName { get; set; } = string.Empty;
         [JsonProperty]
@@ -202,12 +223,18 @@ namespace DORVOLIO.Models.Entity
         public string Remark { get; set; } = string.Empty;
         [JsonProperty]
         public int? CategoryID { get; set; } = null;
+        /// <summary>
+        /// Carries no 0-100 Range check, unlike Products.Discount.
+        /// </summary>
         [JsonProperty]
         public int? Discount { get; set; } = null;
 
         [JsonProperty]
         [FreeSql.DataAnnotations.Column(DbType = "decimal(19,4)")]
         public decimal UnitPrice { get; set; } = 0;
+        /// <summary>
+        /// Nullable with no default, so a value that is not loaded stays null rather than 0.
+        /// </summary>
         [JsonProperty]
         public double? UnitsOnOrder { get; set; } = null;
     }
@@ -218,6 +245,9 @@ namespace DORVOLIO.Models.Entity
         public string? filterValue { get; set; }
     }
 
+    /// <summary>
+    /// Auto and Eighteen are nullable shorts, limited to -32768 through 32767.
+    /// </summary>
     [JsonObject(MemberSerialization.OptIn)]
     public class Table1
     {
@@ -232,6 +262,10 @@ namespace DORVOLIO.Models.Entity
         [FreeSql.DataAnnotations.Column(IsIdentity = true)]
         public int ID { get; set; }
     }
+    /// <summary>
+    /// FreeSql never creates or alters the Categories table from this class, so the column lengths
+    /// here have to match the existing table.
+    /// </summary>
     [JsonObject(MemberSerialization.OptIn)]
     [Table(Name = "Categories", DisableSyncStructure = true)]
     public class CategoriesLite
@@ -287,6 +321,9 @@ namespace DORVOLIO.Models.Entity
         public string PIC
         { get { return pic; } set { SetProperty(ref pic, value, force: true); } }//force:强制推送更改 
 
+        /// <summary>
+        /// Not a column: serialized only, and false on every new or loaded instance.
+        /// </summary>
         [JsonProperty]
         [FreeSql.DataAnnotations.Column(IsIgnore = true)]
 
@@ -306,6 +343,10 @@ namespace DORVOLIO.Models.Entity
         public int? PrintGroup { get; set; }
 
 
+        /// <summary>
+        /// Stays silent and returns false on an equal value unless force is set; onChanged runs
+        /// before PropertyChanged.
+        /// </summary>
         protected bool SetProperty<List>(ref List backingStore, List value,
                     [CallerMemberName] string propertyName = "",
                     Action? onChanged = null, bool force = false)
@@ -346,6 +387,10 @@ namespace DORVOLIO.Models.Entity
         /// <summary>
         /// 类名
         /// </summary>
+        /// <summary>
+        /// Validation message means the category name must not be empty; it is checked only by
+        /// DataAnnotations validation, not by the database.
+        /// </summary>
         [Required(ErrorMessage = "类名不能为空")]
         [JsonProperty]
         [FreeSql.DataAnnotations.Column(StringLength = 50)]
@@ -361,6 +406,10 @@ namespace DORVOLIO.Models.Entity
         public int? CategoryID { get; set; }
     }
 
+    /// <summary>
+    /// Maps the existing Config table with structure sync off. Only properties whose setter calls
+    /// SetProperty notify bound views.
+    /// </summary>
     [JsonObject(MemberSerialization.OptIn)]
     [Table(Name = "Config", DisableSyncStructure = true)]
     public class ConfigLite
@@ -382,6 +431,9 @@ namespace DORVOLIO.Models.Entity
         [FreeSql.DataAnnotations.Column(StringLength = 50)]
         public string UserID { get { return userID; } set { SetProperty(ref userID, value); } }
 
+        /// <summary>
+        /// Plain auto-property: a change here raises no PropertyChanged, unlike UserID.
+        /// </summary>
         [JsonProperty]
         [FreeSql.DataAnnotations.Column(StringLength = 50)]
         public string UserPW { get; set; }
@@ -402,6 +454,9 @@ namespace DORVOLIO.Models.Entity
 
         /// <summary>
         /// 作废单据
+        /// </summary>
+        /// <summary>
+        /// Nullable, so null, false and true are three distinct states for this permission.
         /// </summary>
         private bool? authority_Vouchers = false;
         [JsonProperty]
@@ -471,6 +526,9 @@ namespace DORVOLIO.Models.Entity
         public string Language { get => language; set => SetProperty(ref language, value); }
 
         private string _fjson;
+        /// <summary>
+        /// The column holds at most 3000 characters, so the serialized JSON must fit in that.
+        /// </summary>
         [JsonProperty]
         [FreeSql.DataAnnotations.Column(StringLength = 3000)]
         public string fjson { get => _fjson; set => SetProperty(ref _fjson, value); }
@@ -499,11 +557,17 @@ namespace DORVOLIO.Models.Entity
         public string PIC
         { get { return pic; } set { SetProperty(ref pic, value, force: true); } }//force:强制推送更改 
 
+        /// <summary>
+        /// Not a column: serialized only, false until set.
+        /// </summary>
         [JsonProperty]
         [FreeSql.DataAnnotations.Column(IsIgnore = true)]
 
         public bool Synced { get; set; }
         #endregion status
+        /// <summary>
+        /// Plain auto-property, so no change notification.
+        /// </summary>
         [JsonProperty]
         public int? SellerID { get; set; }
 
@@ -514,6 +578,10 @@ namespace DORVOLIO.Models.Entity
         [FreeSql.DataAnnotations.Navigate("EmployeeID")]
         public virtual List<ExpenseIncome> ExpenseIncomes { get; set; }
 
+        /// <summary>
+        /// Stays silent and returns false on an equal value unless force is set; onChanged runs
+        /// before PropertyChanged.
+        /// </summary>
         protected bool SetProperty<List>(ref List backingStore, List value,
             [CallerMemberName] string propertyName = "",
             Action? onChanged = null, bool force = false)
@@ -557,6 +625,10 @@ namespace DORVOLIO.Models.Entity
         [FreeSql.DataAnnotations.Column(StringLength = 50)]
         public string UserID { get; set; }
 
+        /// <summary>
+        /// DisableSyncStructure keeps FreeSql from changing the shared Config table to fit this
+        /// partial view.
+        /// </summary>
         [JsonProperty]
         [FreeSql.DataAnnotations.Column(IsIdentity = true)]
         public int EmployeeID { get; set; }

@@ -130,6 +130,10 @@ namespace DORVOLIO.Models.Restaurant
         /// <summary>
         /// 送货城市:ShipCity 
         /// </summary>
+        /// <summary>
+        /// ShipCity, ShipCountry and ShipRegion hold at most 15 characters, so longer values do not
+        /// fit the column.
+        /// </summary>
         [JsonProperty, Column(StringLength = 15)]
         public string ShipCity { get; set; }
 

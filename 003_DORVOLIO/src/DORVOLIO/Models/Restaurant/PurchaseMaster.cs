@@ -11,6 +11,11 @@ namespace DORVOLIO.Models.Restaurant
     [JsonObject(MemberSerialization.OptIn)]
     public class PurchaseMaster
     {
+        /// <summary>
+        /// Strings without a Column length, such as Address, CompanyName and CustomerID, get
+        /// FreeSql's default string length rather than unlimited text. Only Picture and Remark are
+        /// unlimited through -1.
+        /// </summary>
         [JsonProperty]
         public string Address { get; set; }
 

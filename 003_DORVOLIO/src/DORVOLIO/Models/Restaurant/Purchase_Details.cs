@@ -14,6 +14,9 @@ namespace DORVOLIO.Models.Restaurant
         /// <summary>
         /// 进货折扣:Discount 
         /// </summary>
+        /// <summary>
+        /// Unlike Tax, Discount is not nullable, so a missing JSON value reads as 0.
+        /// </summary>
         [JsonProperty]
         public float Discount { get; set; }
 

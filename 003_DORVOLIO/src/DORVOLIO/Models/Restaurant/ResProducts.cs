@@ -8,6 +8,10 @@ using System.Collections.Generic;
 namespace DORVOLIO.Models.Restaurant
 {
     /// <summary>产品</summary>
+    /// <summary>
+    /// Opt-in serialization: only members marked [JsonProperty] reach JSON, so a new property added
+    /// without the attribute is left out. The same rule holds for every class in this file.
+    /// </summary>
     [JsonObject(MemberSerialization.OptIn)]
     [Index("uk_BarCode", nameof(BarCode), true)]
     [Index("uk_UserCode", nameof(UserCode), true)]
@@ -25,6 +29,9 @@ namespace DORVOLIO.Models.Restaurant
         public string BarCode { get; set; }
 
         /// <summary>类别</summary>
+        /// <summary>
+        /// Nullable value types let a null column stay null instead of being read as zero or false.
+        /// </summary>
         [JsonProperty]
         public int? CategoryID { get; set; }
 
@@ -63,6 +70,10 @@ namespace DORVOLIO.Models.Restaurant
         public string Parent { get; set; }
 
         /// <summary>图片路径</summary>
+        /// <summary>
+        /// StringLength -1 makes FreeSql use the provider's unbounded text type rather than a sized
+        /// column.
+        /// </summary>
         [JsonProperty]
         [Column(StringLength = -1)]
         public string Picture { get; set; }
@@ -107,6 +118,9 @@ namespace DORVOLIO.Models.Restaurant
         public string Remark { get; set; }
 
         /// <summary>订单水平</summary>
+        /// <summary>
+        /// numeric(18,2) holds only two decimal places, so a level of 3.456 cannot be kept exactly.
+        /// </summary>
         [JsonProperty]
         [Column(DbType = "numeric(18,2)")]
         public double? ReorderLevel { get; set; }
@@ -129,6 +143,9 @@ namespace DORVOLIO.Models.Restaurant
         public decimal? UnitPrice { get; set; }
 
         /// <summary>折扣价格值(第2个"0")</summary>
+        /// <summary>
+        /// Float, unlike UnitPrice, so an amount such as 0.1 is held only approximately.
+        /// </summary>
         [JsonProperty]
         public float? UnitPrice2 { get; set; }
         /// <summary>折扣价格值(第3个"0")</summary>
@@ -139,6 +156,9 @@ namespace DORVOLIO.Models.Restaurant
         public float? UnitPrice4 { get; set; }
 
         /// <summary>库×最近入库数</summary>
+        /// <summary>
+        /// Two decimal places, like ReorderLevel, so the two can be compared at the same scale.
+        /// </summary>
         [JsonProperty]
         [Column(DbType = "numeric(18,2)")]
         public decimal? UnitsInStock { get; set; }
@@ -154,6 +174,10 @@ namespace DORVOLIO.Models.Restaurant
         public string UserCode { get; set; }
 
         /// <summary>一对多，订单详情</summary>
+        /// <summary>
+        /// This list has no [JsonProperty], so it never appears in JSON. FreeSql loads it by
+        /// matching ResOrderDetails.ProductID to this ProductID.
+        /// </summary>
         [Navigate(nameof(ResOrderDetails.ProductID))]
         public virtual List<ResOrderDetails> Order_Detailss { get; set; }
 

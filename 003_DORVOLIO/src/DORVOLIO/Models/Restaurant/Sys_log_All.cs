@@ -11,6 +11,10 @@ namespace DORVOLIO.Models.Restaurant
     [JsonObject(MemberSerialization.OptIn)]
     public class Sys_log_All
     {
+        /// <summary>
+        /// Identity column: the database assigns ID on insert, so a value set beforehand is not
+        /// written.
+        /// </summary>
         [JsonProperty, Column(IsIdentity = true)]
         public int ID { get; set; }
 

@@ -20,6 +20,9 @@ namespace DORVOLIO.Models.Restaurant
         /// <summary>
         /// 客户编号:CustomerID 
         /// </summary>
+        /// <summary>
+        /// At most five characters fit in this column.
+        /// </summary>
         [JsonProperty, Column(StringLength = 5)]
         public string CustomerID { get; set; }
 

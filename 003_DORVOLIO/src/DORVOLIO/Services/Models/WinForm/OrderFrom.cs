@@ -10,6 +10,9 @@ namespace DORVOLIO.Services.Models.WinForm;
 /// </summary>
 public class OrderFrom
 {
+    /// <summary>
+    /// The int IDs default to 0 when not sent.
+    /// </summary>
     public int CusLogModiDelOldLogID { get; set; } = 0;
     public int CusLogModiDelOldLogPayID { get; set; } = 0;
     public int CusLogModiDelOldLogPayDelayID { get; set; } = 0;

@@ -1,0 +1,57 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using OfficeOpenXml;
+
+namespace DORVOLIO.Services
+{
+    /// <summary>
+    /// Finishing steps for an exported .xlsx: sheet name, header/footer and row heights, printing and PDF.
+    /// </summary>
+    public static class ExcelHelper
+    {
+        /// <summary>
+        /// Renames the first sheet (when sheetName is given), writes the footer parts (left, centre, right) and the
+        /// header into its print footer/header, and lets Excel size the rows from autoFitStartRow on.
+        /// </summary>
+        public static void UpdateSheetNameAndFooter(string file, List<string> footer, string sheetName, string header, int autoFitStartRow)
+        {
+            using var package = new ExcelPackage(new FileInfo(file));
+            var sheet = package.Workbook.Worksheets[1];
+            if (!string.IsNullOrEmpty(sheetName)) sheet.Name = sheetName;
+            if (footer?.Count > 0) sheet.HeaderFooter.OddFooter.LeftAlignedText = footer[0];
+            if (footer?.Count > 1) sheet.HeaderFooter.OddFooter.CenteredText = footer[1];
+            if (footer?.Count > 2) sheet.HeaderFooter.OddFooter.RightAlignedText = footer[2];
+            if (!string.IsNullOrEmpty(header)) sheet.HeaderFooter.OddHeader.CenteredText = header;
+            if (sheet.Dimension != null)
+                for (int row = Math.Max(autoFitStartRow, 1); row <= sheet.Dimension.End.Row; row++)
+                    sheet.Row(row).CustomHeight = false;
+            package.Save();
+        }
+
+        /// <summary>Sends the file to the named printer through the shell's printto verb.</summary>
+        public static void Print(string file, string printer)
+        {
+            Process.Start(new ProcessStartInfo(file) { Verb = "printto", Arguments = $"\"{printer}\"", UseShellExecute = true, CreateNoWindow = true });
+        }
+
+        /// <summary>
+        /// Converts the file to a PDF beside it with LibreOffice; returns the PDF's path, or the error text.
+        /// </summary>
+        public static string SaveToPdf(string file)
+        {
+            try
+            {
+                var pdf = Path.ChangeExtension(file, "pdf");
+                using var process = Process.Start(new ProcessStartInfo("soffice", $"--headless --convert-to pdf --outdir \"{Path.GetDirectoryName(Path.GetFullPath(file))}\" \"{file}\"") { UseShellExecute = false, CreateNoWindow = true });
+                process.WaitForExit();
+                return File.Exists(pdf) ? pdf : "无法转换为PDF: " + file;
+            }
+            catch (Exception e)
+            {
+                return e.Message;
+            }
+        }
+    }
+}
