@@ -23,7 +23,13 @@ namespace DORVOLIO.Example
             var dbname = "sqlite:" + Path.GetFullPath(sqliteFile);
             var folder = Path.GetDirectoryName(Path.GetFullPath(sqliteFile));
             var configuration = new ConfigurationBuilder()
-                .AddInMemoryCollection(new Dictionary<string, string> { ["RedisServer"] = "127.0.0.1:6379" })
+                .AddInMemoryCollection(new Dictionary<string, string>
+                {
+                    ["RedisServer"] = "127.0.0.1:6379",
+                    // the back-office API (AppResService) on this machine
+                    ["AppResService:Host0"] = "http://127.0.0.1:5000",
+                    ["AppResService:Host2"] = "http://127.0.0.1:5000",
+                })
                 .Build();
 
             var services = new ServiceCollection();
@@ -51,8 +57,20 @@ namespace DORVOLIO.Example
             {
                 // The first Connector to open the database holds it: it syncs every entity table.
                 var connector = scope.ServiceProvider.GetRequiredService<Connector>();
-                if (connector.ib连接数据(dbname) == null) throw new InvalidOperationException("cannot open " + dbname);
+                var fsql = connector.ib连接数据(dbname) ?? throw new InvalidOperationException("cannot open " + dbname);
                 connector.同步实体类型到数据库();
+                // The other classes mapped to the same tables (Dto views, restaurant and app models)
+                // add the columns that only they carry: on SQL Server the upgrade scripts hold them.
+                foreach (var t in typeof(Connector).Assembly.GetTypes())
+                {
+                    var table = t.GetCustomAttributes(typeof(FreeSql.DataAnnotations.TableAttribute), false).FirstOrDefault() as FreeSql.DataAnnotations.TableAttribute;
+                    if (table?.Name == null || !t.IsClass || t.IsAbstract || t.IsGenericTypeDefinition) continue;
+                    try { fsql.CodeFirst.SyncStructure(t, table.Name); }
+                    catch (Exception ex) { Console.WriteLine("同步表 " + t.Name + " Err" + ex.Message); }
+                }
+                // A new SQLite shop has no upgrade scripts: every class mapped to a table adds its
+                // columns on first use.
+                fsql.CodeFirst.IsAutoSyncStructure = true;
             }
             return provider;
         }

@@ -107,6 +107,9 @@ namespace FreeSql.Internal
                         if (ps[i].GetCustomAttribute<RawValueAttribute>() != null && node.Arguments[i] is ConstantExpression c && c.Value is string sql)
                             return RawSql.Value(sql, m.ReturnType);
                 }
+                // Convert.ToXxx(float) has no SQL translation: convert through double.
+                if (m.DeclaringType == typeof(Convert) && node.Arguments.Count == 1 && node.Arguments[0].Type == typeof(float))
+                    return Expression.Call(typeof(Convert), m.Name, null, Expression.Convert(Visit(node.Arguments[0]), typeof(double)));
                 return base.VisitMethodCall(node);
             }
         }

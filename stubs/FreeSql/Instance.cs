@@ -97,7 +97,8 @@ namespace FreeSql.Internal
                 sw.Stop();
                 string sql = null;
                 try { sql = db.LastQuery; } catch { }
-                AopProvider.OnCurdAfter(this, new CurdAfterEventArgs(entityType, curd, sql, ex, result, sw.ElapsedMilliseconds));
+                // Plain SQL (Ado) has no entity: CurdAfter is raised for entity CRUD only.
+                if (entityType != null) AopProvider.OnCurdAfter(this, new CurdAfterEventArgs(entityType, curd, sql, ex, result, sw.ElapsedMilliseconds));
                 if (amb == null) db.Dispose();
             }
         }
@@ -120,7 +121,8 @@ namespace FreeSql.Internal
                 sw.Stop();
                 string sql = null;
                 try { sql = db.LastQuery; } catch { }
-                AopProvider.OnCurdAfter(this, new CurdAfterEventArgs(entityType, curd, sql, ex, result, sw.ElapsedMilliseconds));
+                // Plain SQL (Ado) has no entity: CurdAfter is raised for entity CRUD only.
+                if (entityType != null) AopProvider.OnCurdAfter(this, new CurdAfterEventArgs(entityType, curd, sql, ex, result, sw.ElapsedMilliseconds));
                 if (amb == null) db.Dispose();
             }
         }

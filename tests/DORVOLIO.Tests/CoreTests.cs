@@ -154,13 +154,15 @@ namespace DORVOLIO.Tests
         [Fact]
         public async Task J09_AuditLogCreatesMissingTableAndKeepsTheBatch()
         {
-            var sp = Build(out _);
+            var sp = Build(out var folder);
             using var scope = sp.CreateScope();
-            scope.ServiceProvider.GetRequiredService<DORVOLIO.Models.SessionState>().fsql.Ado.ExecuteNonQuery("DROP TABLE Sys_log_All");
             var log = scope.ServiceProvider.GetRequiredService<POSLogService>();
+            // a branch database that has no log table yet
+            log.多点数据选定 = "sqlite:" + Path.Combine(folder, "branch");
             log.sale(7, "first write", 3m);
             await log.WriteSaleLog();
-            Assert.Equal(7, Assert.Single(scope.ServiceProvider.GetRequiredService<LogDataService>().日志查询()).OrderID);
+            var fsql = scope.ServiceProvider.GetRequiredService<Connector>().ib连接数据(log.多点数据选定);
+            Assert.Equal(7, Assert.Single(fsql.Select<DORVOLIO.Models.Entity.Sys_log_All>().ToList()).OrderID);
         }
 
         [Fact]
@@ -187,9 +189,8 @@ namespace DORVOLIO.Tests
             var sp = Build(out _);
             using var scope = sp.CreateScope();
             var fsql = scope.ServiceProvider.GetRequiredService<DORVOLIO.Models.SessionState>().fsql;
-            fsql.CodeFirst.SyncStructure<DORVOLIO.Models.Restaurant.ConfigK>();
-            fsql.Insert(new DORVOLIO.Models.Restaurant.ConfigK { UserID = "ana" }).ExecuteAffrows();
-            fsql.Insert(new DORVOLIO.Models.Restaurant.ConfigK { UserID = "bea" }).ExecuteAffrows();
+            fsql.Insert(new DORVOLIO.Models.Entity.Config { UserID = "ana" }).ExecuteAffrows();
+            fsql.Insert(new DORVOLIO.Models.Entity.Config { UserID = "bea" }).ExecuteAffrows();
             var user = scope.ServiceProvider.GetRequiredService<UsersDataService>().读取权限(2);
             Assert.Equal(2, user.EmployeeID);
             Assert.Same(user, scope.ServiceProvider.GetRequiredService<GlobalValue>().当前用户);

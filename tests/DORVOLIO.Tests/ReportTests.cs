@@ -452,12 +452,13 @@ namespace DORVOLIO.Tests
         }
 
         [Fact]
-        public void J22_ServiceRegister()
+        public async Task J22_ServiceRegister()
         {
             var (s, fsql, _) = Shop();
             foreach (var c in new[] { 5, 5, 6 })
                 fsql.Insert(new Entity.ServiceItem { ID = Guid.NewGuid(), CustomerID = c, ServiceDate = DateTime.Today, Title = "T" + c }).ExecuteAffrows();
             var svc = s.ServiceProvider.GetRequiredService<ServiceItemService>();
+            await svc.Init(null, 初始化搜索: false);
             svc.CustomerID = 5;
             svc.搜索();
             Assert.Equal(2, svc._itemList.Count);
@@ -485,16 +486,19 @@ namespace DORVOLIO.Tests
         public void J32_VolumeDiscount()
         {
             var (_, fsql, report) = Shop();
-            fsql.Insert(new Entity.Products { UserCode = "A1", BarCode = "A1", ProductName = "A", fjson2 = "{\"DiscountRatioOn\":true,\"DiscountRatio2\":10,\"DiscountRatioPrice2\":0.9}" }).ExecuteAffrows();
+            fsql.Insert(new Entity.Products { UserCode = "A1", BarCode = "A1", ProductName = "A", UnitPrice = 1.2m, fjson2 = "{\"DiscountRatioOn\":true,\"DiscountRatio2\":10,\"DiscountRatioPrice2\":0.9}" }).ExecuteAffrows();
 
             Assert.Equal(0.9m, report.CalcDiscountRatio("A1", 12, 1.0m, true));
-            Assert.Equal(1.0m, report.CalcDiscountRatio("A1", 5, 1.0m, true));
+            // below every tier: the product's own price
+            Assert.Equal(1.2m, report.CalcDiscountRatio("A1", 5, 1.0m, true));
         }
 
         [Fact]
         public void J34_PrizeDraw()
         {
             var (_, fsql, report) = Shop();
+            fsql.CodeFirst.SyncStructure(typeof(DORVOLIO.Helpers.AppSettingAPI), "AppSetting");
+            fsql.Insert(new DORVOLIO.Helpers.AppSettingAPI()).ExecuteAffrows();
             var lottery = report.新建抽奖();
             fsql.Update<Entity.Lottery>().Set(a => a.Enable, true).Set(a => a.Amount, 10m).Where(a => a.ID == lottery.ID).ExecuteAffrows();
             Assert.Equal(string.Empty, report.抽奖详单SaveData(lottery, new Entity.LotteryDetails { Name = "Prize", Probability = 100 }, 0, new System.ComponentModel.BindingList<Entity.LotteryDetails>()));

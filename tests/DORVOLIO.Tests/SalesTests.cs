@@ -19,7 +19,15 @@ namespace DORVOLIO.Tests
             var dir = Path.Combine(Path.GetTempPath(), "dorvolio-sales-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             var scope = DORVOLIO.Example.Program.BuildServices(Path.Combine(dir, "shop.db")).CreateScope();
-            return (scope, scope.ServiceProvider.GetRequiredService<SessionState>().fsql);
+            var fsql = scope.ServiceProvider.GetRequiredService<SessionState>().fsql;
+            // The shop tables are mapped through views with DisableSyncStructure: give the tables the views' columns.
+            fsql.CodeFirst.SyncStructure<Entity.OrdersLite>("Orders");
+            fsql.CodeFirst.SyncStructure<DORVOLIO.Models.Restaurant.ResOrders>("Orders");
+            fsql.CodeFirst.SyncStructure<Entity.OrderDetailsLite>("Order Details");
+            fsql.CodeFirst.SyncStructure<Dto.CustomersLite>("Customers");
+            fsql.CodeFirst.SyncStructure<Dto.ProductsLite>("Products");
+            fsql.CodeFirst.SyncStructure<Entity.WxUsers>("WxUsers");
+            return (scope, fsql);
         }
 
         static T Get<T>(IServiceScope s) => s.ServiceProvider.GetRequiredService<T>();

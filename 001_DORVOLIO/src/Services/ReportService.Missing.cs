@@ -283,6 +283,26 @@ namespace DORVOLIO.Services
             var res = 单据税率(from, to, 日报表类型.汇总单据);
             return (res.orderList, res.taxlist);
         }
+
+        /// <summary>
+        /// Today's takings (DayTotal) and the invoiced part of them (DayTotalF: Factura orders), each
+        /// also without card payments (SinVisa), and the cash taken on invoices (DayTotalFCash).
+        /// </summary>
+        public DORVOLIO.Models.Dto.OrderTotalDay 获取日总结()
+        {
+            var today = DateTime.Today;
+            var tomorrow = today.AddDays(1);
+            var orders = _state.fsql.Select<OrdersLite>().Where(a => a.OrderDate >= today && a.OrderDate < tomorrow).ToList();
+            var invoiced = orders.Where(a => a.OrderType == OrdersLite.OrderType_Factura).ToList();
+            return new DORVOLIO.Models.Dto.OrderTotalDay
+            {
+                DayTotal = orders.Sum(a => a.SubTotal),
+                DayTotalSinVisa = orders.Sum(a => a.SubTotal - (a.VISA ?? 0)),
+                DayTotalF = invoiced.Sum(a => a.SubTotal),
+                DayTotalFSinVisa = invoiced.Sum(a => a.SubTotal - (a.VISA ?? 0)),
+                DayTotalFCash = invoiced.Sum(a => a.Cash ?? 0),
+            };
+        }
     }
 }
 
@@ -310,3 +330,4 @@ namespace DORVOLIO.Ventas
         public static decimal ObtenerBase(decimal total) => Math.Round(total / (1 + IVA / 100), 2);
     }
 }
+

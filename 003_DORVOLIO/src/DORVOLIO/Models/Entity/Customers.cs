@@ -986,4 +986,30 @@ public class Customers
             OnPropertyChanged(ci.groupName);
         }
     }
+    /// <summary>积分</summary>
+    [JsonProperty]
+    [Column(DbType = "decimal(19,4)")]
+    public decimal? Points { get; set; }
+    /// <summary>现金积分余额</summary>
+    [JsonProperty]
+    [Column(DbType = "decimal(19,4)")]
+    public decimal? Paid2 { get; set; }
+    /// <summary>最近消费日期</summary>
+    [JsonProperty]
+    public DateTime? staDate { get; set; }
+    /// <summary>累计消费</summary>
+    [JsonProperty]
+    [Column(DbType = "decimal(19,4)")]
+    public decimal? staTotal { get; set; }
+    [JsonProperty]
+    [Column(DbType = "decimal(19,4)")]
+    public decimal? CumReference { get; set; }
+    /// <summary>销售总额</summary>
+    [JsonProperty]
+    [Column(DbType = "decimal(19,4)")]
+    public decimal? SalesTotal { get; set; }
+    /// <summary>退单总额</summary>
+    [JsonProperty]
+    [Column(DbType = "decimal(19,4)")]
+    public decimal? ReturnTotal { get; set; }
 }
