@@ -92,6 +92,30 @@ namespace DORVOLIO.Example
             var logs = sp.GetRequiredService<LogDataService>().日志查询(DateTime.Today, DateTime.Today.AddDays(1));
             Console.WriteLine("audit log rows today: " + logs.Count);
 
+            // An everyday flow: a customer, two products, one sale, the day's report.
+            var fsql = sp.GetRequiredService<SessionState>().fsql;
+            var customers = sp.GetRequiredService<CustomersDataService>();
+            customers.Init(fsql).GetAwaiter().GetResult();
+            customers.AddNewItem();
+            customers.objOneItem.CompanyName = "Example customer";
+            customers.SaveItem().GetAwaiter().GetResult();
+            Console.WriteLine("customers: " + customers.记录数量);
+            foreach (var (code, name, price) in new[] { ("A1", "Cola", 1.5m), ("A2", "Fanta", 1.2m) })
+                if (!fsql.Select<DORVOLIO.Models.Dto.ProductsLite>().Any(a => a.UserCode == code)) // a second run on the same shop keeps them
+                    fsql.Insert(new DORVOLIO.Models.Dto.ProductsLite { BarCode = code, UserCode = code, ProductName = name, UnitPrice = price }).ExecuteAffrows();
+            var orders = sp.GetRequiredService<OrdersService>();
+            var orderId = orders.NewOrder(new DORVOLIO.Model.OrdersOptions { CustomerID = 1 });
+            orders.批量生成订单(orderId, new List<DORVOLIO.Models.Dto.DirectDto> { new() { BarCode = "A1", Quantity = 2 }, new() { BarCode = "A2", Quantity = 3 } }, "").GetAwaiter().GetResult();
+            var lines = fsql.Select<DORVOLIO.Models.Entity.OrderDetailsLite>().Where(a => a.OrderID == orderId).ToList();
+            Console.WriteLine($"order {orderId}: " + string.Join(", ", lines.Select(a => $"{a.Quantity} x {a.ProductName}")));
+            // The till closes the sale (已结账) and saves the order; the day's report lists closed sales.
+            var report = sp.GetRequiredService<ReportService>();
+            var order = fsql.Select<DORVOLIO.Models.Entity.OrdersLite>().Where(a => a.OrderID == orderId).First();
+            order.Status = "已结账";
+            report.ORM保存单据(order);
+            var day = report.日报表(DateTime.Today, DateTime.Today.AddDays(1));
+            Console.WriteLine("day report rows: " + day.Rows.Count);
+
             var cache = sp.GetRequiredService<CacheService>();
             Console.WriteLine("cached: " + cache.AddOrGetExisting("example", () => DateTime.Now.ToString("s"), cache.cacheItemPolicy10));
             return 0;

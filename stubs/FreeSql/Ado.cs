@@ -143,8 +143,12 @@ namespace FreeSql.Internal.CommonProvider
             var key = entityType.FullName + "\0" + name;
             if (!isForceSync && _synced.ContainsKey(key)) return;
             var ddl = new Ddl(_orm.DataType);
-            using (var db = _orm.NewConnection())
+            // Inside a transaction the DDL runs on its connection: a second one would wait on the
+            // transaction's write lock (SQLite).
+            var amb = _orm.Ambient;
+            using (var own = amb == null ? _orm.NewConnection() : null)
             {
+                var db = amb ?? own;
                 var existing = ddl.ExistingColumns(db, name);
                 if (existing.Count == 0) db.Execute(ddl.CreateTable(ti, name));
                 else
@@ -161,8 +165,9 @@ namespace FreeSql.Internal.CommonProvider
 
         public bool ExistsTable(string name, bool ignoreCase = true)
         {
-            using var db = _orm.NewConnection();
-            return new Ddl(_orm.DataType).ExistingColumns(db, name).Count > 0;
+            var amb = _orm.Ambient;
+            using var own = amb == null ? _orm.NewConnection() : null;
+            return new Ddl(_orm.DataType).ExistingColumns(amb ?? own, name).Count > 0;
         }
     }
 

@@ -38,6 +38,8 @@ namespace FreeSql.DataAnnotations
     {
         public NavigateAttribute(string bind) { Bind = bind; }
         public string Bind { get; set; }
+        /// <summary>The other side's key when it is not its primary key.</summary>
+        public string TempPrimary { get; set; }
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]

@@ -30,7 +30,8 @@ namespace FreeSql.Internal
             {
                 var sql = builder.GetValue<string>("sql");
                 var type = ((MethodInfo)builder.Member).ReturnType;
-                builder.ResultExpression = new SqlExpression(new DbDataType(type), sql, 100, System.Array.Empty<ISqlExpression>());
+                // Not pure: a column named in raw text is no constant (linq2db drops constants from ORDER BY).
+                builder.ResultExpression = new SqlExpression(new DbDataType(type), sql, 100, SqlFlags.None, System.Array.Empty<ISqlExpression>());
             }
         }
         class RawPredicateBuilder : Sql.IExtensionCallBuilder
@@ -42,7 +43,7 @@ namespace FreeSql.Internal
             }
         }
 
-        static string Inline(string sql, object parms)
+        internal static string Inline(string sql, object parms)
         {
             if (parms == null) return sql;
             foreach (var p in CommonProvider.AdoProvider.Params(parms).OrderByDescending(p => p.Name.Length))
@@ -81,8 +82,27 @@ namespace FreeSql.Internal
             }
         }
 
-        internal static NotSupportedException NotSupported(string what) =>
-            new NotSupportedException("FreeSql stand-in: " + what + " (raw SQL join text) is not supported");
+        /// <summary>Runs f with the raw join texts put after the main table (alias a) of each command it sends.</summary>
+        internal static T Joined<T>(DataConnection db, List<string> joins, Func<DataConnection, T> f)
+        {
+            if (joins.Count == 0) return f(db);
+            var hook = new JoinHook(" " + string.Join(" ", joins) + " ");
+            db.AddInterceptor(hook);
+            try { return f(db); } finally { db.RemoveInterceptor(hook); }
+        }
+
+        class JoinHook : LinqToDB.Interceptors.CommandInterceptor
+        {
+            static readonly System.Text.RegularExpressions.Regex From = new(@"\bFROM\s+(\[[^\]]+\]|""[^""]+""|`[^`]+`|\w+)\s+(\[a\]|""a""|`a`|a)(?=\s|$)", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            readonly string _joins;
+            public JoinHook(string joins) { _joins = joins; }
+            public override System.Data.Common.DbCommand CommandInitialized(LinqToDB.Interceptors.CommandEventData eventData, System.Data.Common.DbCommand command)
+            {
+                var m = From.Match(command.CommandText);
+                if (m.Success) command.CommandText = command.CommandText.Insert(m.Index + m.Length, _joins);
+                return command;
+            }
+        }
     }
 
     static class Rewrite
@@ -107,6 +127,9 @@ namespace FreeSql.Internal
                         if (ps[i].GetCustomAttribute<RawValueAttribute>() != null && node.Arguments[i] is ConstantExpression c && c.Value is string sql)
                             return RawSql.Value(sql, m.ReturnType);
                 }
+                // Convert.ToXxx("b.ID") reads a column of a raw-joined table.
+                if (m.DeclaringType == typeof(Convert) && node.Arguments.Count == 1 && node.Arguments[0] is ConstantExpression col && col.Value is string name && System.Text.RegularExpressions.Regex.IsMatch(name, @"^\w+\.\w+$"))
+                    return RawSql.Value(name, m.ReturnType);
                 // Convert.ToXxx(float) has no SQL translation: convert through double.
                 if (m.DeclaringType == typeof(Convert) && node.Arguments.Count == 1 && node.Arguments[0].Type == typeof(float))
                     return Expression.Call(typeof(Convert), m.Name, null, Expression.Convert(Visit(node.Arguments[0]), typeof(double)));
@@ -156,6 +179,27 @@ namespace FreeSql.Internal
                 binds.Add(Expression.Bind(dp, v));
             }
             return Expression.Lambda<Func<T1, TDto>>(Expression.MemberInit(Expression.New(typeof(TDto)), binds), a);
+        }
+
+        /// <summary>FreeSql fills a DTO made with new Dto { ... } from every same-named column too; the bound members win.</summary>
+        public static LambdaExpression WithDtoColumns(LambdaExpression l, Internal.Model.TableInfo ti)
+        {
+            var mi = l.Body as MemberInitExpression ?? (l.Body is NewExpression ne && ne.Arguments.Count == 0 ? Expression.MemberInit(ne) : null);
+            if (mi == null || ti == null || mi.Type == ti.Type || mi.NewExpression.Arguments.Count > 0) return l;
+            var bound = mi.Bindings.Select(b => b.Member.Name).ToHashSet();
+            var binds = new List<MemberBinding>();
+            foreach (var dp in mi.Type.GetProperties().Where(p => p.SetMethod?.IsPublic == true && p.GetIndexParameters().Length == 0 && !bound.Contains(p.Name)))
+            {
+                if (!ti.Columns.TryGetValue(dp.Name, out var ci)) continue;
+                Expression v = Expression.Property(l.Parameters[0], ci.Property);
+                if (Nullable.GetUnderlyingType(v.Type) == dp.PropertyType) v = Expression.Coalesce(v, Expression.Default(dp.PropertyType));
+                else if (v.Type != dp.PropertyType)
+                {
+                    try { v = Expression.Convert(v, dp.PropertyType); } catch { continue; }
+                }
+                binds.Add(Expression.Bind(dp, v));
+            }
+            return binds.Count == 0 ? l : Expression.Lambda(l.Type, Expression.MemberInit(mi.NewExpression, binds.Concat(mi.Bindings)), l.Parameters);
         }
 
         public static Expression ToDecimalN(Expression e)
@@ -228,14 +272,14 @@ namespace FreeSql.Internal
             Expression inner = Expression.Call(typeof(Queryable), nameof(Queryable.Where), new[] { typeof(TNav) }, Expression.Constant(other, typeof(IQueryable<TNav>)), Expression.Quote(cond));
             if (left) inner = Expression.Call(typeof(Queryable), nameof(Queryable.DefaultIfEmpty), new[] { typeof(TNav) }, inner);
             var collSel = Expression.Lambda<Func<T1, IEnumerable<TNav>>>(inner, a);
-            // the result: every column of a, the joined properties kept, Nav = n
+            // the result: every column of a, the joined and included properties kept, Nav = n
             var ra = Expression.Parameter(typeof(T1), "a");
             var ti = db.MappingSchema.GetEntityDescriptor(typeof(T1));
             var binds = new List<MemberBinding>();
             foreach (var c in ti.Columns)
                 if (c.MemberInfo is PropertyInfo pi && pi.CanWrite) binds.Add(Expression.Bind(pi, Expression.Property(ra, pi)));
             foreach (var p in typeof(T1).GetProperties())
-                if (p != nav && p.CanWrite && !Utils.IsScalar(p.PropertyType) && sel.JoinedProperty(p.Name)) binds.Add(Expression.Bind(p, Expression.Property(ra, p)));
+                if (p != nav && p.CanWrite && !Utils.IsScalar(p.PropertyType) && (sel.JoinedProperty(p.Name) || sel.IncludedNav(p.Name))) binds.Add(Expression.Bind(p, Expression.Property(ra, p)));
             binds.Add(Expression.Bind(nav, n));
             var resSel = Expression.Lambda<Func<T1, TNav, T1>>(Expression.MemberInit(Expression.New(typeof(T1)), binds), ra, n);
             return q.SelectMany(collSel, resSel);

@@ -156,7 +156,7 @@ namespace FreeSql.Internal
                 if (nav != null)
                 {
                     var elem = ElementType(p.PropertyType);
-                    ti.Navigates[p.Name] = elem != null ? (null, nav.Bind, true) : (nav.Bind, null, false);
+                    ti.Navigates[p.Name] = elem != null ? (null, nav.Bind, true) : (nav.Bind, nav.TempPrimary, false);
                     continue;
                 }
                 if (ca?.IsIgnore == true || !p.CanRead || !p.CanWrite || p.SetMethod?.IsPublic != true) continue;
@@ -246,7 +246,7 @@ namespace FreeSql.Internal
                 else
                 {
                     thisKey = nav.thisKey;
-                    otherKey = oti.Primarys.FirstOrDefault()?.CsName;
+                    otherKey = nav.otherKey ?? oti.Primarys.FirstOrDefault()?.CsName;
                     if (otherKey == null && oti.Columns.ContainsKey(thisKey)) otherKey = oti.Columns[thisKey].CsName;
                 }
                 if (thisKey == null || otherKey == null) return Array.Empty<L.MappingAttribute>();

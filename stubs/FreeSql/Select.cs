@@ -86,7 +86,7 @@ namespace FreeSql.Internal
             return q;
         }
 
-        T Run<T>(Func<DataConnection, T> f) => _orm.Run(typeof(T1), CurdType.Select, _timeout, f);
+        T Run<T>(Func<DataConnection, T> f) => _orm.Run(typeof(T1), CurdType.Select, _timeout, db => RawSql.Joined(db, _rawJoins, f));
         Task<T> RunAsync<T>(Func<DataConnection, Task<T>> f) => _orm.RunAsync(typeof(T1), CurdType.Select, _timeout, f);
 
         // ---- builder ----
@@ -168,9 +168,10 @@ namespace FreeSql.Internal
             if (IsJoined(first.Name) || _orm.Table(typeof(T1))?.Navigates.ContainsKey(first.Name) != true)
                 return this; // filled by the join itself
             _includeExps.Add(navigateSelector);
-            _includes.Add(q => q.LoadWith(navigateSelector));
+            _includes.Add(q => _joins.Count > 0 ? q : q.LoadWith(navigateSelector)); // after a join the projection carries it
             return this;
         }
+        internal bool IncludedNav(string name) => _includeExps.Any(e => Rewrite.MemberPath(e.Body).FirstOrDefault()?.Name == name);
         public ISelect<T1> IncludeIf<TNavigate>(bool condition, Expression<Func<T1, TNavigate>> navigateSelector) => condition ? Include(navigateSelector) : this;
 
         public ISelect<T1> IncludeMany<TNavigate>(Expression<Func<T1, IEnumerable<TNavigate>>> navigateSelector, Action<ISelect<TNavigate>> then = null) where TNavigate : class
@@ -234,9 +235,11 @@ namespace FreeSql.Internal
         public ISelect<T1> LeftJoin(Expression<Func<T1, bool>> exp) { _joins.Add((exp, true)); return this; }
         public ISelect<T1> InnerJoin(Expression<Func<T1, bool>> exp) { _joins.Add((exp, false)); return this; }
         public ISelect<T1> RightJoin(Expression<Func<T1, bool>> exp) { _joins.Add((exp, true)); return this; }
-        public ISelect<T1> LeftJoin(string sql, object parms = null) => throw RawSql.NotSupported("LeftJoin(string)");
-        public ISelect<T1> InnerJoin(string sql, object parms = null) => throw RawSql.NotSupported("InnerJoin(string)");
-        public ISelect<T1> RightJoin(string sql, object parms = null) => throw RawSql.NotSupported("RightJoin(string)");
+        // Raw join text ("(SELECT ...) b ON a.X = b.X") goes into the command after the main table "a".
+        readonly List<string> _rawJoins = new();
+        public ISelect<T1> LeftJoin(string sql, object parms = null) { _rawJoins.Add("LEFT JOIN " + RawSql.Inline(sql, parms)); return this; }
+        public ISelect<T1> InnerJoin(string sql, object parms = null) { _rawJoins.Add("INNER JOIN " + RawSql.Inline(sql, parms)); return this; }
+        public ISelect<T1> RightJoin(string sql, object parms = null) { _rawJoins.Add("RIGHT JOIN " + RawSql.Inline(sql, parms)); return this; }
         public ISelect<T1> AsTable(Func<Type, string, string> tableRule) { _tableRule = tableRule; return this; }
         public ISelect<T1> WithSql(string sql, object parms = null) { _withSql = sql; _withSqlParms = parms; return this; }
 
@@ -252,7 +255,7 @@ namespace FreeSql.Internal
             return list;
         }
         public List<T1> ToList() => Run(db => Load(db, Query(db)));
-        public List<TReturn> ToList<TReturn>(Expression<Func<T1, TReturn>> select) => Run(db => Query(db, true, false).Select((Expression<Func<T1, TReturn>>)Rewrite.Lambda(select)).ToList());
+        public List<TReturn> ToList<TReturn>(Expression<Func<T1, TReturn>> select) => Run(db => Query(db, true, false).Select((Expression<Func<T1, TReturn>>)Rewrite.WithDtoColumns(Rewrite.Lambda(select), _orm?.Table(typeof(T1)))).ToList());
         public List<TDto> ToList<TDto>() => typeof(TDto) == typeof(T1) ? (List<TDto>)(object)ToList() : ToList(Rewrite.DtoSelector<T1, TDto>());
         public Task<List<T1>> ToListAsync(CancellationToken cancellationToken = default) => Task.FromResult(ToList());
         public Task<List<TReturn>> ToListAsync<TReturn>(Expression<Func<T1, TReturn>> select, CancellationToken cancellationToken = default) => Task.FromResult(ToList(select));

@@ -555,6 +555,20 @@ namespace DORVOLIO.Tests
             Assert.Equal(new int?[] { id }, fsql.Select<Entity.PurchaseDetails>().ToList(a => a.OrderID).ToArray());
         }
 
+
+        [Fact]
+        public void DbgR5()
+        {
+            var (_, fsql, report) = Shop();
+            fsql.Insert(new Entity.Products { BarCode = "B1", UserCode = "B1", ProductName = "bad", Tax = 0.19f }).ExecuteAffrows();
+            var q = fsql.Select<Entity.ProductsLite>();
+            System.Console.WriteLine("DBG1 " + q.ToList(a => (a.Tax * 100).ToString()).Single());
+            System.Console.WriteLine("DBG2 " + q.ToList(a => a.Tax * 100).Single().ToString("R"));
+            System.Console.WriteLine("DBG3 " + q.ToList(a => a.Tax).Single().ToString("R"));
+            System.Console.WriteLine("DBG4 " + fsql.Ado.ExecuteScalar("select Tax*100 from Products"));
+            System.Console.WriteLine("DBG5 " + fsql.Ado.ExecuteScalar("select cast(Tax*100 as text) from Products"));
+            System.Console.WriteLine("DBG6 " + fsql.Ado.ExecuteScalar("select typeof(Tax) from Products"));
+        }
         /// <summary>Local stand-in of the shop's web service: order 7 exists, nothing else.</summary>
         class ShopStandIn : HttpMessageHandler
         {

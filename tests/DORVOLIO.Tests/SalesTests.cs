@@ -267,6 +267,8 @@ namespace DORVOLIO.Tests
         public async Task J37_VipWebShop()
         {
             var (s, fsql) = Shop();
+            fsql.Insert(new Dto.ProductsLite { BarCode = "A1", ProductName = "Cola", UnitPrice = 1.5m, CategoryID = 2 }).ExecuteAffrows();
+            fsql.Insert(new Dto.ProductsLite { BarCode = "B1", ProductName = "Agua", UnitPrice = 1m, CategoryID = 1 }).ExecuteAffrows();
             fsql.Insert(new Dto.CustomersLite { CompanyName = "Vip", username = "u", pw = "p", app = true, UUID = "uuid-1" }).ExecuteAffrows();
             var login = Get<VIPLoginDataService>(s);
             await login.Init(fsql, 初始化搜索: false);
@@ -282,6 +284,14 @@ namespace DORVOLIO.Tests
             var cart = Get<VOrderDetailsDataService>(s);
             cart.userAuthority.UUID = "uuid-1";
             await cart.初始化(fsql, 0, 自动建立新单: true);
+            // The shop lists the catalogue by category with this cart's quantities joined in.
+            Assert.Equal(new[] { "Agua", "Cola" }, cart._itemList.Select(a => a.ProductName).ToArray());
+            var cola = Assert.Single(cart._itemList, a => a.ProductName == "Cola");
+            Assert.Equal(0m, cola.Quantity);
+            await cart.AddQuantity(cola, 2);
+            Assert.Equal(3.0m, cart.SubTotal);
+            cart.搜索();
+            Assert.Equal(2m, Assert.Single(cart._itemList, a => a.ProductName == "Cola").Quantity);
             Assert.True(await cart.发送单据());
             var sent = fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID == cart.OrderID).First();
             Assert.Equal("服务中", sent.Status);

@@ -1,3 +1,4 @@
+// Stand-in for the ESC/POS receipt printer (a device): what would be printed goes to a spool file.
 using System;
 using System.IO;
 

@@ -79,8 +79,9 @@ else
                     return new Report销售明细汇总复合() { 付款明细List = orderList, 付款明细TotalList = totallist };
 }
             }
-            catch (System.Exception)
+            catch (System.Exception exDBG)
             {
+                System.Console.WriteLine("DBGR5 " + exDBG);
                 return null;
             }
         }

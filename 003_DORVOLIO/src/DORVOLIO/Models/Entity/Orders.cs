@@ -313,9 +313,9 @@ namespace DORVOLIO.Models.Entity
         [Navigate(nameof(OrderID))] public virtual InvoiceSerial FacturaSeriels { get; set; }
         [Navigate(nameof(OrderID))] public virtual OrderDiscount OrderDiscounts { get; set; }
         /// <summary>
-        /// Commission row of the order (EmployeeCommission.Oid = OrderID); queries join it with LeftJoin.
+        /// Commission row of the order (EmployeeCommission.Oid = OrderID).
         /// </summary>
-        public virtual EmployeeCommission EmployeeCommissions { get; set; }
+        [Navigate(nameof(OrderID), TempPrimary = nameof(EmployeeCommission.Oid))] public virtual EmployeeCommission EmployeeCommissions { get; set; }
 
         #endregion
 
