@@ -130,12 +130,20 @@ namespace FreeSql.Internal
                 // Convert.ToXxx("b.ID") reads a column of a raw-joined table.
                 if (m.DeclaringType == typeof(Convert) && node.Arguments.Count == 1 && node.Arguments[0] is ConstantExpression col && col.Value is string name && System.Text.RegularExpressions.Regex.IsMatch(name, @"^\w+\.\w+$"))
                     return RawSql.Value(name, m.ReturnType);
+                if (m.Name == nameof(ToString) && node.Arguments.Count == 0 && node.Object?.Type == typeof(float))
+                    return Expression.Call(typeof(Rewrite).GetMethod(nameof(RealText)), Visit(node.Object));
                 // Convert.ToXxx(float) has no SQL translation: convert through double.
                 if (m.DeclaringType == typeof(Convert) && node.Arguments.Count == 1 && node.Arguments[0].Type == typeof(float))
                     return Expression.Call(typeof(Convert), m.Name, null, Expression.Convert(Visit(node.Arguments[0]), typeof(double)));
                 return base.VisitMethodCall(node);
             }
         }
+
+        /// <summary>float.ToString() in SQL. SQLite holds a float as an 8-byte REAL, whose text shows the widened
+        /// digits (0.19f*100 as 18.9999998); SQL Server's real gives at most 6 significant digits, and so does this.</summary>
+        [Sql.Expression(ProviderName.SQLite, "printf('%.6g', {0})", PreferServerSide = true)]
+        [Sql.Expression("CAST({0} AS NVARCHAR(30))", PreferServerSide = true)]
+        public static string RealText(float v) => v.ToString("G6", System.Globalization.CultureInfo.InvariantCulture);
 
         public static LambdaExpression Lambda(LambdaExpression l)
         {

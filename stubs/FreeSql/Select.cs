@@ -138,7 +138,11 @@ namespace FreeSql.Internal
             foreach (var part in RawSql.SplitOrder(sql))
             {
                 var p = Expression.Parameter(typeof(T1), "a");
-                var lam = Expression.Lambda<Func<T1, object>>(RawSql.Value(part.expr, typeof(object)), p);
+                // A bare (or a.) column name of this table is that column: beside joined tables it is no ambiguous name.
+                var name = System.Text.RegularExpressions.Regex.Match(part.expr, @"^(?:a\.)?[\[`""]?(\w+)[\]`""]?$");
+                var col = name.Success ? _orm.Table(typeof(T1))?.Columns.Values.FirstOrDefault(c => string.Equals(c.Attribute.Name, name.Groups[1].Value, StringComparison.OrdinalIgnoreCase)) : null;
+                var body = col != null ? Expression.Convert(Expression.Property(p, col.Property), typeof(object)) : RawSql.Value(part.expr, typeof(object));
+                var lam = Expression.Lambda<Func<T1, object>>(body, p);
                 Order(lam, part.desc);
             }
             return this;
@@ -199,7 +203,7 @@ namespace FreeSql.Internal
             Expression<Func<IQueryable<TNavigate>, IQueryable<TNavigate>>> loadFunc = null;
             if (then != null)
             {
-                var rec = new Select1Provider<TNavigate>(null);
+                var rec = new Select1Provider<TNavigate>(_orm);
                 then(rec);
                 var qp = Expression.Parameter(typeof(IQueryable<TNavigate>), "q");
                 Expression qb = qp;

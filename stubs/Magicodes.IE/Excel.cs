@@ -221,7 +221,28 @@ namespace Magicodes.ExporterAndImporter.Excel
                     if (changed) wsPart.Worksheet.Save();
                 }
             }
+            DefaultNamespace(ms);
             return ms.ToArray();
+        }
+
+        /// <summary>The SDK saves a sheet with the "x:" prefix, but MiniExcel writes its rows unprefixed: the sheets
+        /// get SpreadsheetML back as their default namespace, as Excel saves them.</summary>
+        static void DefaultNamespace(Stream package)
+        {
+            using var zip = new System.IO.Compression.ZipArchive(package, System.IO.Compression.ZipArchiveMode.Update, true);
+            foreach (var entry in zip.Entries.Where(e => e.FullName.StartsWith("xl/worksheets/") && e.FullName.EndsWith(".xml")).ToList())
+            {
+                System.Xml.Linq.XDocument x;
+                using (var s = entry.Open()) x = System.Xml.Linq.XDocument.Load(s);
+                var ns = x.Root.Name.NamespaceName;
+                var prefixed = x.Root.Attributes().Where(a => a.IsNamespaceDeclaration && a.Name.Namespace != System.Xml.Linq.XNamespace.None && a.Value == ns).ToList();
+                if (prefixed.Count == 0) continue;
+                prefixed.ForEach(a => a.Remove());
+                x.Root.SetAttributeValue("xmlns", ns);
+                using var w = entry.Open();
+                w.SetLength(0);
+                x.Save(w);
+            }
         }
 
         static string CellText(Cell cell, List<string> strings)

@@ -1,13 +1,10 @@
-using System.Net;
-using System.Security.Cryptography;
-using System.Text;
 using DORVOLIO.Example;
 using DORVOLIO.Helpers;
 using DORVOLIO.Models.Entity;
 using DORVOLIO.Services;
 using DORVOLIO.TicketBAI.PeruModels;
 using Microsoft.Extensions.DependencyInjection;
-using Newtonsoft.Json.Linq;
+using TaxAuthorities;
 using Xunit;
 
 namespace DORVOLIO.Tests
@@ -37,64 +34,6 @@ namespace DORVOLIO.Tests
             return id;
         }
 
-        private static string Hash(JObject req) => Convert.ToHexString(SHA256.HashData(Encoding.UTF8.GetBytes(req.ToString(Newtonsoft.Json.Formatting.None))));
-
-        /// <summary>
-        /// Local stand-in of a tax authority or e-invoice provider on 127.0.0.1: each POSTed JSON
-        /// body is answered with what answer(path, request, base url) returns.
-        /// </summary>
-        private static (HttpListener, string) StandIn(Func<string, JObject, string, JObject> answer)
-        {
-            var port = new Random().Next(20000, 40000);
-            var prefix = $"http://127.0.0.1:{port}/";
-            var listener = new HttpListener();
-            listener.Prefixes.Add(prefix);
-            listener.Start();
-            _ = Task.Run(async () =>
-            {
-                while (listener.IsListening)
-                {
-                    HttpListenerContext ctx;
-                    try { ctx = await listener.GetContextAsync(); } catch { return; }
-                    var req = JObject.Parse(new StreamReader(ctx.Request.InputStream).ReadToEnd());
-                    var bytes = Encoding.UTF8.GetBytes(answer(ctx.Request.Url.AbsolutePath, req, prefix).ToString());
-                    ctx.Response.ContentType = "application/json";
-                    await ctx.Response.OutputStream.WriteAsync(bytes);
-                    ctx.Response.Close();
-                }
-            });
-            return (listener, prefix);
-        }
-
-        /// <summary>
-        /// TicketBAI provider: "factura/alta" registers the invoice with the next number of series A,
-        /// a tbai code hashed from the request and one VAT row per rate; no issuer NIF is refused.
-        /// </summary>
-        private static (HttpListener, string) TicketBaiStandIn()
-        {
-            long numero = 14;
-            return StandIn((path, req, url) =>
-            {
-                if (string.IsNullOrEmpty((string)req["titular"]?["nif"]))
-                    return new JObject { ["errorCode"] = 1, ["error"] = "titular.nif" };
-                var tbai = "TBAI-" + Hash(req)[..13];
-                var lineas = (JArray)req["detalles"];
-                var ivas = new JArray(lineas.GroupBy(l => (decimal)l["tipo_iva"]).Select(g =>
-                {
-                    var total = g.Sum(l => (decimal)l["importe_unitario"] * (decimal)l["cantidad"]);
-                    var bas = Math.Round(total / (1 + g.Key / 100), 2);
-                    return new JObject { ["tipo_iva"] = g.Key, ["_base"] = bas, ["cuota_iva"] = total - bas, ["total"] = total };
-                }));
-                return new JObject
-                {
-                    ["errorCode"] = 0,
-                    ["factura"] = new JObject { ["serie"] = "A", ["numero"] = ++numero, ["tbai"] = tbai, ["qr"] = url + "qr?id=" + tbai, ["fecha"] = DateTime.Now.ToString("yyyy-MM-dd") },
-                    ["detalles"] = lineas,
-                    ["ivas"] = ivas,
-                };
-            });
-        }
-
         [Fact]
         public async Task J54_EInvoiceDispatchNeedsLicence()
         {
@@ -115,7 +54,7 @@ namespace DORVOLIO.Tests
         [Fact]
         public async Task J55_TicketBAIIssue()
         {
-            var (listener, url) = TicketBaiStandIn();
+            var (listener, url) = EInvoiceStandIns.TicketBai();
             try
             {
                 using var s = Scope();
@@ -138,28 +77,7 @@ namespace DORVOLIO.Tests
         [Fact]
         public async Task J56_VeriFactuIssue()
         {
-            // VERI*FACTU endpoint: registers the invoice under an id hashed from the request and splits
-            // each VAT rate's total into base and quota; no issuer NIF is refused.
-            long numero = 0;
-            var (listener, url) = StandIn((path, req, url) =>
-            {
-                if (path != "/factura/alta" || string.IsNullOrEmpty((string)req["emisor"]?["nif"]))
-                    return new JObject { ["errorCode"] = 1, ["error"] = "emisor.nif" };
-                var desglose = new JArray(((JArray)req["desglose"]).GroupBy(l => (int)l["tipo_iva"]).Select(g =>
-                {
-                    var total = g.Sum(l => (decimal?)l["total"] ?? 0);
-                    var bas = Math.Round(total / (1 + g.Key / 100m), 2);
-                    return new JObject { ["tipo_iva"] = g.Key, ["base"] = bas, ["cuota_iva"] = total - bas, ["suma_total"] = total };
-                }));
-                var id = Convert.ToInt64(Hash(req)[..12], 16);
-                return new JObject
-                {
-                    ["errorCode"] = 0,
-                    ["entorno"] = "Prueba",
-                    ["factura"] = new JObject { ["id_factura"] = id, ["serie"] = "V", ["numero"] = ++numero, ["qr"] = url + "qr?id=" + id, ["importe_total"] = desglose.Sum(d => (decimal)d["suma_total"]) },
-                    ["desglose"] = desglose,
-                };
-            });
+            var (listener, url) = EInvoiceStandIns.VeriFactu();
             try
             {
                 using var s = Scope();
@@ -180,16 +98,7 @@ namespace DORVOLIO.Tests
         [Fact]
         public async Task J57_GuatemalaCertify()
         {
-            // FEL certifier: refuses a request without the certifier code or lines, otherwise certifies
-            // under a UUID hashed from the document, with series and number taken from the UUID.
-            var (listener, url) = StandIn((path, req, url) =>
-            {
-                if (path != "/certificar" || string.IsNullOrEmpty((string)req["codigo"]) || !(req["documento"]?["Detalles"] is JArray { Count: > 0 }))
-                    return new JObject { ["ErrorCodigo"] = 1, ["ErrorDescripcion"] = "codigo/Detalles" };
-                var h = Hash(req);
-                var uuid = $"{h[..8]}-{h[8..12]}-{h[12..16]}-{h[16..20]}-{h[20..32]}";
-                return new JObject { ["ErrorCodigo"] = 0, ["Var_UUID"] = uuid, ["Var_SerieFEL"] = h[..8], ["Var_NumeroFEL"] = Convert.ToUInt32(h[8..16], 16).ToString(), ["Var_FechaCertificacion"] = DateTime.Now.ToString("s") };
-            });
+            var (listener, url) = EInvoiceStandIns.Guatemala();
             try
             {
                 using var s = Scope();
@@ -229,20 +138,7 @@ namespace DORVOLIO.Tests
         [Fact]
         public async Task J59_PeruInvoiceAndRefund()
         {
-            // Peru provider: numbers invoices per series (F001 for an 11-digit RUC, else B001) and
-            // credit notes in the series of the corrected document; no lines or no corrected number
-            // is refused.
-            var next = new Dictionary<string, int>();
-            var (listener, url) = StandIn((path, req, url) =>
-            {
-                var nota = path == "/creditnote";
-                if (!(req["items"] is JArray { Count: > 0 }) || (nota && string.IsNullOrEmpty((string)req["modificator_number"])))
-                    return new JObject { ["ErrorCodigo"] = 1, ["ErrorDescripcion"] = "items/modificator_number" };
-                var serie = nota ? ((string)req["modificator_serie"])[..1] + "C01" : ((string)req["customer_document_number"])?.Length == 11 ? "F001" : "B001";
-                next[serie] = next.GetValueOrDefault(serie) + 1;
-                var numero = serie + "-" + next[serie].ToString("D8");
-                return new JObject { ["ErrorCodigo"] = 0, ["data"] = new JObject { ["serie"] = serie, ["invoice_number"] = numero, ["public_invoice_link"] = url + "print/" + Hash(req)[..16] } };
-            });
+            var (listener, url) = EInvoiceStandIns.Peru();
             try
             {
                 using var s = Scope();
@@ -271,19 +167,7 @@ namespace DORVOLIO.Tests
         [Fact]
         public async Task J60_PanamaSend()
         {
-            // Panama provider ("Enviar"): refuses a missing company token (100) and a document whose
-            // total differs from its items (102); accepts with a CUFE hashed from the document.
-            var (listener, url) = StandIn((path, req, url) =>
-            {
-                if (string.IsNullOrEmpty((string)req["tokenEmpresa"]))
-                    return new JObject { ["codigo"] = 100, ["resultado"] = "error", ["mensaje"] = "tokenEmpresa" };
-                var doc = (JObject)req["documento"];
-                var items = (JArray)doc["listaItems"];
-                if (items == null || items.Count == 0 || items.Sum(i => decimal.Parse((string)i["valorTOTItem"], System.Globalization.CultureInfo.InvariantCulture)) != decimal.Parse((string)doc["totalesSubTotales"]["totalFactura"], System.Globalization.CultureInfo.InvariantCulture))
-                    return new JObject { ["codigo"] = 102, ["resultado"] = "error", ["mensaje"] = "totalFactura" };
-                var cufe = "FE01" + (string)doc["datosTransaccion"]["tipoDocumento"] + Hash(doc)[..40];
-                return new JObject { ["codigo"] = 200, ["resultado"] = "procesado", ["cufe"] = cufe, ["qr"] = url + "consultas?chFE=" + cufe };
-            });
+            var (listener, url) = EInvoiceStandIns.Panama();
             try
             {
                 using var s = Scope();
@@ -312,18 +196,7 @@ namespace DORVOLIO.Tests
         [Fact]
         public async Task J61_SalvadorDTE()
         {
-            // Ministerio de Hacienda reception: checks the control number's form and that the document
-            // has lines and matches the envelope, then seals it with a code hashed from the document.
-            var (listener, url) = StandIn((path, req, url) =>
-            {
-                var doc = (JObject)req["documento"];
-                var control = (string)doc?["identificacion"]?["numeroControl"] ?? "";
-                if (path != "/recepciondte" || !System.Text.RegularExpressions.Regex.IsMatch(control, @"^DTE-\d{2}-[A-Z0-9]{8}-\d{15}$")
-                    || (string)req["tipoDte"] != control.Substring(4, 2) || !(doc["cuerpoDocumento"] is JArray { Count: > 0 }))
-                    return new JObject { ["estado"] = "RECHAZADO", ["codigoMsg"] = "004", ["descripcionMsg"] = "numeroControl/cuerpoDocumento", ["observaciones"] = new JArray() };
-                var sello = DateTime.Now.Year + Hash(doc)[..36];
-                return new JObject { ["estado"] = "PROCESADO", ["codigoGeneracion"] = req["codigoGeneracion"], ["selloRecibido"] = sello, ["codigoMsg"] = "001", ["descripcionMsg"] = "RECIBIDO", ["observaciones"] = new JArray(), ["Url"] = url + "consultaPublica?codGen=" + req["codigoGeneracion"] };
-            });
+            var (listener, url) = EInvoiceStandIns.Salvador();
             try
             {
                 using var s = Scope();

@@ -343,8 +343,10 @@ namespace DORVOLIO.Tests
         {
             var (_, fsql, report) = Shop();
             var id = Order(fsql, DateTime.Today, ("A1", 1, 20m, 0.21f));
+            fsql.Insert(new Entity.EmployeeCommission { Oid = id, Commission = 5, CommissionTotal = 1m }).ExecuteAffrows();
 
             Assert.Equal(2, report.销售登记表存入(id));
+            Assert.Equal(1m, fsql.Select<Entity.SalesRecord>().Where(a => a.OrderID == id).First().Commission);
             Assert.Equal(1, report.销售登记表存入(id));
             Assert.True(report.销售登记表取消(id));
             Assert.Equal(0m, fsql.Select<Entity.SalesRecord>().Where(a => a.OrderID == id).First().OrderTotal);
@@ -469,11 +471,16 @@ namespace DORVOLIO.Tests
         {
             var (s, fsql, report) = Shop();
             var 公共 = s.ServiceProvider.GetRequiredService<GlobalValue>();
+            // the shop's settings row (export pack format)
+            fsql.CodeFirst.SyncStructure(typeof(DORVOLIO.Helpers.AppSettingAPI), "AppSetting");
+            fsql.Insert(new DORVOLIO.Helpers.AppSettingAPI()).ExecuteAffrows();
             公共.appSetting.TemplateOrderA4 = "J30_" + Guid.NewGuid().ToString("N");
             公共.appSetting.AfterCheckoutExportPath = Path.Combine(Path.GetTempPath(), "j30_" + Guid.NewGuid().ToString("N"));
             MiniExcelLibs.MiniExcel.SaveAs(Path.Combine(StaticURL.TemplatePath, 公共.appSetting.TemplateOrderA4 + ".xlsx"),
                 new[] { new { A = "{{Table>>OrderDetailsRowIDs|ProductName}}", B = "{{Quantity|>>Table}}" } }, printHeader: false);
             var id = Order(fsql, DateTime.Today, ("A1", 1, 1m, 0.21f), ("A2", 2, 1m, 0.21f), ("A3", 3, 1m, 0.21f));
+            var cid = (int)fsql.Insert(new Entity.Customers { CompanyName = "C1" }).ExecuteIdentity();
+            fsql.Update<Entity.OrdersLite>().Set(a => a.CustomerID, cid).Where(a => a.OrderID == id).ExecuteAffrows();
 
             var (file, err) = await report.导出Excel带客户资料和合计(id, true, false, footerText: new List<string> { "left", "centre" });
             Assert.Null(err);
@@ -556,19 +563,6 @@ namespace DORVOLIO.Tests
         }
 
 
-        [Fact]
-        public void DbgR5()
-        {
-            var (_, fsql, report) = Shop();
-            fsql.Insert(new Entity.Products { BarCode = "B1", UserCode = "B1", ProductName = "bad", Tax = 0.19f }).ExecuteAffrows();
-            var q = fsql.Select<Entity.ProductsLite>();
-            System.Console.WriteLine("DBG1 " + q.ToList(a => (a.Tax * 100).ToString()).Single());
-            System.Console.WriteLine("DBG2 " + q.ToList(a => a.Tax * 100).Single().ToString("R"));
-            System.Console.WriteLine("DBG3 " + q.ToList(a => a.Tax).Single().ToString("R"));
-            System.Console.WriteLine("DBG4 " + fsql.Ado.ExecuteScalar("select Tax*100 from Products"));
-            System.Console.WriteLine("DBG5 " + fsql.Ado.ExecuteScalar("select cast(Tax*100 as text) from Products"));
-            System.Console.WriteLine("DBG6 " + fsql.Ado.ExecuteScalar("select typeof(Tax) from Products"));
-        }
         /// <summary>Local stand-in of the shop's web service: order 7 exists, nothing else.</summary>
         class ShopStandIn : HttpMessageHandler
         {

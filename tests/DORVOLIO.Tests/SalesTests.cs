@@ -20,13 +20,6 @@ namespace DORVOLIO.Tests
             Directory.CreateDirectory(dir);
             var scope = DORVOLIO.Example.Program.BuildServices(Path.Combine(dir, "shop.db")).CreateScope();
             var fsql = scope.ServiceProvider.GetRequiredService<SessionState>().fsql;
-            // The shop tables are mapped through views with DisableSyncStructure: give the tables the views' columns.
-            fsql.CodeFirst.SyncStructure<Entity.OrdersLite>("Orders");
-            fsql.CodeFirst.SyncStructure<DORVOLIO.Models.Restaurant.ResOrders>("Orders");
-            fsql.CodeFirst.SyncStructure<Entity.OrderDetailsLite>("Order Details");
-            fsql.CodeFirst.SyncStructure<Dto.CustomersLite>("Customers");
-            fsql.CodeFirst.SyncStructure<Dto.ProductsLite>("Products");
-            fsql.CodeFirst.SyncStructure<Entity.WxUsers>("WxUsers");
             return (scope, fsql);
         }
 
@@ -335,7 +328,10 @@ namespace DORVOLIO.Tests
         public async Task J66_LoyaltyGrowth()
         {
             var (s, fsql) = Shop();
-            fsql.Insert(new Entity.WxUsers { Open_id = "m1", Growth = 0 }).ExecuteAffrows();
+            // The shop database stands in for the membership database: there a member has a card number
+            // (WxUsersID, an identity the composite key of SQLite can't make) beside its Open_id.
+            fsql.CodeFirst.SyncStructure<Entity.WxUsers>("WxUsers");
+            fsql.Insert(new Entity.WxUsers { WxUsersID = 1, Open_id = "m1", Growth = 0 }).InsertIdentity().ExecuteAffrows();
             fsql.Insert(new Entity.MemberVoucherPlot { MembersDay = 0 }).ExecuteAffrows();
             var msg = await Get<CouponDataService>(s).更新用户销售额以及自动送回馈代金券("m1", 5, 12.5m, fsql, "test");
             Assert.Equal("更新用户资料OK", msg);

@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Collections.Concurrent;
 using DORVOLIO.Enums;
 using DORVOLIO.Helpers;
 using DORVOLIO.Models;
@@ -12,12 +11,12 @@ using DORVOLIO.Services;
 using DORVOLIO.Services.Interfaces;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.AspNetCore.Hosting;
-using Microsoft.AspNetCore.SignalR;
 using Microsoft.AspNetCore.SignalR.Client;
 using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json.Linq;
+using LocalServers;
 using Xunit;
 
 namespace DORVOLIO.Tests
@@ -309,16 +308,7 @@ namespace DORVOLIO.Tests
         public async Task J73_VendorBackendClient()
         {
             // mode 1 is the vendor backend on this machine: a stand-in answers with the path it was asked for
-            using var backend = new HttpListener();
-            backend.Prefixes.Add("http://localhost:5000/");
-            backend.Start();
-            _ = Task.Run(async () =>
-            {
-                var ctx = await backend.GetContextAsync();
-                var body = Encoding.UTF8.GetBytes(new JArray(new JObject { ["path"] = ctx.Request.Url.AbsolutePath }).ToString(Newtonsoft.Json.Formatting.None));
-                await ctx.Response.OutputStream.WriteAsync(body);
-                ctx.Response.Close();
-            });
+            using var backend = new VendorBackend();
             var api = Services("j73").GetRequiredService<DORVOLIO.API.AppResService>();
             api.mode = 1;
 
@@ -412,150 +402,6 @@ namespace DORVOLIO.Tests
             await WaitUntil(() => log.Count >= 2);
             Assert.Contains("SendMessageToGroup g hi u", log);
             Assert.Contains("SendSystemMessageToGroup g pedido nuevo u", log);
-        }
-
-        /// <summary>Local SignalR hub stand-in: the hub methods the clients invoke, passed on to the group as the clients' handlers expect.</summary>
-        public class ChatHub : Hub
-        {
-            public class Log : ConcurrentQueue<string> { }
-            readonly Log log;
-            public ChatHub(Log log) => this.log = log;
-
-            public Task AddToGroup(string group, string user) => Groups.AddToGroupAsync(Context.ConnectionId, group);
-
-            public Task ConnectionSucceeded(string user, string type, string message) =>
-                Clients.Others.SendAsync("SystemMessage", user, type, message, Context.ConnectionId);
-
-            public Task SendMessageToGroup(string group, string message, string user)
-            {
-                log.Enqueue($"SendMessageToGroup {group} {message} {user}");
-                return Clients.Group(group).SendAsync("GroupMessage", user, message, Context.ConnectionId);
-            }
-
-            public Task SendSystemMessageToGroup(string group, string type, string message, string user)
-            {
-                log.Enqueue($"SendSystemMessageToGroup {group} {type} {message} {user}");
-                return Clients.Group(group).SendAsync("SystemMessage", user, type, message, Context.ConnectionId);
-            }
-
-            public Task SendPhotoToGroup(string group, string filename, string base64, string user) =>
-                Clients.Group(group).SendAsync("GroupPhoto", user, filename, base64, Context.ConnectionId);
-        }
-
-        /// <summary>Local B2B marketplace stand-in: a token for the seller's login, and each product batch it is sent.</summary>
-        sealed class B2bMarket
-        {
-            readonly HttpListener listener = new();
-            public string Url { get; }
-            public List<JArray> Batches { get; } = new();
-
-            public B2bMarket()
-            {
-                Url = $"http://127.0.0.1:{FreePort()}";
-                listener.Prefixes.Add(Url + "/");
-                listener.Start();
-                _ = Task.Run(async () =>
-                {
-                    while (listener.IsListening)
-                    {
-                        var ctx = await listener.GetContextAsync();
-                        var body = await new StreamReader(ctx.Request.InputStream).ReadToEndAsync();
-                        string reply;
-                        if (ctx.Request.Url.AbsolutePath.EndsWith("/login"))
-                            reply = new JObject { ["access_token"] = "tok-" + System.Web.HttpUtility.ParseQueryString(body)["email"] }.ToString();
-                        else
-                        {
-                            var batch = JArray.Parse(body);
-                            lock (Batches) Batches.Add(batch);
-                            reply = new JObject { ["success"] = true, ["count"] = batch.Count }.ToString();
-                        }
-                        var bytes = Encoding.UTF8.GetBytes(reply);
-                        ctx.Response.ContentType = "application/json";
-                        await ctx.Response.OutputStream.WriteAsync(bytes);
-                        ctx.Response.Close();
-                    }
-                });
-            }
-        }
-
-        /// <summary>Local SMTP stand-in: answers the ESMTP dialogue and keeps every mail it receives.</summary>
-        sealed class SmtpSink
-        {
-            readonly TcpListener listener = new(IPAddress.Loopback, 0);
-            public List<string> Mails { get; } = new();
-            public int Port => ((IPEndPoint)listener.LocalEndpoint).Port;
-
-            public SmtpSink()
-            {
-                listener.Start();
-                _ = Task.Run(async () => { while (true) await Serve(await listener.AcceptTcpClientAsync()); });
-            }
-
-            async Task Serve(TcpClient client)
-            {
-                using var _ = client;
-                var stream = client.GetStream();
-                var reader = new StreamReader(stream, Encoding.UTF8);
-                var writer = new StreamWriter(stream, new UTF8Encoding(false)) { NewLine = "\r\n", AutoFlush = true };
-                await writer.WriteLineAsync("220 localhost ESMTP");
-                string line;
-                while ((line = await reader.ReadLineAsync()) != null)
-                {
-                    var cmd = line.ToUpperInvariant();
-                    if (cmd.StartsWith("EHLO")) { await writer.WriteLineAsync("250-localhost"); await writer.WriteLineAsync("250-AUTH PLAIN"); await writer.WriteLineAsync("250 8BITMIME"); }
-                    else if (cmd.StartsWith("AUTH PLAIN"))
-                    {
-                        if (line.Trim().Length <= "AUTH PLAIN".Length) { await writer.WriteLineAsync("334 "); await reader.ReadLineAsync(); }
-                        await writer.WriteLineAsync("235 2.7.0 Authentication successful");
-                    }
-                    else if (cmd.StartsWith("DATA"))
-                    {
-                        await writer.WriteLineAsync("354 End data with <CR><LF>.<CR><LF>");
-                        var mail = new StringBuilder();
-                        while ((line = await reader.ReadLineAsync()) != null && line != ".") mail.AppendLine(line);
-                        lock (Mails) Mails.Add(mail.ToString());
-                        await writer.WriteLineAsync("250 2.0.0 Ok: queued as " + Mails.Count);
-                    }
-                    else if (cmd.StartsWith("QUIT")) { await writer.WriteLineAsync("221 Bye"); return; }
-                    else await writer.WriteLineAsync("250 Ok");
-                }
-            }
-        }
-
-        /// <summary>Local SMS gateway stand-in: answers send and balance calls from what it is sent.</summary>
-        sealed class SmsGateway
-        {
-            readonly HttpListener listener = new();
-            public string Url { get; }
-            public List<JObject> Sent { get; } = new();
-
-            public SmsGateway()
-            {
-                Url = $"http://127.0.0.1:{FreePort()}/";
-                listener.Prefixes.Add(Url);
-                listener.Start();
-                _ = Task.Run(async () =>
-                {
-                    while (listener.IsListening)
-                    {
-                        var ctx = await listener.GetContextAsync();
-                        var body = JObject.Parse(await new StreamReader(ctx.Request.InputStream).ReadToEndAsync());
-                        string reply;
-                        if (ctx.Request.Url.AbsolutePath.EndsWith("/get-balance"))
-                            reply = body["api_key"] == null ? "{\"status\":\"error\",\"error_msg\":\"no key\"}" : "{\"status\":\"ok\",\"result\":{\"balance\":\"99\",\"currency\":\"EUR\"}}";
-                        else
-                        {
-                            lock (Sent) Sent.Add(body);
-                            var results = ((JArray)body["messages"]).Select((m, i) => new JObject { ["status"] = "ok", ["sms_id"] = $"id{Sent.Count}-{i}", ["custom"] = m["custom"] });
-                            reply = new JObject { ["status"] = "ok", ["result"] = new JArray(results) }.ToString();
-                        }
-                        var bytes = Encoding.UTF8.GetBytes(reply);
-                        ctx.Response.ContentType = "application/json";
-                        await ctx.Response.OutputStream.WriteAsync(bytes);
-                        ctx.Response.Close();
-                    }
-                });
-            }
         }
     }
 }

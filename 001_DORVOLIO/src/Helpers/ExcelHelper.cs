@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using OfficeOpenXml;
 
 namespace DORVOLIO.Services
@@ -18,7 +19,7 @@ namespace DORVOLIO.Services
         public static void UpdateSheetNameAndFooter(string file, List<string> footer, string sheetName, string header, int autoFitStartRow)
         {
             using var package = new ExcelPackage(new FileInfo(file));
-            var sheet = package.Workbook.Worksheets[1];
+            var sheet = package.Workbook.Worksheets.First();
             if (!string.IsNullOrEmpty(sheetName)) sheet.Name = sheetName;
             if (footer?.Count > 0) sheet.HeaderFooter.OddFooter.LeftAlignedText = footer[0];
             if (footer?.Count > 1) sheet.HeaderFooter.OddFooter.CenteredText = footer[1];

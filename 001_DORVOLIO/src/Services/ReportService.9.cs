@@ -79,9 +79,8 @@ else
                     return new Report销售明细汇总复合() { 付款明细List = orderList, 付款明细TotalList = totallist };
 }
             }
-            catch (System.Exception exDBG)
+            catch (System.Exception)
             {
-                System.Console.WriteLine("DBGR5 " + exDBG);
                 return null;
             }
         }
