@@ -1,5 +1,6 @@
 using DORVOLIO.Models;
 using DORVOLIO.Services;
+using LocalServers;
 using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 using Entity = DORVOLIO.Models.Entity;
@@ -379,32 +380,10 @@ namespace DORVOLIO.Tests
             Assert.Equal(((string)null, "zzz"), await report.VIP卡号("openid=zzz&d=15"));
 
             // the spending notice goes to the central server named by the VipAPI setting
-            using var central = new System.Net.HttpListener();
-            var port = FreePort();
-            central.Prefixes.Add($"http://127.0.0.1:{port}/");
-            central.Start();
-            set.VipAPI = $"http://127.0.0.1:{port}/notifyUser?openid={{0}}&total={{1}}";
-            string asked = null;
-            var serve = Task.Run(async () =>
-            {
-                var ctx = await central.GetContextAsync();
-                asked = ctx.Request.Url.PathAndQuery;
-                var body = System.Text.Encoding.UTF8.GetBytes("{\"code\":200,\"msg\":\"ok\"}");
-                ctx.Response.OutputStream.Write(body);
-                ctx.Response.Close();
-            });
+            using var central = new VipCentral();
+            set.VipAPI = central.Url + "notifyUser?openid={0}&total={1}";
             Assert.Equal((true, "ok"), await report.VIP消费("abc", 12.5m));
-            await serve;
-            Assert.Equal("/notifyUser?openid=abc&total=12.5", asked);
-        }
-
-        static int FreePort()
-        {
-            var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            l.Start();
-            var port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
+            Assert.Equal("/notifyUser?openid=abc&total=12.5", central.Asked);
         }
 
         [Fact]
@@ -560,19 +539,6 @@ namespace DORVOLIO.Tests
 
             Assert.Contains("清理进货详表1条", report.调整中心_清理进货详表());
             Assert.Equal(new int?[] { id }, fsql.Select<Entity.PurchaseDetails>().ToList(a => a.OrderID).ToArray());
-        }
-
-
-        /// <summary>Local stand-in of the shop's web service: order 7 exists, nothing else.</summary>
-        class ShopStandIn : HttpMessageHandler
-        {
-            public string Asked;
-            protected override Task<HttpResponseMessage> SendAsync(HttpRequestMessage request, CancellationToken cancellationToken)
-            {
-                Asked ??= request.RequestUri.ToString();
-                var body = request.RequestUri.AbsolutePath.EndsWith("/orders/7") ? "{\"order\":{\"id\":7,\"id_customer\":3,\"id_cart\":5}}" : "[]";
-                return Task.FromResult(new HttpResponseMessage(System.Net.HttpStatusCode.OK) { Content = new StringContent(body) });
-            }
         }
     }
 }
