@@ -1,19 +1,42 @@
-// Stands in for the vendor's REST backend on this machine (AppResService mode 1, the
-// "AppResService:Host1" setting, default http://localhost:5000).
+// Stands in for the vendor's REST backend (the mini-app API) that AppResService calls; the
+// AppResService:Host0/Host1/Host2 settings point it here (the example: http://127.0.0.1:5000).
 using System.Net;
 using System.Text;
 using Newtonsoft.Json.Linq;
 
 namespace LocalServers
 {
-    /// <summary>Local vendor backend stand-in: answers with the path it was asked for.</summary>
+    /// <summary>
+    /// Local vendor backend stand-in holding collections (sellers, users, categories, products,
+    /// orders, coupons) seeded from JSON, each item with an "id". A GET list call answers the items
+    /// whose fields equal every query value; a GET one-item call answers the item of the query's id;
+    /// CreateMiniUser adds the posted user; CreateOrder prices the posted lines
+    /// ({"openid","items":[{"productId","quantity"}]}) from the products held, and stores the order
+    /// with its amount; Login checks the query's username/password against the users held and
+    /// issues a token; UseCoupon marks a coupon used once. Answers are {"code":200,"data":...} or
+    /// {"code":4xx,"msg":...}.
+    /// </summary>
     public sealed class VendorBackend : IDisposable
     {
         readonly HttpListener backend = new();
+        public Dictionary<string, JArray> Data { get; } = new();
 
-        public VendorBackend()
+        static readonly Dictionary<string, string> lists = new()
         {
-            backend.Prefixes.Add("http://localhost:5000/");
+            ["/ibSellers/GetSeller"] = "sellers", ["/ibUsers/GetUser"] = "users", ["/bUsers/CheckUserExist"] = "users",
+            ["/Product/GetCategorys"] = "categories", ["/ibProduct/GetProducts"] = "products", ["/ibProduct/GetProductsV2"] = "products",
+            ["/ibOrder/GetOrderAll"] = "orders", ["/Coupon/GetCouponList"] = "coupons",
+        };
+        static readonly Dictionary<string, string> items = new()
+        {
+            ["/Product/GetProduct"] = "products", ["/Order/GetOrder"] = "orders", ["/Coupon/checkCoupon"] = "coupons",
+        };
+
+        public VendorBackend(string seedJson, string url = "http://127.0.0.1:5000/")
+        {
+            foreach (var p in JObject.Parse(seedJson).Properties()) Data[p.Name] = (JArray)p.Value;
+            foreach (var c in new[] { "sellers", "users", "categories", "products", "orders", "coupons" }) Data.TryAdd(c, new JArray());
+            backend.Prefixes.Add(url);
             backend.Start();
             _ = Task.Run(async () =>
             {
@@ -21,11 +44,67 @@ namespace LocalServers
                 {
                     HttpListenerContext ctx;
                     try { ctx = await backend.GetContextAsync(); } catch { return; }
-                    var body = Encoding.UTF8.GetBytes(new JArray(new JObject { ["path"] = ctx.Request.Url.AbsolutePath }).ToString(Newtonsoft.Json.Formatting.None));
-                    await ctx.Response.OutputStream.WriteAsync(body);
+                    var body = await new StreamReader(ctx.Request.InputStream).ReadToEndAsync();
+                    JObject reply;
+                    lock (Data)
+                    {
+                        try { reply = Answer(ctx.Request.Url.AbsolutePath, ctx.Request.QueryString, body); }
+                        catch (Exception ex) { reply = Refuse(400, ex.Message); }
+                    }
+                    ctx.Response.ContentType = "application/json";
+                    await ctx.Response.OutputStream.WriteAsync(Encoding.UTF8.GetBytes(reply.ToString(Newtonsoft.Json.Formatting.None)));
                     ctx.Response.Close();
                 }
             });
+        }
+
+        static JObject Ok(JToken data) => new() { ["code"] = 200, ["data"] = data };
+        static JObject Refuse(int code, string msg) => new() { ["code"] = code, ["msg"] = msg };
+        JObject Find(string collection, string id) => Data[collection].Children<JObject>().FirstOrDefault(i => (string)i["id"] == id);
+        static int NextId(JArray c) => c.Count == 0 ? 1 : c.Max(i => (int)i["id"]) + 1;
+
+        JObject Answer(string path, System.Collections.Specialized.NameValueCollection query, string body)
+        {
+            if (lists.TryGetValue(path, out var collection))
+                return Ok(new JArray(Data[collection].Children<JObject>().Where(i => query.AllKeys.Where(k => k != null).All(k => (string)i[k] == query[k]))));
+            if (items.TryGetValue(path, out collection))
+                return Find(collection, query["id"]) is { } found ? Ok(found) : Refuse(404, $"{collection} {query["id"]}");
+            switch (path)
+            {
+                case "/bUsers/CreateMiniUser":
+                    var user = JObject.Parse(body);
+                    if (Data["users"].Any(u => (string)u["username"] == (string)user["username"]))
+                        return Refuse(409, "username " + user["username"]);
+                    user["id"] = NextId(Data["users"]);
+                    Data["users"].Add(user);
+                    return Ok(user);
+                case "/ibOrder/CreateOrder":
+                    var order = JObject.Parse(body);
+                    decimal amount = 0;
+                    foreach (var line in (JArray)order["items"])
+                    {
+                        var product = Find("products", (string)line["productId"]);
+                        if (product == null) return Refuse(404, "product " + line["productId"]);
+                        line["price"] = product["price"];
+                        amount += (decimal)product["price"] * (decimal)line["quantity"];
+                    }
+                    order["id"] = NextId(Data["orders"]);
+                    order["amount"] = amount;
+                    Data["orders"].Add(order);
+                    return Ok(order);
+                case "/Login":
+                    var account = Data["users"].FirstOrDefault(u => (string)u["username"] == query["username"] && (string)u["password"] == query["password"]);
+                    if (account == null) return Refuse(401, "username/password");
+                    account["token"] = Guid.NewGuid().ToString("N");
+                    return Ok(new JObject { ["token"] = account["token"], ["id"] = account["id"] });
+                case "/Coupon/UseCoupon":
+                    var coupon = Find("coupons", query["id"]);
+                    if (coupon == null || (bool?)coupon["used"] == true) return Refuse(409, "coupon " + query["id"]);
+                    coupon["used"] = true;
+                    return Ok(coupon);
+                default:
+                    return Refuse(404, path);
+            }
         }
 
         public void Dispose() => ((IDisposable)backend).Dispose();

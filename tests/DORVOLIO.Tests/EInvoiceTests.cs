@@ -61,15 +61,29 @@ namespace DORVOLIO.Tests
                 s.ServiceProvider.GetRequiredService<GlobalValue>().appSetting.TicketBAI_API = url;
                 var fsql = Db(s);
                 var id = NewOrder(fsql, null);
+                // the line is sold at 10% off: 12.10 - 1.21
+                fsql.Update<OrderDetailsLite>().Set(a => a.Discount, 10).Where(a => a.OrderID == id).ExecuteAffrows();
                 var report = s.ServiceProvider.GetRequiredService<ReportService>();
                 var res = await report.发票TicketBAI(id, "PC", "B00000000");
                 Assert.Equal(0, res.ErrorCode);
                 Assert.Equal("A/15", fsql.Select<OrdersLite>().Where(a => a.OrderID == id).First(a => a.EInvoiceNumber));
                 Assert.StartsWith("TBAI-", fsql.Select<OrdersLite>().Where(a => a.OrderID == id).First(a => a.EInvoiceUUID));
-                Assert.Equal(12.1m, res.ivas.Single().total);
+                Assert.Equal(10.89m, res.ivas.Single().total);
                 // issued once: a second send is refused while no single "Retorno" row exists
                 Assert.Equal(1, (await report.发票TicketBAI(id, "PC", "B00000000")).ErrorCode);
                 Assert.Equal(1, fsql.Select<E_Invoice>().Count());
+
+                // verify the issuer, ask whether the invoice exists (under this NIF only), cancel it
+                Assert.Equal("B00000000: 1 facturas registradas", (await report.验证资料TicketBAI("B00000000")).Descripcion);
+                Assert.Equal("Registrada", (await report.VerificarFactura(id, "B00000000")).estado);
+                Assert.Equal(1, (await report.VerificarFactura(id, "B99999999")).ErrorCodigo);
+                var anulada = await report.撤销电子发票(id, "B00000000", "PC");
+                Assert.Equal(0, anulada.ErrorCodigo);
+                Assert.Equal(("A", 15L, "Anulada"), (anulada.factura.serie, anulada.factura.numero, anulada.factura.estado));
+                Assert.Equal("Anulada", (await report.VerificarFactura(id, "B00000000")).estado);
+                // with its one "Retorno" row the order is issued again
+                Assert.Equal(0, (await report.发票TicketBAI(id, "PC", "B00000000")).ErrorCode);
+                Assert.Equal("A/16", fsql.Select<OrdersLite>().Where(a => a.OrderID == id).First(a => a.EInvoiceNumber));
             }
             finally { listener.Stop(); }
         }
@@ -91,6 +105,16 @@ namespace DORVOLIO.Tests
                 var row = fsql.Select<E_Invoice>().ToList().Single();
                 Assert.Equal(res.Factura.Qr, row.Url);
                 Assert.Equal("Prueba-V/1", fsql.Select<OrdersLite>().Where(a => a.OrderID == id).First(a => a.EInvoiceNumber));
+                // an order id that does not exist has no lines: refused, nothing numbered
+                var none = await s.ServiceProvider.GetRequiredService<ReportService>().导出VeriFactu(id + 100, "B00000000", "PC");
+                Assert.Equal(1, none.ErrorCode);
+                // the raw calls: the invoice's data, its cancellation (once)
+                var report = s.ServiceProvider.GetRequiredService<ReportService>();
+                var factura = """{"emisor":{"nif":"B12345678"},"factura":{"serie":"V","numero":1}}""";
+                Assert.Equal(12.1m, (decimal)Newtonsoft.Json.Linq.JObject.Parse(await report.VeriFactu_VerificarFactura(factura))["factura"]["importe_total"]);
+                Assert.Contains("\"Anulada\"", await report.VeriFactu_FacturaAnulacion(factura));
+                await Assert.ThrowsAsync<Exception>(() => report.VeriFactu_FacturaAnulacion(factura));
+                Assert.Contains("\"Anulada\"", await report.VeriFactu_VerificarFactura(factura));
             }
             finally { listener.Stop(); }
         }
@@ -211,6 +235,13 @@ namespace DORVOLIO.Tests
                 Assert.False(string.IsNullOrEmpty(res.selloRecibido), res.Error);
                 Assert.Equal(res.selloRecibido, fsql.Select<OrdersLite>().Where(a => a.OrderID == id).First(a => a.EInvoiceUUID));
                 Assert.Equal("DTE-01-M001P001-000000000000001", fsql.Select<E_Invoice>().First().RequestSalvador.identificacion.numeroControl);
+                // an order whose total (15.00) is not that of its lines (12.10) is refused
+                var other = NewOrder(fsql, null);
+                fsql.Update<OrdersLite>().Set(a => a.SubTotal, 15m).Where(a => a.OrderID == other).ExecuteAffrows();
+                var refused = await s.ServiceProvider.GetRequiredService<ReportService>().导出SalvadorEInvoice(other, "PC");
+                Assert.Equal(1, refused.ErrorCode);
+                Assert.Contains("[resumen.montoTotalOperacion] 15.00 <> 12.10", refused.Error);
+                Assert.Equal("0", fsql.Select<OrdersLite>().Where(a => a.OrderID == other).First(a => a.EInvoiceUUID));
             }
             finally { listener.Stop(); }
         }

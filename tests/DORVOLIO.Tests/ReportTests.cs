@@ -249,15 +249,26 @@ namespace DORVOLIO.Tests
         {
             var (_, _, report) = Shop();
             report.Options = new Prestashop.Options { ApiEndPoint = "shop.test/api", ApiKey = "k" };
-            var shop = new ShopStandIn();
+            var shop = new ShopStandIn("k", """
+                {"orders":[{"id":7,"id_customer":3,"id_cart":5,"total_paid":"13.50"},{"id":9,"id_customer":4,"id_cart":6}],
+                 "products":[{"id":1,"name":[{"id":"1","value":"Cola"}],"price":"1.50"}]}
+                """);
             var rest = (DORVOLIO.API.AppResService)typeof(ReportService).GetField("_restService", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(report);
             rest._http = new HttpClient(shop);
 
-            var order = await report.Prestashop销售单(7);
-            Assert.Equal(3, order.id_customer);
-            Assert.Equal(0, order.ErrorCode);
-            Assert.Equal("https://shop.test/api/orders/7?output_format=JSON", shop.Asked);
+            var order = (Prestashop.Order)await report.Prestashop销售单(7);
+            Assert.Equal((3, 5, "13.50", 0), (order.id_customer, order.id_cart, order.total_paid, order.ErrorCode));
+            Assert.Equal("GET https://shop.test/api/orders/7?output_format=JSON", shop.Asked[0]);
             Assert.Equal(999, (await report.Prestashop销售单(8)).ErrorCode);
+            Assert.Equal(new[] { 7, 9 }, await report.PrestashopList(Prestashop.APIType.orders));
+
+            // a product added by the till is given the next id and read back from the shop
+            var added = await report.Prestashop添加商品(new Prestashop.NewProduct { name = new[] { new Prestashop.Values { id = "1", value = "Fanta" } }, price = 1.2m });
+            Assert.Equal((2, "Fanta"), (added.id, added.ProductName));
+            var read = await report.Prestashop商品(2);
+            Assert.Equal(("Fanta", 1.2m), (read.ProductName, read.price));
+            Assert.Equal(new[] { 1, 2 }, await report.PrestashopList(Prestashop.APIType.products));
+            Assert.Equal(999, (await report.Prestashop添加商品(new Prestashop.NewProduct { price = 1m })).ErrorCode);
         }
 
         [Fact]
@@ -380,10 +391,13 @@ namespace DORVOLIO.Tests
             Assert.Equal(((string)null, "zzz"), await report.VIP卡号("openid=zzz&d=15"));
 
             // the spending notice goes to the central server named by the VipAPI setting
-            using var central = new VipCentral();
+            // it knows member abc: each notice adds to abc's spending, an unknown openid is refused
+            using var central = new VipCentral("abc");
             set.VipAPI = central.Url + "notifyUser?openid={0}&total={1}";
-            Assert.Equal((true, "ok"), await report.VIP消费("abc", 12.5m));
-            Assert.Equal("/notifyUser?openid=abc&total=12.5", central.Asked);
+            Assert.Equal((true, "12.50"), await report.VIP消费("abc", 12.5m));
+            Assert.Equal((true, "37.50"), await report.VIP消费("abc", 25m));
+            Assert.Equal((false, "openid no registrado"), await report.VIP消费("zzz", 5m));
+            Assert.Equal(37.5m, central.Spent["abc"]);
         }
 
         [Fact]

@@ -239,6 +239,16 @@ namespace DORVOLIO.Tests
             await svc.ProcessVoice("gracias");
             Assert.Contains(display.Requests, r => r.StartsWith("POST /puts") && r.Contains("Total 7,20"));
             Assert.Contains("GET /command?cmd=gracias", display.Requests);
+
+            // the spoken text comes from the text-to-speech server as a WAV of 80 ms a character
+            using var voice = new VoiceServer();
+            DORVOLIO.Util.API.VoiceServer = voice.Url;
+            var text = "Gracias " + Guid.NewGuid().ToString("N");
+            var wav = await DORVOLIO.Util.API.GetVoiceAsync(text);
+            Assert.EndsWith(".wav", wav);
+            var bytes = File.ReadAllBytes(wav);
+            Assert.Equal("RIFF", System.Text.Encoding.ASCII.GetString(bytes, 0, 4));
+            Assert.Equal(44 + 2 * text.Length * 80 * 16, bytes.Length);
         }
 
         [Fact]

@@ -194,18 +194,26 @@ namespace DORVOLIO.Tests
         public async Task J80_SmsAndBalance()
         {
             var sp = Services("j80");
-            var gateway = new SmsGateway();
+            // an account with 0.10 EUR of credit, 0.05 EUR a message
+            var gateway = new SmsGateway("key-j80", 0.10m, 0.05m);
             var config = sp.GetRequiredService<IConfiguration>();
+            config["Smskey"] = "key-j80";
             config["SmsEndpoint"] = gateway.Url + "sms/send";
             config["SmsBalanceEndpoint"] = gateway.Url + "account/get-balance";
 
             var msg = sp.GetRequiredService<IMessageService>();
+            Assert.Equal("0.10EUR", await msg.GetSMSBalance());
             Assert.True(await msg.SendSMSAsync("Pedido", "listo", "34600000001"));
             var sent = gateway.Sent.Single();
             Assert.Equal("34600000001", (string)sent["messages"][0]["to"]);
             Assert.Equal("Pedido listo", (string)sent["messages"][0]["text"]);
             Assert.Equal(1, (int)sent["fake"]);
-            Assert.Equal("99EUR", await msg.GetSMSBalance());
+            Assert.Equal("0.05EUR", await msg.GetSMSBalance());
+            Assert.True(await msg.SendSMSAsync("Pedido", "2", "34600000002"));
+            // the credit is spent: the third message is refused and the balance stays at 0
+            Assert.False(await msg.SendSMSAsync("Pedido", "3", "34600000003"));
+            Assert.Equal("0.00EUR", await msg.GetSMSBalance());
+            Assert.Equal(2, gateway.Sent.Count);
         }
 
         [Fact]
@@ -307,12 +315,20 @@ namespace DORVOLIO.Tests
         [Fact]
         public async Task J73_VendorBackendClient()
         {
-            // mode 1 is the vendor backend on this machine: a stand-in answers with the path it was asked for
-            using var backend = new VendorBackend();
+            // the start's settings point the client (mode 2, Host2) at the backend on 127.0.0.1:5000
+            using var backend = new VendorBackend("""
+                {"categories":[{"id":1,"name":"Bebidas"},{"id":2,"name":"Pan"}],
+                 "products":[{"id":1,"name":"Cola","price":1.5,"categoryId":1},{"id":2,"name":"Fanta","price":1.2,"categoryId":1},{"id":3,"name":"Barra","price":0.9,"categoryId":2}]}
+                """);
             var api = Services("j73").GetRequiredService<DORVOLIO.API.AppResService>();
-            api.mode = 1;
 
-            Assert.Equal("[{\"path\":\"/Product/GetCategorys\"}]", await api.GetCategorys(""));
+            Assert.Equal(new[] { "Bebidas", "Pan" }, JObject.Parse(await api.GetCategorys(""))["data"].Select(c => (string)c["name"]));
+            Assert.Equal(new[] { "Cola", "Fanta" }, JObject.Parse(await api.GetProducts("categoryId=1"))["data"].Select(c => (string)c["name"]));
+            // 2 x 1.50 + 1 x 1.20, priced by the backend from its products
+            var order = JObject.Parse(await api.createOrder("""{"openid":"o1","items":[{"productId":1,"quantity":2},{"productId":2,"quantity":1}]}"""));
+            Assert.Equal(4.2m, (decimal)order["data"]["amount"]);
+            Assert.Equal(4.2m, (decimal)JObject.Parse(await api.getOrder("id=" + order["data"]["id"]))["data"]["amount"]);
+            Assert.Equal(404, (int)JObject.Parse(await api.createOrder("""{"openid":"o1","items":[{"productId":9,"quantity":1}]}"""))["code"]);
         }
 
         [Fact]
@@ -335,15 +351,20 @@ namespace DORVOLIO.Tests
             var fsql = Db(sp);
             for (int i = 1; i <= 150; i++)
                 fsql.Insert(new DORVOLIO.Models.Dto.ProductsLite { UserCode = $"C{i}", BarCode = $"84{i}", ProductName = $"Item {i}", UnitPrice = 2, UnitsInStock = i }).ExecuteAffrows();
-            var market = new B2bMarket();
-            sp.GetRequiredService<GlobalValue>().appSetting.FTPs = new List<FTPs>
+            var market = new B2bMarket(new() { ["shop@example.com"] = "pw" });
+            var ftps = new List<FTPs>
             {
                 new FTPs { Name = "1.Directialogistica" },
                 new FTPs { Name = "2.Saveb2b", HostName = market.Url, Username = "shop@example.com", Password = "pw" },
             };
+            sp.GetRequiredService<GlobalValue>().appSetting.FTPs = ftps;
 
             var svc = sp.GetRequiredService<ExternalDatasService>();
-            Assert.Equal("tok-shop@example.com", await svc.Saveb2b_getToken());
+            // without the token the login issued, every batch is refused
+            Assert.Contains("access-token", await svc.Saveb2b_产品(100));
+            Assert.Empty(market.Batches);
+            ftps[1].Token = await svc.Saveb2b_getToken();
+            Assert.Matches("^[0-9a-f]{32}$", ftps[1].Token);
             await svc.Saveb2b_产品(100);
 
             Assert.Equal(new[] { 100, 50 }, market.Batches.Select(b => b.Count));

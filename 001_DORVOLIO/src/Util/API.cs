@@ -9,6 +9,9 @@ namespace DORVOLIO.Util
 {
     public static class API
     {
+        /// <summary>Address of the text-to-speech server GetVoiceAsync asks.</summary>
+        public static string VoiceServer { get; set; } = "https://voice.example";
+
         public static async Task<string> GetVoiceAsyncCN(string speakText)
         {
             return await GetVoiceAsync(speakText, Enums.VoiceName.cn_xiaoxiao.GetEnumName());
@@ -33,19 +36,20 @@ namespace DORVOLIO.Util
             }
             using (HttpClient client = new HttpClient())
             {
-                string requestUrl = "https://voice.example/Voice?speakText=" + Uri.EscapeDataString(speakText) + "&voicename=" + Uri.EscapeDataString(voiceName??Enums.VoiceName.zh_CN_XiaoxiaoNeural.GetEnumName()); // Replace with the actual API endpoint
+                string requestUrl = VoiceServer + "/Voice?speakText=" + Uri.EscapeDataString(speakText) + "&voicename=" + Uri.EscapeDataString(voiceName??Enums.VoiceName.zh_CN_XiaoxiaoNeural.GetEnumName()); // Replace with the actual API endpoint
 
                 HttpResponseMessage response = await client.GetAsync(requestUrl);
 
                 if (response.IsSuccessStatusCode)
                 {
                     string result = await response.Content.ReadAsStringAsync();
-                    requestUrl = "https://voice.example/wav/" + result;
+                    requestUrl = VoiceServer + "/wav/" + result;
                     response = await client.GetAsync(requestUrl);
                     var wavBytes = await response.Content.ReadAsByteArrayAsync();
                     if (wavBytes.Length < 50)
                         return null;
 
+                    Directory.CreateDirectory(System.IO.Path.GetDirectoryName(filename)); // nothing else makes the wav folder
                     File.WriteAllBytes(filename, wavBytes);
 
                     return filename;
