@@ -163,6 +163,7 @@ namespace DORVOLIO.Tests
 
             var list = report.GetProducts("UserCode like 'A%'");
             Assert.Equal(new[] { "PA1", "PA2" }, list.Select(a => a.ProductName).OrderBy(a => a).ToArray());
+            Assert.Equal(2, report.GetProductsCount("SELECT COUNT(*) FROM Products WHERE UserCode like 'A%'"));
         }
 
         [Fact]
@@ -175,6 +176,43 @@ namespace DORVOLIO.Tests
             Assert.Equal(30m, report.Get欠款(id));
             // a paid order has no debt row
             Assert.Equal(0m, report.Get欠款(paid));
+        }
+
+        [Fact]
+        public async Task J27_CheckoutDocumentType()
+        {
+            var (_, fsql, report) = Shop();
+            var id = Order(fsql, DateTime.Today, ("A1", 2, 30m, 0.21f), ("A2", 1, 40m, 0.21f));
+            var cash = fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID == id).First();
+            cash.CustomerID = 5;
+            // a cash sale (no card amount) with 40% invoicing takes the percent path over its lines
+            await report.设定发票号码Async(cash, new DORVOLIO.Models.EInvoiceOptions { INVOICE_PERCENT = 40 }, false, null, () => "PC", () => "2");
+            Assert.Equal((40, Entity.OrdersLite.OrderType_Factura, 1, "F40-" + cash.OrderID), (cash.Percent, cash.OrderType, cash.serie, cash.ID_));
+            Assert.Equal(100m, cash.Taxable);
+            // a card sale is an invoice of the whole amount
+            id = Order(fsql, DateTime.Today, ("A1", 1, 30m, 0.21f));
+            var card = fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID == id).First();
+            card.CustomerID = 5;
+            card.VISA = 30m;
+            await report.设定发票号码Async(card, new DORVOLIO.Models.EInvoiceOptions { INVOICE_PERCENT = 40 }, false, null, () => "PC", () => "2");
+            Assert.Equal((100, Entity.OrdersLite.OrderType_Factura, 2), (card.Percent, card.OrderType, card.serie));
+        }
+
+        [Fact]
+        public async Task J27_CustomerCashBalance()
+        {
+            var (_, fsql, report) = Shop();
+            var cid = (int)fsql.Insert(new Entity.Customers { CompanyName = "C", Paid2 = 2m, staTotal = 0m, Points = 0m }).ExecuteIdentity();
+            var id = Order(fsql, DateTime.Today, ("A1", 2, 50m, 0.21f));
+            var order = fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID == id).First();
+            order.CustomerID = cid;
+            order.paymoney = 35m;
+            var options = new DORVOLIO.Models.EInvoiceOptions { use_paid_decimal_value = true, include_points = true, include_points2 = true, pointsValue = 10, pointsWordsValue = 1, pointsValue2 = 20, pointsWordsValue2 = 1 };
+            await report.客户消费数据处理(order, options, cid.ToString(), _ => { }, _ => { }, () => "PC");
+            var c = fsql.Select<Entity.Customers>().Where(a => a.CustomerID == cid).First();
+            // 2 + 100 / 20 x 1, and 35 / 10 x 1 points
+            Assert.Equal((7m, 3.5m, 100m), (c.Paid2, c.Points, c.staTotal));
+            Assert.Equal(5m, fsql.Select<Entity.Points>().Where(a => a.CustomerId == cid).First().PaidPoints2);
         }
 
         [Fact]
@@ -457,6 +495,10 @@ namespace DORVOLIO.Tests
             svc.CustomerID = 5;
             svc.搜索();
             Assert.Equal(2, svc._itemList.Count);
+
+            svc.添加并刷新("Eva");
+            for (int i = 0; i < 50 && fsql.Select<Entity.ServiceItem>().Count() < 4; i++) await Task.Delay(100);
+            Assert.Equal("Eva", Assert.Single(fsql.Select<Entity.ServiceItem>().Where(a => a.Title == null).ToList()).Employee);
         }
 
         [Fact]

@@ -59,6 +59,14 @@ namespace DORVOLIO.Tests
 
             await svc.DeleteItem(svc._itemList[0]);
             Assert.Equal(2, fsql.Select<Dto.CustomersLite>().Count());
+
+            // a card import: new card VX9 is inserted, the same card again updates that customer
+            var report = Get<ReportService>(s);
+            var fields = new[] { "", "VX9", "Dora", "", "", "", "", "", "", "", "", "", "", "", "" };
+            Assert.Equal(1, report.InsertOrUpdateClient(fields));
+            fields[2] = "Dora B";
+            Assert.Equal(2, report.InsertOrUpdateClient(fields));
+            Assert.Equal("Dora B", Assert.Single(fsql.Select<Dto.CustomersLite>().Where(a => a.VIPID == "VX9").ToList()).CompanyName);
         }
 
         [Fact]
@@ -113,6 +121,12 @@ namespace DORVOLIO.Tests
             var xlsx = await exports.Export(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")), items, Densen.Service.ExportType.MiniExcel);
             var back = (await exports.ImportFormExcel<Dto.ProductsImport>(xlsx)).ToList();
             Assert.Equal(new[] { "Cola", "Fanta" }, back.Select(a => a.ProductName).ToArray());
+
+            // a sheet whose column titles are not known gives rows with no code: nothing is imported
+            var odd = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+            MiniExcelLibs.MiniExcel.SaveAs(odd, new[] { new { Código = "A9", Nombre = "Agua" } });
+            Assert.Equal(new List<int> { 0, 0, 0, 0 }, await import.ImportProducts((await exports.ImportFormExcel<Dto.ProductsImport>(odd)).ToList()));
+            Assert.Equal(2, fsql.Select<Dto.ProductsLite>().Count());
         }
 
         [Fact]
@@ -129,6 +143,10 @@ namespace DORVOLIO.Tests
             Assert.True(new FileInfo(docx).Length > 0);
             var html = await exports.Export(Path.Combine(dir, "p"), rows, Densen.Service.ExportType.HTML);
             Assert.Contains("Fanta", File.ReadAllText(html));
+            // a bare name with no folder part
+            var mini = await exports.Export2Stream(rows, Densen.Service.ExportType.MiniExcel, fileName: "stream_mini");
+            Assert.Equal("stream_mini.xlsx", mini.FileName);
+            Assert.Equal(3, MiniExcelLibs.MiniExcel.Query(mini.Stream).Count());
         }
 
         static async Task<(IServiceScope s, IFreeSql fsql, int order)> OrderWithLines()
@@ -160,6 +178,18 @@ namespace DORVOLIO.Tests
             int id = orders.NewOrder(new DORVOLIO.Model.OrdersOptions { CustomerID = 1 });
             await orders.批量生成订单(id, new List<Dto.DirectDto> { new() { BarCode = "A1", Quantity = 2 }, new() { BarCode = "ZZ", Quantity = 9 } }, "反冲");
             Assert.Equal(-2m, Assert.Single(fsql.Select<Entity.OrderDetailsLite>().Where(a => a.OrderID == id).ToList()).Quantity);
+        }
+
+        [Fact]
+        public async Task J23_MergeQuantities()
+        {
+            var (s, fsql) = Shop();
+            Products(fsql, ("A1", "Cola", 1.5m), ("A2", "Fanta", 1.4m));
+            var orders = Get<OrdersService>(s);
+            int id = orders.NewOrder(new DORVOLIO.Model.OrdersOptions { CustomerID = 1 });
+            await orders.批量生成订单(id, new List<Dto.DirectDto> { new() { BarCode = "A1", Quantity = 1 }, new() { BarCode = "A2", Quantity = 2 }, new() { BarCode = "A1", Quantity = 4 } }, "", 合并数量: true);
+            var lines = fsql.Select<Entity.OrderDetailsLite>().Where(a => a.OrderID == id).ToList();
+            Assert.Equal(new[] { ("Cola", 5m), ("Fanta", 2m) }, lines.Select(a => (a.ProductName, a.Quantity)).OrderBy(a => a.ProductName).ToArray());
         }
 
         [Fact]
@@ -315,6 +345,9 @@ namespace DORVOLIO.Tests
             await svc.批量生成进货单(rev, new List<Dto.DirectDto> { new() { BarCode = "A1", Quantity = 5 } }, "反冲");
             Assert.Equal(5m, fsql.Select<Entity.PurchaseDetails>().Where(a => a.OrderID == id).First().Quantity);
             Assert.Equal(-5m, fsql.Select<Entity.PurchaseDetails>().Where(a => a.OrderID == rev).First().Quantity);
+            int merged = svc.NewPucharse(new PurchaseService.PurchaseOptions { 当前用户 = user });
+            await svc.批量生成进货单(merged, new List<Dto.DirectDto> { new() { BarCode = "A1", Quantity = 5 }, new() { BarCode = "A1", Quantity = 7 } }, "", 合并数量: true);
+            Assert.Equal(12m, Assert.Single(fsql.Select<Entity.PurchaseDetails>().Where(a => a.OrderID == merged).ToList()).Quantity);
         }
 
         [Fact]

@@ -195,7 +195,7 @@ namespace DORVOLIO.Services
 
                 var barcodes = items.Where(a => !string.IsNullOrWhiteSpace(a.BarCode)).Select(a => a.BarCode).ToList();
 
-                if (barcodes == null || !items.Any()) return Task.FromResult(new List<int> { 0, 0, 0, 0 });
+                if (barcodes == null || !barcodes.Any()) return Task.FromResult(new List<int> { 0, 0, 0, 0 });
 
                 // When 多点数据选定 is set, this connection is used for clearing, lookups, updates and
                 // inserts.

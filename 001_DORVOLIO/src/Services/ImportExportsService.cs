@@ -37,7 +37,7 @@ namespace DORVOLIO.Services
         static private void InitDir(string filePath)
         {
             var dir = Path.GetDirectoryName(filePath);
-            if (dir != null && !Directory.Exists(dir))
+            if (!string.IsNullOrEmpty(dir) && !Directory.Exists(dir))
             {
                 Directory.CreateDirectory(dir);
             }

@@ -96,8 +96,8 @@ public class PurchaseService : POSBaseService, ServiceCollectionExtension.ITrans
 
         /// <summary>
         /// Looks up products for the given barcodes through a uniquely named temporary table. One
-        /// SQL join handles every code at once. Entries with a null BarCode are dropped before the
-        /// insert.
+        /// SQL join handles every code at once. Entries with a null BarCode are dropped and repeated
+        /// codes written once, so each product comes back once.
         /// </summary>
         public static async Task<List<DirectDtoPurchaseDetails>> 获取商品列表(IFreeSql fsql, List<DirectDto> directDto)
         {
@@ -106,7 +106,7 @@ public class PurchaseService : POSBaseService, ServiceCollectionExtension.ITrans
             // The table name ends in a new GUID, so concurrent imports never share a table. Its
             // structure is created from DirectDtoBarcode before the bulk copy.
             fsql.CodeFirst.SyncStructure(typeof(DirectDtoBarcode), tempTable);
-            List<DirectDtoBarcode> items = directDto.Where(a => a.BarCode != null).Select(a => new DirectDtoBarcode
+            List<DirectDtoBarcode> items = directDto.Where(a => a.BarCode != null).DistinctBy(a => a.BarCode.ToLower()).Select(a => new DirectDtoBarcode
             {
                 BarCode = a.BarCode,
             }).ToList();

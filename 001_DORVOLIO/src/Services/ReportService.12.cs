@@ -56,7 +56,7 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
 
 
         // Updates by VIPID. If no match is found or no row changes, it falls through to insert a
-        // new record, which takes nothing from field 1.
+        // new record with field 1 as its VIPID.
         if (!string.IsNullOrWhiteSpace(customerFildes[1]))
         {
 
@@ -92,6 +92,7 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
         }
         var cust = new Dto.CustomersLite()
         {
+            VIPID = customerFildes[1],
 
             CompanyName = customerFildes[2],
 

@@ -93,7 +93,7 @@ namespace DORVOLIO.Services
                     await 设定订单为发票Async(销售单类型.调货单);
                     return;
                 }
-                if (_orders.VISA != 0 && !Options.F3_VISA_default_albaran)
+                if ((_orders.VISA ?? 0) != 0 && !Options.F3_VISA_default_albaran)
                 {
                     await 设定订单为发票Async(销售单类型.发票);
                     return;
@@ -157,6 +157,8 @@ namespace DORVOLIO.Services
                     // The stored Percent, not the argument, drives the type, serie, tax and prefix
                     // choice from here on.
                     int percent = _orders.Percent;
+                    // The order's lines, as saved, give the tax and quantity read below.
+                    _orders.details = _state.fsql.Select<OrderDetailsLite>().Where(a => a.OrderID == _orders.OrderID).ToList().Select(a => new OrdersLite.DetailTax { Tax = (decimal)a.Tax, Quantity = a.Quantity, SubTotal_TaxDiscount = a.Total }).ToList();
                     // A null check callback counts as false, so tax is then taken from the first
                     // detail line instead of being recomputed.
                     if (_orders.OrderType != OrdersLite.OrderType_Return && (检查税率计算?.Invoke() ?? false))
@@ -487,7 +489,7 @@ namespace DORVOLIO.Services
                             // Stored points are truncated to an int before adding, so 12.7 becomes
                             // 12.
                             _PointsData.TotalPoints = ((_OldPointsData.Points == null ? 0 : (int)_OldPointsData.Points) + _PointsData.NumPoints);
-                            _PointsData.PaidPoints2 = _OldPointsData.Paid2 == null ? 0 : (decimal)_OldPointsData.Paid2;
+                            _PointsData.PaidPoints2 = 0;
                         }
                         else
                         {

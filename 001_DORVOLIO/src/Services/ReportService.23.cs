@@ -120,7 +120,7 @@ namespace DORVOLIO.Services
             var fsql = 多点数据选定 == null ? _state.fsql : _connector.ib连接数据(多点数据选定, 多点数据选定);
             var CacheKeyprefix = String.Concat("GetProductsCount_", CacheSqlstr, "_con_", fsql.Ado.ConnectionString);
             return CacheService.AddOrGetExisting(CacheKeyprefix,
-                () => fsql.Ado.ExecuteScalar(CacheSqlstr) as int?,
+                () => fsql.Ado.ExecuteScalar(CacheSqlstr) is object n && n != DBNull.Value ? Convert.ToInt32(n) : (int?)null,
                 CacheService.cacheItemPolicy10,
                 _公共.appSetting.EnableCacheProductList);
         }

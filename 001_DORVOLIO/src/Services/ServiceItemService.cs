@@ -32,6 +32,7 @@ public class ServiceItemService : BaseService<ServiceItem>, ServiceCollectionExt
     {
         this.Employee = Employee;
         AddNewItem();
+        objOneItem.Employee = Employee;
         await SaveItem();
         搜索();
 

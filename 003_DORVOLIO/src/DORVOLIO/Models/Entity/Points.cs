@@ -25,7 +25,7 @@ namespace DORVOLIO.Models.Entity
         [JsonProperty][Column(DbType = "decimal(19,4)")] public decimal PointsValue { get; set; }
         [JsonProperty][Column(DbType = "decimal(19,4)")] public decimal TotalPoints { get; set; }
         /// <summary>
-        /// Cash balance (Paid2) after the order, at PointsWords2 per PointsValue2 spent.
+        /// Change of the cash balance (Paid2) by the order, at PointsWords2 per PointsValue2 spent.
         /// </summary>
         [JsonProperty][Column(DbType = "decimal(19,4)")] public decimal PaidPoints2 { get; set; }
         [JsonProperty][Column(DbType = "decimal(19,4)")] public decimal PointsWords2 { get; set; }

@@ -152,12 +152,8 @@ namespace DORVOLIO.Models.Entity
                 OnPropertyChanged(nameof(CustomerName));
             }
         }
-        /// <summary>
-        /// Employee is marked as an identity column even though it is a string.
-        /// </summary>
         [DisplayName("经手人")]
         [JsonProperty]
-        [Column(IsIdentity = true)]
         [AutoGenerateColumn(Order = 0)]
         public string Employee
         {
