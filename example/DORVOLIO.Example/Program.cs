@@ -32,6 +32,15 @@ namespace DORVOLIO.Example
                 })
                 .Build();
 
+            // Each shop has its own DSID (settings are cached in Redis under "AppSetting_" + DSID):
+            // a shop whose config.ini names none gets a new one written there.
+            lock (typeof(Program))
+            {
+                var ini = Path.Combine(folder, "config.ini");
+                if (string.IsNullOrEmpty(DORVOLIO.Helpers.AppSetting.Create(ini, true).DSID))
+                    File.AppendAllText(ini, Environment.NewLine + "DSID=" + Guid.NewGuid().ToString("N") + Environment.NewLine);
+            }
+
             var services = new ServiceCollection();
             services.AddLogging(b => b.AddSimpleConsole().SetMinimumLevel(LogLevel.Warning));
             services.AddSingleton(new IdleBus<IFreeSql>(TimeSpan.FromMinutes(10)));
@@ -67,6 +76,16 @@ namespace DORVOLIO.Example
                     if (table?.Name == null || !t.IsClass || t.IsAbstract || t.IsGenericTypeDefinition) continue;
                     try { fsql.CodeFirst.SyncStructure(t, table.Name); }
                     catch (Exception ex) { Console.WriteLine("同步表 " + t.Name + " Err" + ex.Message); }
+                }
+                // The upgrade chain that SQLite shops skip (Connector.升级POS数据库Unique, step 56)
+                // gives an empty settings table its four default rows.
+                fsql.CodeFirst.SyncStructure<AppSetting>();
+                if (fsql.Select<AppSetting>().Count() == 0)
+                {
+                    fsql.Insert<AppSetting>().AppendData(new AppSetting() { SettingName = "通用配置" }).ExecuteAffrows();
+                    fsql.Insert<AppSetting>().AppendData(new AppSetting() { SettingName = "配置1" }).ExecuteAffrows();
+                    fsql.Insert<AppSetting>().AppendData(new AppSetting() { SettingName = "配置2" }).ExecuteAffrows();
+                    fsql.Insert<AppSetting>().AppendData(new AppSetting() { SettingName = "配置3" }).ExecuteAffrows();
                 }
                 // A new SQLite shop has no upgrade scripts: every class mapped to a table adds its
                 // columns on first use.

@@ -228,8 +228,6 @@ namespace DORVOLIO.Tests
                 公共.appSetting.SalvadorEInvoice_API = url;
                 公共.appSetting.SalvadorEInvoiceCode = "SV";
                 var fsql = Db(s);
-                fsql.CodeFirst.SyncStructure<AppSettingAPI>("AppSetting");
-                fsql.Insert(new AppSettingAPI()).ExecuteAffrows();
                 var id = NewOrder(fsql, null);
                 var res = await s.ServiceProvider.GetRequiredService<ReportService>().导出SalvadorEInvoice(id, "PC");
                 Assert.False(string.IsNullOrEmpty(res.selloRecibido), res.Error);

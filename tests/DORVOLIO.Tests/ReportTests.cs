@@ -14,7 +14,7 @@ namespace DORVOLIO.Tests
     {
         static (IServiceScope scope, IFreeSql fsql, ReportService report) Shop()
         {
-            var file = Path.Combine(Path.GetTempPath(), "report_" + Guid.NewGuid().ToString("N") + ".db");
+            var file = Path.Combine(Directory.CreateTempSubdirectory("report_").FullName, "shop.db");
             var scope = DORVOLIO.Example.Program.BuildServices(file).CreateScope();
             var fsql = scope.ServiceProvider.GetRequiredService<SessionState>().fsql;
             fsql.CodeFirst.IsAutoSyncStructure = true;
@@ -464,9 +464,6 @@ namespace DORVOLIO.Tests
         {
             var (s, fsql, report) = Shop();
             var 公共 = s.ServiceProvider.GetRequiredService<GlobalValue>();
-            // the shop's settings row (export pack format)
-            fsql.CodeFirst.SyncStructure(typeof(DORVOLIO.Helpers.AppSettingAPI), "AppSetting");
-            fsql.Insert(new DORVOLIO.Helpers.AppSettingAPI()).ExecuteAffrows();
             公共.appSetting.TemplateOrderA4 = "J30_" + Guid.NewGuid().ToString("N");
             公共.appSetting.AfterCheckoutExportPath = Path.Combine(Path.GetTempPath(), "j30_" + Guid.NewGuid().ToString("N"));
             MiniExcelLibs.MiniExcel.SaveAs(Path.Combine(StaticURL.TemplatePath, 公共.appSetting.TemplateOrderA4 + ".xlsx"),
@@ -497,8 +494,6 @@ namespace DORVOLIO.Tests
         public void J34_PrizeDraw()
         {
             var (_, fsql, report) = Shop();
-            fsql.CodeFirst.SyncStructure(typeof(DORVOLIO.Helpers.AppSettingAPI), "AppSetting");
-            fsql.Insert(new DORVOLIO.Helpers.AppSettingAPI()).ExecuteAffrows();
             var lottery = report.新建抽奖();
             fsql.Update<Entity.Lottery>().Set(a => a.Enable, true).Set(a => a.Amount, 10m).Where(a => a.ID == lottery.ID).ExecuteAffrows();
             Assert.Equal(string.Empty, report.抽奖详单SaveData(lottery, new Entity.LotteryDetails { Name = "Prize", Probability = 100 }, 0, new System.ComponentModel.BindingList<Entity.LotteryDetails>()));

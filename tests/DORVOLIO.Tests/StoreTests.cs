@@ -25,7 +25,7 @@ namespace DORVOLIO.Tests
     public class StoreTests
     {
         static IServiceProvider Services(string name) =>
-            DORVOLIO.Example.Program.BuildServices(Path.Combine(Path.GetTempPath(), $"store_{name}_{Guid.NewGuid():N}.db"));
+            DORVOLIO.Example.Program.BuildServices(Path.Combine(Directory.CreateTempSubdirectory($"store_{name}_").FullName, "shop.db"));
 
         static IFreeSql Db(IServiceProvider sp) => sp.GetRequiredService<SessionState>().fsql;
 
@@ -128,8 +128,9 @@ namespace DORVOLIO.Tests
             var sp = Services("j70");
             var fsql = Db(sp);
             fsql.Insert(new Seller { name = "Tienda" }).ExecuteAffrows();
-            fsql.CodeFirst.SyncStructure<AppSettingAPI>("AppSetting");
-            fsql.Insert(new AppSettingAPI { AppUrlCode = "shop70" }).ExecuteAffrows();
+            var settings = sp.GetRequiredService<AppSettingDataService>();
+            settings.AppSettingAPI_461.AppUrlCode = "shop70";
+            settings.AppSettingAPI461_Save();
             var svc = sp.GetRequiredService<MiniUsersDataService>();
             await svc.Init(null);
 
@@ -150,6 +151,18 @@ namespace DORVOLIO.Tests
         }
 
         [Fact]
+        public void TwoShopsKeepTheirOwnSettings()
+        {
+            var a = Services("own_a").GetRequiredService<AppSettingDataService>();
+            var b = Services("own_b").GetRequiredService<AppSettingDataService>();
+            a.AppSettingAPI_461.AppUrlCode = "shopA";
+            a.AppSettingAPI461_Save();
+            // both read through the settings cached in Redis for each shop
+            Assert.Equal("shopA", a.appSettingAPI.AppUrlCode);
+            Assert.Null(b.appSettingAPI.AppUrlCode);
+        }
+
+        [Fact]
         public void J72_MiniProgramStatisticsDates()
         {
             var svc = Services("j72").GetRequiredService<MiniProgramStaticDataService>();
@@ -164,10 +177,11 @@ namespace DORVOLIO.Tests
         public void J74_SageGateRefusesWithoutCode()
         {
             var svc = Services("j74").GetRequiredService<SageDataService>();
-            Assert.Null(svc.GetInfos(code: 1));
-            Assert.Empty(svc.GetCategorys(code: 1));
-            Assert.Empty(svc.GetProducts(code: 1));
-            Assert.Equal("Code Check Failed.", svc.MiniOrderToSage(1, code: 1));
+            // the code comes from the new shop's settings
+            Assert.Null(svc.GetInfos());
+            Assert.Empty(svc.GetCategorys());
+            Assert.Empty(svc.GetProducts());
+            Assert.Equal("Code Check Failed.", svc.MiniOrderToSage(1));
         }
 
         [Fact]
@@ -265,7 +279,6 @@ namespace DORVOLIO.Tests
             var fsql = Db(sp);
             fsql.CodeFirst.SyncStructure<AppIndexSection>();
             fsql.CodeFirst.SyncStructure<AppCarouselList>();
-            fsql.CodeFirst.SyncStructure<AppSettingAPI>("AppSetting");
             for (int i = 1; i <= 10; i++)
                 fsql.Insert(new DORVOLIO.Models.Dto.ProductsLite { UserCode = $"P{i}", BarCode = $"P{i}", ProductName = $"Prod {i}", UnitPrice = i, Discount = i <= 3 ? 10 * i : 0 }).ExecuteAffrows();
             fsql.Insert(new AppIndexSection { Type0 = SectionType.折扣专区, Title = "打折专区", Sort = "G01" }).ExecuteAffrows();
@@ -332,10 +345,17 @@ namespace DORVOLIO.Tests
         }
 
         [Fact]
-        public void J78_ObsPutAndList()
+        public async Task J78_ObsPutAndList()
         {
-            var obs = Services("j78").GetRequiredService<HuaweiObsServices>();
+            var sp = Services("j78");
+            var obs = sp.GetRequiredService<HuaweiObsServices>();
             var bucket = "test" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            // InitAsync reads the cloud key ("folder$AK$SK$bucket", encrypted) from the shop's settings
+            var settings = sp.GetRequiredService<AppSettingDataService>();
+            settings.AppSettingAPI_461.CloudToken = DORVOLIO.Model.Tools.CryptAES.EncryptByAES("abc$ak$sk$" + bucket);
+            settings.AppSettingAPI461_Save();
+            var init = await obs.InitAsync(Db(sp), "report");
+            Assert.Equal((100, "pos_abc_report"), (init.code, init.message));
             Assert.True(obs.Init("ak", "sk", bucket, "fotos").Success);
             var file = Path.Combine(Directory.CreateTempSubdirectory("obs").FullName, "a.jpg");
             File.WriteAllBytes(file, new byte[] { 1, 2, 3 });
