@@ -222,10 +222,13 @@ namespace DORVOLIO.Tests
             var cart = Get<OrderDetailsDataService>(s);
             await cart.初始化(fsql, id);
             await cart.计算合计(true);
-            var text = Get<OrdersService>(s).PrnDay(new DORVOLIO.Model.TicketOptions { OrderID = id, fsql = fsql });
+            var printed = new List<string>();
+            var text = Get<OrdersService>(s).PrnDay(new DORVOLIO.Model.TicketOptions { OrderID = id, fsql = fsql, PrintTicketAction = t => printed.Add(t.details) });
             Assert.Contains("Cola", text);
             Assert.Contains("Fanta", text);
             Assert.Contains(7.2m.ToString("N2"), text);
+            // one copy of the receipt goes to the printer
+            Assert.Contains("Cola", Assert.Single(printed));
         }
 
         [Fact]
