@@ -69,6 +69,10 @@ namespace DORVOLIO.Tests
                 Assert.Equal("A/15", fsql.Select<OrdersLite>().Where(a => a.OrderID == id).First(a => a.EInvoiceNumber));
                 Assert.StartsWith("TBAI-", fsql.Select<OrdersLite>().Where(a => a.OrderID == id).First(a => a.EInvoiceUUID));
                 Assert.Equal(10.89m, res.ivas.Single().total);
+                // the order has no TaxType (tax included): its line goes out at its own VAT, prices with VAT
+                var sent = fsql.Select<E_Invoice>().First().RequestTbai;
+                Assert.Equal((21m, 1), (sent.detalles.Single().tipo_iva, sent.factura.detalles_con_iva));
+                Assert.Equal((21m, 9.00m, 1.89m), (res.ivas.Single().tipo_iva, res.ivas.Single()._base, res.ivas.Single().cuota_iva));
                 // issued once: a second send is refused while no single "Retorno" row exists
                 Assert.Equal(1, (await report.发票TicketBAI(id, "PC", "B00000000")).ErrorCode);
                 Assert.Equal(1, fsql.Select<E_Invoice>().Count());

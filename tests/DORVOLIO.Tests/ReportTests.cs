@@ -42,6 +42,9 @@ namespace DORVOLIO.Tests
         public void J21_TaxSummary()
         {
             var (_, fsql, report) = Shop();
+            // a new shop's tax groups are the default ones (21% with REQ 5.2%, 10% with 1.4% ...)
+            Assert.True(report.UpdateTaxList(new List<Entity.TaxGroup>()));
+            Assert.Equal(0.052f, report.GenTaxList(null, true).Single(a => a.Iva == 0.21f).Req);
             var id = Order(fsql, DateTime.Today, ("A1", 1, 12.10m, 0.21f), ("A2", 1, 12.10m, 0.21f), ("B1", 1, 11m, 0.10f));
 
             var groups = report.生成税率信息S(id).Value.Item1;
@@ -57,9 +60,18 @@ namespace DORVOLIO.Tests
             Assert.Contains("10%", text);
             Assert.Null(report.生成税率信息S(id + 100));
 
+            // a second order whose 21% line carries the surcharge (REQ 0.52 on base 10.00): the period
+            // sums each order's groups, 21% 30.00 / 6.30 / 0.52 and 10% 10.00 / 1.00
+            var re = Order(fsql, DateTime.Today, ("C1", 1, 12.62m, 0.21f));
+            fsql.Update<Entity.OrderDetailsLite>().Set(a => a.EC, 0.52m).Where(a => a.OrderID == re).ExecuteAffrows();
+            var sum = report.生成时间段税率信息2(DateTime.Today, DateTime.Today.AddDays(1)).Value;
+            Assert.True(sum.Item2);
+            var at21 = sum.Item1.Where(a => a.Tax == 0.21f).ToList();
+            Assert.Equal((30.00m, 6.30m, 0.52m), (at21.Sum(a => a.BaseTotal), at21.Sum(a => a.TaxTotal), at21.Sum(a => a.ReqTotal)));
+            Assert.Equal((40.00m, 7.30m, 47.82m), (sum.Item1.Sum(a => a.BaseTotal), sum.Item1.Sum(a => a.TaxTotal), sum.Item1.Sum(a => a.SubTotal)));
             var period = report.生成时间段税率信息(DateTime.Today, DateTime.Today.AddDays(1));
             Assert.Contains("Total", period);
-            Assert.Contains($"{35.20m:n2}", period);
+            Assert.Contains($"{47.82m:n2}", period);
         }
 
         [Fact]
@@ -362,6 +374,16 @@ namespace DORVOLIO.Tests
             Assert.Equal(-3, fsql.Select<Entity.ProductBatchList>().First().Quantity);
             // an unknown batch writes nothing
             Assert.Equal(0, report.处理商品批次(7, "L9", 1));
+
+            // a sale of 3 from L1 and a purchase of 5 into it: each history filter finds its own row
+            var sale = Order(fsql, DateTime.Today, ("P7", 3, 2m, 0.21f));
+            fsql.Update<Entity.OrderDetailsLite>().Set(a => a.ProductID, 7).Set(a => a.Remark, "L1x3").Where(a => a.OrderID == sale).ExecuteAffrows();
+            Assert.Equal(1, report.销售单处理商品批次(sale));
+            fsql.Insert(new Entity.PurchaseDetails { OrderID = 5, ProductID = 7, BatchCode = "L1", Quantity = 5 }).ExecuteAffrows();
+            Assert.Equal(1, report.进货单处理商品批次(5));
+            Assert.Equal(new[] { -3 }, report.Gen批次历史查询(pid: 7, 仅销售: true).ToList(a => a.Quantity));
+            Assert.Equal(new[] { 5 }, report.Gen批次历史查询(pid: 7, 仅进货: true).ToList(a => a.Quantity));
+            Assert.Equal(9m, fsql.Select<Entity.ProductBatch>().Where(a => a.BatchCode == "L1").First().Quantity);
         }
 
         [Fact]

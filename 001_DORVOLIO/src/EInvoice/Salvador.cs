@@ -177,13 +177,13 @@ namespace DORVOLIO.Salvador
         public string Url { get; set; }
     }
 
-    /// <summary>Document types; the two spellings of a type share its code (see ToCodeString).</summary>
+    /// <summary>Document types; the two spellings of a type share its value (Order.DTEType 0 is the Factura).</summary>
     public enum enumSalvadorDTEType
     {
         Factura,
-        FacturaConsumidorFinal,
+        FacturaConsumidorFinal = Factura,
         CreditoFiscal,
-        ComprobanteCreditoFiscal,
+        ComprobanteCreditoFiscal = CreditoFiscal,
         NotaRemision,
         NotaCredito,
         NotaDebito,

@@ -189,8 +189,8 @@ namespace DORVOLIO.Services
 				.Include (a => a.CustomersNameOnlys)
 				.Include (a => a.SuppliersNameOnlys)
 				.WhereIf (pid != 0 , a => a.ProductID == pid)
-				.WhereIf (仅销售 , a => a.Type == 批次管理使用类型.销售 || a.Type == 批次管理使用类型.销售退货)
-				.WhereIf (仅进货 , a => a.Type == 批次管理使用类型.进货 || a.Type == 批次管理使用类型.进货退货)
+				.WhereIf (仅销售 , a => a.Type == 批次管理使用类型.销售出库 || a.Type == 批次管理使用类型.销售取消)
+				.WhereIf (仅进货 , a => a.Type == 批次管理使用类型.P进货验收 || a.Type == 批次管理使用类型.X销售出库)
 				.WhereIf (! string.IsNullOrWhiteSpace (查找关键字) && arrs.Any () && arrs.Count () == 1 ,
 				a => a.BatchCode.StartsWith (查找关键字) || a.ProductsNamePrices!.BarCode.StartsWith (查找关键字))
 				.WhereIf (arrs.Any () && arrs.Count () > 1 , a => arrs.Contains (a.BatchCode) && arrs.Contains (a.ProductsNamePrices!.BarCode));

@@ -64,16 +64,17 @@ namespace DORVOLIO.Services
 
         private static List<TaxInfo> 税率分组(List<OrderDetailsLite> details, List<TaxGroup> taxlist, bool forceCalcTax)
         {
-            return details.GroupBy(a => a.Tax).OrderBy(g => g.Key).Select(g =>
+            // Lines with a surcharge (EC) and lines without one are summed apart, also at one rate.
+            return details.GroupBy(a => (a.Tax, Req: (a.EC ?? 0) != 0)).OrderBy(g => g.Key.Tax).ThenBy(g => g.Key.Req).Select(g =>
             {
-                var req = g.Any(a => (a.EC ?? 0) != 0) ? (taxlist.FirstOrDefault(t => t.Iva == g.Key)?.Req ?? 0) : 0;
+                var req = g.Key.Req ? (taxlist.FirstOrDefault(t => t.Iva == g.Key.Tax)?.Req ?? 0) : 0;
                 var subTotal = g.Sum(a => a.Total);
                 // The stored line bases are used unless a line lacks one or the caller forces the calculation.
                 var baseTotal = !forceCalcTax && g.All(a => a.PriceBase != null)
                     ? g.Sum(a => a.PriceBase.Value)
-                    : Math.Round(subTotal / (1 + (decimal)g.Key + (decimal)req), 2);
+                    : Math.Round(subTotal / (1 + (decimal)g.Key.Tax + (decimal)req), 2);
                 var reqTotal = req == 0 ? 0 : (!forceCalcTax && g.All(a => a.EC != null) ? g.Sum(a => a.EC.Value) : Math.Round(baseTotal * (decimal)req, 2));
-                return new TaxInfo { Count = g.Count(), Quantity = g.Sum(a => a.Quantity), Tax = g.Key, Req = req, BaseTotal = baseTotal, BaseTotalBak = baseTotal, ReqTotal = reqTotal, SubTotal = subTotal };
+                return new TaxInfo { Count = g.Count(), Quantity = g.Sum(a => a.Quantity), Tax = g.Key.Tax, Req = req, BaseTotal = baseTotal, BaseTotalBak = baseTotal, ReqTotal = reqTotal, SubTotal = subTotal };
             }).ToList();
         }
 
