@@ -236,7 +236,12 @@ namespace DORVOLIO.Tests
                 var res = await s.ServiceProvider.GetRequiredService<ReportService>().导出SalvadorEInvoice(id, "PC");
                 Assert.False(string.IsNullOrEmpty(res.selloRecibido), res.Error);
                 Assert.Equal(res.selloRecibido, fsql.Select<OrdersLite>().Where(a => a.OrderID == id).First(a => a.EInvoiceUUID));
-                Assert.Equal("DTE-01-M001P001-000000000000001", fsql.Select<E_Invoice>().First().RequestSalvador.identificacion.numeroControl);
+                var dte = fsql.Select<E_Invoice>().First().RequestSalvador;
+                Assert.Equal("DTE-01-M001P001-000000000000001", dte.identificacion.numeroControl);
+                // a type-0 document (Factura) carries its line and totals
+                var line = dte.cuerpoDocumento.Single();
+                Assert.Equal(("Pan", 1m, 12.1m, 12.1m, 2.1m), (line.descripcion, line.cantidad, line.precioUni, line.ventaGravada, line.ivaItem));
+                Assert.Equal((12.1m, 12.1m, 2.1m), (dte.resumen.totalGravada, dte.resumen.totalPagar, dte.resumen.totalIva));
                 // an order whose total (15.00) is not that of its lines (12.10) is refused
                 var other = NewOrder(fsql, null);
                 fsql.Update<OrdersLite>().Set(a => a.SubTotal, 15m).Where(a => a.OrderID == other).ExecuteAffrows();

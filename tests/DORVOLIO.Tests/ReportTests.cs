@@ -536,11 +536,14 @@ namespace DORVOLIO.Tests
             var cid = (int)fsql.Insert(new Entity.Customers { CompanyName = "C1" }).ExecuteIdentity();
             fsql.Update<Entity.OrdersLite>().Set(a => a.CustomerID, cid).Where(a => a.OrderID == id).ExecuteAffrows();
 
-            var (file, err) = await report.导出Excel带客户资料和合计(id, true, false, footerText: new List<string> { "left", "centre" });
+            var (file, err) = await report.导出Excel带客户资料和合计(id, true, false, print: true, printerName: "A4-1", footerText: new List<string> { "left", "centre" });
             Assert.Null(err);
             var rows = MiniExcelLibs.MiniExcel.Query(file).Cast<IDictionary<string, object>>().ToList();
             Assert.Equal(new[] { "A1", "A2", "A3" }, rows.Select(a => a["A"]?.ToString()).ToArray());
             Assert.Equal(6m, rows.Sum(a => Convert.ToDecimal(a["B"])));
+            // printed: the same document is in the printer's spool
+            Assert.Contains("[A4-1] " + Path.GetFileName(file), File.ReadAllText(Path.Combine("printer", "a4.txt")));
+            Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(Path.Combine("printer", Path.GetFileName(file))));
         }
 
         [Fact]

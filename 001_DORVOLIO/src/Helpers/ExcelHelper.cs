@@ -8,7 +8,7 @@ using OfficeOpenXml;
 namespace DORVOLIO.Services
 {
     /// <summary>
-    /// Finishing steps for an exported .xlsx: sheet name, header/footer and row heights, printing and PDF.
+    /// Finishing steps for an exported .xlsx: sheet name, header/footer and row heights, printing (a spool stand-in) and PDF.
     /// </summary>
     public static class ExcelHelper
     {
@@ -31,10 +31,17 @@ namespace DORVOLIO.Services
             package.Save();
         }
 
-        /// <summary>Sends the file to the named printer through the shell's printto verb.</summary>
-        public static void Print(string file, string printer)
+        /// <summary>
+        /// Sends the file to the named A4 printer. Stand-in for the printer (a device), as for the receipt printers:
+        /// the document is spooled as a copy under printer/ and a line "[printer] file" is added to printer/a4.txt.
+        /// Returns true when spooled.
+        /// </summary>
+        public static bool Print(string file, string printer)
         {
-            Process.Start(new ProcessStartInfo(file) { Verb = "printto", Arguments = $"\"{printer}\"", UseShellExecute = true, CreateNoWindow = true });
+            Directory.CreateDirectory("printer");
+            File.Copy(file, Path.Combine("printer", Path.GetFileName(file)), true);
+            File.AppendAllText(Path.Combine("printer", "a4.txt"), "[" + printer + "] " + Path.GetFileName(file) + "\r\n");
+            return true;
         }
 
         /// <summary>
