@@ -281,19 +281,25 @@ namespace DORVOLIO.Tests
             fsql.CodeFirst.SyncStructure<AppCarouselList>();
             for (int i = 1; i <= 10; i++)
                 fsql.Insert(new DORVOLIO.Models.Dto.ProductsLite { UserCode = $"P{i}", BarCode = $"P{i}", ProductName = $"Prod {i}", UnitPrice = i, Discount = i <= 3 ? 10 * i : 0 }).ExecuteAffrows();
-            fsql.Insert(new AppIndexSection { Type0 = SectionType.折扣专区, Title = "打折专区", Sort = "G01" }).ExecuteAffrows();
             var dsid = sp.GetRequiredService<SessionState>().dbname;
             var svc = sp.GetRequiredService<AppIndexSectionDataService>();
 
+            // the whole page of a 10-product shop: the seven sections, each with the products there are
+            // (banner P1-P4, strip ad P5, flash sale P6-P10, none left for best sellers, the 3 discounted)
+            svc.初始化首页();
+            Assert.Equal(7, fsql.Select<AppIndexSection>().Count());
+            Assert.Equal("1:4 3:1 4:5 7:3", string.Join(" ", fsql.Select<AppCarouselList>().ToList().GroupBy(a => a.AppIndexSectionID).OrderBy(g => g.Key).Select(g => $"{g.Key}:{g.Count()}")));
+            var discount = fsql.Select<AppIndexSection>().Where(a => a.Type0 == SectionType.折扣专区).First().ID;
+
             Assert.Equal("完成", svc.初始化首页_折扣商品(dsid, "https://photos.example/uploads/demo"));
-            var items = fsql.Select<AppCarouselList>().ToList();
+            var items = fsql.Select<AppCarouselList>().Where(a => a.AppIndexSectionID == discount).ToList();
             Assert.Equal(new[] { "P1", "P2", "P3" }, items.Select(a => a.Usercode).OrderBy(a => a));
             Assert.All(items, a => Assert.StartsWith("https://photos.example/uploads/demo/Product/P", a.Imagesrc));
             Assert.Contains(items, a => a.Title == "-10% Prod 1");
 
             // a second run replaces the section's rows; a bad DSID is answered, not thrown
             svc.初始化首页_折扣商品(dsid, "https://photos.example/uploads/demo/");
-            Assert.Equal(3, fsql.Select<AppCarouselList>().Count());
+            Assert.Equal(3, fsql.Select<AppCarouselList>().Where(a => a.AppIndexSectionID == discount).Count());
             Assert.Equal("处理折扣商品故障,请重试!", svc.初始化首页_折扣商品(null, null));
         }
 

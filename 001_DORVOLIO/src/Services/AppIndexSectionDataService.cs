@@ -135,21 +135,19 @@ namespace DORVOLIO.Services
 				ss.Add(new AppIndexSection() { Type0 = SectionType.轮播广告, Title = title, Sort = sort });
 				// AppIndexSectionID 1 to 7 assume the seven sections get IDs 1 to 7 in the order
 				// added, which holds only when the section table was empty and its IDs start at 1.
-				for (int i = 0; i < 4; i++)
+				for (int i = 0; i < Math.Min(4, api.Count); i++)
 				{
 					// The 35-row product list is sliced by fixed index ranges: 0-3 banner, 4 strip
-					// ad, 5-12 flash sale, 13-22 best sellers, 23-26 recommendations. Fewer than
-					// 27 matching products throws here or in a later loop before anything is
-					// inserted.
+					// ad, 5-12 flash sale, 13-22 best sellers, 23-26 recommendations. With fewer
+					// products the later ranges hold only those there are, or none.
 					carousellist.Add(new AppCarouselList() { AppIndexSectionID = 1, Imagesrc = $"/static/temp/banner{i + 1}.jpg", Title = api[i].ProductName, TitleES = !string.IsNullOrWhiteSpace(api[i].ProductName2) ? api[i].ProductName2 : api[i].ProductName, Price = api[i].UnitPrice.ToString("N2"), Background = "rgb(203, 87, 60)", ProductID = api[i].ProductID.ToString(), Usercode = api[i].UserCode.ToString(), Type1 = FunctionType.产品内容 });
 				}
 				//分類推薦
 				title = "分类推荐";
 				sort = "B01";
 				ss.Add(new AppIndexSection() { Type0 = SectionType.分类推荐, Title = title, Sort = sort });
-				// Five categories are indexed directly, so fewer than five visible categories
-				// throws.
-				for (int i = 0; i < 5; i++)
+				// Up to five visible categories.
+				for (int i = 0; i < cat.Count; i++)
 				{
 					carousellist.Add(new AppCarouselList() { AppIndexSectionID = 2, Imagesrc = $"{baseUrl}Category/{cat[i].CategoryName.Replace("/", "-")}.jpg", Title = cat[i].CategoryName, TitleES = cat[i].CategoryNameES, ProductID = cat[i].CategoryID.ToString(), Type1 = FunctionType.分类内容, Url = cat[i].CategoryName2 });
 				}
@@ -157,7 +155,7 @@ namespace DORVOLIO.Services
 				title = "整条广告";
 				sort = "C01";
 				ss.Add(new AppIndexSection() { Type0 = SectionType.整条广告, Title = title, Sort = sort });
-				for (int i = 4; i < 5; i++)
+				for (int i = 4; i < Math.Min(5, api.Count); i++)
 				{
 					carousellist.Add(new AppCarouselList() { AppIndexSectionID = 3, Imagesrc = "/static/temp/ad1.jpg", Title = api[i].ProductName, TitleES = !string.IsNullOrWhiteSpace(api[i].ProductName2) ? api[i].ProductName2 : api[i].ProductName, ProductID = api[i].ProductID.ToString(), Usercode = api[i].UserCode.ToString(), Price = api[i].UnitPrice.ToString("N2"), Type1 = FunctionType.产品内容 });
 				}
@@ -166,7 +164,7 @@ namespace DORVOLIO.Services
 				title = "秒杀";
 				sort = "D01";
 				ss.Add(new AppIndexSection() { Type0 = SectionType.秒杀, Title = title, Sort = sort });
-				for (int i = 5; i < 13; i++)
+				for (int i = 5; i < Math.Min(13, api.Count); i++)
 				{
 					carousellist.Add(new AppCarouselList() { AppIndexSectionID = 4, Imagesrc = $"{baseUrl}Product/{api[i].UserCode}.jpg", Title = api[i].ProductName, TitleES = !string.IsNullOrWhiteSpace(api[i].ProductName2) ? api[i].ProductName2 : api[i].ProductName, ProductID = api[i].ProductID.ToString(), Usercode = api[i].UserCode.ToString(), Price = api[i].UnitPrice.ToString("N2"), Type1 = FunctionType.产品内容 });
 				}
@@ -175,7 +173,7 @@ namespace DORVOLIO.Services
 				title = "热销";
 				sort = "E01";
 				ss.Add(new AppIndexSection() { Type0 = SectionType.火熱, Title = title, Sort = sort });
-				for (int i = 13; i < 23; i++)
+				for (int i = 13; i < Math.Min(23, api.Count); i++)
 				{
 					carousellist.Add(new AppCarouselList() { AppIndexSectionID = 5, Imagesrc = $"{baseUrl}Product/{api[i].UserCode}.jpg", Title = api[i].ProductName, TitleES = !string.IsNullOrWhiteSpace(api[i].ProductName2) ? api[i].ProductName2 : api[i].ProductName, ProductID = api[i].ProductID.ToString(), Usercode = api[i].UserCode.ToString(), Price = api[i].UnitPrice.ToString("N2"), Type1 = FunctionType.产品内容 });
 				}
@@ -183,7 +181,7 @@ namespace DORVOLIO.Services
 				title = "猜你喜欢";
 				sort = "F01";
 				ss.Add(new AppIndexSection() { Type0 = SectionType.猜你喜歡, Title = title, Sort = sort });
-				for (int i = 23; i < 27; i++)
+				for (int i = 23; i < Math.Min(27, api.Count); i++)
 				{
 					carousellist.Add(new AppCarouselList() { AppIndexSectionID = 6, Imagesrc = $"{baseUrl}Product/{api[i].UserCode}.jpg", Title = api[i].ProductName, TitleES = !string.IsNullOrWhiteSpace(api[i].ProductName2) ? api[i].ProductName2 : api[i].ProductName, ProductID = api[i].ProductID.ToString(), Usercode = api[i].UserCode.ToString(), Price = api[i].UnitPrice.ToString("N2"), Type1 = FunctionType.产品内容 });
 				}
