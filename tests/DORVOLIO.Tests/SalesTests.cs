@@ -378,12 +378,20 @@ namespace DORVOLIO.Tests
             // (WxUsersID, an identity the composite key of SQLite can't make) beside its Open_id.
             fsql.CodeFirst.SyncStructure<Entity.WxUsers>("WxUsers");
             fsql.Insert(new Entity.WxUsers { WxUsersID = 1, Open_id = "m1", Growth = 0 }).InsertIdentity().ExecuteAffrows();
-            fsql.Insert(new Entity.MemberVoucherPlot { MembersDay = 0 }).ExecuteAffrows();
-            var msg = await Get<CouponDataService>(s).更新用户销售额以及自动送回馈代金券("m1", 5, 12.5m, fsql, "test");
+            // today is members' day: a purchase of 10 or more gives a privilege card, at most 2 unused per member
+            fsql.Insert(new Entity.MemberVoucherPlot { MembersDay = DateTime.Today.Day, MembersPrivilegeCardUptoAmount = 10 }).ExecuteAffrows();
+            var card = (int)fsql.Insert(new Entity.Coupon { Name = "Privilegio", Status = DORVOLIO.Enums.优惠券状态.特权卡100 }).ExecuteIdentity();
+            var coupons = Get<CouponDataService>(s);
+            var msg = await coupons.更新用户销售额以及自动送回馈代金券("m1", 5, 12.5m, fsql, "test");
             Assert.Equal("更新用户资料OK", msg);
             var m = fsql.Select<Entity.WxUsers>().Where(a => a.Open_id == "m1").First();
             Assert.Equal(12, m.Growth);
             Assert.Equal(12.5m, m.TotalConsumption);
+
+            await coupons.更新用户销售额以及自动送回馈代金券("m1", 6, 12.5m, fsql, "test");
+            await coupons.更新用户销售额以及自动送回馈代金券("m1", 7, 12.5m, fsql, "test");
+            Assert.Equal(2, fsql.Select<Entity.CouponList>().Where(a => a.Open_id == "m1" && a.CouponID == card && a.CouponUsedGuid == null).Count());
+            Assert.True(fsql.Select<Entity.WxUsers>().Where(a => a.Open_id == "m1").First().IsUsedMembersDaysOff);
         }
     }
 }

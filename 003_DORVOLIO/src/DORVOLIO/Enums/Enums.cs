@@ -255,6 +255,7 @@ namespace DORVOLIO.Enums
         Cedula,
     }
 
+    // A new CouponList row is 启用 (CouponListLite's default) and 生成优惠券's per-member limits count 正常 rows: one status, one value.
     public enum 优惠券状态
     {
         正常,
@@ -267,7 +268,7 @@ namespace DORVOLIO.Enums
         可用券__25e,
         已领取,
         未找到,
-        启用,
+        启用 = 正常,
     }
 
     public enum enumVipType
