@@ -168,7 +168,7 @@ namespace Magicodes.ExporterAndImporter.Core.Internal
             return table;
         }
 
-        /// <summary>A cell's value for output: formatted text when a Format is set, else the value itself.</summary>
+        /// <summary>A cell's value as text output shows it: formatted by Format when one is set, else the value itself.</summary>
         public static object Cell(ExportColumn column, object value)
         {
             if (value == null) return null;

@@ -2,7 +2,8 @@
 // class's [ExporterHeader] columns, from a DataTable, several blocks over one or more sheets, or by
 // filling an .xlsx template. Templates may use Magicodes' tags ({{Field}}, {{Table>>List|Field}},
 // {{Field|>>Table}}, {{Image::Field?...}}); they are rewritten to MiniExcel's ({{Field}}, {{List.Field}})
-// in a copy before MiniExcel fills it.
+// in a copy before MiniExcel fills it. A column's Format is its cells' display (number) format; the
+// cells keep their values.
 using System.Data;
 using System.Text.RegularExpressions;
 using DocumentFormat.OpenXml.Packaging;
@@ -115,17 +116,20 @@ namespace Magicodes.ExporterAndImporter.Excel
         static void Write(Stream stream, Sheet[] sheets)
         {
             var workbook = new Dictionary<string, object>();
+            var formats = new Dictionary<string, string>();
             foreach (var sheet in sheets)
             {
                 var name = SheetName(sheet.Name, workbook.Count);
                 while (workbook.ContainsKey(name)) name += "_";
-                workbook[name] = Rows(sheet);
+                workbook[name] = Rows(sheet, formats);
             }
             if (workbook.Count == 0) workbook["Sheet1"] = new List<Dictionary<string, object>>();
             var first = sheets.FirstOrDefault();
             var config = new OpenXmlConfiguration
             {
                 EnableAutoWidth = first?.AutoFit == true,
+                // a column's Format is the cells' display format; the cells keep their values
+                DynamicColumns = formats.Select(f => new DynamicExcelColumn(f.Key) { Format = f.Value }).ToArray(),
                 FastMode = first?.AutoFit == true, // MiniExcel measures widths only in fast mode
                 TableStyles = first?.NoStyle == true ? MiniExcelLibs.OpenXml.TableStyles.None : MiniExcelLibs.OpenXml.TableStyles.Default
             };
@@ -133,7 +137,7 @@ namespace Magicodes.ExporterAndImporter.Excel
         }
 
         /// <summary>The first block's headers name the columns; later blocks on the same sheet bring their header as a row.</summary>
-        static List<Dictionary<string, object>> Rows(Sheet sheet)
+        static List<Dictionary<string, object>> Rows(Sheet sheet, Dictionary<string, string> formats)
         {
             var rows = new List<Dictionary<string, object>>();
             var keys = new List<string>();
@@ -163,9 +167,10 @@ namespace Magicodes.ExporterAndImporter.Excel
                     for (int i = 0; i < block.Columns.Count; i++)
                     {
                         var c = block.Columns[i];
+                        if (c.Image == null && !string.IsNullOrEmpty(c.Format)) formats.TryAdd(Key(i), c.Format);
                         row[Key(i)] = c.Image != null
                             ? (object)ExportTable.ImageBytes(values[i]) ?? c.Image.Alt
-                            : ExportTable.Cell(c, values[i]);
+                            : values[i];
                     }
                     rows.Add(row);
                 }

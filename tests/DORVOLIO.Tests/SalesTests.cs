@@ -134,19 +134,33 @@ namespace DORVOLIO.Tests
         {
             var (s, _) = Shop();
             var exports = Get<ImportExportsService>(s);
-            var rows = new List<Dto.ProductsImport> { new() { BarCode = "A1", ProductName = "Cola" }, new() { BarCode = "A2", ProductName = "Fanta" } };
+            var rows = new List<Dto.ProductsImport> { new() { BarCode = "A1", ProductName = "Cola", UnitPrice = 6.75m }, new() { BarCode = "A2", ProductName = "Fanta", UnitPrice = 1234.5m } };
             var dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             var xlsx = await exports.Export(Path.Combine(dir, "p"), rows, Densen.Service.ExportType.Excel);
             Assert.Equal(Path.Combine(dir, "p.xlsx"), xlsx);
             Assert.Equal(3, MiniExcelLibs.MiniExcel.Query(xlsx).Count());
+            // the price ("#,##0") keeps its value and shows as the format asks
+            using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(xlsx)))
+            {
+                var sheet = package.Workbook.Worksheets.First();
+                var col = Enumerable.Range(1, sheet.Dimension.End.Column).Single(c => sheet.Cells[1, c].Text == "售价");
+                Assert.Equal((6.75, "#,##0", "7"), (Convert.ToDouble(sheet.Cells[2, col].Value), sheet.Cells[2, col].Style.Numberformat.Format, sheet.Cells[2, col].Text));
+            }
             var docx = await exports.Export(Path.Combine(dir, "p"), rows, Densen.Service.ExportType.Word);
             Assert.True(new FileInfo(docx).Length > 0);
             var html = await exports.Export(Path.Combine(dir, "p"), rows, Densen.Service.ExportType.HTML);
-            Assert.Contains("Fanta", File.ReadAllText(html));
+            var text = File.ReadAllText(html);
+            Assert.Contains("<td>Fanta</td>", text);
+            Assert.Contains("<td>1,235</td>", text);
             // a bare name with no folder part
             var mini = await exports.Export2Stream(rows, Densen.Service.ExportType.MiniExcel, fileName: "stream_mini");
             Assert.Equal("stream_mini.xlsx", mini.FileName);
             Assert.Equal(3, MiniExcelLibs.MiniExcel.Query(mini.Stream).Count());
+            // PDF through LibreOffice: the rows are in it
+            var pdf = ExcelHelper.SaveToPdf(xlsx);
+            Assert.Equal(Path.Combine(dir, "p.pdf"), pdf);
+            using var doc = UglyToad.PdfPig.PdfDocument.Open(pdf);
+            Assert.Contains("Fanta", string.Concat(doc.GetPages().Select(p => p.Text)));
         }
 
         static async Task<(IServiceScope s, IFreeSql fsql, int order)> OrderWithLines()
