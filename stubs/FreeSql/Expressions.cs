@@ -145,9 +145,35 @@ namespace FreeSql.Internal
         [Sql.Expression("CAST({0} AS NVARCHAR(30))", PreferServerSide = true)]
         public static string RealText(float v) => v.ToString("G6", System.Globalization.CultureInfo.InvariantCulture);
 
+        /// <summary>Captured variables are read when the lambda is given, as FreeSql turns it into SQL then: each
+        /// member chain over a closure becomes a holder of its current value (still a query parameter).</summary>
+        class Captured : ExpressionVisitor
+        {
+            protected override Expression VisitMember(MemberExpression node)
+            {
+                var path = new List<MemberInfo>();
+                Expression e = node;
+                while (e is MemberExpression me) { path.Insert(0, me.Member); e = me.Expression; }
+                if (e is not ConstantExpression c) return base.VisitMember(node);
+                object v = c.Value;
+                try { foreach (var m in path) v = m is FieldInfo f ? f.GetValue(v) : ((PropertyInfo)m).GetValue(v); }
+                catch (Exception) { return node; }
+                var box = Activator.CreateInstance(typeof(System.Runtime.CompilerServices.StrongBox<>).MakeGenericType(node.Type), v);
+                return Expression.Field(Expression.Constant(box), "Value");
+            }
+        }
+
+        public static T Fix<T>(T l) where T : LambdaExpression
+        {
+            if (l == null) return null;
+            var body = new Captured().Visit(l.Body);
+            return body == l.Body ? l : (T)Expression.Lambda(l.Type, body, l.Parameters);
+        }
+
         public static LambdaExpression Lambda(LambdaExpression l)
         {
             if (l == null) return null;
+            l = Fix(l);
             var body = new Calls().Visit(l.Body);
             return body == l.Body ? l : Expression.Lambda(l.Type, body, l.Parameters);
         }

@@ -108,6 +108,7 @@ namespace FreeSql.Internal
         }
         public ISelect<T1> Where<T2>(Expression<Func<T1, T2, bool>> exp) where T2 : class
         {
+            exp = Rewrite.Fix(exp);
             _wheres.Add((db, q) =>
             {
                 var other = Source<T2>(db);
@@ -180,7 +181,7 @@ namespace FreeSql.Internal
 
         public ISelect<T1> IncludeMany<TNavigate>(Expression<Func<T1, IEnumerable<TNavigate>>> navigateSelector, Action<ISelect<TNavigate>> then = null) where TNavigate : class
         {
-            var body = navigateSelector.Body;
+            var body = Rewrite.Fix(navigateSelector).Body;
             // a => a.List.Where(o => o.X == a.Y): load the list of each row by that condition.
             if (body is MethodCallExpression mc && mc.Method.Name == "Where" && mc.Arguments.Count == 2)
             {
@@ -236,9 +237,9 @@ namespace FreeSql.Internal
             return this;
         }
 
-        public ISelect<T1> LeftJoin(Expression<Func<T1, bool>> exp) { _joins.Add((exp, true)); return this; }
-        public ISelect<T1> InnerJoin(Expression<Func<T1, bool>> exp) { _joins.Add((exp, false)); return this; }
-        public ISelect<T1> RightJoin(Expression<Func<T1, bool>> exp) { _joins.Add((exp, true)); return this; }
+        public ISelect<T1> LeftJoin(Expression<Func<T1, bool>> exp) { _joins.Add((Rewrite.Fix(exp), true)); return this; }
+        public ISelect<T1> InnerJoin(Expression<Func<T1, bool>> exp) { _joins.Add((Rewrite.Fix(exp), false)); return this; }
+        public ISelect<T1> RightJoin(Expression<Func<T1, bool>> exp) { _joins.Add((Rewrite.Fix(exp), true)); return this; }
         // Raw join text ("(SELECT ...) b ON a.X = b.X") goes into the command after the main table "a".
         readonly List<string> _rawJoins = new();
         public ISelect<T1> LeftJoin(string sql, object parms = null) { _rawJoins.Add("LEFT JOIN " + RawSql.Inline(sql, parms)); return this; }
@@ -338,9 +339,9 @@ namespace FreeSql.Internal
         readonly List<Expression<Func<T1, T2, bool>>> _wheres = new();
         int? _skip, _take;
         public Select2Provider(FreeSqlInstance orm) { _orm = orm; }
-        public ISelect<T1, T2> LeftJoin(Expression<Func<T1, T2, bool>> exp) { _on = exp; _left = true; return this; }
-        public ISelect<T1, T2> InnerJoin(Expression<Func<T1, T2, bool>> exp) { _on = exp; _left = false; return this; }
-        public ISelect<T1, T2> Where(Expression<Func<T1, T2, bool>> exp) { _wheres.Add(exp); return this; }
+        public ISelect<T1, T2> LeftJoin(Expression<Func<T1, T2, bool>> exp) { _on = Rewrite.Fix(exp); _left = true; return this; }
+        public ISelect<T1, T2> InnerJoin(Expression<Func<T1, T2, bool>> exp) { _on = Rewrite.Fix(exp); _left = false; return this; }
+        public ISelect<T1, T2> Where(Expression<Func<T1, T2, bool>> exp) { _wheres.Add(Rewrite.Fix(exp)); return this; }
         public ISelect<T1, T2> Skip(int offset) { _skip = offset; return this; }
         public ISelect<T1, T2> Take(int limit) { _take = limit; return this; }
         public List<TReturn> ToList<TReturn>(Expression<Func<T1, T2, TReturn>> select) => _orm.Run(typeof(T1), CurdType.Select, null, db =>

@@ -314,11 +314,19 @@ namespace DORVOLIO.Tests
         {
             var (_, fsql, report) = Shop();
             var a = Order(fsql, DateTime.Today, ("A1", 1, 2m, 0.21f), ("A2", 1, 3m, 0.21f));
-            Order(fsql, DateTime.Today, ("A1", 1, 2m, 0.21f));
-            Order(fsql, DateTime.Today.AddDays(-5), ("A1", 1, 2m, 0.21f));
+            var b = Order(fsql, DateTime.Today, ("A1", 1, 100m, 0.21f));
+            var c = Order(fsql, DateTime.Today.AddDays(-5), ("A1", 1, 2m, 0.21f));
+            foreach (var (id, name) in new[] { (a, "Alpha"), (b, "Beta"), (c, "Alpha") })
+            {
+                var cid = (int)fsql.Insert(new Entity.Customers { CompanyName = name }).ExecuteIdentity();
+                fsql.Update<Entity.OrdersLite>().Set(x => x.CustomerID, cid).Where(x => x.OrderID == id).ExecuteAffrows();
+            }
 
             Assert.Equal(2, report.经营历程(DateTime.Today, DateTime.Today.AddDays(1), true).Count);
             Assert.Equal(2, report.经营历程详单(a).Count);
+            // header searches: the filter takes the search text before the method clears it
+            Assert.Equal(new[] { a, c }, report.经营历程(DateTime.Today, DateTime.Today, false, "Alp", 查找类型: "Customer").Select(x => x.OrderID).ToArray());
+            Assert.Equal(new[] { b }, report.经营历程(DateTime.Today, DateTime.Today, false, "100", 查找类型: "SubTotal").Select(x => x.OrderID).ToArray());
         }
 
         [Fact]
@@ -561,6 +569,14 @@ namespace DORVOLIO.Tests
             var res = report.进货历程(new DateTime(2026, 1, 1), new DateTime(2026, 1, 31), null);
             Assert.Equal(2, res.List.Count);
             Assert.Equal(12m, res.Totals.Total);
+
+            // the purchase list searched by supplier name: only that supplier's purchase
+            var sid = (int)fsql.Insert(new Entity.Suppliers { CompanyName = "Norte" }).ExecuteIdentity();
+            fsql.Insert(new Entity.Suppliers { CompanyName = "Sur" }).ExecuteAffrows();
+            fsql.Update<Entity.Purchase>().Set(a => a.SupplierID, sid).Where(a => a.OrderDate == new DateTime(2026, 1, 20)).ExecuteAffrows();
+            var found = report.进货历程(new DateTime(2026, 1, 1), new DateTime(2026, 1, 31), false, "Nor", "Supplier");
+            Assert.Equal(new DateTime(2026, 1, 20), Assert.Single(found).OrderDate);
+            Assert.Equal("Norte", found[0].CompanyName);
         }
 
         [Fact]
