@@ -52,7 +52,8 @@ namespace FreeSql.Internal
                 DataType.MySql => o.UseMySql(ProviderConnectionString, LinqToDB.DataProvider.MySql.MySqlVersion.AutoDetect, LinqToDB.DataProvider.MySql.MySqlProvider.MySqlConnector),
                 _ => throw new NotSupportedException("FreeSql stand-in: DataType " + DataType + " is not supported")
             };
-            _options = o.UseMappingSchema(MappingSchema).UseInterceptor(new CommandHook(this));
+            // FreeSql writes comparisons as plain SQL (NULL never matches <>), a null value as IS NULL.
+            _options = o.UseMappingSchema(MappingSchema).UseCompareNulls(CompareNulls.LikeSqlExceptParameters).UseInterceptor(new CommandHook(this));
             _codeFirst = new CodeFirstProvider(this) { IsAutoSyncStructure = b._autoSync };
             _ado = DataType == DataType.SqlServer ? new AdoProvider(this) { _util = new SqlServer.SqlServerUtils() } : new AdoProvider(this) { _util = new CommonUtils() };
         }

@@ -409,6 +409,15 @@ namespace DORVOLIO.Tests
             Assert.True(report.销售登记表取消(id));
             Assert.Equal(0m, fsql.Select<Entity.SalesRecord>().Where(a => a.OrderID == id).First().OrderTotal);
             Assert.False(report.销售登记表取消(id + 1));
+
+            // the salesman report: orders with a non-zero commission only (a zero one and none at all are left out)
+            var zero = Order(fsql, DateTime.Today, ("A1", 1, 30m, 0.21f));
+            fsql.Insert(new Entity.EmployeeCommission { Oid = zero, Commission = 5, CommissionTotal = 0m }).ExecuteAffrows();
+            Order(fsql, DateTime.Today, ("A1", 1, 50m, 0.21f));
+            var rep = report.高级销售员提成_销售员报表(DateTime.Today, DateTime.Today.AddDays(1), 0);
+            Assert.Equal(id, Assert.Single(rep.提成List).OrderID);
+            Assert.Equal(20m, rep.提成TotalList.Single().Total);
+            Assert.Equal(1m, rep.提成TotalList.Single().CommissionTotal);
         }
 
         [Fact]
