@@ -117,8 +117,9 @@ namespace FreeSql.Internal
             return _orm.Run(typeof(T1), CurdType.Insert, _timeout, f);
         }
 
-        /// <summary>Inserts one row; returns the new identity (0 when the table has none).</summary>
-        long InsertOne(DataConnection db, T1 item, bool wantIdentity)
+        /// <summary>Inserts one row; returns the new identity (0 when the table has none). Only ExecuteInserted
+        /// (the repository's Insert) writes it into the item: ExecuteIdentity leaves the item as it was.</summary>
+        long InsertOne(DataConnection db, T1 item, bool wantIdentity, bool fill = false)
         {
             _orm.Audit(item, AuditValueType.Insert);
             if (_insertIdentity && _ti.Identity != null) return InsertWithIdentityValue(db, item);
@@ -126,7 +127,7 @@ namespace FreeSql.Internal
             if (wantIdentity && _ti.Identity != null)
             {
                 var id = db.InsertWithInt64Identity(item, (e, c) => Keep(c.MemberName), tableName: name);
-                _ti.Identity.SetValue(item, id);
+                if (fill) _ti.Identity.SetValue(item, id);
                 return id;
             }
             db.Insert(item, (e, c) => Keep(c.MemberName), tableName: name);
@@ -159,7 +160,7 @@ namespace FreeSql.Internal
         });
         public List<T1> ExecuteInserted() => Run(db =>
         {
-            foreach (var item in _data) InsertOne(db, item, true);
+            foreach (var item in _data) InsertOne(db, item, true, true);
             return _data.ToList();
         });
         public Task<int> ExecuteAffrowsAsync(CancellationToken cancellationToken = default) => Task.FromResult(ExecuteAffrows());
@@ -494,15 +495,16 @@ namespace FreeSql.Internal
         public IInsertOrUpdate<T1> SetSource(IEnumerable<T1> source) { if (source != null) _sources.AddRange(source.Where(a => a != null)); return this; }
         public IInsertOrUpdate<T1> AsTable(string tableName) { _table = tableName; return this; }
 
-        /// <summary>Insert when the identity key is unset or the key is not found, otherwise update by key.</summary>
-        internal static int Save(FreeSqlInstance orm, T1 item, string table)
+        /// <summary>Insert when the identity key is unset or the key is not found, otherwise update by key.
+        /// The repository's forms (fill) write the new identity into the item.</summary>
+        internal static int Save(FreeSqlInstance orm, T1 item, string table, bool fill = false)
         {
             var ti = orm.Table(typeof(T1));
             if (ti.Primarys.Length == 0 || Keys.HasDefaultIdentity(ti, item))
             {
                 var ins = (InsertProvider<T1>)orm.Insert<T1>().AppendData(item);
                 if (table != null) ins.AsTable(table);
-                ins.ExecuteIdentity();
+                if (fill) ins.ExecuteInserted(); else ins.ExecuteIdentity();
                 return 1;
             }
             var sel = orm.Select<T1>().Where(Keys.Equal<T1>(ti, item));
@@ -535,7 +537,7 @@ namespace FreeSql.Internal
         public List<TEntity> Insert(IEnumerable<TEntity> entitys) => _orm.Insert(entitys.ToList()).ExecuteInserted();
         public Task<TEntity> InsertAsync(TEntity entity, CancellationToken cancellationToken = default) => Task.FromResult(Insert(entity));
         public Task<List<TEntity>> InsertAsync(IEnumerable<TEntity> entitys, CancellationToken cancellationToken = default) => Task.FromResult(Insert(entitys));
-        public TEntity InsertOrUpdate(TEntity entity) { InsertOrUpdateProvider<TEntity>.Save(_orm, entity, null); return entity; }
+        public TEntity InsertOrUpdate(TEntity entity) { InsertOrUpdateProvider<TEntity>.Save(_orm, entity, null, true); return entity; }
         public Task<TEntity> InsertOrUpdateAsync(TEntity entity, CancellationToken cancellationToken = default) => Task.FromResult(InsertOrUpdate(entity));
         public int Update(TEntity entity) => _orm.Update<TEntity>().SetSource(entity).ExecuteAffrows();
         public int Update(IEnumerable<TEntity> entitys) => _orm.Update<TEntity>().SetSource(entitys).ExecuteAffrows();
@@ -573,7 +575,7 @@ namespace FreeSql.Internal
             var keep = new HashSet<object>(children.Select(c => pk.Property.GetValue(c)).Where(v => v != null));
             var gone = existing.Where(e => !keep.Contains(pk.Property.GetValue(e))).ToList();
             if (gone.Count > 0) _orm.Delete<TChild>().Where(gone).ExecuteAffrows();
-            foreach (var c in children) InsertOrUpdateProvider<TChild>.Save(_orm, c, null);
+            foreach (var c in children) InsertOrUpdateProvider<TChild>.Save(_orm, c, null, true);
         }
     }
 }

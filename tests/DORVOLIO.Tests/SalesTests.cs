@@ -243,6 +243,22 @@ namespace DORVOLIO.Tests
             Assert.Contains("总商品数量 : 5", info);
             Assert.Contains("确  认 : 2", info);
             Assert.Contains("未确认 : 3", info);
+
+            // send to a branch shop that already holds two orders: the copy there gets id 3, the local order stays and is marked done
+            var file = Path.Combine(Path.GetTempPath(), "branch_" + Guid.NewGuid().ToString("N") + ".db");
+            var branch = Get<Connector>(s).ib连接数据("sqlite:" + file);
+            foreach (var (t, table) in new[] { (typeof(Entity.OrdersLite), "Orders"), (typeof(Entity.OrderDetailsLite), "Order Details"), (typeof(Dto.CustomersLite), "Customers"), (typeof(Dto.ProductsLite), "Products") })
+                branch.CodeFirst.SyncStructure(t, table);
+            branch.Insert(new[] { new Entity.OrdersLite { Status = "已结账" }, new Entity.OrdersLite { Status = "已结账" } }).ExecuteAffrows();
+            pick.确认单行(fsql.Select<Entity.OrderDetailsLite>().Where(a => a.OrderID == id && a.Quantity == 3).First(), "confirmed");
+            await Task.Delay(200);
+            Assert.True(await pick.连接并发送单据(branch, pick.orderItem));
+            var local = Assert.Single(fsql.Select<Entity.OrdersLite>().ToList());
+            Assert.Equal((id, "配货完成"), (local.OrderID, local.Status));
+            Assert.StartsWith("配货完成=>远程订单", local.Remark);
+            var sent = branch.Select<Entity.OrdersLite>().Where(a => a.OrderID == 3).First();
+            Assert.Equal("服务中", sent.Status);
+            Assert.Equal(new[] { 2m, 3m }, branch.Select<Entity.OrderDetailsLite>().Where(a => a.OrderID == 3).OrderBy(a => a.Quantity).ToList(a => a.Quantity).ToArray());
         }
 
         [Fact]
