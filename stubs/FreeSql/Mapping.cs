@@ -242,11 +242,13 @@ namespace FreeSql.Internal
                 var oti = Get(other);
                 if (oti == null) return Array.Empty<L.MappingAttribute>();
                 string thisKey, otherKey;
-                if (nav.many) { thisKey = ti.Primarys.FirstOrDefault()?.CsName; otherKey = nav.otherKey; }
+                // The Navigate names match the properties ignoring case, as columns do.
+                static string Cs(TableInfo t, string n) => n != null && t.Columns.TryGetValue(n, out var c) ? c.CsName : n;
+                if (nav.many) { thisKey = ti.Primarys.FirstOrDefault()?.CsName; otherKey = Cs(oti, nav.otherKey); }
                 else
                 {
-                    thisKey = nav.thisKey;
-                    otherKey = nav.otherKey ?? oti.Primarys.FirstOrDefault()?.CsName;
+                    thisKey = Cs(ti, nav.thisKey);
+                    otherKey = Cs(oti, nav.otherKey) ?? oti.Primarys.FirstOrDefault()?.CsName;
                     if (otherKey == null && oti.Columns.ContainsKey(thisKey)) otherKey = oti.Columns[thisKey].CsName;
                 }
                 if (thisKey == null || otherKey == null) return Array.Empty<L.MappingAttribute>();
