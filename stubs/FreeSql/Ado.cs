@@ -150,6 +150,8 @@ namespace FreeSql.Internal.CommonProvider
             {
                 var db = amb ?? own;
                 var existing = ddl.ExistingColumns(db, name);
+                // The missing columns and indexes go in one transaction: one by one, each is written out on its own.
+                var tran = own?.BeginTransaction();
                 if (existing.Count == 0) db.Execute(ddl.CreateTable(ti, name));
                 else
                     foreach (var c in ti.ColumnsByPosition.Where(c => !existing.Contains(c.Attribute.Name)))
@@ -159,6 +161,7 @@ namespace FreeSql.Internal.CommonProvider
                     var sql = ddl.CreateIndex(ti, name, ix);
                     if (sql != null) db.Execute(sql);
                 }
+                tran?.Commit();
             }
             _synced[key] = true;
         }

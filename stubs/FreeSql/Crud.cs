@@ -343,8 +343,12 @@ namespace FreeSql.Internal
         int UpdateSource(DataConnection db, T1 src)
         {
             _orm.Audit(src, AuditValueType.Update);
-            var q = Target(db).Where(Keys.Equal<T1>(_ti, src));
             var ver = _ti.VersionColumn;
+            // The whole row by its key in one statement: a chain of one Set per column takes linq2db
+            // long to translate on a wide table (577 columns: about 40 s).
+            if (ver == null && _sets.Count == 0 && _wheres.Count == 0 && _from == null)
+                return db.Update(src, _only == null && _ignore == null ? null : (e, c) => _ti.Columns.TryGetValue(c.MemberName, out var ci) && KeepColumn(ci), tableName: _table ?? _ti.DbName);
+            var q = Target(db).Where(Keys.Equal<T1>(_ti, src));
             object verValue = null;
             if (ver != null)
             {
