@@ -61,6 +61,8 @@ namespace DORVOLIO.Tests
                 s.ServiceProvider.GetRequiredService<GlobalValue>().appSetting.TicketBAI_API = url;
                 var fsql = Db(s);
                 var id = NewOrder(fsql, null);
+                // the order's customer 1 has a name: an invoice row with none (NULL <> 'Retorno') is never found again
+                fsql.Insert(new CustomersLite { CompanyName = "Contado" }).ExecuteAffrows();
                 // the line is sold at 10% off: 12.10 - 1.21
                 fsql.Update<OrderDetailsLite>().Set(a => a.Discount, 10).Where(a => a.OrderID == id).ExecuteAffrows();
                 var report = s.ServiceProvider.GetRequiredService<ReportService>();
