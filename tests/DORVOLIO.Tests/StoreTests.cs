@@ -323,6 +323,19 @@ namespace DORVOLIO.Tests
             Assert.Equal("合并到" + first.MiniOrderId, orders[second.MiniOrderId].Status);
             Assert.Equal(first.MiniOrderId, fsql.Select<MiniOrderDetails>().First().MiniOrderId);
             Assert.Single(svc._itemMergeList);
+
+            // the order-details view lists an order's three lines, each with its product
+            var third = new MiniOrders { openId = "o2", Status = "发送成功", Amount = 6, OrderDate = DateTime.Today, Remark = "" };
+            third.MiniOrderId = (int)fsql.Insert(third).ExecuteIdentity();
+            foreach (var code in new[] { "P1", "P2", "P3" })
+            {
+                var pid = (int)fsql.Insert(new Products { BarCode = code, UserCode = code, ProductName = code, ProductName2 = "N-" + code }).ExecuteIdentity();
+                fsql.Insert(new MiniOrderDetails { MiniOrderId = third.MiniOrderId, ProductId = pid, BarCode = code }).ExecuteAffrows();
+            }
+            var view = sp.GetRequiredService<MiniProgramOrderDetailsDataService>();
+            await view.初始化(fsql, third.MiniOrderId);
+            await Task.Delay(200);
+            Assert.Equal(new[] { "N-P1", "N-P2", "N-P3" }, view._itemList.Select(a => a.ProductsA?.ProductName2).ToArray());
         }
 
         [Fact]
