@@ -67,6 +67,8 @@ namespace DORVOLIO.Example
                 // The first Connector to open the database holds it: it syncs every entity table.
                 var connector = scope.ServiceProvider.GetRequiredService<Connector>();
                 var fsql = connector.ib连接数据(dbname) ?? throw new InvalidOperationException("cannot open " + dbname);
+                // The settings table is made whole first: added later, its columns go one ALTER at a time.
+                fsql.CodeFirst.SyncStructure<AppSetting>();
                 connector.同步实体类型到数据库();
                 // The other classes mapped to the same tables (Dto views, restaurant and app models)
                 // add the columns that only they carry: on SQL Server the upgrade scripts hold them.
@@ -79,7 +81,6 @@ namespace DORVOLIO.Example
                 }
                 // The upgrade chain that SQLite shops skip (Connector.升级POS数据库Unique, step 56)
                 // gives an empty settings table its four default rows.
-                fsql.CodeFirst.SyncStructure<AppSetting>();
                 if (fsql.Select<AppSetting>().Count() == 0)
                 {
                     fsql.Insert<AppSetting>().AppendData(new AppSetting() { SettingName = "通用配置" }).ExecuteAffrows();
