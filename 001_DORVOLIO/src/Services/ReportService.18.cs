@@ -62,11 +62,12 @@ namespace DORVOLIO.Services
                 OrdersLite order = fsql.Select<OrdersLite>().Where(a => a.OrderID == OrderID).First();
                 order.ResetNumbers();
                 order.Remark = $"分单1,来源{OrderID}";
-                // The source order and its detail rows are not changed or deleted here; the split
-                // only adds two new orders.
+                // The detail rows move to the two new orders, each with the total of its own lines;
+                // the source is then marked like a merged order ("合并到"), out of the closed orders.
+                order.SubTotal = order_details1.Sum(a => a.Quantity * a.UnitPrice * (100 - Convert.ToDecimal(a.Discount)) / 100);
                 int oid1 = (int)fsql.Insert<OrdersLite>().AppendData(order).ExecuteIdentity();
                 order_details1.ForEach(a => a.OrderID = oid1);
-                int res1 = fsql.Insert<OrderDetails>().AppendData(order_details1).ExecuteAffrows();
+                int res1 = fsql.Update<OrderDetails>().SetSource(order_details1).ExecuteAffrows();
 
                 // The same order object is inserted twice, so its numbers and remark must be reset
                 // again before the second insert, or the second copy would reuse the first one's
@@ -74,9 +75,11 @@ namespace DORVOLIO.Services
                 order.ResetNumbers();
                 order.Remark = $"分单2,来源{OrderID}";
                 List<OrderDetails> order_details2 = order_details.Where(a => !a.UserCode.StartsWith(_公共.appSetting.SplitOrderChar) && !a.UserCode.EndsWith(_公共.appSetting.SplitOrderChar)).ToList();
+                order.SubTotal = order_details2.Sum(a => a.Quantity * a.UnitPrice * (100 - Convert.ToDecimal(a.Discount)) / 100);
                 int oid2 = (int)fsql.Insert<OrdersLite>().AppendData(order).ExecuteIdentity();
                 order_details2.ForEach(a => a.OrderID = oid2);
-                int res2 = fsql.Insert<OrderDetails>().AppendData(order_details2).ExecuteAffrows();
+                int res2 = fsql.Update<OrderDetails>().SetSource(order_details2).ExecuteAffrows();
+                fsql.Update<OrdersLite>().Set(a => a.Status, $"分单到{oid1},{oid2}").Where(a => a.OrderID == OrderID).ExecuteAffrows();
 
                 return ($"成功分单为 {oid1} ({res1}行商品) , {oid2} ({res2}行商品) ", null);
             }

@@ -126,9 +126,9 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
             Quantity=a.Quantity,PriceIncTax=a.PriceIncTax}).ToList();
         var exportParam = new
         {
-            Logo = !File.Exists(path + "\\logo.jpg") ? null : new MiniWordPicture
+            Logo = !File.Exists(Path.Combine(path, "logo.jpg")) ? null : new MiniWordPicture
             {
-                Path = path + "\\logo.jpg",
+                Path = Path.Combine(path, "logo.jpg"),
                 Width = 120,
                 Height = 120
             },
@@ -143,13 +143,13 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
         // Same lookup order: UserCode first, then BarCode.
         selectDto.ForEach(a =>
         {
-            if (File.Exists(path + "\\" + a.UserCode + ".jpg"))
+            if (File.Exists(Path.Combine(path, a.UserCode + ".jpg")))
             {
-                a.Photo = path + "\\" + a.UserCode + ".jpg";
+                a.Photo = Path.Combine(path, a.UserCode + ".jpg");
             }
-            else if (File.Exists(path + "\\" + a.BarCode + ".jpg"))
+            else if (File.Exists(Path.Combine(path, a.BarCode + ".jpg")))
             {
-                a.Photo = path + "\\" + a.BarCode + ".jpg";
+                a.Photo = Path.Combine(path, a.BarCode + ".jpg");
             }
         });
         ExcelExporter exporter = new ExcelExporter();
@@ -197,9 +197,9 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
         }).ToList();
         var exportParam = new
         {
-            Logo = !File.Exists(path + "\\logo.jpg") ? null : new MiniWordPicture
+            Logo = !File.Exists(Path.Combine(path, "logo.jpg")) ? null : new MiniWordPicture
             {
-                Path = path + "\\logo.jpg",
+                Path = Path.Combine(path, "logo.jpg"),
                 Width = 120,
                 Height = 120
             },
@@ -214,13 +214,13 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
         // Same lookup order: UserCode first, then BarCode.
         selectDto.ForEach(a =>
         {
-            if (File.Exists(path + "\\" + a.UserCode + ".jpg"))
+            if (File.Exists(Path.Combine(path, a.UserCode + ".jpg")))
             {
-                a.Photo = path + "\\" + a.UserCode + ".jpg";
+                a.Photo = Path.Combine(path, a.UserCode + ".jpg");
             }
-            else if (File.Exists(path + "\\" + a.BarCode + ".jpg"))
+            else if (File.Exists(Path.Combine(path, a.BarCode + ".jpg")))
             {
-                a.Photo = path + "\\" + a.BarCode + ".jpg";
+                a.Photo = Path.Combine(path, a.BarCode + ".jpg");
             }
         });
         ExcelExporter exporter = new ExcelExporter();

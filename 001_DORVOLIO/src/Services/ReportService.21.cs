@@ -169,7 +169,7 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
         var currFacturaID = 1;
         // When both 序列 and 序号 are null, the switch sees null and falls to default, so the order
         // gets series 0; any 序号 with no matching case also maps to 0.
-        switch (序列 ?? (发票序列)序号)
+        switch (序列 ?? (发票序列?)序号)
         {
             case 发票序列.序列0:
                 {

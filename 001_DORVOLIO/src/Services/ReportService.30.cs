@@ -88,7 +88,8 @@ namespace DORVOLIO.Services
                 {
                     salesUpdate.Add(new SalesRecord()
                     {
-                        SettlementID = id,
+                        RecordID = id,
+                        SettlementID = (int)newid,
                         CommissionSettlementDate = DateTime.Today
                     });
                     syslog.Add(new Sys_log_All()
@@ -103,6 +104,7 @@ namespace DORVOLIO.Services
                 // Only CommissionSettlementDate and SettlementID are written, so the other
                 // properties of these partly filled objects do not overwrite stored values.
                 fsql.Update<SalesRecord>().SetSource(salesUpdate).UpdateColumns(a => new { a.CommissionSettlementDate, a.SettlementID }).ExecuteAffrows();
+                fsql.Insert<Sys_log_All>().AppendData(syslog).ExecuteAffrows();
             }
             return newid;
         }

@@ -45,7 +45,7 @@ namespace DORVOLIO.Services
             // that customer's rows.
             var r = fsql
                 .Select<OrdersLite>()
-                .WhereIf(仅欠款, a => a.Customers.NeedPay != 0)
+                .WhereIf(仅欠款, a => (a.Customers.ConsumerOnOrder ?? 0) != (a.Customers.Prepaid ?? 0))
                 .WhereIf(!string.IsNullOrEmpty(客户名称), a => (a.Customers.CompanyName.Contains(客户名称) || a.Customers.ContactName.Contains(客户名称) || a.Customers.Phone.Contains(客户名称)))
                 .OrderBy(x => x.CustomerID)
                 .OrderByDescending(x => x.OrderDate)

@@ -84,7 +84,7 @@ namespace DORVOLIO.Services
             userAuthority.登录类型 = 1;
             userAuthority.CustomerID =  _itemList.Count<= 0 ? 0 : _itemList[0].CustomerID; 
             userAuthority.CustomerName = _itemList.Count> 0 ?_itemList[0].ContactName : ""; 
-            userAuthority.UUID =vipenter.UUID;
+            userAuthority.UUID = _itemList.Count > 0 ? _itemList[0].UUID : vipenter.UUID;
         }
         #endregion
 

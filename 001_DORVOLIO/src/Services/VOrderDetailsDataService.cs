@@ -207,8 +207,8 @@ namespace DORVOLIO.Services
             this.CustomersOne = res;
             if (orderItem != null)
             {
-                orderItem.Customers = res;
                 orderItem.CustomerID = res.CustomerID;
+                orderItem.Customers = res;
             }
             return res;
         }

@@ -52,7 +52,6 @@ namespace DORVOLIO.Models.Dto{
 						/// here.
 						/// </summary>
 						[AutoGenerateColumn( Visible = false)]
-						[JsonMap]
 						[JsonProperty]
 						[Column(StringLength = -2)]
 
