@@ -89,6 +89,9 @@ namespace DORVOLIO.Tests
             Assert.Equal(1, await report.生成发票序列2(b, "x-PC1-D1"));
             // a name without '-' gets no ticket
             Assert.Equal(0, await report.处理票号(a, "PC1", ReportService.发票序列.序列1));
+            // no ticket format 99: 设置票号 falls back to 处理票号 with neither series nor format, i.e. series 0
+            Assert.Equal(1, await report.设置票号(b, "x-PC1-D1", null, 99));
+            Assert.Equal(0, fsql.Select<Entity.OrdersLite>().Where(o => o.OrderID == b).First().FacturaID);
         }
 
         [Fact]
@@ -142,6 +145,23 @@ namespace DORVOLIO.Tests
             var exact = report.销售排行榜带合计II(DateTime.Today, DateTime.Today.AddDays(1), "B", 精确: true);
             Assert.Equal(2m, exact.TopSaleList.Single().Total);
             Assert.Single(report.销售排行榜带合计(DateTime.Today, DateTime.Today.AddDays(1), null, 取记录数: 1).TopSaleList);
+        }
+
+        [Fact]
+        public async Task J47_ImageExport()
+        {
+            var (_, fsql, report) = Shop();
+            Order(fsql, DateTime.Today, ("A", 3, 1m, 0.21f), ("B", 2, 1m, 0.21f));
+            var dir = Path.Combine(Path.GetTempPath(), "j47_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.WriteAllBytes(Path.Combine(dir, "A.jpg"), new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
+            var template = Path.Combine(dir, "t.xlsx");
+            MiniExcelLibs.MiniExcel.SaveAs(template, new[] { new { A = "{{Table>>Data|ProductName}}", B = "{{Photo|>>Table}}" } }, printHeader: false);
+
+            var top = report.销售排行榜带合计(DateTime.Today, DateTime.Today.AddDays(1), null).TopSaleList;
+            var rows = await report.批量导出带图片(top, dir, Path.Combine(dir, "out.xlsx"), template);
+            // A has a photo in the folder, B has none
+            Assert.Equal(new[] { Path.Combine(dir, "A.jpg"), null }, rows.Select(a => a.Photo).ToArray());
         }
 
         [Fact]
@@ -354,17 +374,40 @@ namespace DORVOLIO.Tests
         }
 
         [Fact]
+        public void J45_CustomerLedgerDebts()
+        {
+            var (_, fsql, report) = Shop();
+            // Ana consumed 50 and paid 20 (owes 30); Anabel consumed 10 and paid 10
+            var ana = (int)fsql.Insert(new DORVOLIO.Models.Dto.CustomersLite { CompanyName = "Ana", ConsumerOnOrder = 50m, Prepaid = 20m }).ExecuteIdentity();
+            var anabel = (int)fsql.Insert(new DORVOLIO.Models.Dto.CustomersLite { CompanyName = "Anabel", ConsumerOnOrder = 10m, Prepaid = 10m }).ExecuteIdentity();
+            fsql.Insert(new Entity.OrdersLite { CustomerID = ana, OrderDate = DateTime.Today, Status = "已结账", SubTotal = 30m, Receivd = 10m }).ExecuteAffrows();
+            fsql.Insert(new Entity.OrdersLite { CustomerID = ana, OrderDate = DateTime.Today.AddDays(-1), Status = "已结账", SubTotal = 20m, Receivd = 10m }).ExecuteAffrows();
+            fsql.Insert(new Entity.OrdersLite { CustomerID = anabel, OrderDate = DateTime.Today, Status = "已结账", SubTotal = 10m, Receivd = 10m }).ExecuteAffrows();
+
+            Assert.Equal(3, report.客户流水("Ana").Count);
+            var debts = report.客户流水("Ana", 仅欠款: true);
+            Assert.All(debts, a => Assert.Equal(ana, a.CustomerID));
+            // newest first, each order's SubTotal less Receivd
+            Assert.Equal(new[] { 20m, 10m }, debts.Select(a => a.NeedPay).ToArray());
+        }
+
+        [Fact]
         public async Task J31_SplitOrder()
         {
             var (s, fsql, report) = Shop();
             s.ServiceProvider.GetRequiredService<GlobalValue>().appSetting.SplitOrderChar = "*";
-            var id = Order(fsql, DateTime.Today, ("X1*", 1, 2m, 0.21f), ("A2", 1, 3m, 0.21f));
+            // marked lines 2x5 + 1x7 = 17, the others 1x4 + 2x1 = 6: the order is 23
+            var id = Order(fsql, DateTime.Today, ("X1*", 2, 5m, 0.21f), ("*X2", 1, 7m, 0.21f), ("A3", 1, 4m, 0.21f), ("A4", 2, 1m, 0.21f));
 
             var (ok, err) = await report.一键分单(id);
             Assert.Null(err);
-            var parts = fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID != id).ToList();
-            Assert.Equal(2, parts.Count);
-            Assert.All(parts, p => Assert.Equal(1, fsql.Select<Entity.OrderDetailsLite>().Where(d => d.OrderID == p.OrderID).Count()));
+            var parts = fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID != id).OrderBy(a => a.OrderID).ToList();
+            Assert.Equal(new[] { 17m, 6m }, parts.Select(p => p.SubTotal).ToArray());
+            Assert.All(parts, p => Assert.Equal(2, fsql.Select<Entity.OrderDetailsLite>().Where(d => d.OrderID == p.OrderID).Count()));
+            // the lines moved: the source keeps none and leaves the closed orders, which still total 23
+            Assert.Equal(0, fsql.Select<Entity.OrderDetailsLite>().Where(d => d.OrderID == id).Count());
+            Assert.Equal($"分单到{parts[0].OrderID},{parts[1].OrderID}", fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID == id).First().Status);
+            Assert.Equal(23m, fsql.Select<Entity.OrdersLite>().Where(a => a.Status == "已结账").Sum(a => a.SubTotal));
 
             // every line marked: nothing is left for the second order
             var all = Order(fsql, DateTime.Today, ("X1*", 1, 2m, 0.21f));
@@ -440,6 +483,28 @@ namespace DORVOLIO.Tests
             Assert.Equal(id, Assert.Single(rep.提成List).OrderID);
             Assert.Equal(20m, rep.提成TotalList.Single().Total);
             Assert.Equal(1m, rep.提成TotalList.Single().CommissionTotal);
+        }
+
+        [Fact]
+        public void J48_BatchSettlement()
+        {
+            var (_, fsql, report) = Shop();
+            var ids = new List<int>();
+            foreach (var total in new[] { 10m, 20m, 30m, 40m })
+            {
+                var oid = Order(fsql, DateTime.Today, ("A1", 1, total, 0.21f));
+                report.销售登记表存入(oid);
+                ids.Add(fsql.Select<Entity.SalesRecord>().Where(a => a.OrderID == oid).First().RecordID);
+            }
+            var settled = ids.Take(3).ToList();
+
+            var sid = report.销售登记表_批量结算到佣金报表(settled, "Ana", 60m, DateTime.Today, 60m, 60m, 3m, 0m, DateTime.Today, "", 1, "Boss");
+            Assert.True(sid > 0);
+            var records = fsql.Select<Entity.SalesRecord>().OrderBy(a => a.RecordID).ToList();
+            Assert.Equal(new int?[] { (int)sid, (int)sid, (int)sid, null }, records.Select(a => a.SettlementID).ToArray());
+            Assert.Equal(new DateTime?[] { DateTime.Today, DateTime.Today, DateTime.Today, null }, records.Select(a => a.CommissionSettlementDate).ToArray());
+            var log = fsql.Select<Entity.Sys_log_All>().Where(a => a.type == DORVOLIO.Enums.SysLog类型.业务员佣金结算.ToString()).ToList(a => a.OrderID);
+            Assert.Equal(settled.Select(a => (int?)a).ToArray(), log.OrderBy(a => a).ToArray());
         }
 
         [Fact]
@@ -640,6 +705,20 @@ namespace DORVOLIO.Tests
 
             Assert.Contains("清理进货详表1条", report.调整中心_清理进货详表());
             Assert.Equal(new int?[] { id }, fsql.Select<Entity.PurchaseDetails>().ToList(a => a.OrderID).ToArray());
+        }
+
+        [Fact]
+        public void J53_CustomerFjson()
+        {
+            var (_, fsql, report) = Shop();
+            var a = (int)fsql.Insert(new Entity.Customers { CompanyName = "A" }).ExecuteIdentity();
+            fsql.Insert(new Entity.Customers { CompanyName = "B" }).ExecuteAffrows();
+
+            report.客户Fjson(a);
+            // every customer now holds the text of an empty CustomersfJson, and reads back as one
+            var text = DORVOLIO.Models.CustomersfJson.ToString(new DORVOLIO.Models.CustomersfJson());
+            Assert.Equal(new[] { text, text }, fsql.Select<DORVOLIO.Models.Dto.CustomersJsonFix2>().ToList(c => c.fjson).ToArray());
+            Assert.Equal(2, fsql.Select<DORVOLIO.Models.Dto.CustomersLite>().ToList().Count(c => c.fjson != null));
         }
     }
 }

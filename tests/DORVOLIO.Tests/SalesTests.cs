@@ -335,7 +335,7 @@ namespace DORVOLIO.Tests
             var (s, fsql) = Shop();
             fsql.Insert(new Dto.ProductsLite { BarCode = "A1", ProductName = "Cola", UnitPrice = 1.5m, CategoryID = 2 }).ExecuteAffrows();
             fsql.Insert(new Dto.ProductsLite { BarCode = "B1", ProductName = "Agua", UnitPrice = 1m, CategoryID = 1 }).ExecuteAffrows();
-            fsql.Insert(new Dto.CustomersLite { CompanyName = "Vip", username = "u", pw = "p", app = true, UUID = "uuid-1" }).ExecuteAffrows();
+            var vip = (int)fsql.Insert(new Dto.CustomersLite { CompanyName = "Vip", username = "u", pw = "p", app = true, UUID = "uuid-1" }).ExecuteIdentity();
             var login = Get<VIPLoginDataService>(s);
             await login.Init(fsql, 初始化搜索: false);
             login.vipenter.Username = "u";
@@ -346,9 +346,10 @@ namespace DORVOLIO.Tests
             login.VIP登录();
             Assert.Single(login._itemList);
             Assert.True(login.userAuthority.登录成功);
+            // the password login carries the customer's UUID to the cart
+            Assert.Equal("uuid-1", login.userAuthority.UUID);
 
             var cart = Get<VOrderDetailsDataService>(s);
-            cart.userAuthority.UUID = "uuid-1";
             await cart.初始化(fsql, 0, 自动建立新单: true);
             // The shop lists the catalogue by category with this cart's quantities joined in.
             Assert.Equal(new[] { "Agua", "Cola" }, cart._itemList.Select(a => a.ProductName).ToArray());
@@ -362,6 +363,26 @@ namespace DORVOLIO.Tests
             var sent = fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID == cart.OrderID).First();
             Assert.Equal("服务中", sent.Status);
             Assert.StartsWith("新网络订单", sent.Remark);
+            Assert.Equal(vip, sent.CustomerID);
+            Assert.Equal(1, fsql.Select<Dto.CustomersLite>().Count());
+        }
+
+        [Fact]
+        public async Task J37_VisitorCart()
+        {
+            var (s, fsql) = Shop();
+            // a visitor's open cart that no customer holds yet
+            var id = (int)fsql.Insert(new Entity.OrdersLite { Status = "锁定中", UUID = "uuid-2", sn = "cart-2" }).ExecuteIdentity();
+            var login = Get<VIPLoginDataService>(s);
+            await login.Init(fsql, 初始化搜索: false);
+            login.VIP登录("uuid-2");
+
+            var cart = Get<VOrderDetailsDataService>(s);
+            await cart.初始化(fsql, id);
+            Assert.True(await cart.发送单据());
+            var sent = fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID == id).First();
+            Assert.Equal("服务中", sent.Status);
+            Assert.Equal(fsql.Select<Dto.CustomersLite>().Where(a => a.UUID == "uuid-2").First().CustomerID, sent.CustomerID);
         }
 
         [Fact]
