@@ -40,7 +40,7 @@ namespace DORVOLIO.Services
             var freeSql = ib.Get("mysqlreg");
             // Only records of the client-use type are picked. Because they are switched to the
             // expired type, a second run does not pick them again.
-            var lists = freeSql.Select<DORVOLIO.Models.mysql.reg2011>().Where(x => x.type == DORVOLIO.Models.mysql.类型.客户端使用 && x.ExpiryDate != null && x.ExpiryDate.Value.Date >= DateTime.Now.Date.Date).ToList();
+            var lists = freeSql.Select<DORVOLIO.Models.mysql.reg2011>().Where(x => x.type == DORVOLIO.Models.mysql.类型.客户端使用 && x.ExpiryDate != null && x.ExpiryDate.Value.Date < DateTime.Now.Date.Date).ToList();
             if (lists.Any())
             {
                 lists.ForEach(x =>
@@ -64,7 +64,7 @@ namespace DORVOLIO.Services
             var freeSql = ib.Get("1member");
             // These tables have no type column, so a key that already ends in "**" is the marker
             // that stops a record from being suffixed twice.
-            var lists = freeSql.Select<DORVOLIO.Models.Member.Users>().Where(x => x.autkey.EndsWith("**") == false && x.ExpiredDate != null && x.ExpiredDate.Value.Date >= DateTime.Now.Date).ToList();
+            var lists = freeSql.Select<DORVOLIO.Models.Member.Users>().Where(x => x.autkey.EndsWith("**") == false && x.ExpiredDate != null && x.ExpiredDate.Value.Date < DateTime.Now.Date).ToList();
             if (lists.Any())
             {
                 lists.ForEach(x =>
@@ -85,7 +85,7 @@ namespace DORVOLIO.Services
             var freeSql = ib.Get("1member");
             // This uses the same "1member" database and the same rule as the WMS table, applied to
             // Users_res.
-            var lists = freeSql.Select<DORVOLIO.Models.Member.Users_res>().Where(x => x.autkey.EndsWith("**") == false && x.ExpiredDate != null && x.ExpiredDate.Value.Date >= DateTime.Now.Date).ToList();
+            var lists = freeSql.Select<DORVOLIO.Models.Member.Users_res>().Where(x => x.autkey.EndsWith("**") == false && x.ExpiredDate != null && x.ExpiredDate.Value.Date < DateTime.Now.Date).ToList();
             if (lists.Any())
             {
                 lists.ForEach(x =>
@@ -104,7 +104,7 @@ namespace DORVOLIO.Services
             var freeSql = ib.Get("AppUser");
             // On this table the marker goes on Token, and the time of the change is written to
             // LastDate.
-            var lists = freeSql.Select<DORVOLIO.Models.Member.UsersFeatures>().Where(x => x.Token.EndsWith("**") == false && x.ExpiredDate != null && x.ExpiredDate.Value.Date >= DateTime.Now.Date).ToList();
+            var lists = freeSql.Select<DORVOLIO.Models.Member.UsersFeatures>().Where(x => x.Token.EndsWith("**") == false && x.ExpiredDate != null && x.ExpiredDate.Value.Date < DateTime.Now.Date).ToList();
             if (lists.Any())
             {
                 lists.ForEach(x =>
@@ -123,7 +123,7 @@ namespace DORVOLIO.Services
             var success = 0;
             var freeSql = ib.Get("AppUser");
             // This applies the autkey "**" rule to the e-invoice users in the AppUser database.
-            var lists = freeSql.Select<DORVOLIO.Models.Member.Users_einvoice>().Where(x => x.autkey.EndsWith("**") == false && x.ExpiredDate != null && x.ExpiredDate.Value.Date >= DateTime.Now.Date).ToList();
+            var lists = freeSql.Select<DORVOLIO.Models.Member.Users_einvoice>().Where(x => x.autkey.EndsWith("**") == false && x.ExpiredDate != null && x.ExpiredDate.Value.Date < DateTime.Now.Date).ToList();
             if (lists.Any())
             {
                 lists.ForEach(x =>
