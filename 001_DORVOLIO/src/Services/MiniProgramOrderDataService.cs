@@ -26,6 +26,7 @@ namespace DORVOLIO.Services {
             appSetting = 公共.appSetting;
             ShowChart = false;
             this.connector = connector;
+            _connector = connector;
             _state = state;
             _log = log;
             // Both commands pass no order, so they act on the selected objOneItem2. This one
