@@ -57,8 +57,7 @@ namespace DORVOLIO.API
             string reponseString;
             if (type.Equals("Get", StringComparison.OrdinalIgnoreCase))
             {
-                // An empty data value, or the literal "null", sends no query string. Endpoints
-                // whose path already ends in "?k=" rely on data being appended after a second "?".
+                // An empty data value, or the literal "null", sends no query string.
                 if (!string.IsNullOrWhiteSpace(data) && data != "null") url = url + "?" + data;
                 using (HttpResponseMessage response = await _http.GetAsync(url))
                 {
@@ -218,11 +217,11 @@ namespace DORVOLIO.API
         }
         public async Task<string> checkUserExist(string data)
         {
-            return await fetch("/bUsers/CheckUserExist?username=", data);
+            return await fetch("/bUsers/CheckUserExist", "username=" + data);
         }
         public async Task<string> confirmKey(string data)
         {
-            return await fetch("/ibOrder/confirmKey?k=", data);
+            return await fetch("/ibOrder/confirmKey", "k=" + data);
         }
 
         public async Task<string> GetCategorys(string data)
