@@ -14,18 +14,17 @@ using System.Threading.Tasks;
 namespace DORVOLIO.Services
 {
     /// <summary>
-    /// Builds e-mails with MailKit and delegates SMS to SmsService. One instance keeps a single
-    /// multipart body, so attachments and bodies added through it accumulate across sends.
+    /// Builds e-mails with MailKit and delegates SMS to SmsService. Attachments added through
+    /// AddFile go with the next mail sent; each send starts a new body.
     /// </summary>
     public class MessageService : IMessageService
     {
         private readonly SmsService smsService;
         private readonly IConfiguration configuration;
         /// <summary>
-        /// Shared by AddFile and SendMailP and never cleared, so each send carries every earlier
-        /// HTML body and attachment added to this instance.
+        /// The body of the next mail: AddFile adds to it and SendMailP sends it, then starts a new one.
         /// </summary>
-        private readonly Multipart multipart = new("mixed");
+        private Multipart multipart = new("mixed");
         public MessageService(SmsService smsService, IConfiguration configuration)
         {
             this.smsService = smsService;
@@ -82,6 +81,7 @@ namespace DORVOLIO.Services
 
                 multipart.Add(emailBody);
                 emailMessage.Body = multipart;
+                multipart = new("mixed");
 
                 client.Connect(configuration.GetValue("SmtpServer", "mail.shop.example"), configuration.GetValue("SmtpPort", 465), configuration.GetValue("SmtpSsl", true));
                 client.Authenticate("YOUR_SMTP_USER", "YOUR_SMTP_PASSWORD");
