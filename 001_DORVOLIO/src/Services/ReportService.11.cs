@@ -79,6 +79,7 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
         var a = db.Select<Customers>().Where(a=>a.VIPID == VIPID).First();
         if (a != null)
         {
+            aa.CustomerID = a.CustomerID;
             var b = db.Update<Customers>().SetSource(aa).UpdateColumns(a => new {a.VIPID}).ExecuteAffrows();
             return a;
         }
