@@ -184,9 +184,10 @@ namespace DORVOLIO.Services
                 factura.listaItems = new TfhkaPaWebService.listaItems();
                 orderDetail.ForEach(x =>
                 {
-                    // Maps the tax rate to the ITBMS code: null or 7 gives "01", 0 gives "03", 1
-                    // gives "02", 10 gives "05", and any other rate leaves itbmsItem null.
-                    var itbms = x.Tax == null ? "01" : x.Tax == 7 ? "01" : x.Tax == 0 ? "03" : x.Tax == 1 ? "02" : x.Tax == 10 ? "05" : null;
+                    // Maps the tax rate, stored as a fraction, to the ITBMS code: null or 0.07 gives
+                    // "01", 0 gives "03", 0.01 gives "02", 0.10 gives "05", and any other rate leaves
+                    // itbmsItem null.
+                    var itbms = x.Tax == null ? "01" : x.Tax == 0.07f ? "01" : x.Tax == 0 ? "03" : x.Tax == 0.01f ? "02" : x.Tax == 0.1f ? "05" : null;
                     // The absolute value is used because a negative order is already marked by
                     // Tipo.
                     var 数量 = Math.Abs(x.Quantity);
@@ -194,7 +195,7 @@ namespace DORVOLIO.Services
                     {
                         codigoGTIN = x.BarCode, //字符串非必需(可选的) UPC数据库提供的产品(确保UPC要正确)
                         cantidad = 数量.ToString("0.00"),
-                        precioUnitario = Math.Abs(x.PriceIncTax).ToString("0.00"),
+                        precioUnitario = Math.Abs(x.UnitPrice).ToString("0.00"),
                         descripcion = x.ProductName,
                         itbmsItem = itbms,
                         precioItem = Math.Abs(x.PriceBase).ToString("0.00"),
