@@ -23,9 +23,9 @@ using EncryptTools = DORVOLIO.Model.Tools;
 namespace DORVOLIO.Services
 {
     /// <summary>
-    /// Holds per-instance state (client, bucket, sub-folder, database) that Init or InitAsync must
-    /// set before any upload, list, lookup or delete; the client is only created in those two
-    /// methods.
+    /// Holds per-instance state (client, bucket, sub-folder) that Init or InitAsync must set before
+    /// any upload, list, lookup or delete; the client is only created in those two methods. The
+    /// database starts as the session's shop and InitAsync replaces it with the one it is given.
     /// </summary>
     public class HuaweiObsServices : ServiceCollectionExtension.IScopedDependency
     {
@@ -52,6 +52,7 @@ namespace DORVOLIO.Services
         {
             this.CacheService = cacheService;
             this.AppSettingDataService = appSettingDataService;
+            this.fsql = appSettingDataService.Fsql;
         }
 
         public BaseResponse Init(string _AK, string _SK, string _bucketName, string _bucketSubName)
@@ -341,8 +342,7 @@ namespace DORVOLIO.Services
                 ret.message = "云存储配置错误，请检查";
                 return ret;
             }
-            // Kept for the PutObjects(files, FileName) overload, which records uploads through it,
-            // so InitAsync must run before that overload.
+            // The PutObjects(files, FileName) overload records its uploads in this database.
             this.fsql = fsql;
             this.bucketSubName = "pos_" + arrs[0];
             this.AK = arrs[1];
