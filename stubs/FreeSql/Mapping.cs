@@ -134,7 +134,7 @@ namespace FreeSql.Internal
         TableInfo Build(Type type)
         {
             var ti = new TableInfo { Type = type, CsName = type.Name };
-            var ta = type.GetCustomAttribute<TableAttribute>(true);
+            var ta = type.GetCustomAttribute<TableAttribute>(false);
             var ce = new Aop.ConfigEntityEventArgs(type);
             if (ta != null) { ce.ModifyResult.Name = ta.Name; ce.ModifyResult.DisableSyncStructure = ta.DisableSyncStructure; }
             ce.ModifyIndexResult.AddRange(type.GetCustomAttributes<IndexAttribute>(true));

@@ -675,7 +675,7 @@ namespace DORVOLIO.Services
                 if (!ib.Exists(dbnameSin) || ib.Get(dbnameSin) == null)
                 {
                     ib.TryRegister(dbnameSin, () => 初始化FreeSql(dbname, 连接字串: ConnectionString, 初始化数据: false, logger: null));
-                    var fsqlA = ib.Get(dbnameSin);
+                    var fsqlA = _fsql = ib.Get(dbnameSin);
                     // SQLite databases return straight after registration. The version checks and
                     // upgrade scripts below run only for server databases.
                     if (dbname.StartsWith("sqlite")) return fsqlA;
@@ -691,7 +691,7 @@ namespace DORVOLIO.Services
                 try
                 {
                     ib.TryRegister(dbnameSin, () => 初始化FreeSql(dbname, 连接字串: ConnectionString, 初始化数据: false, logger: null));
-                    var fsqlA = ib.Get(dbnameSin);
+                    var fsqlA = _fsql = ib.Get(dbnameSin);
                     if (dbname.StartsWith("sqlite")) return fsqlA;
                     return 初次载入连接(dbname, fsqlA);
                 }
@@ -703,7 +703,7 @@ namespace DORVOLIO.Services
                     return null;
                 }
             }
-            return ib.Get(dbnameSin);
+            return _fsql = ib.Get(dbnameSin);
         }
 
 
