@@ -156,8 +156,8 @@ namespace DORVOLIO.Services
             var selectDto = Fsql.Select<AppSettingAPI>().OrderBy(a => a.ID).Count(out 记录数量).Page(页码, 分页数量);
 
             var 时间 = 10;
-            // The page is cached for 10 seconds under a key built from the DSID alone.
-            var list = RedisHelper.CacheShell("AppSetting_" + 公共.appSetting.DSID, 时间,
+            // The page is cached for 10 seconds under its own key: DSID, page and page size.
+            var list = RedisHelper.CacheShell("AppSettingPage_" + 公共.appSetting.DSID + "_" + 页码 + "_" + 分页数量, 时间,
                 () => selectDto.ToList());
             foreach (AppSettingAPI var in list)
             {
