@@ -237,8 +237,7 @@ namespace DORVOLIO.Services
 
         public void Remove(string key)
         {
-            // The key is not normalized here, so a key that normalization would change may not
-            // match a stored entry.
+            NomalizeKey(ref key);
             Cache.Remove(key);
         }
 
