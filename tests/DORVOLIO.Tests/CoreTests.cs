@@ -78,27 +78,31 @@ namespace DORVOLIO.Tests
         {
             var sp = Build(out var folder);
             using var scope = sp.CreateScope();
+            // the shop the start opened, reached through a Connector of this scope
             var connector = scope.ServiceProvider.GetRequiredService<Connector>();
-            var fsql = connector.ib连接数据("sqlite:" + Path.Combine(folder, "backup"));
-            fsql.CodeFirst.SyncStructure<DORVOLIO.Models.Entity.TransString>();
+            var fsql = connector.ib连接数据("sqlite:" + Path.Combine(folder, "shop.db"));
+            Assert.Same(scope.ServiceProvider.GetRequiredService<DORVOLIO.Models.SessionState>().fsql, fsql);
             fsql.Insert(new[]
             {
                 new DORVOLIO.Models.Entity.TransString { String1 = "a", String2 = "1" },
                 new DORVOLIO.Models.Entity.TransString { String1 = "b", String2 = "2" },
             }).ExecuteAffrows();
+            fsql.Insert(new DORVOLIO.Models.Entity.Employees { FirstName = "Ana", TitleOfCourtesy = "A1", Address = "Calle 1" }).ExecuteAffrows();
 
             var exeDir = Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName);
-            var backup = Path.Combine(exeDir, "数据", "备份", DateTime.Now.ToString("yyyy-MM-dd"), "TransString.txt");
+            var backupDir = Path.Combine(exeDir, "数据", "备份", DateTime.Now.ToString("yyyy-MM-dd"));
             var init = Path.Combine(exeDir, "数据", "init", "TransString.txt");
+            var before = Directory.Exists(backupDir) ? Directory.GetFiles(backupDir) : Array.Empty<string>();
             try
             {
-                connector.导出表<DORVOLIO.Models.Entity.TransString>();
-                Assert.True(File.Exists(backup));
-                Assert.Equal(2, Newtonsoft.Json.Linq.JArray.Parse(File.ReadAllText(backup)).Count);
+                connector.备份数据();
+                Assert.Equal(2, Newtonsoft.Json.Linq.JArray.Parse(File.ReadAllText(Path.Combine(backupDir, "TransString.txt"))).Count);
+                var employee = Newtonsoft.Json.Linq.JArray.Parse(File.ReadAllText(Path.Combine(backupDir, "Employees.txt"))).Single(e => (string)e["FirstName"] == "Ana");
+                Assert.Equal(("A1", "Calle 1"), ((string)employee["TitleOfCourtesy"], (string)employee["Address"]));
 
                 fsql.Insert(new DORVOLIO.Models.Entity.TransString { String1 = "c" }).ExecuteAffrows();
                 Directory.CreateDirectory(Path.GetDirectoryName(init));
-                File.Copy(backup, init, true);
+                File.Copy(Path.Combine(backupDir, "TransString.txt"), init, true);
                 connector.导入表<DORVOLIO.Models.Entity.TransString>(true);
                 var rows = fsql.Select<DORVOLIO.Models.Entity.TransString>().ToList();
                 Assert.Equal(new[] { "a", "b" }, rows.Select(a => a.String1).OrderBy(a => a).ToArray());
@@ -106,7 +110,7 @@ namespace DORVOLIO.Tests
             finally
             {
                 File.Delete(init);
-                File.Delete(backup);
+                foreach (var f in Directory.GetFiles(backupDir).Except(before)) File.Delete(f);
             }
         }
 
@@ -125,12 +129,28 @@ namespace DORVOLIO.Tests
         }
 
         [Fact]
+        public async Task J06_SettingsListBesideCachedSettings()
+        {
+            var sp = Build(out _);
+            using var scope = sp.CreateScope();
+            scope.ServiceProvider.GetRequiredService<GlobalValue>().appSetting.DSID = "core-" + Guid.NewGuid().ToString("N");
+            var svc = scope.ServiceProvider.GetRequiredService<AppSettingDataService>();
+            await svc.Init(null);
+            // the settings object is cached first, then the list view reads its page
+            var rows = svc.Fsql.Select<DORVOLIO.Helpers.AppSettingAPI>().Count();
+            Assert.Equal(rows > 0, svc.appSettingAPI != null);
+            svc.分页查询();
+            Assert.Equal(rows, svc._itemList.Count);
+            Assert.Equal(rows > 0, svc.appSettingAPI != null);
+        }
+
+        [Fact]
         public void J07_InProcessCache()
         {
             var sp = Build(out _);
             using var scope = sp.CreateScope();
             var cache = scope.ServiceProvider.GetRequiredService<CacheService>();
-            var key = "core-" + Guid.NewGuid().ToString("N");
+            var key = "price list " + Guid.NewGuid().ToString("N");
             Assert.Equal(1, cache.AddOrGetExisting(key, () => 1, cache.cacheItemPolicy10));
             Assert.Equal(1, cache.AddOrGetExisting(key, () => 2, cache.cacheItemPolicy10));
             cache.Remove(key);

@@ -161,6 +161,11 @@ namespace DORVOLIO.Tests
             Assert.Contains("订阅名称不正确", ec.ErrorDescripcion2);
             var pe = await report.Emitir(id);
             Assert.Equal(1, pe.ErrorCodigo);
+            // the refund goes to the credit note, refused by the same subscription check
+            var nc = await report.Return电子发票登记Ecuador(id);
+            Assert.Equal(1, nc.ErrorCodigo);
+            Assert.Contains("订阅名称不正确", nc.ErrorDescripcion2);
+            Assert.Null(Db(s).Select<OrdersLite>().Where(a => a.OrderID == id).First(a => a.ReturnID));
             // refused before anything is marked or stored
             Assert.Null(Db(s).Select<OrdersLite>().Where(a => a.OrderID == id).First(a => a.EInvoiceUUID));
         }
@@ -206,6 +211,9 @@ namespace DORVOLIO.Tests
                 公共.appSetting.PanamaEInvoiceCode = null;
                 var fsql = Db(s);
                 var id = NewOrder(fsql, null);
+                // a second line: 2 x 5.35 at 7% ITBMS, stored as the fraction 0.07
+                fsql.Insert(new OrderDetailsLite { OrderID = id, ProductName = "Agua", Quantity = 2, UnitPrice = 5.35m, PriceBase = 10m, PriceIncTax = 10.7m, TaxC = 0.7m, Tax = 0.07f }).ExecuteAffrows();
+                fsql.Update<OrdersLite>().Set(a => a.SubTotal, 22.8m).Where(a => a.OrderID == id).ExecuteAffrows();
                 var report = s.ServiceProvider.GetRequiredService<ReportService>();
                 Assert.Equal(1, (await report.ExportPanamaEInvoice(id, "PC", "SHOP", "RUC")).ErrorCodigo);
                 Assert.Equal(0, fsql.Select<E_Invoice>().Count());
@@ -215,6 +223,9 @@ namespace DORVOLIO.Tests
                 Assert.Equal(1, res.ErrorCodigo);
                 Assert.Contains("(100)", res.ErrorDescripcion);
                 Assert.Equal("0", fsql.Select<OrdersLite>().Where(a => a.OrderID == id).First(a => a.EInvoiceUUID));
+                // each item: its unit price, and the ITBMS code of a 7% line ("01"; 21% has none)
+                var items = fsql.Select<E_Invoice>().First().RequestPanama.listaItems;
+                Assert.Equal(new[] { ("12.10", "1.00", "12.10", null), ("5.35", "2.00", "10.70", "01") }, items.Select(i => (i.precioUnitario, i.cantidad, i.valorTOTItem, i.itbmsItem)));
                 // behind the subscription: the stored document as the provider receives it with a token
                 var sent = await report.GetWebserviceClient().EnviarAsync("token", "password", fsql.Select<E_Invoice>().First().RequestPanama);
                 Assert.Equal(200, sent.codigo);

@@ -558,6 +558,15 @@ namespace DORVOLIO.Tests
             var local = fsql.Select<Entity.Customers>().Where(a => a.VIPID != null).ToList();
             Assert.Equal(new[] { "V1", "V2" }, local.Select(a => a.VIPID).OrderBy(a => a).ToArray());
             Assert.Equal("One", local.Single(a => a.VIPID == "V1").CompanyName);
+
+            // V3 is a local customer; the central V3 has the id of another local member
+            var other = (int)fsql.Insert(new Entity.Customers { CompanyName = "Local", VIPID = "L3" }).ExecuteIdentity();
+            var tres = (int)fsql.Insert(new Entity.Customers { CompanyName = "Tres", VIPID = "V3" }).ExecuteIdentity();
+            central.Insert(new Entity.Customers { CustomerID = other, CompanyName = "Three", VIPID = "V3" }).InsertIdentity().ExecuteAffrows();
+            Assert.Equal(tres, report.GetRemoteCustomers(central, "V3").CustomerID);
+            var byId = fsql.Select<Entity.Customers>().ToList().ToDictionary(a => a.CustomerID, a => a.VIPID);
+            Assert.Equal(("L3", "V3"), (byId[other], byId[tres]));
+            Assert.Single(byId, a => a.Value == "V3");
         }
 
         [Fact]

@@ -185,7 +185,7 @@ namespace DORVOLIO.Tests
         }
 
         [Fact]
-        public void J79_MailReachesSmtpStandIn()
+        public async Task J79_MailReachesSmtpStandIn()
         {
             var sp = Services("j79");
             var smtp = new SmtpSink();
@@ -195,13 +195,25 @@ namespace DORVOLIO.Tests
             config["SmtpSsl"] = "false";
 
             var mail = sp.GetRequiredService<IMessageService>();
+            var pdf = Path.Combine(Directory.CreateTempSubdirectory("mail").FullName, "factura.pdf");
+            File.WriteAllBytes(pdf, new byte[] { 1, 2, 3 });
+            Assert.True(mail.AddFile(pdf));
             var (ok, reply) = mail.SendMailNew("Pedido", "<b>x</b>", "a@b.example");
             Assert.True(ok, reply);
-            Assert.Contains("<b>x</b>", smtp.Mails.Single());
-            Assert.Contains("a@b.example", smtp.Mails.Single());
+            Assert.True(mail.SendMailNew("Otro", "<i>y</i>", "a@b.example").Item1);
+            // each mail carries its own body; the attachment went with the first only
+            var parts = smtp.Mails.Select(m => MimeKit.MimeMessage.Load(new MemoryStream(Encoding.UTF8.GetBytes(m))).BodyParts.ToList()).ToList();
+            Assert.Equal(new[] { "factura.pdf" }, parts[0].OfType<MimeKit.MimePart>().Where(b => b.IsAttachment).Select(b => b.FileName));
+            Assert.Equal(new[] { "<b>x</b>" }, parts[0].OfType<MimeKit.TextPart>().Select(b => b.Text));
+            Assert.Equal("<i>y</i>", Assert.IsType<MimeKit.TextPart>(Assert.Single(parts[1])).Text);
+            Assert.Contains("a@b.example", smtp.Mails[0]);
 
-            Assert.StartsWith("OK, Title=", sp.GetRequiredService<AutoService>().SendMailTest("prueba"));
-            Assert.Contains(smtp.Mails, m => m.Contains("ops@mail.example"));
+            var auto = sp.GetRequiredService<AutoService>();
+            Assert.StartsWith("OK, Title=", auto.SendMailTest("prueba"));
+            Assert.StartsWith("OK, Title=hc", await auto.SendMailHealthCheck("hc"));
+            var health = MimeKit.MimeMessage.Load(new MemoryStream(Encoding.UTF8.GetBytes(smtp.Mails[3])));
+            Assert.Contains("ops@mail.example", health.To.ToString());
+            Assert.StartsWith("Machine: ", Assert.Single(health.BodyParts.OfType<MimeKit.TextPart>()).Text);
         }
 
         [Fact]
@@ -345,6 +357,67 @@ namespace DORVOLIO.Tests
         }
 
         [Fact]
+        public async Task J71_ForwardToSage()
+        {
+            // the Sage database: a MariaDB database of its own, its tables named as the code maps them
+            const string server = "Server=127.0.0.1;Port=3306;User ID=dorvolio;Password=dorvolio";
+            var db = "sage_" + Guid.NewGuid().ToString("N")[..8];
+            using (var c = new MySqlConnector.MySqlConnection(server))
+            {
+                c.Open();
+                using var cmd = c.CreateCommand();
+                cmd.CommandText = $"CREATE DATABASE {db}; USE {db}; "
+                    + "CREATE TABLE `ZALNOVIK.ZSORDER` (ROWID int AUTO_INCREMENT PRIMARY KEY, ORDERID_0 int, APPORDERID_0 varchar(50), CUSTOMERID_0 varchar(50), ORDERDATE_0 datetime, ORDERTIME_0 datetime, CREDATTIM_0 datetime, UPDDATTIM_0 datetime, CLOSEDATE_0 datetime, SUBTOTAL_0 decimal(18,2), STAT_0 varchar(20), EMPLOYE_0 varchar(20), PROCESSSTAT1_0 varchar(20), PROCESSSTAT2_0 varchar(20), PROCESSSTAT3_0 varchar(20), PROCESSSTAT4_0 varchar(20), PROCESSSTAT5_0 varchar(20), AUUID_0 varchar(40), CREUSR_0 varchar(20), UPDUSR_0 varchar(20), UPDTICK_0 int, REMARK_0 varchar(250)); "
+                    + "CREATE TABLE `ZALNOVIK.ZSORDERD` (ROWID int AUTO_INCREMENT PRIMARY KEY, ORDERID_0 int, ID_0 int, BARCODE_0 varchar(50), QUANTITY_0 decimal(18,3), CREDATTIM_0 datetime, UPDDATTIM_0 datetime, AUUID_0 varchar(40), CREUSR_0 varchar(20), UPDUSR_0 varchar(20), UPDTICK_0 int, REMARK_0 varchar(250)); "
+                    + "INSERT INTO `ZALNOVIK.ZSORDER` (ORDERID_0, APPORDERID_0) VALUES (7, 'EMB_old')";
+                cmd.ExecuteNonQuery();
+            }
+            var sp = Services("j71sage");
+            var sage = new FreeSql.FreeSqlBuilder().UseConnectionString(FreeSql.DataType.MySql, server + ";Database=" + db).Build();
+            sp.GetRequiredService<IdleBus<IFreeSql>>().TryRegister("sageMelnozo", () => sage);
+            var fsql = Db(sp);
+            var order = new MiniOrders { openId = "o1", Status = "发送成功", Amount = 12.5m, OrderDate = DateTime.Today, Remark = "sin sal" };
+            order.MiniOrderId = (int)fsql.Insert(order).ExecuteIdentity();
+            fsql.Insert(new MiniOrderDetails { MiniOrderId = order.MiniOrderId, BarCode = "84A", Quantity = 2 }).ExecuteAffrows();
+            fsql.Insert(new MiniOrderDetails { MiniOrderId = order.MiniOrderId, BarCode = "84B", Quantity = 1, Remark = "fria" }).ExecuteAffrows();
+            var svc = sp.GetRequiredService<MiniProgramOrderDataService>();
+            await svc.Init(null);
+
+            // the header takes ROWID 2 (highest 1, plus one), is completed, and the lines follow it
+            Assert.Equal(2, svc.转发单据Sage(order));
+            var head = sage.Select<DORVOLIO.Models.Sage.sage_Orders>().Where(a => a.ROWID == 2).First();
+            Assert.Equal((2, $"EMB_{order.MiniOrderId}", "Completado", 12.5m, "o1", "sin sal"), (head.ORDERID_0, head.APPORDERID_0, head.PROCESSSTAT2_0, head.SUBTOTAL_0, head.CUSTOMERID_0, head.REMARK_0));
+            var lines = sage.Select<DORVOLIO.Models.Sage.sage_OrderDetails>().OrderBy(a => a.ID_0).ToList();
+            Assert.Equal(new[] { (2, 1, "84A", 2m, ""), (2, 2, "84B", 1m, "  fria") }, lines.Select(l => (l.ORDERID_0, l.ID_0, l.BARCODE_0, l.QUANTITY_0, l.REMARK_0)));
+            Assert.Equal("已接收", fsql.Select<MiniOrders>().First().Status);
+        }
+
+        [Fact]
+        public async Task J73_CheckUserExistSendsOneQuery()
+        {
+            // mode 1 is the backend on localhost:5000: this listener keeps the query it was asked for
+            using var backend = new HttpListener();
+            backend.Prefixes.Add("http://localhost:5000/");
+            backend.Start();
+            var queries = new List<string>();
+            _ = Task.Run(async () =>
+            {
+                while (backend.IsListening)
+                {
+                    var ctx = await backend.GetContextAsync();
+                    queries.Add(ctx.Request.Url.PathAndQuery);
+                    ctx.Response.Close();
+                }
+            });
+            var api = Services("j73q").GetRequiredService<DORVOLIO.API.AppResService>();
+            api.mode = 1;
+
+            await api.checkUserExist("pepe");
+            await api.confirmKey("K9");
+            Assert.Equal(new[] { "/bUsers/CheckUserExist?username=pepe", "/ibOrder/confirmKey?k=K9" }, queries);
+        }
+
+        [Fact]
         public async Task J73_VendorBackendClient()
         {
             // the start's settings point the client (mode 2, Host2) at the backend on 127.0.0.1:5000
@@ -381,6 +454,15 @@ namespace DORVOLIO.Tests
 
             Assert.True(obs.PutObject(file).Success);
             Assert.Contains(obs.ListObjects().datas, o => o.Name == "fotos/a.jpg");
+
+            // a report with its zip: both stored, and the upload recorded in the shop
+            var xlsx = Path.Combine(Path.GetDirectoryName(file), "ventas.xlsx");
+            File.WriteAllBytes(xlsx, new byte[] { 4, 5 });
+            var put = obs.PutObjects(new List<string> { xlsx }, "report");
+            Assert.True(put.Success, put.message);
+            Assert.Equal(new[] { "fotos_report.xlsx", "fotos_report.zip" }, obs.ListObjects("fotos_").datas.Select(o => o.Name));
+            var row = Assert.Single(Db(sp).Select<ObsFile>().ToList());
+            Assert.Equal(("fotos_report", "report", put.ETag), (row.ObsName, row.FileName, row.ETag));
         }
 
         [Fact]
@@ -413,7 +495,7 @@ namespace DORVOLIO.Tests
         }
 
         [Fact]
-        public void J83_RegistrationSweepRunsAsWritten()
+        public void J83_RegistrationSweepRetiresExpired()
         {
             var sp = Services("j83");
             var reg = new FreeSql.FreeSqlBuilder()
@@ -421,19 +503,21 @@ namespace DORVOLIO.Tests
                 .UseAutoSyncStructure(true).Build();
             sp.GetRequiredService<IdleBus<IFreeSql>>().TryRegister("mysqlreg", () => reg);
             reg.CodeFirst.SyncStructure<reg2011>();
-            reg.Insert(new reg2011 { regkey = "K1", type = 类型.客户端使用, ExpiryDate = DateTime.Today.AddDays(1) }).ExecuteAffrows();
-            reg.Insert(new reg2011 { regkey = "K2", type = 类型.客户端使用, ExpiryDate = DateTime.Today.AddDays(-1) }).ExecuteAffrows();
-            reg.Insert(new reg2011 { regkey = "K3", type = 类型.默认, ExpiryDate = DateTime.Today.AddDays(1) }).ExecuteAffrows();
+            reg.Insert(new reg2011 { regkey = "K1", type = 类型.客户端使用, ExpiryDate = DateTime.Today.AddDays(30) }).ExecuteAffrows();
+            reg.Insert(new reg2011 { regkey = "K2", type = 类型.客户端使用, ExpiryDate = DateTime.Today.AddDays(-10) }).ExecuteAffrows();
+            reg.Insert(new reg2011 { regkey = "K3", type = 类型.默认, ExpiryDate = DateTime.Today.AddDays(-10) }).ExecuteAffrows();
+            reg.Insert(new reg2011 { regkey = "K4", type = 类型.客户端使用, ExpiryDate = DateTime.Today }).ExecuteAffrows();
 
             var svc = sp.GetRequiredService<AutoServiceRegExpiry>();
             Assert.Equal("清理1个注册项目", svc.清理过期注册());
 
-            // the filter as written picks client registrations dated today or later
+            // only the client registration that ended 10 days ago is retired
             var rows = reg.Select<reg2011>().ToList().ToDictionary(r => r.regkey.TrimEnd('*'));
-            Assert.Equal("K1**", rows["K1"].regkey);
-            Assert.Equal(类型.已过期, rows["K1"].type);
-            Assert.Equal(类型.客户端使用, rows["K2"].type);
-            Assert.Equal("K3", rows["K3"].regkey);
+            Assert.Equal("K2**", rows["K2"].regkey);
+            Assert.Equal(类型.已过期, rows["K2"].type);
+            Assert.Equal(("K1", 类型.客户端使用), (rows["K1"].regkey, rows["K1"].type));
+            Assert.Equal(("K4", 类型.客户端使用), (rows["K4"].regkey, rows["K4"].type));
+            Assert.Equal(("K3", 类型.默认), (rows["K3"].regkey, rows["K3"].type));
             // a marked registration is not picked again
             Assert.Equal("清理0个注册项目", svc.清理过期注册());
         }
