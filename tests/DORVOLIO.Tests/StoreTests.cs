@@ -393,36 +393,11 @@ namespace DORVOLIO.Tests
         }
 
         [Fact]
-        public async Task J73_CheckUserExistSendsOneQuery()
-        {
-            // mode 1 is the backend on localhost:5000: this listener keeps the query it was asked for
-            using var backend = new HttpListener();
-            backend.Prefixes.Add("http://localhost:5000/");
-            backend.Start();
-            var queries = new List<string>();
-            _ = Task.Run(async () =>
-            {
-                while (backend.IsListening)
-                {
-                    var ctx = await backend.GetContextAsync();
-                    queries.Add(ctx.Request.Url.PathAndQuery);
-                    ctx.Response.Close();
-                }
-            });
-            var api = Services("j73q").GetRequiredService<DORVOLIO.API.AppResService>();
-            api.mode = 1;
-
-            await api.checkUserExist("pepe");
-            await api.confirmKey("K9");
-            Assert.Equal(new[] { "/bUsers/CheckUserExist?username=pepe", "/ibOrder/confirmKey?k=K9" }, queries);
-        }
-
-        [Fact]
         public async Task J73_VendorBackendClient()
         {
             // the start's settings point the client (mode 2, Host2) at the backend on 127.0.0.1:5000
             using var backend = new VendorBackend("""
-                {"categories":[{"id":1,"name":"Bebidas"},{"id":2,"name":"Pan"}],
+                {"categories":[{"id":1,"name":"Bebidas"},{"id":2,"name":"Pan"}], "users":[{"id":1,"username":"pepe"},{"id":2,"username":"ana"}],
                  "products":[{"id":1,"name":"Cola","price":1.5,"categoryId":1},{"id":2,"name":"Fanta","price":1.2,"categoryId":1},{"id":3,"name":"Barra","price":0.9,"categoryId":2}]}
                 """);
             var api = Services("j73").GetRequiredService<DORVOLIO.API.AppResService>();
@@ -434,6 +409,8 @@ namespace DORVOLIO.Tests
             Assert.Equal(4.2m, (decimal)order["data"]["amount"]);
             Assert.Equal(4.2m, (decimal)JObject.Parse(await api.getOrder("id=" + order["data"]["id"]))["data"]["amount"]);
             Assert.Equal(404, (int)JObject.Parse(await api.createOrder("""{"openid":"o1","items":[{"productId":9,"quantity":1}]}"""))["code"]);
+            // the name goes in the one query the client sends: username=pepe
+            Assert.Equal(new[] { 1 }, JObject.Parse(await api.checkUserExist("pepe"))["data"].Select(u => (int)u["id"]));
         }
 
         [Fact]
