@@ -133,15 +133,15 @@ namespace DORVOLIO.Tests
         {
             var sp = Build(out _);
             using var scope = sp.CreateScope();
-            scope.ServiceProvider.GetRequiredService<GlobalValue>().appSetting.DSID = "core-" + Guid.NewGuid().ToString("N");
             var svc = scope.ServiceProvider.GetRequiredService<AppSettingDataService>();
+            // the settings object is cached, then the list view pages the start's 4 settings rows
+            var first = svc.appSettingAPI;
+            Assert.Equal("通用配置", first.SettingName);
             await svc.Init(null);
-            // the settings object is cached first, then the list view reads its page
-            var rows = svc.Fsql.Select<DORVOLIO.Helpers.AppSettingAPI>().Count();
-            Assert.Equal(rows > 0, svc.appSettingAPI != null);
             svc.分页查询();
-            Assert.Equal(rows, svc._itemList.Count);
-            Assert.Equal(rows > 0, svc.appSettingAPI != null);
+            Assert.Equal(new[] { "通用配置", "配置1", "配置2", "配置3" }, svc._itemList.Select(a => a.SettingName));
+            // and the settings object still reads back while the page is cached
+            Assert.Equal(first.ID, svc.appSettingAPI.ID);
         }
 
         [Fact]
