@@ -146,9 +146,13 @@ namespace FreeSql.Internal
         public static string RealText(float v) => v.ToString("G6", System.Globalization.CultureInfo.InvariantCulture);
 
         /// <summary>Captured variables are read when the lambda is given, as FreeSql turns it into SQL then: each
-        /// member chain over a closure becomes a holder of its current value (still a query parameter).</summary>
+        /// member chain over a closure becomes a holder of its current value (still a query parameter), taken out
+        /// by Read under the chain's name: plain holder.Value reads that agreed on the first call became one
+        /// parameter in linq2db's cached query, and later calls sent one variable's value for all of them.</summary>
         class Captured : ExpressionVisitor
         {
+            public static T Read<T>(System.Runtime.CompilerServices.StrongBox<T> box, string chain) => box.Value;
+
             protected override Expression VisitMember(MemberExpression node)
             {
                 var path = new List<MemberInfo>();
@@ -159,7 +163,8 @@ namespace FreeSql.Internal
                 try { foreach (var m in path) v = m is FieldInfo f ? f.GetValue(v) : ((PropertyInfo)m).GetValue(v); }
                 catch (Exception) { return node; }
                 var box = Activator.CreateInstance(typeof(System.Runtime.CompilerServices.StrongBox<>).MakeGenericType(node.Type), v);
-                return Expression.Field(Expression.Constant(box), "Value");
+                var chain = c.Type.FullName + "." + string.Join(".", path.Select(m => m.Name));
+                return Expression.Call(typeof(Captured).GetMethod(nameof(Read)).MakeGenericMethod(node.Type), Expression.Constant(box), Expression.Constant(chain));
             }
         }
 

@@ -67,6 +67,17 @@ namespace DORVOLIO.Tests
             fields[2] = "Dora B";
             Assert.Equal(2, report.InsertOrUpdateClient(fields));
             Assert.Equal("Dora B", Assert.Single(fsql.Select<Dto.CustomersLite>().Where(a => a.VIPID == "VX9").ToList()).CompanyName);
+
+            // the quick card search after a search with other values: the scanned card 123|4567890|123 finds VIPID 4567890...
+            svc.AddNewItem();
+            svc.objOneItem.CompanyName = "Ana Lopez";
+            svc.objOneItem.VIPID = "45678901";
+            await svc.SaveItem();
+            svc.SearchModeLite = true;
+            svc.SearchText = "123";
+            Assert.Empty(svc._itemList);
+            svc.SearchText = "1234567890123";
+            Assert.Equal("Ana Lopez", Assert.Single(svc._itemList).CompanyName);
         }
 
         [Fact]
