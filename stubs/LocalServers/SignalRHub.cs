@@ -1,7 +1,9 @@
 // Stands in for the SignalR notice server (the "SignalRServer" setting, hub path /chatHub) that
-// SignalRNoticeService connects to; host it with MapHub<ChatHub>("/chatHub").
+// SignalRNoticeService and SignalRService connect to; host it with ChatHub.AddTo(services) and
+// MapHub<ChatHub>("/chatHub").
 using System.Collections.Concurrent;
 using Microsoft.AspNetCore.SignalR;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace LocalServers
 {
@@ -11,6 +13,14 @@ namespace LocalServers
         public class Log : ConcurrentQueue<string> { }
         readonly Log log;
         public ChatHub(Log log) => this.log = log;
+
+        /// <summary>Registers SignalR, taking a message as large as SignalRService.发送文件 sends (a file up
+        /// to its 10 MB limit, as base64, with the call's other arguments), and the hub's log.</summary>
+        public static void AddTo(IServiceCollection services)
+        {
+            services.AddSignalR(o => o.MaximumReceiveMessageSize = (10 * 1024 * 1024 + 2) / 3 * 4 + 64 * 1024);
+            services.AddSingleton<Log>();
+        }
 
         public Task AddToGroup(string group, string user) => Groups.AddToGroupAsync(Context.ConnectionId, group);
 

@@ -506,8 +506,7 @@ namespace DORVOLIO.Tests
             var builder = WebApplication.CreateSlimBuilder();
             builder.WebHost.UseUrls($"http://127.0.0.1:{port}");
             builder.Logging.ClearProviders();
-            builder.Services.AddSignalR();
-            builder.Services.AddSingleton<ChatHub.Log>();
+            ChatHub.AddTo(builder.Services);
             await using var app = builder.Build();
             app.MapHub<ChatHub>("/chatHub");
             await app.StartAsync();
@@ -523,6 +522,23 @@ namespace DORVOLIO.Tests
             await WaitUntil(() => log.Count >= 2);
             Assert.Contains("SendMessageToGroup g hi u", log);
             Assert.Contains("SendSystemMessageToGroup g pedido nuevo u", log);
+
+            // a 200 KB file, which 发送文件 lets through (it refuses above 10 MB), reaches the group whole
+            var file = Path.Combine(Directory.CreateTempSubdirectory("j82").FullName, "fotos.zip");
+            var bytes = new byte[200 * 1024];
+            new Random(82).NextBytes(bytes);
+            File.WriteAllBytes(file, bytes);
+            var setting = sp.GetRequiredService<GlobalValue>().appSetting;
+            await using var peer = new HubConnectionBuilder().WithUrl($"http://127.0.0.1:{port}/chatHub").Build();
+            string got = null;
+            peer.On<string, string, string, string>("GroupPhoto", (user, name, base64, id) => got = name + " " + base64);
+            await peer.StartAsync();
+            await peer.InvokeAsync("AddToGroup", setting.GroupName ?? setting.DSID, "peer");
+            var chat = sp.GetRequiredService<SignalRService>();
+            await WaitUntil(() => chat.connection.State == HubConnectionState.Connected);
+            chat.发送文件(file);
+            await WaitUntil(() => got != null);
+            Assert.Equal("fotos.zip " + Convert.ToBase64String(bytes), got);
         }
     }
 }
