@@ -1,5 +1,6 @@
 // Stands in for the vendor's REST backend (the mini-app API) that AppResService calls; the
-// AppResService:Host0/Host1/Host2 settings point it here (the example: http://127.0.0.1:5000).
+// AppResService:Host0/Host1/Host2 settings point it here (the example: http://127.0.0.1:5000; Host1's
+// default http://localhost:5000 reaches it too).
 using System.Net;
 using System.Text;
 using Newtonsoft.Json.Linq;
@@ -9,7 +10,8 @@ namespace LocalServers
     /// <summary>
     /// Local vendor backend stand-in holding collections (sellers, users, categories, products,
     /// orders, coupons) seeded from JSON, each item with an "id". A GET list call answers the items
-    /// whose fields equal every query value; a GET one-item call answers the item of the query's id;
+    /// whose fields equal every query value but the paging keys, paged by them; a GET one-item call
+    /// answers the item of the query's id;
     /// CreateMiniUser adds the posted user; CreateOrder prices the posted lines
     /// ({"openid","items":[{"productId","quantity"}]}) from the products held, and stores the order
     /// with its amount; Login checks the query's username/password against the users held and
@@ -27,6 +29,8 @@ namespace LocalServers
             ["/Product/GetCategorys"] = "categories", ["/ibProduct/GetProducts"] = "products", ["/ibProduct/GetProductsV2"] = "products",
             ["/ibOrder/GetOrderAll"] = "orders", ["/Coupon/GetCouponList"] = "coupons",
         };
+        // the paging keys of a list call (the paged product answer's pagenumber/pagesize), not field filters
+        static readonly HashSet<string> paging = new(StringComparer.OrdinalIgnoreCase) { "page", "pagenumber", "pagesize" };
         static readonly Dictionary<string, string> items = new()
         {
             ["/Product/GetProduct"] = "products", ["/Order/GetOrder"] = "orders", ["/Coupon/checkCoupon"] = "coupons",
@@ -37,6 +41,8 @@ namespace LocalServers
             foreach (var p in JObject.Parse(seedJson).Properties()) Data[p.Name] = (JArray)p.Value;
             foreach (var c in new[] { "sellers", "users", "categories", "products", "orders", "coupons" }) Data.TryAdd(c, new JArray());
             backend.Prefixes.Add(url);
+            // this machine by both its names: AppResService mode 1 defaults to http://localhost:5000
+            if (url.Contains("127.0.0.1")) backend.Prefixes.Add(url.Replace("127.0.0.1", "localhost"));
             backend.Start();
             _ = Task.Run(async () =>
             {
@@ -66,7 +72,13 @@ namespace LocalServers
         JObject Answer(string path, System.Collections.Specialized.NameValueCollection query, string body)
         {
             if (lists.TryGetValue(path, out var collection))
-                return Ok(new JArray(Data[collection].Children<JObject>().Where(i => query.AllKeys.Where(k => k != null).All(k => (string)i[k] == query[k]))));
+            {
+                var matches = Data[collection].Children<JObject>().Where(i => query.AllKeys.Where(k => k != null && !paging.Contains(k)).All(k => (string)i[k] == query[k]));
+                // page (or pagenumber) counts from 1; without a pagesize one page holds every match
+                int page = int.TryParse(query["page"] ?? query["pagenumber"], out var p) && p > 1 ? p : 1;
+                int size = int.TryParse(query["pagesize"], out var s) && s > 0 ? s : int.MaxValue;
+                return Ok(new JArray(matches.Skip((int)Math.Min((page - 1L) * size, int.MaxValue)).Take(size)));
+            }
             if (items.TryGetValue(path, out collection))
                 return Find(collection, query["id"]) is { } found ? Ok(found) : Refuse(404, $"{collection} {query["id"]}");
             switch (path)

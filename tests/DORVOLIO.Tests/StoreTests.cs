@@ -398,7 +398,8 @@ namespace DORVOLIO.Tests
             // the start's settings point the client (mode 2, Host2) at the backend on 127.0.0.1:5000
             using var backend = new VendorBackend("""
                 {"categories":[{"id":1,"name":"Bebidas"},{"id":2,"name":"Pan"}], "users":[{"id":1,"username":"pepe"},{"id":2,"username":"ana"}],
-                 "products":[{"id":1,"name":"Cola","price":1.5,"categoryId":1},{"id":2,"name":"Fanta","price":1.2,"categoryId":1},{"id":3,"name":"Barra","price":0.9,"categoryId":2}]}
+                 "products":[{"id":1,"name":"Cola","price":1.5,"categoryId":1},{"id":2,"name":"Fanta","price":1.2,"categoryId":1},{"id":3,"name":"Barra","price":0.9,"categoryId":2},
+                             {"id":4,"name":"Leche","price":1.1,"categoryId":3},{"id":5,"name":"Yogur","price":0.6,"categoryId":3}]}
                 """);
             var api = Services("j73").GetRequiredService<DORVOLIO.API.AppResService>();
 
@@ -411,6 +412,10 @@ namespace DORVOLIO.Tests
             Assert.Equal(404, (int)JObject.Parse(await api.createOrder("""{"openid":"o1","items":[{"productId":9,"quantity":1}]}"""))["code"]);
             // the name goes in the one query the client sends: username=pepe
             Assert.Equal(new[] { 1 }, JObject.Parse(await api.checkUserExist("pepe"))["data"].Select(u => (int)u["id"]));
+            // mode 1 goes to its default host http://localhost:5000; page/pagesize page the category's products
+            api.mode = 1;
+            Assert.Equal(new[] { "Leche", "Yogur" }, JObject.Parse(await api.GetProducts("categoryId=3&page=1"))["data"].Select(c => (string)c["name"]));
+            Assert.Equal(new[] { "Yogur" }, JObject.Parse(await api.GetProducts("categoryId=3&page=2&pagesize=1"))["data"].Select(c => (string)c["name"]));
         }
 
         [Fact]
