@@ -398,7 +398,8 @@ namespace DORVOLIO.Tests
             // the start's settings point the client (mode 2, Host2) at the backend on 127.0.0.1:5000
             using var backend = new VendorBackend("""
                 {"categories":[{"id":1,"name":"Bebidas"},{"id":2,"name":"Pan"}], "users":[{"id":1,"username":"pepe"},{"id":2,"username":"ana"}],
-                 "products":[{"id":1,"name":"Cola","price":1.5,"categoryId":1},{"id":2,"name":"Fanta","price":1.2,"categoryId":1},{"id":3,"name":"Barra","price":0.9,"categoryId":2}]}
+                 "products":[{"id":1,"name":"Cola","price":1.5,"categoryId":1},{"id":2,"name":"Fanta","price":1.2,"categoryId":1},{"id":3,"name":"Barra","price":0.9,"categoryId":2},
+                             {"id":4,"name":"Leche","price":1.1,"categoryId":3},{"id":5,"name":"Yogur","price":0.6,"categoryId":3}]}
                 """);
             var api = Services("j73").GetRequiredService<DORVOLIO.API.AppResService>();
 
@@ -411,6 +412,10 @@ namespace DORVOLIO.Tests
             Assert.Equal(404, (int)JObject.Parse(await api.createOrder("""{"openid":"o1","items":[{"productId":9,"quantity":1}]}"""))["code"]);
             // the name goes in the one query the client sends: username=pepe
             Assert.Equal(new[] { 1 }, JObject.Parse(await api.checkUserExist("pepe"))["data"].Select(u => (int)u["id"]));
+            // mode 1 goes to its default host http://localhost:5000; page/pagesize page the category's products
+            api.mode = 1;
+            Assert.Equal(new[] { "Leche", "Yogur" }, JObject.Parse(await api.GetProducts("categoryId=3&page=1"))["data"].Select(c => (string)c["name"]));
+            Assert.Equal(new[] { "Yogur" }, JObject.Parse(await api.GetProducts("categoryId=3&page=2&pagesize=1"))["data"].Select(c => (string)c["name"]));
         }
 
         [Fact]
@@ -506,8 +511,7 @@ namespace DORVOLIO.Tests
             var builder = WebApplication.CreateSlimBuilder();
             builder.WebHost.UseUrls($"http://127.0.0.1:{port}");
             builder.Logging.ClearProviders();
-            builder.Services.AddSignalR();
-            builder.Services.AddSingleton<ChatHub.Log>();
+            ChatHub.AddTo(builder.Services);
             await using var app = builder.Build();
             app.MapHub<ChatHub>("/chatHub");
             await app.StartAsync();
@@ -523,6 +527,23 @@ namespace DORVOLIO.Tests
             await WaitUntil(() => log.Count >= 2);
             Assert.Contains("SendMessageToGroup g hi u", log);
             Assert.Contains("SendSystemMessageToGroup g pedido nuevo u", log);
+
+            // a 200 KB file, which 发送文件 lets through (it refuses above 10 MB), reaches the group whole
+            var file = Path.Combine(Directory.CreateTempSubdirectory("j82").FullName, "fotos.zip");
+            var bytes = new byte[200 * 1024];
+            new Random(82).NextBytes(bytes);
+            File.WriteAllBytes(file, bytes);
+            var setting = sp.GetRequiredService<GlobalValue>().appSetting;
+            await using var peer = new HubConnectionBuilder().WithUrl($"http://127.0.0.1:{port}/chatHub").Build();
+            string got = null;
+            peer.On<string, string, string, string>("GroupPhoto", (user, name, base64, id) => got = name + " " + base64);
+            await peer.StartAsync();
+            await peer.InvokeAsync("AddToGroup", setting.GroupName ?? setting.DSID, "peer");
+            var chat = sp.GetRequiredService<SignalRService>();
+            await WaitUntil(() => chat.connection.State == HubConnectionState.Connected);
+            chat.发送文件(file);
+            await WaitUntil(() => got != null);
+            Assert.Equal("fotos.zip " + Convert.ToBase64String(bytes), got);
         }
     }
 }
