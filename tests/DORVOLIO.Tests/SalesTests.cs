@@ -247,7 +247,9 @@ namespace DORVOLIO.Tests
         public async Task J26_Picking()
         {
             var (s, fsql, id) = await OrderWithLines();
-            fsql.Update<Entity.OrdersLite>().Set(a => a.Status, "WMS").Where(a => a.OrderID == id).ExecuteAffrows();
+            // the order of customer 1 is to be delivered to phone 600111222
+            var fjson = DORVOLIO.Models.OrdersfJson.ToString(new DORVOLIO.Models.OrdersfJson { cPhone = "600111222" });
+            fsql.Update<Entity.OrdersLite>().Set(a => a.Status, "WMS").Set(a => a.fjson, fjson).Where(a => a.OrderID == id).ExecuteAffrows();
             var pick = Get<OrderPickupDataService>(s);
             await pick.初始化(fsql, id);
             var l1 = fsql.Select<Entity.OrderDetailsLite>().Where(a => a.OrderID == id && a.Quantity == 2).First();
@@ -264,15 +266,22 @@ namespace DORVOLIO.Tests
             foreach (var (t, table) in new[] { (typeof(Entity.OrdersLite), "Orders"), (typeof(Entity.OrderDetailsLite), "Order Details"), (typeof(Dto.CustomersLite), "Customers"), (typeof(Dto.ProductsLite), "Products") })
                 branch.CodeFirst.SyncStructure(t, table);
             branch.Insert(new[] { new Entity.OrdersLite { Status = "已结账" }, new Entity.OrdersLite { Status = "已结账" } }).ExecuteAffrows();
+            // the branch knows the order's phone as its customer 2; the local order keeps its customer 1
+            branch.Insert(new[] { new Dto.CustomersLite { CompanyName = "Contado" }, new Dto.CustomersLite { CompanyName = "Eva", Phone = "600111222" } }).ExecuteAffrows();
             pick.确认单行(fsql.Select<Entity.OrderDetailsLite>().Where(a => a.OrderID == id && a.Quantity == 3).First(), "confirmed");
             await Task.Delay(200);
             Assert.True(await pick.连接并发送单据(branch, pick.orderItem));
             var local = Assert.Single(fsql.Select<Entity.OrdersLite>().ToList());
-            Assert.Equal((id, "配货完成"), (local.OrderID, local.Status));
+            Assert.Equal((id, "配货完成", 1), (local.OrderID, local.Status, local.CustomerID));
             Assert.StartsWith("配货完成=>远程订单", local.Remark);
             var sent = branch.Select<Entity.OrdersLite>().Where(a => a.OrderID == 3).First();
-            Assert.Equal("服务中", sent.Status);
+            Assert.Equal(("服务中", 2), (sent.Status, sent.CustomerID));
             Assert.Equal(new[] { 2m, 3m }, branch.Select<Entity.OrderDetailsLite>().Where(a => a.OrderID == 3).OrderBy(a => a.Quantity).ToList(a => a.Quantity).ToArray());
+
+            // sending the order as a new network order keeps the pay mode given
+            await pick.发送单据("tarjeta");
+            var again = fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID == id).First();
+            Assert.Equal(("服务中", "tarjeta"), (again.Status, again.PayMode));
         }
 
         [Fact]

@@ -557,7 +557,7 @@ namespace DORVOLIO.Services
        
         public async Task<bool> 发送单据(string PayMode = "")
         {
-            bool result = await 确认发送单据(_orderItem);
+            bool result = await 确认发送单据(_orderItem, PayMode: PayMode);
             MessageSuccess = result? "发送单据成功": null; ShowSuccess = result;
             MessageAlert = !result ? "发送单据失败" : null; ShowAlert = !result;
             
@@ -731,7 +731,9 @@ namespace DORVOLIO.Services
                 objOneItem订单.Remark = Remark + "\r\n" + objOneItem订单.FreePosUserName + "  " + objOneItem订单.FreePosRemark + "\r\n" + objOneItem订单.Remark;
                 objOneItem订单.Status = 新单据Status;
                 // The customer is matched by phone in the target database; with no match the order
-                // keeps the CustomerID it came with. fjson must not be null here.
+                // keeps the CustomerID it came with. fjson must not be null here. The local save
+                // below puts the order's own CustomerID back.
+                var 本地CustomerID = objOneItem订单.CustomerID;
                 CustomersLite Client = fsqlRemote.Select<CustomersLite>().Where(a => a.Phone == objOneItem订单.fJsons.cPhone).First();
                 if (Client != null) objOneItem订单.CustomerID = Client.CustomerID;
                 // Inserting yields a new identity in the target, and that value becomes the
@@ -782,6 +784,7 @@ namespace DORVOLIO.Services
                 // The local order is saved only after all batches, with the remark already
                 // extended at the top of the try, so it carries both prefixes.
                 objOneItem订单.Status = 配货完成单据Status;
+                objOneItem订单.CustomerID = 本地CustomerID;
                 objOneItem订单.Remark = $"配货完成=>远程订单{objOneItem订单.MiniOrderId} / {objOneItem订单.OrderID}/{objOneItem订单.OrderID}\r\n{objOneItem订单.Remark}";
                 await Fsql.GetRepository<OrdersLite>().InsertOrUpdateAsync(objOneItem订单);
                 return true;
