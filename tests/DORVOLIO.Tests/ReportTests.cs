@@ -221,6 +221,8 @@ namespace DORVOLIO.Tests
             await report.设定发票号码Async(cash, new DORVOLIO.Models.EInvoiceOptions { INVOICE_PERCENT = 40 }, false, null, () => "PC", () => "2");
             Assert.Equal((40, Entity.OrdersLite.OrderType_Factura, 1, "F40-" + cash.OrderID), (cash.Percent, cash.OrderType, cash.serie, cash.ID_));
             Assert.Equal(100m, cash.Taxable);
+            // the VAT of the invoiced 40%: 100 x 0.4 x 0.21 / 1.21
+            Assert.Equal(6.9421m, cash.Tax);
             // a card sale is an invoice of the whole amount
             id = Order(fsql, DateTime.Today, ("A1", 1, 30m, 0.21f));
             var card = fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID == id).First();

@@ -157,8 +157,9 @@ namespace DORVOLIO.Services
                     // The stored Percent, not the argument, drives the type, serie, tax and prefix
                     // choice from here on.
                     int percent = _orders.Percent;
-                    // The order's lines, as saved, give the tax and quantity read below.
-                    _orders.details = _state.fsql.Select<OrderDetailsLite>().Where(a => a.OrderID == _orders.OrderID).ToList().Select(a => new OrdersLite.DetailTax { Tax = (decimal)a.Tax, Quantity = a.Quantity, SubTotal_TaxDiscount = a.Total }).ToList();
+                    // The order's lines, as saved, give the tax amount of one unit (its discounted
+                    // price with tax included × rate / (1 + rate)) and the quantity read below.
+                    _orders.details = _state.fsql.Select<OrderDetailsLite>().Where(a => a.OrderID == _orders.OrderID).ToList().Select(a => new OrdersLite.DetailTax { Tax = a.DiscountedPrice * (decimal)a.Tax / (1 + (decimal)a.Tax), Quantity = a.Quantity, SubTotal_TaxDiscount = a.Total }).ToList();
                     // A null check callback counts as false, so tax is then taken from the first
                     // detail line instead of being recomputed.
                     if (_orders.OrderType != OrdersLite.OrderType_Return && (检查税率计算?.Invoke() ?? false))
@@ -185,7 +186,7 @@ namespace DORVOLIO.Services
                     _orders.serie = percent > 0 ? Options.try_use3serie ? 3 : 1 : 45;
                     // The percent is clamped to 0..100 before use, so 150 counts as 100 and -1 as
                     // 0. The result is rounded to 4 decimals.
-                    _orders.Tax = percent > 0 ? (decimal)(Math.Round((_orders.details.Sum(a => (a.Tax / 1 + a.Quantity) * Math.Min(Math.Max(percent, 0), 100)) / 100.0M), arrounted)) : 0;
+                    _orders.Tax = percent > 0 ? (decimal)(Math.Round((_orders.details.Sum(a => (a.Tax / 1 * a.Quantity) * Math.Min(Math.Max(percent, 0), 100)) / 100.0M), arrounted)) : 0;
                     if ((decimal)_orders.Tax * 2 - _orders.Taxable == 0.01M) _orders.Tax -= 0.01M;
                     // Final "4" is downgraded to "1" when Close_RE_Final is set or the customer is
                     // not 1.
