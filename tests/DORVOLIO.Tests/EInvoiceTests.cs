@@ -262,6 +262,25 @@ namespace DORVOLIO.Tests
                 Assert.Equal(1, refused.ErrorCode);
                 Assert.Contains("[resumen.montoTotalOperacion] 15.00 <> 12.10", refused.Error);
                 Assert.Equal("0", fsql.Select<OrdersLite>().Where(a => a.OrderID == other).First(a => a.EInvoiceUUID));
+
+                // a credit note for 2 x 1.13 returned (13% included): its lines go without tax, 2.00 + 0.26 = 2.26
+                int CreditNote()
+                {
+                    var c = (int)fsql.Insert(new OrdersLite { CustomerID = 1, Status = "已结账", OrderDate = DateTime.Now, SubTotal = -2.26m, DTEType = DORVOLIO.Salvador.enumSalvadorDTEType.NotaCredito, FreePosRemark = "DOC-7,2024-05-02" }).ExecuteIdentity();
+                    fsql.Insert(new OrderDetailsLite { OrderID = c, ProductName = "Leche", Quantity = -2, UnitPrice = 1.13m, PriceBase = -2m, PriceIncTax = -2.26m, TaxC = -0.26m, Tax = 0.13f }).ExecuteAffrows();
+                    return c;
+                }
+                var report = s.ServiceProvider.GetRequiredService<ReportService>();
+                var credit = CreditNote();
+                var note = await report.导出SalvadorEInvoice(credit, "PC");
+                Assert.False(string.IsNullOrEmpty(note.selloRecibido), note.Error);
+                dte = fsql.Select<E_Invoice>().Where(a => a.OrderID == credit).First().RequestSalvador;
+                line = dte.cuerpoDocumento.Single();
+                Assert.Equal((2m, 1m, 2m), (line.cantidad, line.precioUni, line.ventaGravada));
+                Assert.Equal((2m, 0.26m, 2.26m), (dte.resumen.totalGravada, dte.resumen.tributos.Single().valor, dte.resumen.totalPagar));
+                // the long-id copy builds it the same way
+                note = await report.导出SalvadorEInvoice((long)CreditNote());
+                Assert.False(string.IsNullOrEmpty(note.selloRecibido), note.Error);
             }
             finally { listener.Stop(); }
         }

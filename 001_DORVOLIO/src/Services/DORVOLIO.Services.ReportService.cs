@@ -328,9 +328,9 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
                             numeroDocumento = 退货单号 == null ? "123" : 退货单号[0],
                             descripcion = item.ProductName,
                             cantidad = item.Quantity,
-                            precioUni = item.UnitPrice,
-                            montoDescu = item.DiscountedPrice,
-                            ventaGravada = item.PriceIncTax,
+                            precioUni = item.PriceBase / item.Quantity,
+                            montoDescu = item.DiscountedPriceBase,
+                            ventaGravada = item.PriceBase,
                             tributos = new List<string>()
                             {
                                 enumSalvadorTributo.IVA.ToTributoCode()

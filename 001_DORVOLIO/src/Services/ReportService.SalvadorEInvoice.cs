@@ -286,9 +286,9 @@ namespace DORVOLIO.Services
                                 numeroDocumento = FreePosRemarks == null ? "123" : FreePosRemarks[0],
                                 descripcion = item.ProductName,
                                 cantidad = item.Quantity,
-                                precioUni = item.UnitPrice,
-                                montoDescu = item.DiscountedPrice,
-                                ventaGravada = item.PriceIncTax,
+                                precioUni = item.PriceBase / item.Quantity,
+                                montoDescu = item.DiscountedPriceBase,
+                                ventaGravada = item.PriceBase,
                                 tributos = new List<string>() { enumSalvadorTributo.rentaTercero.ToTributoCode() },
                             };
                             break;
