@@ -313,6 +313,14 @@ namespace DORVOLIO.Tests
             svc.初始化首页_折扣商品(dsid, "https://photos.example/uploads/demo/");
             Assert.Equal(3, fsql.Select<AppCarouselList>().Where(a => a.AppIndexSectionID == discount).Count());
             Assert.Equal("处理折扣商品故障,请重试!", svc.初始化首页_折扣商品(null, null));
+
+            // P2 is also among the new products; renamed and repriced, its row in each section follows
+            Assert.Equal("完成", svc.初始化首页_随机新品(dsid, "https://photos.example/uploads/demo"));
+            var guess = fsql.Select<AppIndexSection>().Where(a => a.Type0 == SectionType.猜你喜歡).First().ID;
+            fsql.Update<DORVOLIO.Models.Dto.ProductsLite>().Set(a => a.ProductName, "Prod 2 bis").Set(a => a.UnitPrice, 9.95m).Where(a => a.UserCode == "P2").ExecuteAffrows();
+            Assert.Equal("完成", svc.更新名称和价格(dsid, "https://photos.example/uploads/demo"));
+            var p2 = fsql.Select<AppCarouselList>().Where(a => a.Usercode == "P2" && (a.AppIndexSectionID == guess || a.AppIndexSectionID == discount)).OrderBy(a => a.AppIndexSectionID).ToList();
+            Assert.Equal(new[] { ("Prod 2 bis", 9.95m.ToString("N2")), ("-20% Prod 2 bis", 9.95m.ToString("N2")) }, p2.Select(a => (a.Title, a.Price)));
         }
 
         [Fact]

@@ -426,14 +426,13 @@ namespace DORVOLIO.Services
 				var items = filter.Where(a => pids.Contains(a.ProductID)).ToList(a => new { a.ProductID, a.UserCode, a.UnitPrice, a.ProductName, a.ProductName2 });
 				foreach (var item in items)
 				{
-					// Only the first Usercode-less row per ProductID is filled, so a product shown
-					// in two sections is upgraded in one row per run.
-					var cp = cps.Where(a => a.Usercode == null).FirstOrDefault(a => a.ProductID == item.ProductID.ToString());
-					if (cp != null)
+					// Every Usercode-less row of the ProductID is filled, in each section showing it;
+					// a 折扣专区 row keeps its "-n% " prefix.
+					foreach (var cp in cps.Where(a => a.Usercode == null && a.ProductID == item.ProductID.ToString()))
 					{
 						cp.Usercode = item.UserCode;
 						cp.Price = item.UnitPrice.ToString("N2");
-						cp.Title = item.ProductName;
+						cp.Title = System.Text.RegularExpressions.Regex.Match(cp.Title ?? "", @"^-[\d.,]+% ").Value + item.ProductName;
 						if (!string.IsNullOrWhiteSpace(item.ProductName2))
 							cp.TitleES = item.ProductName2;
 					}
@@ -448,14 +447,13 @@ namespace DORVOLIO.Services
 				var exits = new List<string>();
 				foreach (var item in items)
 				{
-					// Only the first row with this Usercode is refreshed; other rows for the same
-					// product keep old names and prices but are still saved back unchanged.
-					var cp = cps.FirstOrDefault(a => a.Usercode == item.UserCode);
-					if (cp != null)
+					// Every row with this Usercode is refreshed, in each section showing it; a
+					// 折扣专区 row keeps its "-n% " prefix.
+					foreach (var cp in cps.Where(a => a.Usercode == item.UserCode))
 					{
 						cp.ProductID = item.ProductID.ToString();
 						cp.Price = item.UnitPrice.ToString("N2");
-						cp.Title = item.ProductName;
+						cp.Title = System.Text.RegularExpressions.Regex.Match(cp.Title ?? "", @"^-[\d.,]+% ").Value + item.ProductName;
 						// An empty second name keeps the old TitleES instead of blanking it.
 						if (!string.IsNullOrWhiteSpace(item.ProductName2))
 							cp.TitleES = item.ProductName2;
