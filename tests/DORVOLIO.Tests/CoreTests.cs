@@ -201,6 +201,14 @@ namespace DORVOLIO.Tests
             // clearing keeps the rows written with the default SubTotal 9999
             Assert.Equal(3, logs.清空操作日志());
             Assert.Equal("c", Assert.Single(logs.日志查询()).Employye);
+
+            // alarms: the search looks in the text; the dates apply unless 全部日期
+            var fsql = scope.ServiceProvider.GetRequiredService<DORVOLIO.Models.SessionState>().fsql;
+            foreach (var (days, text) in new[] { (0, "Factura 12 sin enviar"), (0, "Stock bajo: Cola"), (-10, "Factura 3 rechazada") })
+                fsql.Insert(new DORVOLIO.Models.SystemAlarm { AlarmDate = DateTime.Today.AddDays(days).AddHours(9), NoteDescription = text }).ExecuteAffrows();
+            var report = scope.ServiceProvider.GetRequiredService<ReportService>();
+            Assert.Equal(new[] { "Factura 12 sin enviar" }, report.系统警报(DateTime.Today, DateTime.Today.AddDays(1), "factura").Select(a => a.NoteDescription));
+            Assert.Equal(new[] { "Factura 12 sin enviar", "Factura 3 rechazada" }, report.系统警报(DateTime.Today, DateTime.Today.AddDays(1), "factura", 全部日期: true).Select(a => a.NoteDescription).OrderBy(a => a));
         }
 
         [Fact]
@@ -227,6 +235,12 @@ namespace DORVOLIO.Tests
             var secret = DORVOLIO.Model.Tools.CryptAES.EncryptByAES("x");
             Assert.NotEqual("x", secret);
             Assert.Equal("x", DORVOLIO.Model.Tools.CryptAES.DecryptByAES(secret));
+
+            // a connection string's password: only its value is encrypted, and it comes back
+            var conn = "Server=db;Password=Secreto1;Database=shop";
+            var hidden = StaticValue.makestring(conn, true);
+            Assert.StartsWith("Server=db;Password=" + DORVOLIO.Model.Tools.CryptAES.EncryptByAES("Secreto1") + ";Database=shop", hidden);
+            Assert.Equal(conn.Split(';'), StaticValue.makestring(hidden).Split(';', StringSplitOptions.RemoveEmptyEntries));
         }
     }
 }

@@ -151,7 +151,7 @@ namespace DORVOLIO.Tests
         public async Task J47_ImageExport()
         {
             var (_, fsql, report) = Shop();
-            Order(fsql, DateTime.Today, ("A", 3, 1m, 0.21f), ("B", 2, 1m, 0.21f));
+            var id = Order(fsql, DateTime.Today, ("A", 3, 1m, 0.21f), ("B", 2, 1m, 0.21f));
             var dir = Path.Combine(Path.GetTempPath(), "j47_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             File.WriteAllBytes(Path.Combine(dir, "A.jpg"), new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
@@ -162,6 +162,11 @@ namespace DORVOLIO.Tests
             var rows = await report.批量导出带图片(top, dir, Path.Combine(dir, "out.xlsx"), template);
             // A has a photo in the folder, B has none
             Assert.Equal(new[] { Path.Combine(dir, "A.jpg"), null }, rows.Select(a => a.Photo).ToArray());
+            // the order's own exports find the same photos
+            var lines = await report.批量导出带图片等(id, dir, Path.Combine(dir, "order.xlsx"), template);
+            Assert.Equal(new[] { Path.Combine(dir, "A.jpg"), null }, lines.Select(a => a.Photo).ToArray());
+            lines = await report.导出提关单(id, dir, Path.Combine(dir, "customs.xlsx"), template);
+            Assert.Equal(new[] { Path.Combine(dir, "A.jpg"), null }, lines.Select(a => a.Photo).ToArray());
         }
 
         [Fact]
@@ -576,9 +581,15 @@ namespace DORVOLIO.Tests
             var 公共 = s.ServiceProvider.GetRequiredService<GlobalValue>();
             var files = new[] { "p1", "p2" }.Select(n => "sqlite:" + Path.Combine(Path.GetTempPath(), n + Guid.NewGuid().ToString("N") + ".db")).ToArray();
             公共.appSetting.COREIDS = files.Select((f, i) => new DORVOLIO.Helpers.COREIDS { Name = "S" + i, COREID = f }).ToList();
+            // a store whose server is stopped: nothing listens on its port
+            var port = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            port.Start();
+            var stopped = $"mysql:Server=127.0.0.1;Port={((System.Net.IPEndPoint)port.LocalEndpoint).Port};User ID=dorvolio;Password=dorvolio;Database=remoto";
+            port.Stop();
+            公共.appSetting.COREIDS.Insert(1, new DORVOLIO.Helpers.COREIDS { Name = "Remoto", COREID = stopped });
 
             Assert.True(report.多点数据预热());
-            // the shop's own database first, then each store
+            // the shop's own database first, then each store that connects
             Assert.Equal(new[] { "本机", "S0", "S1" }, 公共.多点数据.Select(a => a.Name).ToArray());
             Assert.Equal(files[1], 公共.多点数据[2].SQL);
         }

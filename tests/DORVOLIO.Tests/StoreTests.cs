@@ -440,6 +440,11 @@ namespace DORVOLIO.Tests
             Assert.Equal(new[] { "fotos_report.xlsx", "fotos_report.zip" }, obs.ListObjects("fotos_").datas.Select(o => o.Name));
             var row = Assert.Single(Db(sp).Select<ObsFile>().ToList());
             Assert.Equal(("fotos_report", "report", put.ETag), (row.ObsName, row.FileName, row.ETag));
+
+            // a key that is not one (it does not decrypt) gets the code's own answer
+            settings.AppSettingAPI_461.CloudToken = "no-es-un-token";
+            settings.AppSettingAPI461_Save();
+            Assert.Equal("云存储配置错误，请检查", (await obs.InitAsync(Db(sp), "report")).message);
         }
 
         [Fact]

@@ -335,8 +335,9 @@ namespace DORVOLIO.Services
             BaseResponse ret = new BaseResponse();
             string CloudToken = await this.InitializeCloudStorage();
             // The decrypted value must have exactly four '$'-separated fields: sub-folder suffix,
-            // AK, SK, bucket; e.g. "abc$k$s$b" gives sub-folder "pos_abc" and bucket "b".
-            string[] arrs = EncryptTools.CryptAES.DecryptByAES(CloudToken).Split('$');
+            // AK, SK, bucket; e.g. "abc$k$s$b" gives sub-folder "pos_abc" and bucket "b". A key
+            // that does not decrypt (null) gets the same answer as a malformed one.
+            string[] arrs = (EncryptTools.CryptAES.DecryptByAES(CloudToken) ?? "").Split('$');
             if (arrs.Length != 4)
             {
                 ret.message = "云存储配置错误，请检查";

@@ -44,9 +44,9 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
         // down still reach the template. Logo is null when logo.jpg is absent.
         var exportParam = new
         {
-            Logo = !File.Exists(path + "\\logo.jpg") ? null : new MiniWordPicture
+            Logo = !File.Exists(Path.Combine(path, "logo.jpg")) ? null : new MiniWordPicture
             {
-                Path = path + "\\logo.jpg",
+                Path = Path.Combine(path, "logo.jpg"),
                 Width = 120,
                 Height = 120
             },
@@ -63,13 +63,13 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
             // The photo is looked up by UserCode first, then by BarCode. For example, path
             // "C:\img" with UserCode "A1" gives "C:\img\A1.jpg". If neither file exists, Photo
             // keeps its mapped value.
-            if (File.Exists(path + "\\" + a.UserCode + ".jpg"))
+            if (File.Exists(Path.Combine(path, a.UserCode + ".jpg")))
             {
-                a.Photo = path + "\\" + a.UserCode + ".jpg";
+                a.Photo = Path.Combine(path, a.UserCode + ".jpg");
             }
-            else if (File.Exists(path + "\\" + a.BarCode + ".jpg"))
+            else if (File.Exists(Path.Combine(path, a.BarCode + ".jpg")))
             {
-                a.Photo = path + "\\" + a.BarCode + ".jpg";
+                a.Photo = Path.Combine(path, a.BarCode + ".jpg");
             }
 
             // Only values that parse as dates under the current culture are rewritten to
@@ -266,9 +266,9 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
 
         var exportParam = new
         {
-            Logo = !File.Exists(path + "\\logo.jpg") ? null : new MiniWordPicture
+            Logo = !File.Exists(Path.Combine(path, "logo.jpg")) ? null : new MiniWordPicture
             {
-                Path = path + "\\logo.jpg",
+                Path = Path.Combine(path, "logo.jpg"),
                 Width = 120,
                 Height = 120
             },
@@ -283,13 +283,13 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
         // Same lookup order: UserCode first, then BarCode.
         selectDto.ForEach(a =>
         {
-            if (File.Exists(path + "\\" + a.UserCode + ".jpg"))
+            if (File.Exists(Path.Combine(path, a.UserCode + ".jpg")))
             {
-                a.Photo = path + "\\" + a.UserCode + ".jpg";
+                a.Photo = Path.Combine(path, a.UserCode + ".jpg");
             }
-            else if (File.Exists(path + "\\" + a.BarCode + ".jpg"))
+            else if (File.Exists(Path.Combine(path, a.BarCode + ".jpg")))
             {
-                a.Photo = path + "\\" + a.BarCode + ".jpg";
+                a.Photo = Path.Combine(path, a.BarCode + ".jpg");
             }
         });
         ExcelExporter exporter = new ExcelExporter();

@@ -45,7 +45,8 @@ namespace DORVOLIO.Services
             // IsComplete must equal 已处理, so one call returns handled or unhandled alarms, never
             // both.
             var buffer = fsql.Select<SystemAlarm>()
-                .Where(a => a.AlarmDate.Between(起始日期, 结束日期))
+                .WhereIf(!全部日期, a => a.AlarmDate.Between(起始日期, 结束日期))
+                .WhereIf(!string.IsNullOrEmpty(搜索), a => a.NoteDescription.Contains(搜索))
                 .WhereIf(警报类型 != Enums.警报类型.全部警报, a => a.AlarmType == 警报类型)
                 .WhereIf(警报级别 != Enums.警报级别.全部, a => a.AlarmLevel == 警报级别)
                 .Where(a => a.IsComplete == 已处理).ToList();

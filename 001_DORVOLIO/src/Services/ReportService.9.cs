@@ -117,8 +117,8 @@ else
                         try
                         {
                             // A branch that fails to connect is logged and left out; the remaining
-                            // branches are still tried.
-                            IFreeSql base_fsql = _connector.ib连接数据(s.COREID);
+                            // branches are still tried. ib连接数据 answers null for one it can't open.
+                            IFreeSql base_fsql = _connector.ib连接数据(s.COREID) ?? throw new Exception("未能连接到 " + s.Name);
                             _logger.LogTrace($"多点数据[{s.Name}]连接");
                             remoteStrList.Add(new RemoteStrs { Name = s.Name, SQL = s.COREID });
 }
@@ -158,7 +158,7 @@ else
                     {
                         try
                         {
-                            IFreeSql base_fsql = _connector.ib连接数据(s.COREID);
+                            IFreeSql base_fsql = _connector.ib连接数据(s.COREID) ?? throw new Exception("未能连接到 " + s.Name);
                             _logger.LogTrace($"多点数据[{s.Name}]连接");
                             remoteStrList.Add(new RemoteStrs { Name = s.Name, SQL = s.COREID });
                         }

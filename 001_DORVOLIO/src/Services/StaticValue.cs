@@ -33,19 +33,19 @@ public static class StaticValue
         {
             if (t[i].StartsWith("Password="))
             {
-                string[] s = t[i].Split('=');
+                string[] s = t[i].Split('=', 2);
                 if (enc)
                 {
                     if (!t[i].EndsWith("=="))
                     {
-                        s[1] = CryptAES.EncryptByAES(t[i]);
+                        s[1] = CryptAES.EncryptByAES(s[1]);
                     }
                 }
                 else
                 {
                     if (t[i].EndsWith("=="))
                     {
-                        s[1] = CryptAES.DecryptByAES(t[i]);
+                        s[1] = CryptAES.DecryptByAES(s[1]);
                     }
                 }
                 t[i] = "Password=" + s[1];
