@@ -161,7 +161,7 @@ namespace DORVOLIO.Tests
             Assert.Contains("订阅名称不正确", ec.ErrorDescripcion2);
             var pe = await report.Emitir(id);
             Assert.Equal(1, pe.ErrorCodigo);
-            // the refund goes to the credit note, refused by the same subscription check
+            // the refund entry (a return goes on to the credit note) is refused by the same subscription check
             var nc = await report.Return电子发票登记Ecuador(id);
             Assert.Equal(1, nc.ErrorCodigo);
             Assert.Contains("订阅名称不正确", nc.ErrorDescripcion2);
