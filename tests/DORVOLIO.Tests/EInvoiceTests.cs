@@ -61,8 +61,6 @@ namespace DORVOLIO.Tests
                 s.ServiceProvider.GetRequiredService<GlobalValue>().appSetting.TicketBAI_API = url;
                 var fsql = Db(s);
                 var id = NewOrder(fsql, null);
-                // the order's customer 1 has a name: an invoice row with none (NULL <> 'Retorno') is never found again
-                fsql.Insert(new CustomersLite { CompanyName = "Contado" }).ExecuteAffrows();
                 // the line is sold at 10% off: 12.10 - 1.21
                 fsql.Update<OrderDetailsLite>().Set(a => a.Discount, 10).Where(a => a.OrderID == id).ExecuteAffrows();
                 var report = s.ServiceProvider.GetRequiredService<ReportService>();
@@ -223,9 +221,9 @@ namespace DORVOLIO.Tests
                 Assert.Equal(1, res.ErrorCodigo);
                 Assert.Contains("(100)", res.ErrorDescripcion);
                 Assert.Equal("0", fsql.Select<OrdersLite>().Where(a => a.OrderID == id).First(a => a.EInvoiceUUID));
-                // each item: its unit price, and the ITBMS code of a 7% line ("01"; 21% has none)
+                // each item: its unit price without tax beside the line without tax, and the ITBMS code of a 7% line ("01"; 21% has none)
                 var items = fsql.Select<E_Invoice>().First().RequestPanama.listaItems;
-                Assert.Equal(new[] { ("12.10", "1.00", "12.10", null), ("5.35", "2.00", "10.70", "01") }, items.Select(i => (i.precioUnitario, i.cantidad, i.valorTOTItem, i.itbmsItem)));
+                Assert.Equal(new[] { ("10.00", "1.00", "10.00", "12.10", null), ("5.00", "2.00", "10.00", "10.70", "01") }, items.Select(i => (i.precioUnitario, i.cantidad, i.precioItem, i.valorTOTItem, i.itbmsItem)));
                 // behind the subscription: the stored document as the provider receives it with a token
                 var sent = await report.GetWebserviceClient().EnviarAsync("token", "password", fsql.Select<E_Invoice>().First().RequestPanama);
                 Assert.Equal(200, sent.codigo);
@@ -249,6 +247,9 @@ namespace DORVOLIO.Tests
                 var res = await s.ServiceProvider.GetRequiredService<ReportService>().导出SalvadorEInvoice(id, "PC");
                 Assert.False(string.IsNullOrEmpty(res.selloRecibido), res.Error);
                 Assert.Equal(res.selloRecibido, fsql.Select<OrdersLite>().Where(a => a.OrderID == id).First(a => a.EInvoiceUUID));
+                var export = new ReportService.OrderExport();
+                Assert.Contains("Sello de recepcion: " + res.selloRecibido, s.ServiceProvider.GetRequiredService<ReportService>().Salvador票脚("", id, export));
+                Assert.Equal(new[] { "12.10", "2.10", "12.10" }, export.AttachInfoTotal.Select(a => a.Value));
                 var dte = fsql.Select<E_Invoice>().First().RequestSalvador;
                 Assert.Equal("DTE-01-M001P001-000000000000001", dte.identificacion.numeroControl);
                 // a type-0 document (Factura) carries its line and totals

@@ -195,7 +195,7 @@ namespace DORVOLIO.Services
                     {
                         codigoGTIN = x.BarCode, //字符串非必需(可选的) UPC数据库提供的产品(确保UPC要正确)
                         cantidad = 数量.ToString("0.00"),
-                        precioUnitario = Math.Abs(x.UnitPrice).ToString("0.00"),
+                        precioUnitario = Math.Abs(x.PriceBase / x.Quantity).ToString("0.00"),
                         descripcion = x.ProductName,
                         itbmsItem = itbms,
                         precioItem = Math.Abs(x.PriceBase).ToString("0.00"),

@@ -267,19 +267,19 @@ namespace DORVOLIO.Services
         public static string Peru处理客户信息(string strOutputData, DORVOLIO.Models.Dto.CustomersLite customer) => 客户块(strOutputData, customer, "RUC/DNI");
         public static string Panama处理客户信息(string strOutputData, DORVOLIO.Models.Dto.CustomersLite customer) => 客户块(strOutputData, customer, "RUC");
 
-        /// <summary>Newest invoice row of the order that is not a return ("Retorno").</summary>
+        /// <summary>Newest invoice row of the order that is not a return ("Retorno"); a row without a name is no return.</summary>
         public E_Invoice 查询TicketBAI_不含退单(int OrderID)
         {
             var fsql = 多点数据选定 == null ? _state.fsql : _connector.ib连接数据(多点数据选定, 多点数据选定);
             var eInvoiceUUID = fsql.Select<OrdersLite>().Where(a => a.OrderID == OrderID).First(a => a.EInvoiceUUID);
             if (eInvoiceUUID == null) return null;
-            return fsql.Select<E_Invoice>().Where(a => a.UUID == eInvoiceUUID && a.CustomerName != "Retorno").OrderByDescending(a => a.ID).First();
+            return fsql.Select<E_Invoice>().Where(a => a.UUID == eInvoiceUUID && (a.CustomerName == null || a.CustomerName != "Retorno")).OrderByDescending(a => a.ID).First();
         }
 
         private E_Invoice 最新电子发票(int OrderID)
         {
             var fsql = 多点数据选定 == null ? _state.fsql : _connector.ib连接数据(多点数据选定, 多点数据选定);
-            return fsql.Select<E_Invoice>().Where(a => a.OrderID == OrderID && a.CustomerName != "Retorno").OrderByDescending(a => a.ID).First();
+            return fsql.Select<E_Invoice>().Where(a => a.OrderID == OrderID && (a.CustomerName == null || a.CustomerName != "Retorno")).OrderByDescending(a => a.ID).First();
         }
 
         public void Guatemala处理票号(ref string strOutputData, int OrderID, ref string guidsn2)
