@@ -106,6 +106,13 @@ namespace DORVOLIO.Tests
                 connector.导入表<DORVOLIO.Models.Entity.TransString>(true);
                 var rows = fsql.Select<DORVOLIO.Models.Entity.TransString>().ToList();
                 Assert.Equal(new[] { "a", "b" }, rows.Select(a => a.String1).OrderBy(a => a).ToArray());
+                // the backup of every entity type: no error for a helper class nested in one, which is no table
+                var said = new StringWriter();
+                var console = Console.Out;
+                Console.SetOut(TextWriter.Synchronized(said));
+                try { connector.备份实体表数据(); } finally { Console.SetOut(console); }
+                var failed = said.ToString().Split('\n').Where(l => l.StartsWith("备份表 ") && l.Contains(" Err")).Select(l => l.Split(' ')[1]);
+                Assert.Empty(failed.Intersect(new[] { "ci", "Ci", "<>c" }));
             }
             finally
             {
@@ -142,6 +149,10 @@ namespace DORVOLIO.Tests
             Assert.Equal(new[] { "通用配置", "配置1", "配置2", "配置3" }, svc._itemList.Select(a => a.SettingName));
             // and the settings object still reads back while the page is cached
             Assert.Equal(first.ID, svc.appSettingAPI.ID);
+            // the desktop program's list holds the 39 settings tagged Windows
+            var web = scope.ServiceProvider.GetRequiredService<ReportService>().GetWebConfig();
+            Assert.Equal(39, web.Count(a => a.平台 == DORVOLIO.Enums.平台.Windows));
+            Assert.Contains(web, a => a.Name == "SST528");
         }
 
         [Fact]

@@ -213,7 +213,7 @@ namespace DORVOLIO.Extensions
     public static class Reflections
     {
         /// <summary>
-        /// 程序集中全名以 prefix 开头的类. 程序集找不到时取本程序集 (实体模型与服务同在 DORVOLIO 程序集)
+        /// 程序集中全名以 prefix 开头的类 (嵌套的辅助类不算). 程序集找不到时取本程序集 (实体模型与服务同在 DORVOLIO 程序集)
         /// </summary>
         public static List<Type> GetTypes(string prefix, string assemblyName)
         {
@@ -221,7 +221,7 @@ namespace DORVOLIO.Extensions
             try { assembly = Assembly.Load(assemblyName); }
             catch (Exception) { assembly = typeof(Reflections).Assembly; }
             return assembly.GetTypes()
-                .Where(t => t.IsClass && !t.IsAbstract && !t.IsGenericTypeDefinition && t.FullName.StartsWith(prefix))
+                .Where(t => t.IsClass && !t.IsAbstract && !t.IsGenericTypeDefinition && !t.IsNested && t.FullName.StartsWith(prefix))
                 .ToList();
         }
     }

@@ -40,6 +40,7 @@ namespace DORVOLIO.Enums
         单证,
     }
 
+    // Winform is the Windows desktop program: its settings lists (ReportService.2 GetWinformConfig, GetWebConfig) read the settings tagged Windows.
     public enum 平台
     {
         Windows桌面,
@@ -53,12 +54,12 @@ namespace DORVOLIO.Enums
         后台程序,
         微小程序,
         默认平台,
-        Winform,
         无,
         通用,
         Mini,
         Sage,
         Master,
+        Winform = Windows,
     }
 
     /// <summary>
