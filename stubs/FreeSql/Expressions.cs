@@ -147,11 +147,11 @@ namespace FreeSql.Internal
 
         /// <summary>Captured variables are read when the lambda is given, as FreeSql turns it into SQL then: each
         /// member chain over a closure becomes a holder of its current value (still a query parameter), taken out
-        /// by Read under the chain's name: plain holder.Value reads that agreed on the first call became one
-        /// parameter in linq2db's cached query, and later calls sent one variable's value for all of them.</summary>
+        /// by Read: plain holder.Value reads that agreed on the first call became one parameter in linq2db's
+        /// cached query, and later calls sent one variable's value for all of them.</summary>
         class Captured : ExpressionVisitor
         {
-            public static T Read<T>(System.Runtime.CompilerServices.StrongBox<T> box, string chain) => box.Value;
+            public static T Read<T>(System.Runtime.CompilerServices.StrongBox<T> box) => box.Value;
 
             protected override Expression VisitMember(MemberExpression node)
             {
@@ -163,8 +163,7 @@ namespace FreeSql.Internal
                 try { foreach (var m in path) v = m is FieldInfo f ? f.GetValue(v) : ((PropertyInfo)m).GetValue(v); }
                 catch (Exception) { return node; }
                 var box = Activator.CreateInstance(typeof(System.Runtime.CompilerServices.StrongBox<>).MakeGenericType(node.Type), v);
-                var chain = c.Type.FullName + "." + string.Join(".", path.Select(m => m.Name));
-                return Expression.Call(typeof(Captured).GetMethod(nameof(Read)).MakeGenericMethod(node.Type), Expression.Constant(box), Expression.Constant(chain));
+                return Expression.Call(typeof(Captured).GetMethod(nameof(Read)).MakeGenericMethod(node.Type), Expression.Constant(box));
             }
         }
 
