@@ -41,7 +41,7 @@ namespace DORVOLIO.Services
                 var _ = obj.Select<Britelix.ArticuloLite>()
               .IncludeByPropertyNameIf(IncludeByPropertyName != null, IncludeByPropertyName)
               .LeftJoin(a => a.Stock.ArticuloID == a.UserCode)
-              .ToList(a => new ProductsImport { Supplier = a.Suppliers.NombreES, UnitsInStock = Convert.ToInt32(a.Stock.Stock ?? 0), Tax = a.Iva.IVA });
+              .ToList(a => new ProductsImport { Supplier = a.Suppliers.NombreES, UnitsInStock = Convert.ToInt32(a.Stock.Stock ?? 0), Tax = a.Iva.IVA / 100 });
                 _.ForEach(a =>
                 {
                     a.ProductName2 = a.ProductName2.Latin1ToGB2312();
@@ -54,7 +54,7 @@ namespace DORVOLIO.Services
                 var _ = obj.Select<Britelix.ArticuloLiteV1>()
              .IncludeByPropertyNameIf(IncludeByPropertyName != null, IncludeByPropertyName)
              .LeftJoin(a => a.Stock.ArticuloID == a.UserCode)
-             .ToList(a => new ProductsImport { UnitsInStock = Convert.ToInt32(a.Stock.Stock ?? 0), Tax = a.Iva.IVA });
+             .ToList(a => new ProductsImport { UnitsInStock = Convert.ToInt32(a.Stock.Stock ?? 0), Tax = a.Iva.IVA / 100 });
                 _.ForEach(a =>
                 {
                     a.ProductName2 = a.ProductName2.Latin1ToGB2312();
