@@ -235,6 +235,14 @@ namespace DORVOLIO.Tests
             card.VISA = 30m;
             await report.设定发票号码Async(card, new DORVOLIO.Models.EInvoiceOptions { INVOICE_PERCENT = 40 }, false, null, () => "PC", () => "2");
             Assert.Equal((100, Entity.OrdersLite.OrderType_Factura, 2), (card.Percent, card.OrderType, card.serie));
+            // customer 1's 40% invoice records the base of the whole discounted order: 100 / 1.21
+            id = Order(fsql, DateTime.Today, ("A1", 2, 30m, 0.21f), ("A2", 1, 40m, 0.21f));
+            var walkIn = fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID == id).First();
+            fsql.Insert(new Entity.Customers { CompanyName = "Contado" }).ExecuteAffrows(); // the new shop's first customer, 1
+            walkIn.CustomerID = 1;
+            await report.设定发票号码Async(walkIn, new DORVOLIO.Models.EInvoiceOptions { INVOICE_PERCENT = 40 }, false, null, () => "PC", () => "2");
+            await report.客户消费数据处理(walkIn, new DORVOLIO.Models.EInvoiceOptions { use_paid_decimal_value = true, include_points = true }, "1", _ => { }, _ => { }, () => "PC");
+            Assert.Equal(82.64m, fsql.Select<Entity.CustomersPaylist>().Where(a => a.OrderId == id).First().PayAmout);
         }
 
         [Fact]

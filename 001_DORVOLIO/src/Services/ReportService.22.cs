@@ -158,8 +158,9 @@ namespace DORVOLIO.Services
                     // choice from here on.
                     int percent = _orders.Percent;
                     // The order's lines, as saved, give the tax amount of one unit (its discounted
-                    // price with tax included × rate / (1 + rate)) and the quantity read below.
-                    _orders.details = _state.fsql.Select<OrderDetailsLite>().Where(a => a.OrderID == _orders.OrderID).ToList().Select(a => new OrdersLite.DetailTax { Tax = a.DiscountedPrice * (decimal)a.Tax / (1 + (decimal)a.Tax), Quantity = a.Quantity, SubTotal_TaxDiscount = a.Total }).ToList();
+                    // price with tax included × rate / (1 + rate)) and the quantity read below;
+                    // each carries the order's discounted total with tax.
+                    _orders.details = _state.fsql.Select<OrderDetailsLite>().Where(a => a.OrderID == _orders.OrderID).ToList().Select(a => new OrdersLite.DetailTax { Tax = a.DiscountedPrice * (decimal)a.Tax / (1 + (decimal)a.Tax), Quantity = a.Quantity, SubTotal_TaxDiscount = _orders.Total }).ToList();
                     // A null check callback counts as false, so tax is then taken from the first
                     // detail line instead of being recomputed.
                     if (_orders.OrderType != OrdersLite.OrderType_Return && (检查税率计算?.Invoke() ?? false))

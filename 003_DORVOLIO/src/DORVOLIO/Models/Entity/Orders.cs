@@ -229,7 +229,7 @@ namespace DORVOLIO.Models.Entity
         [Column(IsIgnore = true)] public string CustomerCompany { get; set; }
         [Column(IsIgnore = true)] public string NomFiscal { get; set; }
         /// <summary>
-        /// Tax lines of the order being invoiced (tax amount of one unit, quantity and the discounted subtotal with tax).
+        /// Tax lines of the order being invoiced (tax amount of one unit, quantity and the order's discounted total with tax).
         /// </summary>
         [Column(IsIgnore = true)] public List<DetailTax> details { get; set; } = new List<DetailTax>();
         public class DetailTax
