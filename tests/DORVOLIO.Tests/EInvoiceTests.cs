@@ -282,6 +282,10 @@ namespace DORVOLIO.Tests
                 // the long-id copy builds it the same way
                 note = await report.导出SalvadorEInvoice((long)CreditNote());
                 Assert.False(string.IsNullOrEmpty(note.selloRecibido), note.Error);
+                // the receipt's footer prints the credit note's VAT, which it carries in its tributos
+                公共.appSetting.EnableSalvadorEInvoice = true;
+                var receipt = s.ServiceProvider.GetRequiredService<OrdersService>().PrnDay(new DORVOLIO.Model.TicketOptions { OrderID = credit, fsql = fsql });
+                Assert.Matches(@"Sumas\s+2\.00\s+IVA\s+0\.26\s+Total\s+2\.26", receipt);
             }
             finally { listener.Stop(); }
         }

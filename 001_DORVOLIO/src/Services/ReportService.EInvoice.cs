@@ -334,7 +334,7 @@ namespace DORVOLIO.Services
             if (r != null)
             {
                 oExport.AttachInfoTotal.Add(new AttachInfo("Sumas", r.subTotalVentas.ToString("0.00")));
-                oExport.AttachInfoTotal.Add(new AttachInfo("IVA", r.totalIva.ToString("0.00")));
+                oExport.AttachInfoTotal.Add(new AttachInfo("IVA", (r.totalIva + (r.tributos?.Sum(a => a.valor) ?? 0)).ToString("0.00")));
                 oExport.AttachInfoTotal.Add(new AttachInfo("Total", r.totalPagar.ToString("0.00")));
             }
             ObjectUtils.AddNewLine(ref details, "Numero de control: " + e.RequestSalvador.identificacion?.numeroControl, true);
