@@ -2,8 +2,9 @@
 // class's [ExporterHeader] columns, from a DataTable, several blocks over one or more sheets, or by
 // filling an .xlsx template. Templates may use Magicodes' tags ({{Field}}, {{Table>>List|Field}},
 // {{Field|>>Table}}, {{Image::Field?...}}); they are rewritten to MiniExcel's ({{Field}}, {{List.Field}})
-// in a copy before MiniExcel fills it. A column's Format is its cells' display (number) format; the
-// cells keep their values.
+// in a copy before MiniExcel fills it; an image tag's cell then gets the picture of the file it names, at
+// the tag's Width and Height in pixels (MiniExcel's AddPicture), or the tag's Alt text where there is no
+// file. A column's Format is its cells' display (number) format; the cells keep their values.
 using System.Data;
 using System.Text.RegularExpressions;
 using DocumentFormat.OpenXml.Packaging;
@@ -81,8 +82,10 @@ namespace Magicodes.ExporterAndImporter.Excel
             if (string.IsNullOrEmpty(fileName)) throw new ArgumentException("文件名必须填写!", nameof(fileName));
             if (!File.Exists(template)) throw new FileNotFoundException("模板文件不存在", template);
             Prepare(fileName);
-            var bytes = MiniExcelTemplate(File.ReadAllBytes(template));
+            var images = new List<ExportImageFieldAttribute>();
+            var bytes = MiniExcelTemplate(File.ReadAllBytes(template), images);
             MiniExcel.SaveAsByTemplate(fileName, bytes, data);
+            if (images.Count > 0) PlacePictures(fileName, images);
             return Task.FromResult(new ExportFileInfo(fileName, "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet"));
         }
 
@@ -191,8 +194,9 @@ namespace Magicodes.ExporterAndImporter.Excel
 
         static readonly Regex Tag = new Regex(@"\{\{(.*?)\}\}");
 
-        /// <summary>Copy of the template with Magicodes tags rewritten to MiniExcel's.</summary>
-        static byte[] MiniExcelTemplate(byte[] template)
+        /// <summary>Copy of the template with Magicodes tags rewritten to MiniExcel's; an image tag's settings go
+        /// into images and its cell is marked "[Image::index]" before the field.</summary>
+        static byte[] MiniExcelTemplate(byte[] template, List<ExportImageFieldAttribute> images)
         {
             using var ms = new MemoryStream();
             ms.Write(template, 0, template.Length);
@@ -214,12 +218,9 @@ namespace Magicodes.ExporterAndImporter.Excel
                         for (int i = 0; i < cells.Count; i++)
                         {
                             if (texts[i] == null || !texts[i].Contains("{{")) continue;
-                            var text = Tag.Replace(texts[i], m => "{{" + ToMiniTag(m.Groups[1].Value, list) + "}}");
+                            var text = Tag.Replace(texts[i], m => ImageMark(m.Groups[1].Value, images) + "{{" + ToMiniTag(m.Groups[1].Value, list) + "}}");
                             if (text == texts[i]) continue;
-                            cells[i].DataType = CellValues.InlineString;
-                            cells[i].CellValue = null;
-                            cells[i].RemoveAllChildren<InlineString>();
-                            cells[i].AppendChild(new InlineString(new Text(text)));
+                            SetText(cells[i], text);
                             changed = true;
                         }
                     }
@@ -228,6 +229,81 @@ namespace Magicodes.ExporterAndImporter.Excel
             }
             DefaultNamespace(ms);
             return ms.ToArray();
+        }
+
+        static void SetText(Cell cell, string text)
+        {
+            cell.DataType = CellValues.InlineString;
+            cell.CellValue = null;
+            cell.RemoveAllChildren<InlineString>();
+            cell.AppendChild(new InlineString(new Text(text)));
+        }
+
+        /// <summary>"Image::Photo?Width=120&amp;Height=90&amp;Alt=404" records its settings and gives its cell's mark; other tags give "".</summary>
+        static string ImageMark(string tag, List<ExportImageFieldAttribute> images)
+        {
+            tag = Regex.Replace(tag.Trim(), @"^Table\s*>>\s*[^|]+\|\s*|\s*\|\s*>>\s*Table$", "");
+            if (!tag.StartsWith("Image::")) return "";
+            var image = new ExportImageFieldAttribute();
+            foreach (var pair in tag.Split('?').Skip(1).FirstOrDefault()?.Split('&') ?? Array.Empty<string>())
+            {
+                var kv = pair.Split('=', 2);
+                var value = kv.Length > 1 ? kv[1].Trim() : "";
+                switch (kv[0].Trim().ToLowerInvariant())
+                {
+                    case "width": image.Width = int.Parse(value); break;
+                    case "height": image.Height = int.Parse(value); break;
+                    case "alt": image.Alt = value; break;
+                }
+            }
+            images.Add(image);
+            return "[Image::" + (images.Count - 1) + "]";
+        }
+
+        static readonly Regex Marked = new Regex(@"^\[Image::(\d+)\](.*)$", RegexOptions.Singleline);
+
+        /// <summary>Each marked cell of the filled file gets the picture of the file it names, at its tag's size, its row
+        /// made as tall; where there is no file, the tag's Alt text.</summary>
+        static void PlacePictures(string fileName, List<ExportImageFieldAttribute> images)
+        {
+            var pictures = new List<MiniExcelLibs.Picture.MiniExcelPicture>();
+            using (var doc = SpreadsheetDocument.Open(fileName, true))
+            {
+                var wb = doc.WorkbookPart;
+                var strings = wb.SharedStringTablePart?.SharedStringTable?.Elements<SharedStringItem>().Select(i => i.InnerText).ToList() ?? new List<string>();
+                foreach (var sheet in wb.Workbook.Sheets.Elements<DocumentFormat.OpenXml.Spreadsheet.Sheet>())
+                {
+                    var wsPart = (WorksheetPart)wb.GetPartById(sheet.Id);
+                    var changed = false;
+                    foreach (var row in wsPart.Worksheet.Descendants<Row>())
+                        foreach (var cell in row.Elements<Cell>())
+                        {
+                            var m = Marked.Match(CellText(cell, strings) ?? "");
+                            if (!m.Success) continue;
+                            var image = images[int.Parse(m.Groups[1].Value)];
+                            var bytes = ExportTable.ImageBytes(m.Groups[2].Value);
+                            SetText(cell, bytes == null ? image.Alt ?? "" : "");
+                            changed = true;
+                            if (bytes == null) continue;
+                            pictures.Add(new MiniExcelLibs.Picture.MiniExcelPicture
+                            {
+                                ImageBytes = bytes, SheetName = sheet.Name, CellAddress = cell.CellReference,
+                                WidthPx = image.Width, HeightPx = image.Height
+                            });
+                            // a pixel is 3/4 of a point
+                            if ((row.Height?.Value ?? 0) < image.Height * 0.75) { row.Height = image.Height * 0.75; row.CustomHeight = true; }
+                        }
+                    // MiniExcel adds the pictures to the sheet's drawing, but writes a broken one where the sheet has none
+                    if (pictures.Any(p => p.SheetName == sheet.Name) && wsPart.DrawingsPart == null)
+                    {
+                        var drawing = wsPart.AddNewPart<DrawingsPart>();
+                        drawing.WorksheetDrawing = new DocumentFormat.OpenXml.Drawing.Spreadsheet.WorksheetDrawing();
+                        wsPart.Worksheet.AddChild(new Drawing { Id = wsPart.GetIdOfPart(drawing) });
+                    }
+                    if (changed) wsPart.Worksheet.Save();
+                }
+            }
+            if (pictures.Count > 0) MiniExcel.AddPicture(fileName, pictures.ToArray());
         }
 
         /// <summary>The SDK saves a sheet with the "x:" prefix, but MiniExcel writes its rows unprefixed: the sheets
@@ -258,7 +334,7 @@ namespace Magicodes.ExporterAndImporter.Excel
             return null;
         }
 
-        /// <summary>"Table>>Items|No" -> "Items.No"; "Name|>>Table" and plain "Name" inside a table row -> "Items.Name"; "Image::Photo?w=1" -> "Photo".</summary>
+        /// <summary>"Table>>Items|No" -> "Items.No"; "Name|>>Table" and plain "Name" inside a table row -> "Items.Name"; "Image::Photo?w=1" -> "Photo" (marked by ImageMark).</summary>
         static string ToMiniTag(string tag, string list)
         {
             tag = tag.Trim();

@@ -151,22 +151,46 @@ namespace DORVOLIO.Tests
         public async Task J47_ImageExport()
         {
             var (_, fsql, report) = Shop();
-            var id = Order(fsql, DateTime.Today, ("A", 3, 1m, 0.21f), ("B", 2, 1m, 0.21f));
+            var id = Order(fsql, DateTime.Today, ("A", 3, 1m, 0.21f), ("B", 2, 1m, 0.21f), ("C", 1, 1m, 0.21f));
             var dir = Path.Combine(Path.GetTempPath(), "j47_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            File.WriteAllBytes(Path.Combine(dir, "A.jpg"), new byte[] { 0xFF, 0xD8, 0xFF, 0xD9 });
+            // photos (1x1 PNGs, red and blue) for A and B; C has none
+            var red = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGM4wcAAAAJcAMlDyBJGAAAAAElFTkSuQmCC");
+            var blue = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGNgYDgBAADMAMkncsFaAAAAAElFTkSuQmCC");
+            File.WriteAllBytes(Path.Combine(dir, "A.jpg"), red);
+            File.WriteAllBytes(Path.Combine(dir, "B.jpg"), blue);
             var template = Path.Combine(dir, "t.xlsx");
-            MiniExcelLibs.MiniExcel.SaveAs(template, new[] { new { A = "{{Table>>Data|ProductName}}", B = "{{Photo|>>Table}}" } }, printHeader: false);
+            MiniExcelLibs.MiniExcel.SaveAs(template, new[] { new { A = "{{Table>>Data|ProductName}}", B = "{{Image::Photo?Width=80&Height=60&Alt=sin foto|>>Table}}" } }, printHeader: false);
+            var photos = new[] { Path.Combine(dir, "A.jpg"), Path.Combine(dir, "B.jpg"), null };
+
+            // the .xlsx holds the two photos byte for byte, no path as text, and the tag's Alt text in the third row
+            void Pictures(string file)
+            {
+                using (var zip = System.IO.Compression.ZipFile.OpenRead(file))
+                {
+                    var media = zip.Entries.Where(e => e.FullName.StartsWith("xl/media/")).Select(e =>
+                    {
+                        using var ms = new MemoryStream();
+                        using (var s = e.Open()) s.CopyTo(ms);
+                        return Convert.ToBase64String(ms.ToArray());
+                    }).OrderBy(x => x).ToArray();
+                    Assert.Equal(new[] { red, blue }.Select(Convert.ToBase64String).OrderBy(x => x).ToArray(), media);
+                }
+                var cells = MiniExcelLibs.MiniExcel.Query(file).Cast<IDictionary<string, object>>().Select(r => r["B"] as string).ToArray();
+                Assert.Equal(new[] { "", "", "sin foto" }, cells.Select(c => c ?? "").ToArray());
+            }
 
             var top = report.销售排行榜带合计(DateTime.Today, DateTime.Today.AddDays(1), null).TopSaleList;
             var rows = await report.批量导出带图片(top, dir, Path.Combine(dir, "out.xlsx"), template);
-            // A has a photo in the folder, B has none
-            Assert.Equal(new[] { Path.Combine(dir, "A.jpg"), null }, rows.Select(a => a.Photo).ToArray());
+            Assert.Equal(photos, rows.Select(a => a.Photo).ToArray());
+            Pictures(Path.Combine(dir, "out.xlsx"));
             // the order's own exports find the same photos
             var lines = await report.批量导出带图片等(id, dir, Path.Combine(dir, "order.xlsx"), template);
-            Assert.Equal(new[] { Path.Combine(dir, "A.jpg"), null }, lines.Select(a => a.Photo).ToArray());
+            Assert.Equal(photos, lines.Select(a => a.Photo).ToArray());
+            Pictures(Path.Combine(dir, "order.xlsx"));
             lines = await report.导出提关单(id, dir, Path.Combine(dir, "customs.xlsx"), template);
-            Assert.Equal(new[] { Path.Combine(dir, "A.jpg"), null }, lines.Select(a => a.Photo).ToArray());
+            Assert.Equal(photos, lines.Select(a => a.Photo).ToArray());
+            Pictures(Path.Combine(dir, "customs.xlsx"));
         }
 
         [Fact]
