@@ -149,10 +149,17 @@ namespace DORVOLIO.Tests
             Assert.Equal(new[] { "通用配置", "配置1", "配置2", "配置3" }, svc._itemList.Select(a => a.SettingName));
             // and the settings object still reads back while the page is cached
             Assert.Equal(first.ID, svc.appSettingAPI.ID);
-            // the desktop program's list holds the 39 settings tagged Windows
-            var web = scope.ServiceProvider.GetRequiredService<ReportService>().GetWebConfig();
+            // the desktop program (Winform) lists every setting: the 39 tagged Windows and the 48 print-layout ones of Windows桌面
+            var report = scope.ServiceProvider.GetRequiredService<ReportService>();
+            var web = report.GetWebConfig();
             Assert.Equal(39, web.Count(a => a.平台 == DORVOLIO.Enums.平台.Windows));
+            Assert.Equal(48, web.Count(a => a.平台 == DORVOLIO.Enums.平台.Windows桌面));
             Assert.Contains(web, a => a.Name == "SST528");
+            var winform = report.GetWinformConfig().SelectMany(a => a.Sub设置 ?? new List<设置类> { a });
+            Assert.Equal(web.Select(a => a.Name).OrderBy(a => a), winform.Select(a => a.Name).OrderBy(a => a));
+            // the 461 settings page lists the AppSettingAPI's settings, SageCode among them
+            var api = report.GetAppSetting461Config(first).SelectMany(a => a.Sub设置).ToList();
+            Assert.Contains(api, a => a.Name == nameof(first.SageCode) && a.设置分组 == DORVOLIO.Enums.设置分组.进销存);
         }
 
         [Fact]

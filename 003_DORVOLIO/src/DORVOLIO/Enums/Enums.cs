@@ -40,9 +40,10 @@ namespace DORVOLIO.Enums
         单证,
     }
 
-    // Winform is the Windows desktop program: its settings lists (ReportService.2 GetWinformConfig, GetWebConfig) read the settings tagged Windows.
+    // Winform is the value 0, the platform of a 特性 that names none: GetPropertiesPOS(平台.Winform) filters on no platform, so the settings lists (ReportService.2) hold every setting.
     public enum 平台
     {
+        Winform,
         Windows桌面,
         正正,
         企业版,
@@ -59,7 +60,6 @@ namespace DORVOLIO.Enums
         Mini,
         Sage,
         Master,
-        Winform = Windows,
     }
 
     /// <summary>
