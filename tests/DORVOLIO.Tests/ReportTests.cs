@@ -581,6 +581,9 @@ namespace DORVOLIO.Tests
         {
             var (s, _, report) = Shop();
             var 公共 = s.ServiceProvider.GetRequiredService<GlobalValue>();
+            // the start's shop has no other store: none of its six empty slots is listed
+            Assert.False(report.多点数据预热());
+            Assert.Null(公共.多点数据);
             var files = new[] { "p1", "p2" }.Select(n => "sqlite:" + Path.Combine(Path.GetTempPath(), n + Guid.NewGuid().ToString("N") + ".db")).ToArray();
             公共.appSetting.COREIDS = files.Select((f, i) => new DORVOLIO.Helpers.COREIDS { Name = "S" + i, COREID = f }).ToList();
             // a store whose server is stopped: nothing listens on its port

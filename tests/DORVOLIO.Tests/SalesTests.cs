@@ -293,6 +293,13 @@ namespace DORVOLIO.Tests
             await pick.发送单据("tarjeta");
             var again = fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID == id).First();
             Assert.Equal(("服务中", "tarjeta"), (again.Status, again.PayMode));
+
+            // picking done on the start's shop, no branch set: the order is sent into the shop's own database
+            Assert.True(await pick.配货完成发送单据Reserve(pick.orderItem));
+            Assert.True(pick.ShowSuccess);
+            var orders = fsql.Select<Entity.OrdersLite>().OrderBy(a => a.OrderID).ToList();
+            Assert.Equal(new[] { (id, "被注销"), (id + 1, "服务中") }, orders.Select(a => (a.OrderID, a.Status)).ToArray());
+            Assert.Equal(new[] { 2m, 3m }, fsql.Select<Entity.OrderDetailsLite>().Where(a => a.OrderID == id + 1).OrderBy(a => a.Quantity).ToList(a => a.Quantity).ToArray());
         }
 
         [Fact]

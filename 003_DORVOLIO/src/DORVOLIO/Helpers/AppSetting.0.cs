@@ -33,8 +33,9 @@ namespace DORVOLIO.Helpers
         [JsonIgnore, Column(IsIgnore = true)]
         public string DSIDsin => (DSID ?? "").Replace(":", "").Replace(",", "").Replace(".", "").Replace("*", "");
         public string CachePath { get => GetValue<string>(nameof(CachePath)); set => SetValue(value); }
-        [Column(IsIgnore = true)]
-        public List<COREIDS> COREIDS { get => GetValue<List<COREIDS>>(nameof(COREIDS)) ?? new List<COREIDS>(); set => SetValue(value); }
+        /// <summary>分店槽位, 未设置时为 jfs 的六个槽 "1" 到 "6" (保存下来, 代码设定的槽位不丢失)</summary>
+        [Column(IsIgnore = true), JsonProperty(ObjectCreationHandling = ObjectCreationHandling.Replace)]
+        public List<COREIDS> COREIDS { get => GetValue<List<COREIDS>>(nameof(COREIDS)) ?? (List<COREIDS>)(_values[nameof(COREIDS)] = new List<COREIDS>(jfs)); set => SetValue(value); }
         [Column(IsIgnore = true)]
         public List<FTPs> FTPs { get => GetValue<List<FTPs>>(nameof(FTPs)) ?? new List<FTPs>(); set => SetValue(value); }
         [Column(IsIgnore = true)]
