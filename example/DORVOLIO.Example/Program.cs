@@ -161,16 +161,17 @@ namespace DORVOLIO.Example
 
         public async Task<string[]> 测试连接Async(string coreID, bool show_info = true)
         {
-            var conn = 连接字符串2020(coreID);
+            string[] conn = null;
             try
             {
+                conn = 连接字符串2020(coreID);
                 var ok = await Task.Run(() => connector.检测连接(connector.freeSqlSqlserver连接(conn[0])));
                 if (show_info) Console.WriteLine("测试连接 " + conn[1] + ": " + ok);
                 return ok ? conn : null;
             }
             catch (Exception ex)
             {
-                if (show_info) Console.WriteLine("测试连接 " + conn[1] + ": " + ex.Message);
+                if (show_info) Console.WriteLine("测试连接 " + conn?[1] + ": " + ex.Message);
                 return null;
             }
         }

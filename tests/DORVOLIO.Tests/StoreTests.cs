@@ -338,6 +338,12 @@ namespace DORVOLIO.Tests
             var svc = sp.GetRequiredService<MiniProgramOrderDataService>();
             await svc.Init(null);
 
+            // forwarding to the branch on the start's shop, where no branch is set: the connection error, no order written
+            Assert.True(await svc.连接并转发单据Reserve(second));
+            Assert.Equal((true, "连接分店出现错误"), (svc.ShowAlert, svc.MessageAlert));
+            Assert.Equal(0, fsql.Select<OrdersLite>().Count());
+            Assert.Equal(new[] { "发送成功", "发送成功" }, fsql.Select<MiniOrders>().ToList(a => a.Status));
+
             // two sent orders of one customer stop the forward and offer the merge, oldest first
             Assert.False(await svc.单据转WMS(second));
             Assert.True(svc.ShowMergeOrders);
