@@ -479,13 +479,21 @@ namespace DORVOLIO.Tests
         [Fact]
         public void J20_StockLocations()
         {
-            var (_, fsql, report) = Shop();
+            var (s, fsql, report) = Shop();
             fsql.Insert(new Entity.Stock { ProductID = 3 }).ExecuteAffrows();
             fsql.Insert(new Entity.Stock { ProductID = 3 }).ExecuteAffrows();
             fsql.Insert(new Entity.Stock { ProductID = 4 }).ExecuteAffrows();
 
             Assert.Equal(2, report.库位查询(3).Count);
             Assert.Equal(3, report.库位查询().Count);
+
+            // the one store set is stopped: nothing listens on its port
+            var port = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            port.Start();
+            s.ServiceProvider.GetRequiredService<GlobalValue>().appSetting.COREIDS[0].COREID = $"mysql:Server=127.0.0.1;Port={((System.Net.IPEndPoint)port.LocalEndpoint).Port};User ID=dorvolio;Password=dorvolio;Database=remoto";
+            port.Stop();
+            Assert.Null(report.各店库存());
+            Assert.Equal("多点数据预热出错", report.msgError);
         }
 
         [Fact]

@@ -87,7 +87,7 @@ else
 
         /// <summary>
         /// Builds the branch list from the app settings, skipping entries with no COREID. Returns
-        /// true whenever at least one entry exists, even if every connection fails.
+        /// true when at least one branch connected and the list was filled.
         /// </summary>
         public bool 多点数据预热()
         {
@@ -131,7 +131,7 @@ else
                     // The local entry always comes first, and its null SQL marks it as local. 多点数据
                     // is replaced only if at least one branch connected.
                     if (remoteStrList.Any()) _公共.多点数据 = [new RemoteStrs { Name = "本机", SQL = null }, .. remoteStrList];
-                    return true;
+                    return remoteStrList.Any();
                 }
 else
                     return false;
@@ -169,7 +169,7 @@ else
                     }
 
                     if (remoteStrList.Any()) _公共.多点数据 = [new RemoteStrs { Name = "本机", SQL = null }, .. remoteStrList];
-                    return true;
+                    return remoteStrList.Any();
                 }
                 else
                     return false;
