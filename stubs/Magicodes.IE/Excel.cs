@@ -1,10 +1,11 @@
 // Stand-in for Magicodes.IE.Excel: ExcelExporter writes real .xlsx files through MiniExcel, from a
 // class's [ExporterHeader] columns, from a DataTable, several blocks over one or more sheets, or by
 // filling an .xlsx template. Templates may use Magicodes' tags ({{Field}}, {{Table>>List|Field}},
-// {{Field|>>Table}}, {{Image::Field?...}}); they are rewritten to MiniExcel's ({{Field}}, {{List.Field}})
-// in a copy before MiniExcel fills it; an image tag's cell then gets the picture of the file it names, at
-// the tag's Width and Height in pixels (MiniExcel's AddPicture), or the tag's Alt text where there is no
-// file. A column's Format is its cells' display (number) format; the cells keep their values.
+// {{Field|>>Table}}, {{Object.Field}}, {{Image::Field?...}}); they are rewritten to MiniExcel's ({{Field}},
+// {{List.Field}}, a name of its own for a non-list object's field) in a copy before MiniExcel fills it;
+// an image tag's cell then gets the picture of the file it names, at the tag's Width and Height in pixels
+// (MiniExcel's AddPicture), or the tag's Alt text where there is no file. A column's Format is its
+// cells' display (number) format; the cells keep their values.
 using System.Data;
 using System.Text.RegularExpressions;
 using DocumentFormat.OpenXml.Packaging;
@@ -83,8 +84,12 @@ namespace Magicodes.ExporterAndImporter.Excel
             if (!File.Exists(template)) throw new FileNotFoundException("模板文件不存在", template);
             Prepare(fileName);
             var images = new List<ExportImageFieldAttribute>();
-            var bytes = MiniExcelTemplate(File.ReadAllBytes(template), images);
-            MiniExcel.SaveAsByTemplate(fileName, bytes, data);
+            // data's members, as MiniExcel reads them; MiniExcelTemplate adds the values of the objects' fields its tags name
+            var values = new Dictionary<string, object>();
+            foreach (var p in data.GetType().GetProperties().Where(p => p.GetIndexParameters().Length == 0)) values[p.Name] = p.GetValue(data);
+            foreach (var f in data.GetType().GetFields()) values[f.Name] = f.GetValue(data);
+            var bytes = MiniExcelTemplate(File.ReadAllBytes(template), images, values);
+            MiniExcel.SaveAsByTemplate(fileName, bytes, values);
             if (images.Count > 0) PlacePictures(fileName, images);
             return Task.FromResult(new ExportFileInfo(fileName, "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet"));
         }
@@ -196,7 +201,7 @@ namespace Magicodes.ExporterAndImporter.Excel
 
         /// <summary>Copy of the template with Magicodes tags rewritten to MiniExcel's; an image tag's settings go
         /// into images and its cell is marked "[Image::index]" before the field.</summary>
-        static byte[] MiniExcelTemplate(byte[] template, List<ExportImageFieldAttribute> images)
+        static byte[] MiniExcelTemplate(byte[] template, List<ExportImageFieldAttribute> images, Dictionary<string, object> values)
         {
             using var ms = new MemoryStream();
             ms.Write(template, 0, template.Length);
@@ -218,7 +223,7 @@ namespace Magicodes.ExporterAndImporter.Excel
                         for (int i = 0; i < cells.Count; i++)
                         {
                             if (texts[i] == null || !texts[i].Contains("{{")) continue;
-                            var text = Tag.Replace(texts[i], m => ImageMark(m.Groups[1].Value, images) + "{{" + ToMiniTag(m.Groups[1].Value, list) + "}}");
+                            var text = Tag.Replace(texts[i], m => ImageMark(m.Groups[1].Value, images) + "{{" + ObjectField(ToMiniTag(m.Groups[1].Value, list), values) + "}}");
                             if (text == texts[i]) continue;
                             SetText(cells[i], text);
                             changed = true;
@@ -303,6 +308,7 @@ namespace Magicodes.ExporterAndImporter.Excel
                     if (changed) wsPart.Worksheet.Save();
                 }
             }
+            using (var fs = File.Open(fileName, FileMode.Open)) DefaultNamespace(fs);
             if (pictures.Count > 0) MiniExcel.AddPicture(fileName, pictures.ToArray());
         }
 
@@ -342,6 +348,18 @@ namespace Magicodes.ExporterAndImporter.Excel
             if (m.Success) return m.Groups[1].Value.Trim() + "." + Field(m.Groups[2].Value);
             var field = Field(Regex.Replace(tag, @"\|\s*>>\s*Table$", ""));
             return list != null && !field.Contains('.') ? list + "." + field : field;
+        }
+
+        /// <summary>"TitleInfo.CompanyName", a property of the non-list object values["TitleInfo"], -> "TitleInfo:CompanyName",
+        /// that name given its value in values (MiniExcel reads a dotted name only as a list's rows); other fields unchanged.</summary>
+        static string ObjectField(string field, Dictionary<string, object> values)
+        {
+            var names = field.Split('.');
+            if (names.Length != 2 || !values.TryGetValue(names[0], out var owner) || owner is null or System.Collections.IEnumerable or DataTable) return field;
+            var property = owner.GetType().GetProperty(names[1]);
+            if (property == null) return field;
+            values[names[0] + ":" + names[1]] = property.GetValue(owner);
+            return names[0] + ":" + names[1];
         }
 
         static string Field(string tag)

@@ -669,20 +669,51 @@ namespace DORVOLIO.Tests
             var 公共 = s.ServiceProvider.GetRequiredService<GlobalValue>();
             公共.appSetting.TemplateOrderA4 = "J30_" + Guid.NewGuid().ToString("N");
             公共.appSetting.AfterCheckoutExportPath = Path.Combine(Path.GetTempPath(), "j30_" + Guid.NewGuid().ToString("N"));
-            MiniExcelLibs.MiniExcel.SaveAs(Path.Combine(StaticURL.TemplatePath, 公共.appSetting.TemplateOrderA4 + ".xlsx"),
-                new[] { new { A = "{{Table>>OrderDetailsRowIDs|ProductName}}", B = "{{Quantity|>>Table}}" } }, printHeader: false);
+            // the shop's and the customer's names, the logo (Alt text where Template/logo.jpg is missing), the lines
+            MiniExcelLibs.MiniExcel.SaveAs(Path.Combine(StaticURL.TemplatePath, 公共.appSetting.TemplateOrderA4 + ".xlsx"), new[] {
+                new { A = "{{TitleInfo.CompanyName}}", B = "{{Order.CompanyName}}" },
+                new { A = "{{Image::Photos.Logo?Width=80&Height=40&Alt=sin logo}}", B = "" },
+                new { A = "{{Table>>OrderDetailsRowIDs|ProductName}}", B = "{{Quantity|>>Table}}" } }, printHeader: false);
             var id = Order(fsql, DateTime.Today, ("A1", 1, 1m, 0.21f), ("A2", 2, 1m, 0.21f), ("A3", 3, 1m, 0.21f));
             var cid = (int)fsql.Insert(new Entity.Customers { CompanyName = "C1" }).ExecuteIdentity();
             fsql.Update<Entity.OrdersLite>().Set(a => a.CustomerID, cid).Where(a => a.OrderID == id).ExecuteAffrows();
+            var shop = new DORVOLIO.Models.Dto.TitleInfo { CompanyName = "Tienda J30" };
+            var logo = Path.Combine(StaticURL.TemplatePath, "logo.jpg");
+            var red = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAIAAACQd1PeAAAADElEQVR4nGM4wcAAAAJcAMlDyBJGAAAAAElFTkSuQmCC");
 
-            var (file, err) = await report.导出Excel带客户资料和合计(id, true, false, print: true, printerName: "A4-1", footerText: new List<string> { "left", "centre" });
-            Assert.Null(err);
-            var rows = MiniExcelLibs.MiniExcel.Query(file).Cast<IDictionary<string, object>>().ToList();
-            Assert.Equal(new[] { "A1", "A2", "A3" }, rows.Select(a => a["A"]?.ToString()).ToArray());
-            Assert.Equal(6m, rows.Sum(a => Convert.ToDecimal(a["B"])));
-            // printed: the same document is in the printer's spool
-            Assert.Contains("[A4-1] " + Path.GetFileName(file), File.ReadAllText(Path.Combine("printer", "a4.txt")));
-            Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(Path.Combine("printer", Path.GetFileName(file))));
+            // the document: names, logo cell, lines, the footer, and the pictures under xl/media
+            void Check(string file, string logoCell, byte[][] pictures)
+            {
+                var rows = MiniExcelLibs.MiniExcel.Query(file).Cast<IDictionary<string, object>>().ToList();
+                Assert.Equal(new[] { "Tienda J30", logoCell, "A1", "A2", "A3" }, rows.Select(a => a["A"]?.ToString() ?? "").ToArray());
+                Assert.Equal("C1", rows[0]["B"]);
+                Assert.Equal(6m, rows.Skip(2).Sum(a => Convert.ToDecimal(a["B"])));
+                using var zip = System.IO.Compression.ZipFile.OpenRead(file);
+                using (var sheet = new StreamReader(zip.GetEntry("xl/worksheets/sheet1.xml").Open()))
+                    Assert.Contains("<oddFooter>&amp;Lleft&amp;Ccentre</oddFooter>", sheet.ReadToEnd());
+                Assert.Equal(pictures.Select(Convert.ToBase64String), zip.Entries.Where(e => e.FullName.StartsWith("xl/media/")).Select(e =>
+                {
+                    using var ms = new MemoryStream();
+                    using (var media = e.Open()) media.CopyTo(ms);
+                    return Convert.ToBase64String(ms.ToArray());
+                }));
+            }
+
+            // logo.jpg is read only by this export; it is removed again for the Alt case
+            File.WriteAllBytes(logo, red);
+            try
+            {
+                var (file, err) = await report.导出Excel带客户资料和合计(id, true, false, print: true, printerName: "A4-1", footerText: new List<string> { "left", "centre" }, titleInfo: shop);
+                Assert.Null(err);
+                Check(file, "", new[] { red });
+                // printed: the same document is in the printer's spool
+                Assert.Contains("[A4-1] " + Path.GetFileName(file), File.ReadAllText(Path.Combine("printer", "a4.txt")));
+                Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(Path.Combine("printer", Path.GetFileName(file))));
+            }
+            finally { File.Delete(logo); }
+            var (noLogo, error) = await report.导出Excel带客户资料和合计(id, true, false, footerText: new List<string> { "left", "centre" }, titleInfo: shop);
+            Assert.Null(error);
+            Check(noLogo, "sin logo", Array.Empty<byte[]>());
         }
 
         [Fact]

@@ -77,6 +77,8 @@ namespace DORVOLIO.Services
                     aModel.Customers.PayDate =
                         aModel.OrderDate.AddDays(aModel.Customers.PayDays.ToDbl()).Date;
                 }
+                // CompanyName is no column: the document and its file name take the customer's.
+                aModel.CompanyName = aModel.Customers.CompanyName;
 
                 orderExport.Order = aModel;
                 if (option.打印税率信息)
