@@ -711,9 +711,16 @@ namespace DORVOLIO.Tests
             File.WriteAllBytes(logo, red);
             try
             {
-                var (file, err) = await report.导出Excel带客户资料和合计(id, true, false, print: true, printerName: "A4-1", footerText: new List<string> { "left", "centre" }, titleInfo: shop);
+                var (pdf, err) = await report.导出Excel带客户资料和合计(id, true, true, print: true, printerName: "A4-1", footerText: new List<string> { "left", "centre" }, titleInfo: shop);
                 Assert.Null(err);
+                var file = Path.ChangeExtension(pdf, ".xlsx");
                 Check(file, "", new[] { red });
+                // its PDF shows the names, the lines, the footer and the logo
+                using (var doc = UglyToad.PdfPig.PdfDocument.Open(pdf))
+                {
+                    Assert.Equal("Tienda J30 C1 A1 1 A2 2 A3 3 left centre", string.Join(" ", doc.GetPages().SelectMany(p => p.GetWords()).Select(w => w.Text)));
+                    Assert.Single(doc.GetPage(1).GetImages());
+                }
                 // printed: the same document is in the printer's spool
                 Assert.Contains("[A4-1] " + Path.GetFileName(file), File.ReadAllText(Path.Combine("printer", "a4.txt")));
                 Assert.Equal(File.ReadAllBytes(file), File.ReadAllBytes(Path.Combine("printer", Path.GetFileName(file))));
