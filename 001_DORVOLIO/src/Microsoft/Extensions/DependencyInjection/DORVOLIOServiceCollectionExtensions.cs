@@ -13,6 +13,7 @@ public static class DORVOLIOServiceCollectionExtensions
 
     public static IServiceCollection AddDorvolioServices(this IServiceCollection services, DorvolioServicesExtensions configureOptions = null)
     {
+        configureOptions ??= new DorvolioServicesExtensions();
         _config = configureOptions.Configuration;
 
         // Add DORVOLIO.API services
@@ -45,10 +46,13 @@ public static class DORVOLIOServiceCollectionExtensions
         services.AddTransient<Connector>();
 
         // 根据Configuration设置缓存服务
-        services.AddSingleton(_config);
+        if (_config != null)
+        {
+            services.AddSingleton(_config);
+        }
         if (configureOptions.UseRedisServer)
         {
-            var csredis = new CSRedisClient(_config["RedisServer"] ?? configureOptions.RedisServer??"127.0.0.1:6379,password=<REDIS_PASSWORD>,poolsize=50,ssl=false,writeBuffer=10240");
+            var csredis = new CSRedisClient(_config?["RedisServer"] ?? configureOptions.RedisServer??"127.0.0.1:6379,password=<REDIS_PASSWORD>,poolsize=50,ssl=false,writeBuffer=10240");
             // 初始化 RedisHelper
             RedisHelper.Initialization(csredis);
             // 自带Redis具体实现
