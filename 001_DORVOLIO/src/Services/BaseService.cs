@@ -46,6 +46,7 @@ public class BaseService<TModel> : DataTableBase, IBaseService<TModel>, IDisposa
 
     #region 属性
     private int 搜索次数 = 0;
+    protected int 查询代次 = 0;
     public bool isAsync搜索 = false;
 
     public AppSetting appSetting { get => _appSetting; set { if (Equals(_appSetting, value)) return; _appSetting = value; OnPropertyChanged(); } }
@@ -588,6 +589,7 @@ public class BaseService<TModel> : DataTableBase, IBaseService<TModel>, IDisposa
         Debug.WriteLine($"\r\n[{Title}]搜索次数: {搜索次数}\r\n");
         if (!增量调入)
         {
+            查询代次++;
             _itemList.Clear();
             ItemListOb.Clear();
             NameList.Clear();
@@ -626,7 +628,10 @@ public class BaseService<TModel> : DataTableBase, IBaseService<TModel>, IDisposa
                     .Count(out 记录数量)
                     .Page(页码, 分页数量);
 
+        var 代次 = 查询代次;
         var items = isAsync搜索 ? await select.ToListAsync() : select.ToList();
+        // Rows from a query started before the list was last cleared are dropped.
+        if (代次 != 查询代次) return;
         try
         {
             foreach (var item in items)
