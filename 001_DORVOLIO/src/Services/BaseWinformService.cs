@@ -21,7 +21,7 @@ namespace DORVOLIO.Services
             try
             {
                 var orderList_tmp = orderList.AsQueryable();
-                orderList = orderList_tmp.OrderBy(property, sortMode == "asc").ToList();
+                orderList = orderList_tmp.OrderBy(property, sortMode != "asc").ToList();
             }
             catch { }
             finally { }
