@@ -1079,7 +1079,7 @@ namespace DORVOLIO.Services
                 dBConnector.旧升级(constr, fsql);
             }
             int verFinal = 146;
-            var version2 = fsql.Select<global::DORVOLIO.Models.Entity.StringK>().Where(a => a.TaxType == 5).ToOne().LanguageName;
+            var version2 = fsql.Select<global::DORVOLIO.Models.Entity.StringK>().Where(a => a.TaxType == 5).ToOne()?.LanguageName ?? "0";
             // A missing or non-numeric version text is treated as "0".
             if (!version2.IsNumeric()) version2 = "0";
             // The version for this chain is stored as text in StringK.LanguageName on the row
@@ -1226,6 +1226,7 @@ IF OBJECT_ID(N'[dbo].[FK_Purchase Details_Purchase]', 'F') IS NOT NULL ALTER TAB
                         default:
                             if (logger != null) logger.LogCritical("[" + dbname + "] 数据库版本为无效的版本");
                             NLogUtil.WriteDBLog(NLog.LogLevel.Error, LogType.系统, "[" + dbname + "] 数据库版本为无效的版本", null, null);
+                            fsql.Update<StringK>().SetDto(new Dictionary<string, dynamic> { { nameof(DORVOLIO.Models.Entity.StringK.LanguageName), (Convert.ToInt32(version2) + 1).ToString() } }).Where(a => a.TaxType == 5).ExecuteAffrows();
                             break;
                     }
                 }
@@ -1240,7 +1241,7 @@ IF OBJECT_ID(N'[dbo].[FK_Purchase Details_Purchase]', 'F') IS NOT NULL ALTER TAB
                 }
                 // The version is re-read from the database instead of being tracked locally, so
                 // the loop only advances on what was actually saved.
-                version2 = fsql.Select<global::DORVOLIO.Models.Entity.StringK>().Where(a => a.TaxType == 5).ToOne().LanguageName;
+                version2 = fsql.Select<global::DORVOLIO.Models.Entity.StringK>().Where(a => a.TaxType == 5).ToOne()?.LanguageName ?? (Convert.ToInt32(version2) + 1).ToString();
             }
         }
         /// <summary>
@@ -1257,7 +1258,7 @@ IF OBJECT_ID(N'[dbo].[FK_Purchase Details_Purchase]', 'F') IS NOT NULL ALTER TAB
         /// </summary>
         private string TableColumnSetDefaultValue(string tablename, string columnsName, string defaultValue)
         {
-            return $@"IF EXISTS (SELECT name FROM sysobjects WHERE id = ( SELECT syscolumns.cdefault FROM sysobjects 
+            return $@"IF NOT EXISTS (SELECT name FROM sysobjects WHERE id = ( SELECT syscolumns.cdefault FROM sysobjects 
                     INNER JOIN syscolumns ON sysobjects.Id = syscolumns.Id
                         WHERE sysobjects.name = N'{tablename.TrimStart('[').TrimEnd(']')}' AND syscolumns.name = N'{columnsName}' ) )
                      ALTER TABLE {tablename}  ADD  DEFAULT (('{defaultValue}')) FOR[{columnsName}];";
