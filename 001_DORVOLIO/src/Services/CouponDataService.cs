@@ -482,11 +482,11 @@ namespace DORVOLIO.Services
                     SysLog类型.年回馈代金券, "处理月消费大于年终消费阈值"
                     );
                 // Once an annual voucher has been issued, further over-threshold months only clear
-                // MonthlyConsumption and never issue another.
+                // AnnualConsumption and never issue another.
                 if (vipData.IsUsedAnnualOff)  //如果已生成优惠券
                 {
                     _log.sale(OrderID, $"({System.Environment.MachineName}){UidPublic}  [{vipData.Open_id}]已使用年结送优惠券,清空年消费总额", 0, SysLog类型.年回馈代金券, "处理月消费大于年终消费阈值");
-                    vipData.MonthlyConsumption = 0;
+                    vipData.AnnualConsumption = 0;
                 }
                 else if ((年反馈 || 指定日期.Date == lastDayThisYear || (公共.appSetting?.TestMonthlyOff ?? false))
                     && vipData.MonthlyConsumptionOverValueTimes >= 12) //年回馈金
