@@ -46,7 +46,7 @@ namespace DORVOLIO.Services {
             set {
                 if (subFolder == value) return;
                 subFolder = value;
-                this.OnPropertyChanged(anz.子目录);
+                this.OnPropertyChanged(nameof(子目录));
             }
         }
 
