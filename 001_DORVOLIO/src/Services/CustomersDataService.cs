@@ -78,6 +78,7 @@ namespace DORVOLIO.Services
         }
         public List<CustomersLite> 查询()
         {
+            var NewVIPID = 解码会员卡(SearchText);
             var I = Fsql.Select<CustomersLite>()
                 .WhereIf(!string.IsNullOrEmpty(SearchText) && !SearchModeLite, a => a.CompanyName.Contains(SearchText) || a.ContactName.Contains(SearchText) || a.Phone.Contains(SearchText) || a.Address.Contains(SearchText) || a.City.Contains(SearchText) || a.UUID.Contains(SearchText) || a.VIPID.Contains(SearchText) || a.TaxNumber.Contains(SearchText))
                 .WhereIf(!string.IsNullOrEmpty(SearchText) && SearchModeLite, a => a.CompanyName.StartsWith(SearchText) || a.Phone.StartsWith(SearchText) || a.VIPID.StartsWith(NewVIPID) || a.TaxNumber.StartsWith(SearchText))
