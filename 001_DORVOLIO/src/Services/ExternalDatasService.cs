@@ -506,15 +506,15 @@ namespace DORVOLIO.Services
             var _ = obj.Select<Gwpos.Btype>().OrderBy(a => a.ROWINDEX).ToList();
             _.ForEach(a =>
             {
-                a.bfullname = a.bfullname.Trim();
-                a.btypeid = a.btypeid.Trim();
-                a.Area = a.Area.Trim();
-                a.TelAndAddress = a.TelAndAddress.Trim();
-                a.TaxNumber = a.TaxNumber.Trim();
-                a.PostCode = a.PostCode.Trim();
-                a.city = a.city.Trim();
-                a.province = a.province.Trim();
-                a.region = a.region.Trim();
+                a.bfullname = a.bfullname?.Trim();
+                a.btypeid = a.btypeid?.Trim();
+                a.Area = a.Area?.Trim();
+                a.TelAndAddress = a.TelAndAddress?.Trim();
+                a.TaxNumber = a.TaxNumber?.Trim();
+                a.PostCode = a.PostCode?.Trim();
+                a.city = a.city?.Trim();
+                a.province = a.province?.Trim();
+                a.region = a.region?.Trim();
             });
             return _;
 
