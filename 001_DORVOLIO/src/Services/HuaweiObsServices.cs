@@ -563,7 +563,7 @@ namespace DORVOLIO.Services
         public static string ValidAvatarFormat = "jpg;png;bmp;gif;jpeg;jfif;tiff;tga;webp;pbm;";
         public static bool CheckValidAvatarFormat(string format)
         {
-            return ValidAvatarFormat.Split(';').Any(f => format.IndexOf(f, StringComparison.OrdinalIgnoreCase) >= 0); 
+            return ValidAvatarFormat.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Any(f => format.IndexOf(f, StringComparison.OrdinalIgnoreCase) >= 0); 
         }
     }
 }
