@@ -258,7 +258,7 @@ namespace DORVOLIO.Services
 
                 添加新商品(items, fsql, ref counts, ref faildcounts, existDatas編號Only, cates, suppliers);
 
-                // This step always uses _state.fsql, whatever 多点数据选定 is set to.
+                // This step uses the connection selected by 多点数据选定, like the steps above.
                 同步商品备注到颜色分类表(true, 覆盖颜色, items);
             }
             catch (Exception ex)
@@ -535,15 +535,16 @@ namespace DORVOLIO.Services
             // items. Existing products can therefore also gain new Spec rows.
             if (items == null || !items.Any()) return;
 
-            var repositorySpecsForm = _state.fsql.GetRepository<SpecList>();
-            var repository = _state.fsql.GetRepository<ProductsDtoSpec>();
-            var repositorySpec = _state.fsql.GetRepository<Spec>();
+            var fsql = 多点数据选定 == null ? _state.fsql : _connector.ib连接数据(多点数据选定, 多点数据选定);
+            var repositorySpecsForm = fsql.GetRepository<SpecList>();
+            var repository = fsql.GetRepository<ProductsDtoSpec>();
+            var repositorySpec = fsql.GetRepository<Spec>();
 
             // 使用OptionS1 selects whether OptionS1 or Remark is the source text.
             var remarks = repository.Where(a => !string.IsNullOrWhiteSpace(使用OptionS1 ? a.OptionS1 : a.Remark)).GroupBy(a => 使用OptionS1 ? a.OptionS1 : a.Remark).Select(a => a.Key).ToList();
 
             //本地资料库的specs
-            var exist = _state.fsql.Select<Spec>().IncludeMany(a => a.childList).ToList();
+            var exist = fsql.Select<Spec>().IncludeMany(a => a.childList).ToList();
 
 
             //需添加的specs
@@ -574,11 +575,11 @@ namespace DORVOLIO.Services
             //更新 Products规格表
             List<string> barcodes = items != null ? items.Where(a => !string.IsNullOrWhiteSpace(使用OptionS1 ? a.OptionS1 : a.Remark)).Select(a => a.BarCode).ToList() : null;
             // Specs are reloaded so that the ones just inserted have IDs.
-            var exists = _state.fsql.Select<Spec>().IncludeMany(a => a.childList).ToList();
+            var exists = fsql.Select<Spec>().IncludeMany(a => a.childList).ToList();
             var existsFull = repositorySpecsForm.Select.ToList();
-            // With 覆盖颜色, the imported barcodes are relinked. Otherwise only products whose text
-            // produced a new Spec are considered.
-            var datas = 覆盖颜色 ? repository.Where(a => !string.IsNullOrWhiteSpace(使用OptionS1 ? a.OptionS1 : a.Remark) && barcodes.Contains(a.BarCode)).ToList() : repository.Where(a => !string.IsNullOrWhiteSpace(使用OptionS1 ? a.OptionS1 : a.Remark) && newspecs.Contains(使用OptionS1 ? a.OptionS1 : a.Remark)).ToList();
+            // With 覆盖颜色, the imported barcodes are relinked. Otherwise the imported products and
+            // products whose text produced a new Spec are considered.
+            var datas = 覆盖颜色 ? repository.Where(a => !string.IsNullOrWhiteSpace(使用OptionS1 ? a.OptionS1 : a.Remark) && barcodes.Contains(a.BarCode)).ToList() : repository.Where(a => !string.IsNullOrWhiteSpace(使用OptionS1 ? a.OptionS1 : a.Remark) && (barcodes.Contains(a.BarCode) || newspecs.Contains(使用OptionS1 ? a.OptionS1 : a.Remark))).ToList();
             var newSpecsFormValues = new List<SpecList>();
             foreach (var item in datas)
             {
@@ -588,7 +589,7 @@ namespace DORVOLIO.Services
                 // Without 覆盖颜色, a product that already has any link is left alone.
                 if (覆盖颜色 || cnt == 0)
                 {
-                    if (覆盖颜色 && cnt > 0) _state.fsql.Delete<SpecList>().Where(a => a.ProductID == item.ProductID).ExecuteAffrows();
+                    if (覆盖颜色 && cnt > 0) fsql.Delete<SpecList>().Where(a => a.ProductID == item.ProductID).ExecuteAffrows();
                     var specid = exists.Where(a => a.childs.Equals(使用OptionS1 ? item.OptionS1 : item.Remark)).Take(1)?.FirstOrDefault()?.SpecID;
                     // A product whose text matches no Spec gets no link.
                     if (specid != null) newSpecsFormValues.Add(new SpecList { ProductID = item.ProductID, SpecID = specid });
