@@ -234,6 +234,7 @@ namespace DORVOLIO.Services
                     break;
                 case ExportType.WordXDocument:
                     MiniWord.SaveAsByTemplate(stream, templatePath, items);
+                    stream.Seek(0, SeekOrigin.Begin);
                     fileName = fileName + ".docx";
                     break;
                 default:
