@@ -83,10 +83,10 @@ namespace DORVOLIO.Services
         public override async void 自定义查询(BindingList<Sys_log_All> itemList)
         {
             // The date range runs from FirstSecond of the start date to LastSecond of the end
-            // date. It is applied only when 起始日期 has a value.
+            // date, or of the start date when no end date is set. It is applied only when 起始日期 has a value.
             ISelect<Sys_log_All> selectDto = Fsql.Select<Sys_log_All>()
                     .WhereIf(!string.IsNullOrEmpty(SelectedLogType) && SelectedLogType != SysLog类型.全部.ToString(), a => a.Employye.Contains(SelectedLogType))
-                    .WhereIf(起始日期.HasValue, a => a.OrderDate.Value.Between(起始日期.Value.FirstSecond(), 结束日期.Value.LastSecond()));
+                    .WhereIf(起始日期.HasValue, a => a.OrderDate.Value.Between(起始日期.Value.FirstSecond(), (结束日期 ?? 起始日期).Value.LastSecond()));
             if (!string.IsNullOrWhiteSpace(SearchText))
             {
                 // A match mode outside the four cases adds no text filter, so only the type and
@@ -137,7 +137,7 @@ namespace DORVOLIO.Services
             var selectDto = Fsql.Select<Sys_log_All>()
                     .WhereIf(类型 != SysLog类型.全部, a => a.type == 类型).WhereIf(sqlstr != null, sqlstr)
                     .WhereIf(!string.IsNullOrEmpty(SelectedLogType) && SelectedLogType != SysLog类型.全部.ToString(), a => a.Employye.Contains(SelectedLogType))
-                    .WhereIf(_起始日期.HasValue, a => a.OrderDate.Value.Between(_起始日期.Value.FirstSecond(), _结束日期.Value.LastSecond()));
+                    .WhereIf(_起始日期.HasValue, a => a.OrderDate.Value.Between(_起始日期.Value.FirstSecond(), (_结束日期 ?? _起始日期).Value.LastSecond()));
             if (!string.IsNullOrWhiteSpace(searchText))
             {
                 switch (匹配方式)
@@ -179,7 +179,7 @@ namespace DORVOLIO.Services
         public List<ListOrderID> 操作日志OrderID列表()
         {
             return Fsql.Select<Sys_log_All>().WhereIf(!string.IsNullOrEmpty(SelectedLogType) && SelectedLogType != SysLog类型.全部.ToString(), a => a.Employye.Contains(SelectedLogType))
-                    .WhereIf(起始日期.HasValue, a => a.OrderDate.Value.Between(起始日期.Value.FirstSecond(), 结束日期.Value.LastSecond()))
+                    .WhereIf(起始日期.HasValue, a => a.OrderDate.Value.Between(起始日期.Value.FirstSecond(), (结束日期 ?? 起始日期).Value.LastSecond()))
                 .GroupBy(a => a.OrderID).Having(a => a.Count() > 1).ToList(a => new ListOrderID { OrderID = a.Key });
         }
 
