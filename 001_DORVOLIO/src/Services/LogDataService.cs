@@ -95,13 +95,13 @@ namespace DORVOLIO.Services
 
         public override async void 自定义查询(BindingList<Sys_log_All> itemList)
         {
-            // The range reads both dates only when 起始日期 is set, so 结束日期 must also hold a value
-            // then. Between includes both ends.
+            // The range applies only when 起始日期 is set; without 结束日期 it ends with the start
+            // date's day. Between includes both ends.
             var selectDto = Fsql.Select<Sys_log_All>()
                 .WhereIf(!string.IsNullOrEmpty(SelectedLogType) && SelectedLogType != SysLog类型.无.ToString()
                 , a => a.Employye.Contains(SelectedLogType))
                 .WhereIf(起始日期 != null
-                , a => a.OrderDate.Value.Between(起始日期.Value.FirstSecond(), 结束日期.Value.LastSecond()));
+                , a => a.OrderDate.Value.Between(起始日期.Value.FirstSecond(), (结束日期 ?? 起始日期).Value.LastSecond()));
 
             // FreeSql's select builder changes in place, so Where calls whose result is discarded
             // still narrow selectDto. A match mode not listed adds no text filter.
@@ -162,7 +162,7 @@ namespace DORVOLIO.Services
                 .WhereIf(!string.IsNullOrEmpty(SelectedLogType) && SelectedLogType != SysLog类型.无.ToString()
                 , a => a.Employye.Contains(SelectedLogType))
                 .WhereIf(_起始日期 != null
-                , a => a.OrderDate.Value.Between(_起始日期.Value.FirstSecond(), _结束日期.Value.LastSecond()));
+                , a => a.OrderDate.Value.Between(_起始日期.Value.FirstSecond(), (_结束日期 ?? _起始日期).Value.LastSecond()));
 
             if (!String.IsNullOrWhiteSpace(searchText))
             {
