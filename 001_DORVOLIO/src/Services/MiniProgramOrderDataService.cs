@@ -436,10 +436,9 @@ namespace DORVOLIO.Services {
                 fsqlRemote.Insert(miniOrderDetails).ExecuteAffrows();
                 // Reached only after the header and the lines were inserted. An exception earlier
                 // returns (false, message) and leaves the mini order's status unchanged. The save
-                // writes back every field of the passed object, including any values edited for
-                // display.
+                // writes back only the status, so values edited for display are not stored.
                 objOneItem订单.Status = Status;
-                await Fsql.GetRepository<MiniOrders>().InsertOrUpdateAsync(objOneItem订单);
+                await Fsql.Update<MiniOrders>().Set(a => a.Status == Status).Where(a => a.MiniOrderId == objOneItem订单.MiniOrderId).ExecuteAffrowsAsync();
                 return (true, null);
             } catch (Exception ex) {
                 return (false, ex.Message);
@@ -622,7 +621,7 @@ namespace DORVOLIO.Services {
 
 
                 objOneItem订单.Status = Status;
-                _state.fsql.GetRepository<MiniOrders>().InsertOrUpdate(objOneItem订单);
+                _state.fsql.Update<MiniOrders>().Set(a => a.Status == Status).Where(a => a.MiniOrderId == objOneItem订单.MiniOrderId).ExecuteAffrows();
 
                 // Second phase of the ERP header: ORDERID_0 is set to the identity returned by the
                 // insert, the header is marked "Completado" and gets APPORDERID_0 "EMB_" plus the
