@@ -14,7 +14,7 @@ namespace DORVOLIO.Services
         /// descending order.
         /// </summary>
         string sqlstr = @"SELECT  MiniOrdersDetails.ProductName, MiniOrdersDetails.UserCode, 
-            MiniOrdersDetails.BarCode,count( MiniOrdersDetails.Quantity ) as Quantity
+            MiniOrdersDetails.BarCode,sum( MiniOrdersDetails.Quantity ) as Quantity
 FROM    MiniOrdersDetails INNER JOIN
             MiniOrders ON MiniOrdersDetails.MiniOrderId = MiniOrders.MiniOrderID
 			where MiniOrders.Status=N'发送成功'
