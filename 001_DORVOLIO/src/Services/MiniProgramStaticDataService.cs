@@ -106,7 +106,7 @@ Order by a.日期
 ";
 
         string 报表3 = @"SELECT  MiniOrdersDetails.ProductName, MiniOrdersDetails.UserCode, 
-            MiniOrdersDetails.BarCode,count( MiniOrdersDetails.Quantity ) as Quantity
+            MiniOrdersDetails.BarCode,sum( MiniOrdersDetails.Quantity ) as Quantity
 FROM    MiniOrdersDetails INNER JOIN
             MiniOrders ON MiniOrdersDetails.MiniOrderId = MiniOrders.MiniOrderID
 			where CONVERT(VARCHAR(10), MiniOrders.OrderDate, 121) BETWEEN 'date1' and 'date2'
