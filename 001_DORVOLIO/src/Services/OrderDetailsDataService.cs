@@ -168,7 +168,8 @@ namespace DORVOLIO.Services
 
             // orderItem must be loaded before 计算合计, which writes the subtotal into it.
             orderItem = Fsql.Select<OrdersLite>().Include(a => a.Customers).Where(a=>a.OrderID == OrderID).First();
-            await 计算合计(false);
+            if (orderItem != null)
+                await 计算合计(false);
 
             // The grid is read-only unless the order exists and its status is neither "已结账" nor
             // "被注销".
@@ -556,9 +557,9 @@ namespace DORVOLIO.Services
                 OrderDetailsLite pline = oneline as OrderDetailsLite;
 
                 pline.Quantity += 1;
+                pline.Total = pline.Quantity * pline.UnitPrice * (new decimal(100) - Convert.ToDecimal(pline.Discount)) / new decimal(100);
                 await global::FreeSqlDbContextExtensions.GetRepository<OrderDetailsLite>(Fsql).InsertOrUpdateAsync(pline, default(CancellationToken));
 
-                pline.Total = pline.Quantity * pline.UnitPrice * (new decimal(100) - Convert.ToDecimal(pline.Discount)) / new decimal(100);
             }
 
             await 计算合计(true);
@@ -579,9 +580,9 @@ namespace DORVOLIO.Services
             {
                 OrderDetailsLite pline = oneline as OrderDetailsLite;
                 pline.Quantity -= 1;
+                pline.Total = pline.Quantity * pline.UnitPrice * (new decimal(100) - Convert.ToDecimal(pline.Discount)) / new decimal(100);
                 await global::FreeSqlDbContextExtensions.GetRepository<OrderDetailsLite>(Fsql).InsertOrUpdateAsync(pline, default(CancellationToken));
 
-                pline.Total = pline.Quantity * pline.UnitPrice * (new decimal(100) - Convert.ToDecimal(pline.Discount)) / new decimal(100);
             }
 
             await 计算合计(true);
