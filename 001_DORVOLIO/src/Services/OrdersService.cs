@@ -83,9 +83,9 @@ namespace DORVOLIO.Services
                     }
                 }
                 catch { }
-                // The insert always goes through the session connection, even when fsql above
-                // points at a branch store.
-                long 单号 = Convert.ToInt32(_state.fsql.Insert(z).ExecuteIdentity());
+                // The insert goes through the connection chosen above, so a branch store gets the
+                // header in its own database.
+                long 单号 = Convert.ToInt32(fsql.Insert(z).ExecuteIdentity());
                 if (Options.OrderCheckStockInDefaultAlmacen)
                 {
                     // Stores a reference key in the order's fjson only when stock is checked in
@@ -2002,11 +2002,12 @@ namespace DORVOLIO.Services
                             LabelCustomer = name;
                             // No DNI is taken to mean a RUC (company) result. Only in that case
                             // are the address fields filled, and only where they are still empty,
-                            // so existing data is never overwritten.
+                            // so existing address data is never overwritten.
                             bool isRuc = string.IsNullOrEmpty(res.data.dni);
                             if (isRuc)
                             {
                                 var cusinfo = fsql.Select<CustomersLite>().Where(a => a.CustomerID == CID).First();
+                                cusinfo.CompanyName = name;
                                 if (string.IsNullOrEmpty(cusinfo.Address)) cusinfo.Address = res.data.address;
                                 if (string.IsNullOrEmpty(cusinfo.Region)) cusinfo.Region = res.data.region;
                                 if (string.IsNullOrEmpty(cusinfo.City)) cusinfo.City = res.data.province;
