@@ -138,7 +138,7 @@ namespace DORVOLIO.Services {
             if (_公共.appSetting.TicketWithRemarkLite) {
                 // IndexOf must be greater than zero, so a remark that starts with "备注:" is printed
                 // whole, while "Table 4 备注:no ice" prints as "备注:no ice".
-                var rem = Order.Remark.IndexOf ("备注:") > 0 ? Order.Remark.Substring (Order.Remark.IndexOf ("备注:")) : Order.Remark;
+                var rem = Order.Remark?.IndexOf ("备注:") > 0 ? Order.Remark.Substring (Order.Remark.IndexOf ("备注:")) : Order.Remark;
                 ObjectUtils.AddNewLine (ref strOutputData, "Nota:" + rem + Order.FreePosRemark, true);
             }
             if (_公共.appSetting.RebuEnable) {
