@@ -63,7 +63,7 @@ namespace DORVOLIO.Services
                 row.Bank = g.Sum(a => a.Bank);
                 row.PayOthers = g.Sum(a => a.PayOthers);
                 return row;
-            }).First();
+            }).FirstOrDefault() ?? new OrdersPaymode2 { ShopName = "TOTAL", OrderDate2 = null };
             res.Add(total);
 
             return res;
