@@ -80,8 +80,8 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
         if (a != null)
         {
             aa.CustomerID = a.CustomerID;
-            var b = db.Update<Customers>().SetSource(aa).UpdateColumns(a => new {a.VIPID}).ExecuteAffrows();
-            return a;
+            var b = db.Update<Customers>().SetSource(aa).ExecuteAffrows();
+            return db.Select<Customers>().Where(a=>a.VIPID == VIPID).First();
         }
         else
         {
