@@ -194,7 +194,7 @@ namespace DORVOLIO.Services {
                     // skip both allocation and the S0 fallback, serial stays 0, and 0 is what the
                     // method returns.
                     如果订单某序列缺失重新检查序列分配表(OrderID, null, null, 序列);
-                    序号 = (int)res.GetType().GetProperty("AlbaranID").GetValue(res);
+                    序号 = (int?)res.GetType().GetProperty("AlbaranID").GetValue(res) ?? 0;
                 }
 
 
@@ -213,7 +213,6 @@ namespace DORVOLIO.Services {
                 // passed in 序号 was already matched against the order itself. A clash counts only
                 // against other orders with StatusN 6 that are not deleted.
                 if(序号 == null) {
-                    序号 = serial;
                     switch(序列) {
                         case 发票序列.开票:
                             //检查票号
@@ -265,7 +264,7 @@ namespace DORVOLIO.Services {
                 switch(序列) {
 
                     case 发票序列.开票:
-                        if((int)res.GetType().GetProperty("FacturaID").GetValue(res) == 0) {
+                        if(((int?)res.GetType().GetProperty("FacturaID").GetValue(res) ?? 0) == 0) {
 
                             await db
                                    .OrdersLite()
