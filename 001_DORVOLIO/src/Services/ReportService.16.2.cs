@@ -144,8 +144,9 @@ namespace DORVOLIO.Services
             }
             catch (Exception ex)
             {
-                // Failures are only logged, so the order can leave here without a number assigned.
+                // Failures are logged and then passed on to the caller.
                 _logger?.LogError("GenInvoiceNO error: " + ex.Message);
+                throw;
             }
         }
         /// <summary>
