@@ -199,7 +199,7 @@ public (List<ProductBatchList> data, string results)  Gen批次修复(string[] a
                         // AND.
                         var d = db.Select<ProductsStockLite>().Take(取记录数)
                             .WhereIf(!string.IsNullOrEmpty(搜索) & SearchAll, a => a.BarCode.Contains(搜索) || a.UserCode.Contains(搜索))
-                            .WhereIf(!string.IsNullOrEmpty(搜索), a => a.BarCode == 搜索 || a.UserCode == 搜索)
+                            .WhereIf(!string.IsNullOrEmpty(搜索) & !SearchAll, a => a.BarCode == 搜索 || a.UserCode == 搜索)
                             .WhereIf(!string.IsNullOrEmpty(搜索2), a => a.BarCode == 搜索2 || a.UserCode == 搜索2)
                             .OrderBy(a => a.BarCode)
                             .ToList();
