@@ -40,7 +40,7 @@ namespace DORVOLIO.Services
             var nowDate = DateTime.Now.ToString("yyyy/M/d");
             if (selectItems != null && selectItems.Count < 3000)
             {
-                return await _state.fsql.Delete<ProductsLite>().Where(a => selectItems.Contains(a.ProductID)).CommandTimeout(120).Where(a => true).ExecuteAffrowsAsync();
+                return await fsql.Delete<ProductsLite>().Where(a => selectItems.Contains(a.ProductID)).CommandTimeout(120).Where(a => true).ExecuteAffrowsAsync();
             }
             else if (selectItems != null)
             {
