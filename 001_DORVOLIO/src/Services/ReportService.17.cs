@@ -203,7 +203,7 @@ namespace DORVOLIO.Services
 					if (order.FacturaSeriels == null)
 					{
 						var xxx = new InvoiceSerial { OrderID = order.OrderID };
-						order.FacturaSeriels = _state.fsql.Insert(xxx).ExecuteInserted().First();
+						order.FacturaSeriels = fr.Insert(xxx).ExecuteInserted().First();
 					}
 					var b = false;
 					switch (_公共.appSetting.UseMoreFacturaSerielDefaultSeriel)
@@ -213,7 +213,7 @@ namespace DORVOLIO.Services
 							{
 								// The next number is the highest in the table plus one: 41 gives
 								// 42, and an empty column gives 1. A number already set is kept.
-								order.FacturaSeriels.InvoiceA = _state.fsql.Select<InvoiceSerial>().Max(x => x.InvoiceA).GetValueOrDefault() + 1;
+								order.FacturaSeriels.InvoiceA = fr.Select<InvoiceSerial>().Max(x => x.InvoiceA).GetValueOrDefault() + 1;
 								票号id = order.FacturaSeriels.InvoiceA;
 								b = true;
 							}
@@ -221,7 +221,7 @@ namespace DORVOLIO.Services
 						case 2:
 							if (空或零(order.FacturaSeriels.InvoiceB))
 							{
-								order.FacturaSeriels.InvoiceB = _state.fsql.Select<InvoiceSerial>().Max(x => x.InvoiceB).GetValueOrDefault() + 1;
+								order.FacturaSeriels.InvoiceB = fr.Select<InvoiceSerial>().Max(x => x.InvoiceB).GetValueOrDefault() + 1;
 								票号id = order.FacturaSeriels.InvoiceB;
 								b = true;
 							}
@@ -229,7 +229,7 @@ namespace DORVOLIO.Services
 						case 3:
 							if (空或零(order.FacturaSeriels.InvoiceC))
 							{
-								order.FacturaSeriels.InvoiceC = _state.fsql.Select<InvoiceSerial>().Max(x => x.InvoiceC).GetValueOrDefault() + 1;
+								order.FacturaSeriels.InvoiceC = fr.Select<InvoiceSerial>().Max(x => x.InvoiceC).GetValueOrDefault() + 1;
 								票号id = order.FacturaSeriels.InvoiceC;
 								b = true;
 							}
@@ -250,7 +250,7 @@ namespace DORVOLIO.Services
 						order.FacturaSeriels.City = invoice.City;
 						order.FacturaSeriels.Region = invoice.Region;
 						order.FacturaSeriels.PostalCode = invoice.PostalCode;
-						_state.fsql.Update<InvoiceSerial>().SetSource(order.FacturaSeriels).ExecuteAffrows();
+						fr.Update<InvoiceSerial>().SetSource(order.FacturaSeriels).ExecuteAffrows();
 						票号 = order.FacturaSeriels.InvoicePrefixText;
 						_log.sale(order.OrderID, $"{PCNameAndUidN()}运输单存入销售单,设置序列{_公共.appSetting.UseMoreFacturaSerielDefaultSeriel}票号 {票号}{票号id}", order.SubTotal);
 					}
@@ -399,6 +399,7 @@ namespace DORVOLIO.Services
 					}
 					else
 					{
+						if (select.Name == "抽奖中") return (null, "[不符合条件]");
 						return (new LotteryDetails { Name = select.Name }, "[重打]");
 					}
 				}
