@@ -57,7 +57,7 @@ namespace DORVOLIO.Services
                 // first new order and all others to the second. If every item is marked there is
                 // nothing left for the second order, so the split is refused.
                 List<OrderDetails> order_details1 = order_details.Where(a => a.UserCode.StartsWith(_公共.appSetting.SplitOrderChar) || a.UserCode.EndsWith(_公共.appSetting.SplitOrderChar)).ToList();
-                if (order_details1.Count == order_details.Count) return (null, "没有找到分单数据");
+                if (order_details1.Count == 0 || order_details1.Count == order_details.Count) return (null, "没有找到分单数据");
 
                 OrdersLite order = fsql.Select<OrdersLite>().Where(a => a.OrderID == OrderID).First();
                 order.ResetNumbers();
