@@ -192,22 +192,22 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
                         // {0} takes the openid and {1} takes the total.
                         _公共.appSetting.VipAPI ??=
                             "https://vip.example/api/login/notifyUser?openid={0}&total={1}";
-                        // string.Format uses the current culture, so the decimal separator in
-                        // total follows that culture.
-                        var url = string.Format(_公共.appSetting.VipAPI, openid, total);
+                        // string.Format uses the invariant culture, so total always uses a dot as
+                        // the decimal separator.
+                        var url = string.Format(System.Globalization.CultureInfo.InvariantCulture, _公共.appSetting.VipAPI, openid, total);
                         var result = await _restService.fetch(url, null, "POST", "text/plain", "access-token", "",
                             "Bearer",
                             "", true, false, false, null);
-                        var result_ = JsonConvert.DeserializeObject<VipWXIRespone>(result);
+                        var result_ = string.IsNullOrEmpty(result) ? null : JsonConvert.DeserializeObject<VipWXIRespone>(result);
                         // Only code 200 counts as success. Any other code is logged along with the
                         // raw response.
-                        if (result_.code == 200)
+                        if (result_?.code == 200)
                         {
                             return (true, result_.msg);
                         }
 
                         _logger.LogError("VIP消费失败:" + result);
-                        return (false, result_.msg);
+                        return (false, result_?.msg);
 
                     default:
                         return (false, "未知错误");
@@ -300,6 +300,8 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
     /// </summary>
     public async void 上传新VIP客户到远端(string ConnectionString, string vipid)
     {
+        try
+        {
         // Requiring VIPID.Length > 0 keeps rows with an empty VIPID out of the match.
         var customersLocal = await _state.fsql.Select<CustomersLite>().Where(x => x.VIPID == vipid && x.VIPID.Length > 0)
             .ToListAsync();
@@ -322,6 +324,11 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
                 // "OK" is logged only when exactly one row was inserted.
                 _logger.LogInformation("上传结果 " + (res1 == 1 ? "OK" : "Fail"));
             }
+        }
+        }
+        catch (Exception ex)
+        {
+            _logger.LogError(ex, "上传新VIP客户到远端");
         }
     }
 
