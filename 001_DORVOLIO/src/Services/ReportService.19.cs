@@ -101,9 +101,9 @@ namespace DORVOLIO.Services
                     if (option.箱包显示小数)
                     {
                         // With decimal packs, counts are recomputed from quantity. For example, 25
-                        // units at 12 per pack give "2.08". d1 and d2 are then never null.
-                        d1 = (it.Quantity / it.QuantityPerUnit2nd).ToString("n2");
-                        d2 = (it.Quantity / it.QuantityPerUnit).ToString("n2");
+                        // units at 12 per pack give "2.08". A zero per-pack quantity keeps the stored count.
+                        d1 = it.QuantityPerUnit2nd != 0 ? (it.Quantity / it.QuantityPerUnit2nd).ToString("n2") : d1;
+                        d2 = it.QuantityPerUnit != 0 ? (it.Quantity / it.QuantityPerUnit).ToString("n2") : d2;
                     }
 
                     it.QuantityText =
