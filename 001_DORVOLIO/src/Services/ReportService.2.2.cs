@@ -145,9 +145,9 @@ namespace DORVOLIO.Services
 
                 if (仅空箱)
                 {
-                    var res = _state.fsql.Select<OrderDetailsLite>().Where(a => a.Products.Option3 == 1).WhereIf(日期范围, a => a.OrdersLites.OrderDate.Between(起始日期, 结束日期)).WhereIf(状态 != null, a => a.OrdersLites.Status == 状态).ToList(a => a.OrderID);
+                    var res = fsql.Select<OrderDetailsLite>().Where(a => a.Products.Option3 == 1).WhereIf(日期范围, a => a.OrdersLites.OrderDate.Between(起始日期, 结束日期)).WhereIf(状态 != null, a => a.OrdersLites.Status == 状态).ToList(a => a.OrderID);
                     sql = sql.WhereIf(仅空箱, a => res.Contains(a.OrderID));
-                    空箱统计 = _state.fsql.Select<OrderDetailsLite>().Include(a => a.Products).Where(a => a.Products.Option3 == 1).GroupBy(a => new { a.Products.ProductName, a.Quantity, a.QuantityPerUnit }).ToList(a => new { a.Value.Products.ProductName, Quantity = (int)(a.Value.Quantity / (a.Value.QuantityPerUnit == 0 ? 1 : a.Value.QuantityPerUnit)) });
+                    空箱统计 = fsql.Select<OrderDetailsLite>().Include(a => a.Products).Where(a => a.Products.Option3 == 1).WhereIf(日期范围, a => a.OrdersLites.OrderDate.Between(起始日期, 结束日期)).WhereIf(状态 != null, a => a.OrdersLites.Status == 状态).GroupBy(a => new { a.Products.ProductName }).ToList(a => new { a.Key.ProductName, Quantity = (int)a.Sum(a.Value.Quantity / (a.Value.QuantityPerUnit == 0 ? 1 : a.Value.QuantityPerUnit)) });
 
                 }
                 else
