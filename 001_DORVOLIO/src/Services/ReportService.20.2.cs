@@ -234,7 +234,7 @@ namespace DORVOLIO.Services
                 // A name without the separator is left as it is.
                 if (sp.Count > 1)
                 {
-                    if (skip1stchar && a.ProductName.StartsWith(_char.ToString()))
+                    if (skip1stchar && (productname ?? a.ProductName ?? a.ProductName2).StartsWith(_char.ToString()))
                     {
                         sp = sp.Skip(1).ToList();
                     }
