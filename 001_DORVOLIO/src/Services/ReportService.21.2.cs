@@ -489,7 +489,7 @@ namespace DORVOLIO.Services
             [DisplayName("欠款")]
             [JsonProperty]
             [Column(IsIgnore = true)]
-            public decimal NeedPay => (SubTotal - Receivd).GetValueOrDefault();
+            public decimal NeedPay => SubTotal - Receivd.GetValueOrDefault();
 
             /// <summary>
             /// SubTotal raises NeedPay's change before its own because NeedPay has no setter; a
@@ -503,9 +503,9 @@ namespace DORVOLIO.Services
             public decimal SubTotal { get => _SubTotal; set { if (Equals(_SubTotal, value)) return; _SubTotal = value; OnPropertyChanged(nameof(NeedPay)); OnPropertyChanged(nameof(SubTotal)); } }
 
             /// <summary>
-            /// NeedPay is SubTotal minus Receivd, and with a null Receivd the difference is null
-            /// and NeedPay reads 0, not SubTotal. For example, SubTotal 100 with Receivd 30 gives
-            /// 70, but SubTotal 100 with Receivd null gives 0. This setter therefore also raises
+            /// NeedPay is SubTotal minus Receivd, and a null Receivd counts as 0, so NeedPay
+            /// reads SubTotal. For example, SubTotal 100 with Receivd 30 gives 70, and
+            /// SubTotal 100 with Receivd null gives 100. This setter therefore also raises
             /// NeedPay's change.
             /// </summary>
             [AutoGenerateColumn(FormatString = "N2", Align = Alignment.Right, Visible = false)]
