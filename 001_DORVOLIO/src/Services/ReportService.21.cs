@@ -207,7 +207,7 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
         // three '-' parts are needed to get a ticket.
         var strArray = pcNameAndUid.Split('-');
 
-        if (strArray.Length == 1) return 0;
+        if (strArray.Length < 3) return 0;
 
         // An order that already has a ticket for this name, series and device gets the same number
         // back, so repeated refreshes do not leave gaps.
