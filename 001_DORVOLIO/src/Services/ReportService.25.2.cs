@@ -75,8 +75,8 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
           .OrderByDescending(x => x.OrderDate)
           .Where(x => x.StockStatus >= (ushort)状态.生效中
             && x.StockStatus <= (empid == 1 ? (ushort)状态.草稿 : (ushort)状态.生效中)
-            && x.OrderDate >= 起始日期.ToString("yyyy-MM-dd")
-            && x.OrderDate <= 结束日期.ToString("yyyy-MM-dd")
+            && x.OrderDate >= 起始日期.Date
+            && x.OrderDate <= 结束日期.Date
             && x.ProductsName.Like(搜索)
           )
           .ToListAsync<ProductsStock销售排行榜带金额>();
