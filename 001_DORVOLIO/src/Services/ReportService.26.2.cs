@@ -102,9 +102,9 @@ namespace DORVOLIO.Services
             }
             catch (Exception)
             {
-                // Any failure, including one thrown while generating FacturaID3, resets FacturaID
-                // to 1 rather than raising to the caller.
-                _orders.FacturaID = 1;
+                // Any failure, including one thrown while generating FacturaID3, is raised to
+                // the caller.
+                throw;
             }
         }
 
@@ -187,9 +187,8 @@ namespace DORVOLIO.Services
             }
             catch (Exception)
             {
-                // Failures in either the FacturaID2 or AlbaranID step end with FacturaID2 reset to
-                // 1; AlbaranID keeps whatever it held.
-                _orders.FacturaID2 = 1;
+                // Failures in either the FacturaID2 or AlbaranID step are raised to the caller.
+                throw;
             }
         }
 
@@ -238,8 +237,8 @@ namespace DORVOLIO.Services
             }
             catch (Exception)
             {
-                // On any exception FacturaID3 falls back to 1 without being written to the table.
-                _orders.FacturaID3 = 1;
+                // Any exception is raised to the caller.
+                throw;
             }
         }
 
@@ -284,8 +283,8 @@ namespace DORVOLIO.Services
             }
             catch (Exception)
             {
-                // A failure resets AlbaranID to 1 but still lets the tax step below run.
-                _orders.AlbaranID = 1;
+                // A failure is raised to the caller, so the tax step below does not run.
+                throw;
             }
 
             // Tax details are recalculated only when requested and a callback is supplied; the
