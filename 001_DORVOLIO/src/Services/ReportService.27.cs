@@ -35,7 +35,7 @@ namespace DORVOLIO.Services
                     var records = ib.Select<ProductsStock>()
                         .Take(取记录数)
                         .WhereIf(!String.IsNullOrEmpty(搜索) & SearchAll, a => a.BarCode.Contains(搜索) || a.UserCode.Contains(搜索))
-                        .WhereIf(!String.IsNullOrEmpty(搜索), a => a.BarCode == 搜索 || a.UserCode == 搜索)
+                        .WhereIf(!String.IsNullOrEmpty(搜索) & !SearchAll, a => a.BarCode == 搜索 || a.UserCode == 搜索)
                         .WhereIf(!String.IsNullOrEmpty(搜索2), a => a.BarCode == 搜索2  || a.UserCode == 搜索2)
                         .OrderBy(a => a.BarCode)
                         .ToList();
@@ -480,7 +480,7 @@ namespace DORVOLIO.Services
                             taxlistOld.Add(item);
                         }
                     }
-                    return _state.fsql.Insert<TaxGroup>().AppendData(taxlistOld).ExecuteAffrows() > 0;
+                    return fsql.Insert<TaxGroup>().AppendData(taxlistOld).ExecuteAffrows() > 0;
                 }
             }
             catch (Exception)
