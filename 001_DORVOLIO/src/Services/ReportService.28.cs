@@ -146,7 +146,12 @@ namespace DORVOLIO.Services
                         // the in-memory settings. {0} is the openid and {1} the total.
                         string url1 = string.Format(this._公共.appSetting.VipAPI ?? (this._公共.appSetting.VipAPI = "https://vipnotify.example/api/login/notifyUser?openid={0}&total={1}"), (object)openid, (object)total);
                         string result1 = await this._restService.fetch(url1, (string)null, "POST", "text/plain", "access-token", "", "Bearer", "", true, false, false, (string)null);
-                        ReportService.VipWXIRespone result1_ = JsonConvert.DeserializeObject<ReportService.VipWXIRespone>(result1);
+                        ReportService.VipWXIRespone result1_ = result1 == null ? null : JsonConvert.DeserializeObject<ReportService.VipWXIRespone>(result1);
+                        if (result1_ == null)
+                        {
+                            this._logger.LogError("VIP消费失败:" + result1, Array.Empty<object>());
+                            return (false, "未知错误");
+                        }
                         // Only code 200 counts as success. The service message is passed back
                         // either way.
                         if (result1_.code == 200)
@@ -214,6 +219,8 @@ namespace DORVOLIO.Services
 
         public async void 上传新VIP客户到远端(string ConnectionString, string vipid)
         {
+            try
+            {
             List<CustomersLite> customersLocal = await this._state.fsql.Select<CustomersLite>().Where((Expression<Func<CustomersLite, bool>>)(x => x.VIPID == vipid && x.VIPID.Length > 0)).ToListAsync();
             if (customersLocal != null)
             {
@@ -229,6 +236,11 @@ namespace DORVOLIO.Services
                     int res1 = await fsql_PUNTOServer.Insert<CustomersLite>((IEnumerable<CustomersLite>)customersLocal).IgnoreColumns((Expression<Func<CustomersLite, object>>)(a => (object)a.CustomerID)).ExecuteAffrowsAsync(new CancellationToken());
                     this._logger.LogInformation("上传结果 " + (res1 == 1 ? "OK" : "Fail"), Array.Empty<object>());
                 }
+            }
+            }
+            catch (Exception ex)
+            {
+                this._logger.LogError(ex, "上传结果 Fail", Array.Empty<object>());
             }
         }
 
