@@ -119,6 +119,11 @@ namespace DORVOLIO.Services
                             ErrorDescripcion = "La operación falló, verifique la información. 操作失败,请检查."
                         };
                     }
+                    if (resul.ErrorCodigo != 0)
+                    {
+                        this._log.sale(OrderID, $"{pcNameAndUid} 电子发票退单错误: {resul.ErrorDescripcion}", 9999m, SysLog类型.票务, "删除发票TicketBAI");
+                        return resul;
+                    }
                     var log1 = JsonConvert.SerializeObject(resul, Formatting.Indented);
                     var E_Invoice = new E_Invoice
                     {
