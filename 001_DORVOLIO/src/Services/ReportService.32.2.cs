@@ -16,7 +16,7 @@ namespace DORVOLIO.Services
         /// Builds, keys and sends the invoice for one order, stores the authorised result, prints
         /// it and appends the response to the branch log. isTicket adds a "Recibo" addenda to each
         /// line; pcNameAndUid chooses where the receipt prints, "No change" skipping printing and
-        /// "Show" returning before printing.
+        /// "Show" skipping printing.
         /// </summary>
         public async Task<GuatemalaEInvoice.GuatemalaEInvoiceRespone> GuatemalaEInvoiceAPIV2(int OrderID, string pcNameAndUid, bool isTicket)
         {
@@ -159,13 +159,13 @@ namespace DORVOLIO.Services
                     CreatePersonnelName = doorder.UpdatePersonnelName
                 }).ExecuteIdentity();
 
-                // "Show" returns the stored result without printing when a printer is found; an
+                // "Show" skips printing when a printer is found; an
                 // empty name falls through to tablet printing or the default printer.
                 if (pcNameAndUid != "No change")
                 {
                     bool hasPrinter = PrintHelper.GetPrinter(null, TicketsReportV2.ReportPrefix + "/", pcNameAndUid) is not null;
                     if (hasPrinter && pcNameAndUid == "Show")
-                        return result2;
+                    { }
                     else if (hasPrinter && pcNameAndUid != "")
                         _ = PrintHelper.Print_Direct("Report/TicketsReportV2/" + ID + ".pdf", pcNameAndUid, TicketsReportV2.ReportPrefix);
                     else if (hasPrinter && DORVOLIOBase.IFreeSql.Select<posdevice>().Any(a => a.TabletsId == GetBelongTablets(GetBelongKitchen(OrderID)).ID))
