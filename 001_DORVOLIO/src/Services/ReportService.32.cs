@@ -197,10 +197,10 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
         {
             get
             {
-                // The subtraction lifts to decimal?, so a null Receivd yields null and then 0. For
+                // A null Receivd counts as 0, so the full total is owed. For
                 // example, SubTotal 120.50 with Receivd 100 gives 20.50, while SubTotal 120.50
-                // with Receivd null gives 0.
-                decimal? needPay = this.SubTotal - this.Receivd;
+                // with Receivd null gives 120.50.
+                decimal? needPay = this.SubTotal - (this.Receivd ?? 0);
                 return needPay ?? 0;
             }
         }
