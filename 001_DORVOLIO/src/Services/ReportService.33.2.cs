@@ -108,8 +108,8 @@ namespace DORVOLIO.Services
                 o.Key.RateNetto,
                 o.Key.pfId,
                 o.Key.Number,
-                allRate = o.Sum(m => m.Key.Rate),
-                allTax = o.Sum(m => TaxCalculator.TaxAmount(m.Key.Rate, m.Key.RateNetto, salesOrder.Credit))
+                allRate = o.Sum(m => m.Sum(x => x.Rate)),
+                allTax = o.Sum(m => m.Sum(x => TaxCalculator.TaxAmount(x.Rate, x.RateNetto, salesOrder.Credit)))
             }))
             {
                 var currentDetalleIVACls = new DORVOLIO.TicketBAI.FacturasAlta.DetalleIVACls();
@@ -161,7 +161,7 @@ namespace DORVOLIO.Services
                 facturas.CabeceraFactura.TipoFactura = TicketBAI.FacturasAlta.TipoFacturaEnum.FA;
                 facturas.DetalleIVA.Add(new DORVOLIO.TicketBAI.FacturasAlta.DetalleIVACls
                 {
-                    PFId = salesOrder.W_LRep_High_Transaction_ItemCommission.First().W_Lrep_Article_Kdgrp.First().W_Lrep_PreparationArea.ID,
+                    PFId = salesOrder.W_LRep_High_Transaction_ItemCommission.FirstOrDefault()?.W_Lrep_Article_Kdgrp.FirstOrDefault()?.W_Lrep_PreparationArea.ID ?? 1,
                     Cantidad = 1,
                     Descripcion = "Transaccion cero",
                     CuotaDescuento = 0,
