@@ -136,7 +136,7 @@ namespace DORVOLIO.Services
 				};
 				// A named customer without a tax number becomes a simplified invoice only when the
 				// app setting allows it; otherwise the Normal branch sends it with an empty nif.
-				if (d4.CustomerID != 1 && _公共.appSetting.TicketBAIInvalidDataUseSimpleInvoice && string.IsNullOrWhiteSpace(d4.nif))
+				if (d4.CustomerID != 1 && _公共.appSetting.TicketBAIInvalidDataUseSimpleInvoice && string.IsNullOrWhiteSpace(d4.nif) && string.IsNullOrWhiteSpace(d4.documento_extranjero))
 				{
 					_log.sale(OrderID, $"{pcNameAndUid} TicketBAI客户税号不全自动转简易发票 ：nif {d4.nif}", 9999, SysLog类型.接口log, "导出TicketBAI");
 
@@ -177,6 +177,15 @@ namespace DORVOLIO.Services
 					if (result == null)
 					{
 						return new FacturasRespone() { ErrorCode = 1, Error = "API return null" };
+					}
+					else if (result.factura == null)
+					{
+						e_Invoice.ResponseTbai = result;
+						e_Invoice.Error = result.Error;
+						fsql.Update<E_Invoice>().SetSource(e_Invoice).ExecuteAffrows();
+						fsql.Update<OrdersLite>().Set(a => a.EInvoiceNote, result.Error).Where(a => a.OrderID == OrderID).ExecuteAffrows();
+						_log.sale(OrderID, $"{pcNameAndUid} 电子发票错误 ：{result.Error}", 9999, SysLog类型.接口log, "导出TicketBAI");
+						return new FacturasRespone() { ErrorCode = 1, Error = result.Error };
 					}
 					else
 					{
