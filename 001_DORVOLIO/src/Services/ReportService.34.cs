@@ -127,7 +127,7 @@ namespace DORVOLIO.Services
             {
                 get
                 {
-                    return SubTotal - Receivd ?? 0;
+                    return SubTotal - (Receivd ?? 0);
                 }
             }
 
