@@ -99,9 +99,10 @@ namespace DORVOLIO.Services
             }
             catch (Exception ex)
             {
-                // Any failure in either step leaves FacturaID at 1. FacturaID3 keeps whatever was
-                // already set.
-                _orders.FacturaID = 1;
+                // Any failure in either step is logged and passed on to the caller. FacturaID3 keeps
+                // whatever was already set.
+                _log.sale(_orders.OrderID, $"{PCNameAndUid()}4.{Remark}设置票号失败 F_ {ex.Message}", _orders.SubTotal);
+                throw;
             }
         }
         //生成序列Facturaid2
@@ -169,9 +170,10 @@ namespace DORVOLIO.Services
             }
             catch (Exception ex)
             {
-                // Only FacturaID2 falls back to 1 on failure. An AlbaranID assigned before the
+                // A failure is logged and passed on to the caller. An AlbaranID assigned before the
                 // failure is kept.
-                _orders.FacturaID2 = 1;
+                _log.sale(_orders.OrderID, $"{PCNameAndUid()}4.设置票号失败 F2_ {ex.Message}", _orders.SubTotal);
+                throw;
             }
         }
 
@@ -213,8 +215,9 @@ namespace DORVOLIO.Services
             }
             catch (Exception ex)
             {
-                // The fallback to 1 here is not written to the database.
-                _orders.FacturaID3 = 1;
+                // A failure is logged and passed on to the caller.
+                _log.sale(_orders.OrderID, $"{PCNameAndUid()} 4.{Remark}设置票号失败 F3_ {ex.Message}", _orders.SubTotal);
+                throw;
             }
         }
 
@@ -255,10 +258,11 @@ namespace DORVOLIO.Services
             }
             catch (Exception ex)
             {
-                _orders.AlbaranID = 1;
+                _log.sale(_orders.OrderID, $"{PCNameAndUid()}4.设置票号失败 A_ {ex.Message}", _orders.SubTotal);
+                throw;
             }
-            // This runs after numbering whether or not numbering failed, because it sits outside
-            // the try block. A null callback is skipped.
+            // This runs after numbering succeeds, outside the try block. A null callback is
+            // skipped.
             if (CheckBoxTaxDetailsAlb)
             {
                 计算税率接口?.Invoke("小票ALB打印税率");
