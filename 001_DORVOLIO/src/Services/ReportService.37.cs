@@ -88,7 +88,7 @@ namespace DORVOLIO.Services
                 else
                 {
                     // A null Identificacion fails this comparison, so the type stays Pasaporte.
-                    if (comprobanteFirmado.Identificacion?.Length < 13)
+                    if (comprobanteFirmado.Identificacion?.Length == 13)
                     {
                         comprobanteFirmado.类型 = 客户类型.RUC; //保持顾客真实信息
                     }
