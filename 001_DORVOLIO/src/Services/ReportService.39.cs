@@ -100,6 +100,10 @@ namespace DORVOLIO.Services
                         FormatoRetornoRespone? retRefund = JsonConvert.DeserializeObject<FormatoRetornoRespone>(result);
                         if (retRefund != null)
                         {
+                            if (retRefund.ErrorCodigo != 0)
+                            {
+                                return retRefund;
+                            }
                             refundString = JsonConvert.SerializeObject(retRefund, Formatting.Indented);
                             //将退单记录写入主表
                             var retInfo = new E_Invoice
