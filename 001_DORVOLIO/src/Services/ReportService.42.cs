@@ -145,6 +145,10 @@ namespace DORVOLIO.Services
                 // return. This exit shares code -666 with the ticket case.
                 if (Items.Where(a => a.Quantity < 0).Any())
                 {
+                    fsql.Update<OrdersLite>()
+                        .Set(a => a.EInvoiceUUID, null)
+                        .Where(a => a.OrderID == OrderID)
+                        .ExecuteAffrows();
                     return new EcuadorEInvoiceRespone
                     {
                         ErrorCodigo = -666,
