@@ -199,7 +199,7 @@ namespace DORVOLIO.Services
                         descripcion = x.ProductName,
                         itbmsItem = itbms,
                         precioItem = Math.Abs(x.PriceBase).ToString("0.00"),
-                        precioItemDescuento = Math.Abs((x.PriceIncTax - x.PriceBase) / x.PriceBase).ToString("0.000000"),
+                        precioItemDescuento = (x.PriceBase == 0 ? 0 : Math.Abs((x.PriceIncTax - x.PriceBase) / x.PriceBase)).ToString("0.000000"),
                         codigoCPBSAbrev = string.IsNullOrWhiteSpace(x.codigoCPBS) ? string.IsNullOrWhiteSpace(x.BarCode) ? "01000000" : x.BarCode : x.codigoCPBS,
                         codigoSUNATPR = x.codigoCPBS,
                         cantGTINCom = 数量.ToString("0.00"),
