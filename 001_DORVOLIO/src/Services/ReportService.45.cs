@@ -174,6 +174,18 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
 					};
 				}
 				e_Invoice.ResponseTbai = res;
+				if (res.factura == null)
+				{
+					e_Invoice.Error = res.Error;
+					fsql.Update<E_Invoice>().SetSource(e_Invoice).ExecuteAffrows();
+					fsql.Update<OrdersLite>().Set(a => a.EInvoiceNote, res.Error).Where(a => a.OrderID == OrderID).ExecuteAffrows();
+					_log.sale(OrderID, pcNameAndUid + " 电子发票错误 ：" + res.Error, 9999m, SysLog类型.EDIT, "导出TicketBAI");
+					return new FacturasRespone
+					{
+						ErrorCode = 1,
+						Error = res.Error
+					};
+				}
 				// Numbers from the test environment get a "Prueba-" prefix, which carries into the
 				// order's invoice number.
 				e_Invoice.serie = (res.factura.entorno == "Prueba" ? "Prueba-" : "") + res.factura.serie;
