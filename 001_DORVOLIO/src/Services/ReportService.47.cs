@@ -185,7 +185,7 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
 
             var datas = new Verifac.AltaFacturaRequest
             {
-                Emisor = new Verifac.Emisor() { Nif = "B12345678", Codigo = "CODIGO123456" },
+                Emisor = new Verifac.Emisor() { Nif = string.IsNullOrWhiteSpace(taxNumber) || taxNumber == "demo" ? "B12345678" : taxNumber, Codigo = "CODIGO123456" },
                 Desglose = detalles,
             };
             // "Cliente" keeps this row apart from "Retorno" rows, which the lookups and the
