@@ -32,7 +32,12 @@ namespace DORVOLIO.Services
 				;
 			// The status filter applies only for a real status (not null, "Null" or "all"). It
 			// then also requires an invoice number above 0, with a null FacturaID counted as 0.
+			var 起始 = 起始日期.Date;
+			var 结束 = 结束日期.Date.AddDays(1);
+			var 有搜索号 = int.TryParse(搜索, out var 搜索号);
 			var data = x.Select<OrdersLite>()
+				.WhereIf(!全部日期, a => a.OrderDate >= 起始 && a.OrderDate < 结束)
+				.WhereIf(有搜索号, a => a.OrderID == 搜索号)
 				.WhereIf(状态 != null && 状态 != "Null" && 状态 != "all", a => a.Status == 状态)
 				.WhereIf(状态 != null && 状态 != "Null" && 状态 != "all", a => (a.FacturaID ?? 0) > 0)
 				.Where(a => a.PriceBase + a.PriceIncTax + a.ValueAddTax < a.SubTotal)
@@ -95,6 +100,7 @@ namespace DORVOLIO.Services
 			List<OrdersLite> ordrs2 = new List<OrdersLite>();
 			foreach (Sys_log_All item in ordrs)
 			{
+				if (item.OrdersMissingInvoiceNumberDtos.FacturaID == 0) continue;
 
 				ordrs2.Add(new OrdersLite { OrderID = item.OrderID, FacturaID = item.OrdersMissingInvoiceNumberDtos.FacturaID, Status = "已结账" });
 			}
