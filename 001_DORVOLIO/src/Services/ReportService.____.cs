@@ -41,9 +41,9 @@ namespace DORVOLIO.Services
             var customer = fsql.Select<DORVOLIO.Models.Entity.Customers>().Where(a => a.VIPID == VIPID).First();
             if (customer != null)
             {
-                // Only the VIPID column is written, matched by the remote record's primary key;
+                // Only the VIPID column is written, matched by the local record's primary key;
                 // the returned object is the local row as read before this update.
-                fsql.Update<DORVOLIO.Models.Entity.Customers>().SetSource(_customer).UpdateColumns(a => a.VIPID).ExecuteAffrows();
+                fsql.Update<DORVOLIO.Models.Entity.Customers>().SetSource(customer).UpdateColumns(a => a.VIPID).ExecuteAffrows();
                 return customer;
             }
             else
