@@ -207,9 +207,10 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
             if (existUUID != "0" && existUUID != null)
             {
                 // Resubmission is allowed only when exactly one "Retorno" row exists for the
-                // order. With none, or with more than one, the existing invoice blocks a new
-                // upload.
-                var isReturn = db.Select<E_Invoice>().OrderByDescending(a => a.ID).Where(a => a.OrderID == OrderID && a.CustomerName == "Retorno").Count() == 1;
+                // order and it is the newest invoice row. Otherwise the existing invoice blocks
+                // a new upload.
+                var isReturn = db.Select<E_Invoice>().OrderByDescending(a => a.ID).Where(a => a.OrderID == OrderID && a.CustomerName == "Retorno").Count() == 1
+                    && db.Select<E_Invoice>().Where(a => a.OrderID == OrderID).OrderByDescending(a => a.ID).First()?.CustomerName == "Retorno";
                 if (!isReturn)
                 {
                     _log.sale(OrderID, pcNameAndUid + " 电子发票已存在,不需要再次同步", 9999, SysLog类型.账单改动, "导出VeriFactu");
@@ -230,7 +231,7 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
 
             var datas = new AltaFacturaRequest
             {
-                Emisor = new Emisor { Nif = "B12345678", Codigo = "CODIGO123456" },
+                Emisor = new Emisor { Nif = taxNumber, Codigo = "CODIGO123456" },
                 Desglose = detalles
             };
 
