@@ -176,8 +176,8 @@ namespace DORVOLIO.Services
                         cantidad = item.Quantity.ToString(),
                         precioUnitario = item.UnitPrice.ToString("0.00"),
                         precioUnitarioDescuento = item.PriceBase.ToString("0.00"),
-                        precioItem = ((item.UnitPrice * item.Quantity + Convert.ToDecimal(item.Tax))).ToString("0.00"),
-                        valorTotal = ((item.UnitPrice * item.Quantity + Convert.ToDecimal(item.Tax))).ToString("0.00"),
+                        precioItem = ((item.UnitPrice * item.Quantity + Convert.ToDecimal(item.TaxC))).ToString("0.00"),
+                        valorTotal = ((item.UnitPrice * item.Quantity + Convert.ToDecimal(item.TaxC))).ToString("0.00"),
                         cantGTINCom = "1",
                         unidadMedida = "und",
                         tasaITBMS = item.Tax == 0 ? "00" : "01"
