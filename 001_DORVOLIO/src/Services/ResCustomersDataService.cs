@@ -35,9 +35,9 @@ namespace DORVOLIO.Services
 
             // The query is not limited by search or paging, so the highest ID across all customers
             // is found; with no customers it is null and no ID is proposed.
-            var id = Fsql.Select<ResCustomers>().OrderByDescending(a => a.CustomerID).First()?.CustomerID;
-            // CustomerID is text, so the descending sort is by string order, for example "9" sorts
-            // above "10" and yields "10" where "11" was due.
+            var id = Fsql.Select<ResCustomers>().OrderByDescending(a => a.CustomerID.Length).OrderByDescending(a => a.CustomerID).First()?.CustomerID;
+            // CustomerID is text, so it is sorted by length first and then by string order, so that
+            // "10" sorts above "9".
             if (id != null && ConventUtil.IsNumeric(id))
             {
                 // For example, a top ID of "0042" gives "43", since leading zeros are lost; an ID
