@@ -403,7 +403,7 @@ namespace DORVOLIO.Services
 
 
                 var MaxID_details = fsql.Select<sage_OrderDetails>().Max(a => a.ROWID).ToInt();
-                var objs订单商品 = _connector.ib连接Sage().Select<MiniOrderDetails>().Where(a => a.MiniOrderId == objOneItem订单.MiniOrderId).OrderBy(a => a.MiniOrderDetailId).ToList(a => new sage_OrderDetails
+                var objs订单商品 = Fsql.Select<MiniOrderDetails>().Where(a => a.MiniOrderId == objOneItem订单.MiniOrderId).OrderBy(a => a.MiniOrderDetailId).ToList(a => new sage_OrderDetails
                 {
                     ORDERID_0 = OrderID,
                     BARCODE_0 = a.BarCode,
