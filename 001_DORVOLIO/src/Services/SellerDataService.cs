@@ -100,6 +100,7 @@ namespace DORVOLIO.Services
         /// </summary>
         public async void 详细记录(Seller objOneItem订单=null,bool 打印 = false)
         {
+            if (objOneItem订单 == null) return;
             ShowPrintFormat = 打印;
             ShowDetails = !打印;
             objOneItem2 = objOneItem订单;
