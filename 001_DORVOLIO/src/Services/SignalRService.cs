@@ -173,13 +173,16 @@ namespace DORVOLIO.Services
                 // 5. It then uses the same name test as at startup to pick the guest or user
                 // start. Handlers registered before the drop stay on this connection, so only the
                 // start step is repeated.
-                await Task.Delay(new Random().Next(0, 5) * 1000);
-                // The name is UserName, falling back to ChatUserName only when UserName is null.
-                // An empty UserName does not fall back, so it counts as a guest.
-                if (string.IsNullOrEmpty(公共.UserName ?? 公共.appSetting.ChatUserName))
-                    await 初次连接游客();
-                else
-                    await 初次连接();
+                do
+                {
+                    await Task.Delay(new Random().Next(0, 5) * 1000);
+                    // The name is UserName, falling back to ChatUserName only when UserName is null.
+                    // An empty UserName does not fall back, so it counts as a guest.
+                    if (string.IsNullOrEmpty(公共.UserName ?? 公共.appSetting.ChatUserName))
+                        await 初次连接游客();
+                    else
+                        await 初次连接();
+                } while (connection.State == HubConnectionState.Disconnected);
             };
             if (string.IsNullOrEmpty(公共.UserName ?? 公共.appSetting.ChatUserName))
                 SignalR游客();
@@ -461,7 +464,7 @@ namespace DORVOLIO.Services
                 if (!Directory.Exists(Path.Combine("files", DateTime.Now.ToString("yyyy-MM-dd")))) Directory.CreateDirectory(Path.Combine("files", DateTime.Now.ToString("yyyy-MM-dd")));
                 filename = Path.Combine("files",DateTime.Now.ToString("yyyy-MM-dd"), Path.GetFileName(filename));
                 byte[] bytes = Convert.FromBase64String(strbase64);
-                var savefile = new FileStream(filename, FileMode.OpenOrCreate);
+                var savefile = new FileStream(filename, FileMode.Create);
                 await savefile.WriteAsync(bytes, 0, bytes.Length);
                 savefile.Close();
                 newMessages(filename, "文件保存");
@@ -507,7 +510,7 @@ namespace DORVOLIO.Services
                 filename = Path.Combine("files",DateTime.Now.ToString("yyyy-MM-dd"), Path.GetFileName(filename));
 
                 byte[] bytes = Convert.FromBase64String(strbase64);
-                var savefile = new FileStream(filename, FileMode.OpenOrCreate);
+                var savefile = new FileStream(filename, FileMode.Create);
                 await savefile.WriteAsync(bytes, 0, bytes.Length);
                 savefile.Close();
 
@@ -515,7 +518,8 @@ namespace DORVOLIO.Services
                 ReciveFile = new FileInfo(filename);
 
                 MemoryStream ms = new MemoryStream(bytes);
-                Bitmap bmp = new Bitmap(ms);
+                Bitmap bmp;
+                using (var img = new Bitmap(ms)) bmp = new Bitmap(img);
                 ms.Close();
                 return bmp;
             }
@@ -565,7 +569,7 @@ namespace DORVOLIO.Services
             await file.ReadAsync(arr, 0, arr.Length);
             file.Close();
             MemoryStream ms = new MemoryStream(arr);
-            Bmp = new Bitmap(ms);
+            using (var img = new Bitmap(ms)) Bmp = new Bitmap(img);
             ms.Close();
             return Bmp;
 
