@@ -55,6 +55,8 @@ namespace DORVOLIO.Services
                     .WhereIf(UUID== null, a => a.username == vipenter.Username && a.pw == vipenter.Pw && a.app == true)
                     .Count(out 记录数量).Limit(1).ToList();
 
+            _itemList.Clear();
+            this.ItemListOb.Clear();
             foreach (var item in items)
             {
                 _itemList.Add(item);
