@@ -155,11 +155,12 @@ namespace DORVOLIO.Services
             if (限制一张新单)
             {
                 // When one open order is requested, reuse the newest order in status "锁定中" for
-                // this UUID. A UUID of null drops that filter, so any customer's locked order can
-                // match. If nothing matches, OrderID falls to 0 and a new order is created below.
+                // this UUID. With a UUID of null the order must belong to this customer instead.
+                // If nothing matches, OrderID falls to 0 and a new order is created below.
                 OrderID = Fsql.Select<OrdersLite>()
                 .Where(f => f.Status == "锁定中")
                 .WhereIf(userAuthority.UUID != null, a => a.UUID == userAuthority.UUID)
+                .WhereIf(userAuthority.UUID == null, a => a.CustomerID == userAuthority.CustomerID)
                 .OrderByDescending(a => a.OrderID)
                 .Limit(1).First()?.OrderID ?? 0;
             }
@@ -202,6 +203,7 @@ namespace DORVOLIO.Services
                 OrderGuid = Fsql.Select<OrdersLite>()
                 .Where(f => f.Status == "锁定中")
                 .WhereIf(userAuthority.UUID != null, a => a.UUID == userAuthority.UUID)
+                .WhereIf(userAuthority.UUID == null, a => a.CustomerID == userAuthority.CustomerID)
                 .OrderByDescending(a => a.OrderID)
                 .Limit(1).First()?.sn;
             }
