@@ -107,7 +107,8 @@ namespace DORVOLIO.Services
                 orderItem = Fsql.Select<DORVOLIO.Models.Entity.OrdersLite>()
                    .Include(a => a.Customers)
                     .WhereIf(!string.IsNullOrEmpty(SelectedStatus), a => a.Status == SelectedStatus)
-                   .WhereIf(userAuthority.UUID != null, a => a.UUID == userAuthority.UUID && a.Remark==公共.GuestToken)
+                   .WhereIf(userAuthority.UUID != null, a => a.UUID == userAuthority.UUID)
+                   .Where(a => a.Remark==公共.GuestToken)
                    .OrderByDescending(a => a.OrderID).Limit(1).First();
             }
             else if (自动建立新单 & 限制一张新单)
@@ -137,10 +138,10 @@ namespace DORVOLIO.Services
                 if(res==null)
                 res = await 新建客户();
                 userAuthority.CustomerID = res.CustomerID;
-                新单_GUID(Fsql, userAuthority);
+                var 新单sn = 新单_GUID(Fsql, userAuthority);
                 // isWinform and 初始化类别供应商 are passed as false on the retry, not the caller's
                 // values.
-                return await 初始化(fsql, OrderID, false, false, CartUUID, 自动建立新单, 限制一张新单);
+                return await 初始化(fsql, 0, false, false, 新单sn, 自动建立新单, 限制一张新单);
             }
             else if (orderItem == null)
             {
@@ -561,7 +562,7 @@ namespace DORVOLIO.Services
             // CustomerSaveItem resets SaveItemErrorMsg to "" and sets it to the exception message
             // on failure, so "" means success.
             if (SaveItemErrorMsg != "") return false;
-            bool result = await 确认发送单据(_orderItem, null, "");
+            bool result = await 确认发送单据(_orderItem, null, PayMode);
             MessageSuccess = result ? "发送单据成功" : null;
             ShowSuccess = result;
             MessageAlert = result ? null : "发送单据失败";
@@ -573,6 +574,7 @@ namespace DORVOLIO.Services
             try
             {
                 fsqlRemote = fsqlRemote ?? Fsql;
+                objOneItem订单 = objOneItem订单 ??_orderItem;
                 // The billing snapshot is taken from the II fields, which 客户资料处理 fills from the
                 // base fields.
                 OrdersfJson newOrdersfJson = new OrdersfJson
@@ -585,7 +587,6 @@ namespace DORVOLIO.Services
                     cCity = objOneItem订单.Customers.CityII,
                     cRegion = objOneItem订单.Customers.RegionII,
                 };
-                objOneItem订单 = objOneItem订单 ??_orderItem;
                 objOneItem订单.OrderDate = DateTime.Now;
                 objOneItem订单.Status ="服务中";
                 objOneItem订单.PayMode = PayMode;
