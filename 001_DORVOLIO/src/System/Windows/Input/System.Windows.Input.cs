@@ -191,6 +191,10 @@ public class DelegateCommand<T> : ICommand
     //     仅供内部使用。
     bool ICommand.CanExecute(object? parameter)
     {
+        if (parameter == null && default(T) != null)
+        {
+            return false;
+        }
         return CanExecute((T)parameter);
     }
 
