@@ -62,13 +62,14 @@ namespace DORVOLIO.Util
         }
 
 
-        static string formatFilename(string filename) => filename.ToLower().Replace(" ", "").Replace("?", "_").Replace(",", "").Replace(".", "").Replace(":", "_") + ".wav";
+        static string formatFilename(string filename) => string.Join("_", filename.ToLower().Replace(" ", "").Replace("?", "_").Replace(",", "").Replace(".", "").Replace(":", "_").Split(System.IO.Path.GetInvalidFileNameChars())) + ".wav";
         public static async void VoicePlay(string speakText)
         {
-            string SoundLocation = System.Threading.Thread.CurrentThread.CurrentUICulture.Name.ToLower().StartsWith("es") ? await API.GetVoiceAsync(speakText) : System.Threading.Thread.CurrentThread.CurrentUICulture.Name.ToLower().StartsWith("en") ? await API.GetVoiceAsyncEN(speakText) : await API.GetVoiceAsyncCN(speakText);
+            string SoundLocation = null;
 
             try
             {
+                SoundLocation = System.Threading.Thread.CurrentThread.CurrentUICulture.Name.ToLower().StartsWith("es") ? await API.GetVoiceAsyncES(speakText) : System.Threading.Thread.CurrentThread.CurrentUICulture.Name.ToLower().StartsWith("en") ? await API.GetVoiceAsyncEN(speakText) : await API.GetVoiceAsyncCN(speakText);
                 if (string.IsNullOrEmpty(SoundLocation))
                     return;
 
