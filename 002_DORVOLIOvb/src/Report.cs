@@ -187,7 +187,7 @@ namespace DORVOLIO.vb
                 FROM    Orders INNER JOIN
                         Customers ON Orders.CustomerID = Customers.CustomerID 
                 WHERE   (Orders.SubTotal <> Orders.Receivd) and (Orders.Status = N'已结账')  AND 
-                        (Orders.OrderDate BETWEEN '{date1}' AND '{date2}')   
+                        (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}')   
                 ORDER BY Orders.OrderID";
 
             public static string CustomerOrdersOfPayStatus_FillBy2DatesEmpid(DateTime date1, DateTime date2, int empid) => $@"
@@ -307,7 +307,7 @@ SUM(PayOthers) As PayOthers, SUM(Bank) As Bank,
 COUNT(PayOthers) As PayOthersCount,
 SUM(SubTotal)-SUM(Receivd) as NeedPay 
                         FROM      Orders 
-                        WHERE   (RequiredDate BETWEEN '{date1}' AND '{date2}') AND (Status = N'已结账') AND (AlbaranID > 0) AND  (NOT (AlbaranID IS NULL))";
+                        WHERE   (RequiredDate BETWEEN '{date1}' AND '{date2}') AND (Status = N'已结账') AND (FacturaID > 0) AND (NOT (FacturaID IS NULL))";
         }
 
         public class Order_Subtotals_MonthTableAdapter
@@ -705,7 +705,7 @@ WHERE   ([Order Subtotals Day].RequiredDate BETWEEN '{date1}' AND '{date2}') AND
                 (NOT ([Order Subtotals Day].FacturaID IS NULL)) AND ([Order Subtotals Day].Status = N'已结账')";
 
             public static string ScalarQuery2Dates_Factime(DateTime date1, DateTime date2) => $@"
-                SELECT SUM(SubTotal) AS Expr1 FROM [Orders] WHERE (RequiredDate BETWEEN '{date1}' AND '{date2}') AND (Status = N'已结账') AND (AlbaranID > 0) AND  (NOT (AlbaranID IS NULL))";
+                SELECT SUM(SubTotal) AS Expr1 FROM [Orders] WHERE (RequiredDate BETWEEN '{date1}' AND '{date2}') AND (Status = N'已结账') AND (FacturaID <> 0) AND (NOT (FacturaID IS NULL))";
         }
 
         public class Order_TaxTableAdapter
@@ -757,7 +757,7 @@ SELECT
     'Total' as Tax, 
     SUM(case when (Orders.taxtype = 0 or Orders.taxtype = 3 or Orders.taxtype = 4) then 0 else  [Order Details].TaxC end) AS TaxTotal, 
     SUM([Order Details].PriceBasePrint) AS Basetotal, 
-    SUM([Order Details].PriceBasePrint * [Order Details].Tax) AS Subtotal
+    SUM([Order Details].PriceIncTax) AS Subtotal
 FROM    [Order Details] INNER JOIN
             Orders ON [Order Details].OrderID = Orders.OrderID
 WHERE  (Orders.FacturaID <> 0) AND (Orders.{(时间范围 ? "RequiredDate" : "OrderDate")} BETWEEN '{date1}' AND '{date2}') and (Orders.Status = N'已结账')";
@@ -1446,7 +1446,7 @@ WHERE   (Orders.OrderDate BETWEEN '{date1}' AND '{date2}') AND (Orders.Status = 
 						SUM(Orders.SubTotal-Orders.Receivd) as NeedPay  
 FROM      Orders  LEFT OUTER JOIN
                 Config ON Orders.EmployeeID = Config.EmployeeID 
-WHERE  (Orders.OrderDate BETWEEN '{date1}' AND '{date2}') AND (Orders.Status = '已结账')  and Orders.ED <> 0 
+WHERE  (Orders.OrderDate BETWEEN '{date1}' AND '{date2}') AND (Orders.Status = N'已结账')  and Orders.ED <> 0 
 GROUP BY Config.EmployeeID, Config.UserID";
 
             public static string EmployeeComisions3edGranTotal(DateTime date1, DateTime date2) => $@"SELECT      
@@ -1524,7 +1524,7 @@ WHERE  (Orders.OrderDate BETWEEN '{date1}' AND '{date2}') AND Config.EmployeeID=
                 {Order_Top_Products_form1}
 ";
             public static string FillBy2DatesPrice(DateTime date1, DateTime date2, bool CheckBoxAll) => $@"{Order_Top_Products_select} 
-                AS QuantityTotal, SUM([Order Details].UnitPrice * (100 - [Order Details].Discount) / 100 * [Order Details].Quantity) 
+                SUM([Order Details].UnitPrice * (100 - [Order Details].Discount) / 100 * [Order Details].Quantity) 
                 AS Subtotal, {Report.利润} AS PeofitsTotal, Orders.Status
 FROM      [Order Details] INNER JOIN
                 Orders ON [Order Details].OrderID = Orders.OrderID
@@ -1570,12 +1570,12 @@ GROUP BY [Order Details].UserCode, [Order Details].ProductName, [Order Details].
 HAVING   (Orders.Status = N'已结账')
 ORDER BY QuantityTotal DESC, [Order Details].ProductID";
 
-            public static string FillByCIDPIDdate(string find, DateTime date1, DateTime date2, int CID, bool CheckBoxAll) => $@"{Order_Top_Products_select} AS QuantityTotal,
+            public static string FillByCIDPIDdate(string find, DateTime date1, DateTime date2, int CID, bool CheckBoxAll) => $@"{Order_Top_Products_select}
                     SUM({Report.销售额}) AS Subtotal,
                     SUM({Report.利润}) AS PeofitsTotal,
                     Orders.Status
 FROM      [Order Details] INNER JOIN Orders ON [Order Details].OrderID = Orders.OrderID 
-WHERE   ([Order Details].UserCode LIKE '%{EscapeSql(find)}%') AND (Orders.RequiredDate BETWEEN '{date1}' AND '{date2}') OR ([Order Details].ProductName LIKE '%{EscapeSql(find)}%') AND (Orders.Status = N'已结账') AND (Orders.OrderType IS NULL) AND (Orders.CustomerID = {CID}) AND (Orders.RequiredDate BETWEEN '{date1}' AND '{date2}') OR         
+WHERE   ([Order Details].UserCode LIKE '%{EscapeSql(find)}%') AND (Orders.Status = N'已结账') AND (Orders.CustomerID = {CID}) AND (Orders.RequiredDate BETWEEN '{date1}' AND '{date2}') OR ([Order Details].ProductName LIKE '%{EscapeSql(find)}%') AND (Orders.Status = N'已结账') AND (Orders.OrderType IS NULL) AND (Orders.CustomerID = {CID}) AND (Orders.RequiredDate BETWEEN '{date1}' AND '{date2}') OR         
        ([Order Details].ProductName LIKE '%{EscapeSql(find)}%') AND (Orders.Status = N'已结账') AND (Orders.OrderType <> 9) AND (Orders.CustomerID = {CID}) AND (Orders.RequiredDate BETWEEN '{date1}' AND '{date2}')
        {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )}
 {Order_Top_Products_GROUPBY}
@@ -1585,7 +1585,7 @@ ORDER BY QuantityTotal DESC, [Order Details].ProductID";
             public static string FillByUserCode(string find, bool CheckBoxAll) => $@"{Order_Top_Products_select5()}
 FROM      [Order Details] INNER JOIN
                 Orders ON [Order Details].OrderID = Orders.OrderID
-WHERE   ([Order Details].UserCode LIKE '%{EscapeSql(find)}%') AND (Orders.Status = N'已结账') AND (Orders.OrderType IS NULL) OR
+WHERE   ([Order Details].UserCode LIKE '%{EscapeSql(find)}%') AND (Orders.Status = N'已结账') AND (Orders.OrderType IS NULL) {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )}OR
                 ([Order Details].UserCode LIKE '%{EscapeSql(find)}%') AND (Orders.Status = N'已结账') AND (Orders.OrderType <> 9)
                 {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )}
 GROUP BY [Order Details].UserCode, [Order Details].ProductName, [Order Details].ProductID, Orders.Status
@@ -1627,7 +1627,7 @@ ORDER BY QuantityTotal DESC, [Order Details].ProductID";
 
 
             public static string FillBySegovia(DateTime date1, DateTime date2, bool CheckBoxAll) => $@"{Order_Top_Products_select} 
-                AS QuantityTotal, SUM([Order Details].UnitPrice * (100 - [Order Details].Discount) / 100 * [Order Details].Quantity) 
+                SUM([Order Details].UnitPrice * (100 - [Order Details].Discount) / 100 * [Order Details].Quantity) 
                 AS Subtotal, ({Report.利润}) AS PeofitsTotal, Orders.Status
 FROM      [Order Details] INNER JOIN
                 Orders ON [Order Details].OrderID = Orders.OrderID
