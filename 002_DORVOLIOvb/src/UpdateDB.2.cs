@@ -13,9 +13,9 @@ namespace DORVOLIO.vb
         /// Integer defaults are stored as text, so 0 becomes '0' and 5 becomes '5'. Everything else
         /// is left to the string overload.
         /// </summary>
-        public static void 添加一个设置(string 字段, int 默认值, string 描述, bool 仅数字 = false, bool 仅文本 = false, string 表 = "configLocal", string connectionString = null)
+        public static void 添加一个设置(string 字段, int 默认值, string 描述, bool 仅数字 = false, bool 仅文本 = false, string 表 = "configLocal", string connectionString = null, IFreeSql fsql = null)
         {
-            添加一个设置(字段, 默认值.ToString(), 描述, 仅数字, 仅文本, 表, connectionString);
+            添加一个设置(字段, 默认值.ToString(), 描述, 仅数字, 仅文本, 表, connectionString, fsql);
         }
 
         /// <summary>
@@ -25,9 +25,9 @@ namespace DORVOLIO.vb
         /// placed into the text as given. The batch names the bitOnly column, so it can only run
         /// once step 17 has added that column.
         /// </summary>
-        public static void 添加一个设置(string 字段, string 默认值, string 描述, bool 仅数字 = false, bool 仅文本 = false, string 表 = "configLocal", string connectionString = null)
+        public static void 添加一个设置(string 字段, string 默认值, string 描述, bool 仅数字 = false, bool 仅文本 = false, string 表 = "configLocal", string connectionString = null, IFreeSql fsql = null)
         {
-            MsSQL.SQL_quiry瞬态(connectionString, string.Format("if not exists(select * from {0} where keyname= '{1}') INSERT INTO {2} (keyname, kevalue, Descr,bitOnly) VALUES ('{3}','{4}','{5}',{6});", new object[7]
+            MsSQL.SQL_quiry瞬态(fsql, connectionString, string.Format("if not exists(select * from {0} where keyname= '{1}') INSERT INTO {2} (keyname, kevalue, Descr,bitOnly) VALUES ('{3}','{4}','{5}',{6});", new object[7]
             {
                 表,
                 字段?.Replace("'", "''"),
@@ -43,8 +43,7 @@ namespace DORVOLIO.vb
         /// Creates configLocal if it is missing, then moves its stored 'Ver' setting up one version
         /// at a time until it reaches num. Each pass of the loop re-reads 'Ver' from the table, so
         /// only the step that matches the value just read runs. Each step ends by writing the next
-        /// version number. Settings steps use connectionString through 添加一个设置, while raw statements
-        /// also pass fsql.
+        /// version number. Every statement, settings included, passes both fsql and connectionString.
         /// </summary>
         public static void updateDB_ConfigLocal(string connectionString = null, IFreeSql fsql = null)
         {
@@ -73,9 +72,9 @@ namespace DORVOLIO.vb
                 if (flag)
                 {
                     // Text-only settings with an empty default, so bitOnly is stored as NULL.
-                    添加一个设置("CouponPhotoLink", "", "优惠券Url", false, true, "configLocal", connectionString);
-                    添加一个设置("CouponRemoteLink", "", "优惠券主机", false, true, "configLocal", connectionString);
-                    添加一个设置("CouponLocalShopName", "", "优惠券本店代号", false, true, "configLocal", connectionString);
+                    添加一个设置("CouponPhotoLink", "", "优惠券Url", false, true, "configLocal", connectionString, fsql);
+                    添加一个设置("CouponRemoteLink", "", "优惠券主机", false, true, "configLocal", connectionString, fsql);
+                    添加一个设置("CouponLocalShopName", "", "优惠券本店代号", false, true, "configLocal", connectionString, fsql);
                     // The version is written after the step's settings. If a step is interrupted,
                     // the same step runs again on the next call. Its guarded inserts then skip
                     // keys that already exist.
@@ -86,7 +85,7 @@ namespace DORVOLIO.vb
                 flag = (Operators.CompareString(text2, Conversions.ToString(26), false) == 0);
                 if (flag)
                 {
-                    添加一个设置("TicketWithNvLogo", 0, "小票打印Logo", false, false, "configLocal", connectionString);
+                    添加一个设置("TicketWithNvLogo", 0, "小票打印Logo", false, false, "configLocal", connectionString, fsql);
                     MsSQL.SQL_quiry瞬态(fsql, connectionString, "update configLocal set kevalue='27' where keyname= N'Ver'");
                     continue;
                 }
@@ -95,7 +94,7 @@ namespace DORVOLIO.vb
                 if (flag)
                 {
                     // Marked numeric-only, so bitOnly is 0.
-                    添加一个设置("TicketQRSize", 5, "小票二维码大小", true, false, "configLocal", connectionString);
+                    添加一个设置("TicketQRSize", 5, "小票二维码大小", true, false, "configLocal", connectionString, fsql);
                     MsSQL.SQL_quiry瞬态(fsql, connectionString, "update configLocal set kevalue='26' where keyname= N'Ver'");
                     continue;
                 }
@@ -103,7 +102,7 @@ namespace DORVOLIO.vb
                 flag = (Operators.CompareString(text2, Conversions.ToString(24), false) == 0);
                 if (flag)
                 {
-                    添加一个设置("TicketWithGuid", 0, "小票打印GUID", false, false, "configLocal", connectionString);
+                    添加一个设置("TicketWithGuid", 0, "小票打印GUID", false, false, "configLocal", connectionString, fsql);
                     MsSQL.SQL_quiry瞬态(fsql, connectionString, "update configLocal set kevalue='25' where keyname= N'Ver'");
                     continue;
                 }
@@ -113,7 +112,7 @@ namespace DORVOLIO.vb
                 {
                     // Neither flag is set, so bitOnly is 1 even though the value is a list of
                     // names.
-                    添加一个设置("prohibitProcesses", "", "禁用进程名(逗号或者回车分隔)", false, false, "configLocal", connectionString);
+                    添加一个设置("prohibitProcesses", "", "禁用进程名(逗号或者回车分隔)", false, false, "configLocal", connectionString, fsql);
                     MsSQL.SQL_quiry瞬态(fsql, connectionString, "update configLocal set kevalue='24' where keyname= N'Ver'");
                     continue;
                 }
@@ -122,7 +121,7 @@ namespace DORVOLIO.vb
                 if (flag)
                 {
                     // This setting defaults to 1, unlike the other flags added in these steps.
-                    添加一个设置("OrderShowEDGProfits", 1, "启用推销员折扣,销售界面显示总利润使用利润II", false, false, "configLocal", connectionString);
+                    添加一个设置("OrderShowEDGProfits", 1, "启用推销员折扣,销售界面显示总利润使用利润II", false, false, "configLocal", connectionString, fsql);
                     MsSQL.SQL_quiry瞬态(fsql, connectionString, "update configLocal set kevalue='23' where keyname= N'Ver'");
                     continue;
                 }
@@ -130,7 +129,7 @@ namespace DORVOLIO.vb
                 flag = (Operators.CompareString(text2, Conversions.ToString(21), false) == 0);
                 if (flag)
                 {
-                    添加一个设置("OrderA4withName2", 0, "大票输出名称2", false, false, "configLocal", connectionString);
+                    添加一个设置("OrderA4withName2", 0, "大票输出名称2", false, false, "configLocal", connectionString, fsql);
                     MsSQL.SQL_quiry瞬态(fsql, connectionString, "update configLocal set kevalue='22' where keyname= N'Ver'");
                     continue;
                 }
@@ -138,7 +137,7 @@ namespace DORVOLIO.vb
                 flag = (Operators.CompareString(text2, Conversions.ToString(20), false) == 0);
                 if (flag)
                 {
-                    添加一个设置("OrderDto23IncStarProduct", 0, "折上折包含*号商品", false, false, "configLocal", connectionString);
+                    添加一个设置("OrderDto23IncStarProduct", 0, "折上折包含*号商品", false, false, "configLocal", connectionString, fsql);
                     MsSQL.SQL_quiry瞬态(fsql, connectionString, "update configLocal set kevalue='21' where keyname= N'Ver'");
                     continue;
                 }
@@ -148,9 +147,9 @@ namespace DORVOLIO.vb
                 {
                     // Three settings in one step. All of them must exist before the version moves
                     // to 20.
-                    添加一个设置("OrderUse3UnitsDefaultOne", 0, "销售默认1箱", false, false, "configLocal", connectionString);
-                    添加一个设置("OrderEnableSeekToolsBar", 0, "客制化工具条", false, false, "configLocal", connectionString);
-                    添加一个设置("NoCloseProductFormWhenOrdering", 0, "销售开单不关闭商品选择界面", false, false, "configLocal", connectionString);
+                    添加一个设置("OrderUse3UnitsDefaultOne", 0, "销售默认1箱", false, false, "configLocal", connectionString, fsql);
+                    添加一个设置("OrderEnableSeekToolsBar", 0, "客制化工具条", false, false, "configLocal", connectionString, fsql);
+                    添加一个设置("NoCloseProductFormWhenOrdering", 0, "销售开单不关闭商品选择界面", false, false, "configLocal", connectionString, fsql);
                     MsSQL.SQL_quiry瞬态(fsql, connectionString, "update configLocal set kevalue='20' where keyname= N'Ver'");
                     continue;
                 }
