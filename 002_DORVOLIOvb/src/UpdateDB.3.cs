@@ -45,9 +45,10 @@ namespace DORVOLIO.vb
                 if (s1 == 131.ToString())
                 {
                     // Rebuilds the total from its parts. For example, 100 + 21 + 5 + 3 + 1 gives
-                    // 130. If any part is NULL, SQL makes the whole sum NULL. This step depends on
+                    // 130. If any part is NULL, SQL makes the whole sum NULL and the stored total
+                    // is kept. This step depends on
                     // step 129 having turned Customs into money so the addition is numeric.
-                    MsSQL.SQL_quiry瞬态(fsql, connectionString, "Update FeePaymentRecord set OrderTotal= ExcludingTax + Tax + CustomsDuty + Customs + OtherFee;");
+                    MsSQL.SQL_quiry瞬态(fsql, connectionString, "Update FeePaymentRecord set OrderTotal= COALESCE(ExcludingTax + Tax + CustomsDuty + Customs + OtherFee, OrderTotal);");
 
                     MsSQL.SQL_quiry瞬态(fsql, connectionString, "update configWeb set kevalue='132' where keyname= N'Ver';");
                 }
@@ -888,7 +889,7 @@ namespace DORVOLIO.vb
                     // 30 recorded in Stock inserts 20. A product with no Stock rows gets its full
                     // quantity at the lowest StockName id. Products whose difference is 0 are
                     // skipped by the HAVING clause.
-                    MsSQL.SQL_quiry瞬态(fsql, connectionString, "INSERT INTO Stock (SaveId,StockId,ProductID,Units,Remark,[Date],Employee)  (\r\nSELECT   8888 AS SaveId, CASE WHEN Stock.StockId IS NULL THEN derivedtbl_1.id ELSE Stock.StockId END AS StockId2,\r\n                Products.ProductID, Products.UnitsInStock - CASE WHEN (SUM(Stock.Units) IS NULL) THEN 0 ELSE SUM(Stock.Units)\r\n                END AS StockUnits, 'INVENT' AS remark, GETDATE() AS Expr1, '1 admin' AS Employee\r\nFROM      Products LEFT OUTER JOIN\r\n                Stock ON Products.ProductID = Stock.ProductID CROSS JOIN\r\n                    (SELECT   TOP (1) id\r\n                     FROM      StockName\r\n                     ORDER BY id) AS derivedtbl_1\r\nGROUP BY Products.ProductID, Products.UnitsInStock, Stock.StockId, derivedtbl_1.id\r\nHAVING   (Products.UnitsInStock - CASE WHEN (SUM(Stock.Units) IS NULL) THEN 0 ELSE SUM(Stock.Units) END <> 0)\r\n)");
+                    MsSQL.SQL_quiry瞬态(fsql, connectionString, "INSERT INTO Stock (SaveId,StockId,ProductID,Units,Remark,[Date],Employee)  (\r\nSELECT   8888 AS SaveId, CASE WHEN MIN(Stock.StockId) IS NULL THEN derivedtbl_1.id ELSE MIN(Stock.StockId) END AS StockId2,\r\n                Products.ProductID, Products.UnitsInStock - CASE WHEN (SUM(Stock.Units) IS NULL) THEN 0 ELSE SUM(Stock.Units)\r\n                END AS StockUnits, 'INVENT' AS remark, GETDATE() AS Expr1, '1 admin' AS Employee\r\nFROM      Products LEFT OUTER JOIN\r\n                Stock ON Products.ProductID = Stock.ProductID CROSS JOIN\r\n                    (SELECT   TOP (1) id\r\n                     FROM      StockName\r\n                     ORDER BY id) AS derivedtbl_1\r\nGROUP BY Products.ProductID, Products.UnitsInStock, derivedtbl_1.id\r\nHAVING   (Products.UnitsInStock - CASE WHEN (SUM(Stock.Units) IS NULL) THEN 0 ELSE SUM(Stock.Units) END <> 0)\r\n)");
                     // Moves any StockId 0 rows to the first location so that every movement points
                     // to a real StockName.
                     MsSQL.SQL_quiry瞬态(fsql, connectionString, "update Stock set StockId=(SELECT   TOP (1) id\r\n                     FROM      StockName\r\n                     ORDER BY id) where StockId=0");
