@@ -489,10 +489,13 @@ end";
                             // trimCRLF removes CR (13), LF (10) and TAB (9) from a string. It is
                             // created before the repair statement below runs.
                             _cmd = @"SET ANSI_NULLS ON
-GO
+;
 SET QUOTED_IDENTIFIER ON
-GO
-CREATE function [dbo].[trimCRLF](@str  nvarchar(4000))
+;";
+
+                            MsSQL.SQL_quiry瞬态(fsql, connectionString, _cmd);
+
+                            _cmd = @"CREATE function [dbo].[trimCRLF](@str  nvarchar(4000))
 returns   nvarchar(4000)
 as
 begin
@@ -2554,6 +2557,7 @@ From CustomerPay LEFT OUTER Join
                 // The version is read again from the database after every step. A step that fails
                 // to write its version leads to the same case on the next pass.
                 sver = MsSQL.SQL_quiry瞬态(fsql, connectionString, "SELECT   LanguageName  FROM  String  WHERE   (TaxType = 5)");
+                if (!Tools.IsNumeric(sver)) sver = "0";
             }
             return sver;
         }
