@@ -191,8 +191,7 @@ namespace Britelix
 		public float Tax
 		{
 			// Resolution order is the explicit rate, then the rate from the Iva view, then 0.21.
-			// Since tax starts at 0.21 and is never reset to null here, the Iva view only takes
-			// effect if tax is somehow null.
+			// Since tax starts as null, the Iva view takes effect until a rate is set explicitly.
 			get => tax ?? Iva?.IVA ?? (float)0.21f;
 			// As with UnitsInStock, the guard compares against the resolved rate, so setting the
 			// current effective rate does not fire a change.
@@ -233,7 +232,7 @@ namespace Britelix
 		/// <summary>
 		/// No DebuggerBrowsable here, so this field and unitsInStock still show in the debugger.
 		/// </summary>
-		float? tax = (float)0.21f;
+		float? tax;
 
 
 	}
