@@ -14,7 +14,7 @@ namespace Britelix
             return (@"server="+(server??"localhost")
                 +";uid="+(string.IsNullOrWhiteSpace(uid)?"bohaosupermarket":uid)
                 +";pwd="+(string.IsNullOrWhiteSpace(pwd)?"YOUR_DB_PASSWORD":pwd)
-                +";database="+ (string.IsNullOrWhiteSpace(database) ? "bohaosupermarket" : database) + ";CharSet=20936;");
+                +";database="+ (string.IsNullOrWhiteSpace(database) ? "bohaosupermarket" : database) + ";CharSet=gb2312;");
             
         }
        
