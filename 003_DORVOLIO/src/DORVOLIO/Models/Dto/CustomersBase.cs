@@ -123,6 +123,7 @@ namespace DORVOLIO.Models.Dto
 				
 						//电话
                         [AutoGenerateColumn(Order = 3)]
+						[JsonProperty]
 						[Column(StringLength = 500)]
 						[DisplayName("电话")]
 						public  string Phone
@@ -155,6 +156,7 @@ namespace DORVOLIO.Models.Dto
 				
 						//城市
                         [AutoGenerateColumn(Order = 5)]
+						[JsonProperty]
 						[Column(StringLength = 500)]
 						[DisplayName("城市")]
 						public  string City
@@ -170,6 +172,7 @@ namespace DORVOLIO.Models.Dto
 				
 						//地区
                         [AutoGenerateColumn(Order = 6)]
+						[JsonProperty]
 						[Column(StringLength = 500)]
 						[DisplayName("地区")]
 						public  string Region
