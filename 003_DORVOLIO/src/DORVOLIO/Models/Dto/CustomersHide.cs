@@ -32,6 +32,7 @@ namespace DORVOLIO.Models.Dto{
 						private bool? fhide;
 						
 												
+						[Column(IsPrimary = true, IsIdentity = true)]
 						public  int CustomerID
 						{
 							get => fCustomerID;
