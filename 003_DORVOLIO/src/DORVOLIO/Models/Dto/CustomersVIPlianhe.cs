@@ -57,12 +57,12 @@ namespace DORVOLIO.Models.Dto
         public string wechat { get; set => OnPropertyChanged(ref field, value); }
 
         /// <summary>
-        /// A single static instance shared by every customer whose fjson is null. Changing a field
-        /// on it through one customer changes it for all such customers.
+        /// A single static default instance, returned only by the fjson getter's fallback path.
+        /// Each customer without an assigned fjson otherwise receives its own new default.
         /// </summary>
         private static CustomersfJson fjsonNew = new CustomersfJson() { Group = nameof(客户端版本.APP) };
         /// <summary>
-        /// Stays null until a value is assigned; the fjson getter falls back to the shared default
+        /// Stays null until a value is assigned; the fjson getter falls back to a new default
         /// in that case.
         /// </summary>
         private CustomersfJson _fJson; 
@@ -75,7 +75,7 @@ namespace DORVOLIO.Models.Dto
         [Column(StringLength = -2)]
         public CustomersfJson fjson
         {
-            // Never returns null: when nothing has been assigned, the shared default is cached
+            // Never returns null: when nothing has been assigned, a new default is cached
             // into the field and returned.
             get
             {
@@ -83,16 +83,16 @@ namespace DORVOLIO.Models.Dto
                 // a fallback to the shared default.
                 try
                 {
-                    _fJson = _fJson ?? fjsonNew;
+                    _fJson = _fJson ?? new CustomersfJson() { Group = nameof(客户端版本.APP) };
                     return _fJson;
                 }
                 catch (Exception)
                 {
-                    // Returns the same shared static default as the normal path.
+                    // Returns the shared static default.
                     return fjsonNew;
                 }
             }
-            // Assigning null stores the shared default, so later reads of Group see that default's
+            // Assigning null stores a new default, so later reads of Group see that default's
             // Group value.
             set
             {
@@ -102,7 +102,7 @@ namespace DORVOLIO.Models.Dto
                     return;
                 // Group is raised before fjson because Group is computed from fjson.Group and must
                 // refresh whenever the object is replaced.
-                _fJson = value ?? fjsonNew;
+                _fJson = value ?? new CustomersfJson() { Group = nameof(客户端版本.APP) };
                 // Group has no backing field of its own, so replacing fjson is the only way its
                 // value changes here.
                 OnPropertyChanged(nameof(Group));
@@ -132,8 +132,7 @@ namespace DORVOLIO.Models.Dto
                 // reading true if it was true.
                 if (value)
                 {
-                    // Writes through fjson, which may be the shared static default, so every
-                    // customer without its own fjson sees the change.
+                    // Writes through fjson, which belongs to this customer alone.
                     fjson.Group = nameof(客户端版本.APP);
                 }
                 // Raised even for a false assignment that changed nothing in fjson.
