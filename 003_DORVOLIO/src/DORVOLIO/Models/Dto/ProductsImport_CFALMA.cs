@@ -27,7 +27,7 @@ public class ProductsImport_CFALMA : DataTableBase
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private int stock;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private float taxPercent = 0.21f;
+    private float taxPercent = 21f;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private decimal packFactor = 1m;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -198,8 +198,8 @@ public class ProductsImport_CFALMA : DataTableBase
     [Range(0d, 1d, ErrorMessage = "{0}范围 (0.00 - 1.00)")]
     public float Tax//直接计算当前税率
     {
-        // IVACFALM is held as a percentage, so 21 gives 0.21. The field default of 0.21 already
-        // looks like a fraction and would read back as 0.0021 until an import overwrites it.
+        // IVACFALM is held as a percentage, so 21 gives 0.21. The field default of 21 is also a
+        // percentage and reads back as 0.21 until an import overwrites it.
         get { return IVACFALM / 100; }
     }
 
