@@ -201,7 +201,7 @@ namespace DORVOLIO.Models.Entity
 "Sweden\tSverige\t+46\t瑞典\r\n" +
 "Switzerland\tSwitzerland\t+41\t瑞士\r\n" +
 "Ukraine\tUkraina\t+380\t乌克兰\r\n" +
-"Turkey\tTürkiye\t+90\t火鸡\r\n" +
+"Turkey\tTürkiye\t+90\t土耳其\r\n" +
 "United Kingdom\tUnited Kingdom\t+44\t英国\r\n" +
 "Vatican City\tCittà del Vaticano\t+379\t梵蒂冈城";
 			// Splitting on LF alone leaves the CR on the last field of every line except the final
