@@ -53,7 +53,7 @@ namespace DORVOLIO.Models.Entity
         /// this row's ID. Renaming a title detaches its employees.
         /// </summary>
         [JsonProperty]
-        [Navigate("Title")]
+        [Navigate("Title", TempPrimary = "Title")]
         public virtual List<EmployeesLite> Details { get; set; }
 
 
