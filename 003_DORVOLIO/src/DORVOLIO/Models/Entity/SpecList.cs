@@ -34,7 +34,7 @@ namespace DORVOLIO.Models.Entity
         public virtual Spec spec { get; set; }
 
         [JsonProperty(Required = Required.Default)]
-        [Navigate("SpecID")]
+        [Navigate("SpecID", TempPrimary = "SpecID")]
         public virtual List<SpecChildList> childList { get; set; }
 
         /// <summary>
