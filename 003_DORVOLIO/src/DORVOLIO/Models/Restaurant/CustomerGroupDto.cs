@@ -6,7 +6,7 @@ using Newtonsoft.Json;
 namespace DORVOLIO.Models.Restaurant
 {
     /// <summary>客户表</summary>
-    [JsonObject(MemberSerialization.OptIn)]
+    [JsonObject(MemberSerialization.OptOut)]
     [Table(Name = "Customers", DisableSyncStructure = true)]
     public class CustomerGroupDto
     {
