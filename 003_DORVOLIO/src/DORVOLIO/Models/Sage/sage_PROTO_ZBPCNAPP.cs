@@ -180,6 +180,7 @@ namespace DORVOLIO.Models.Sage
         /// <summary>
         /// APP密码
         /// </summary>
+        [AutoGenerateColumn(Ignore = true)]
         [JsonProperty]
         [Column(StringLength = 20, IsNullable = false)]
         [DisplayName("APP密码")]
@@ -188,8 +189,8 @@ namespace DORVOLIO.Models.Sage
             get { return userPassword; }
             set
             {
-                // This value is serialized like every other JsonProperty member, and it is shown
-                // as a grid column because it has no AutoGenerateColumn restriction.
+                // This value is serialized like every other JsonProperty member, but it is left
+                // out of generated grid columns.
                 if (!string.Equals(userPassword, value))
                 {
                     userPassword = value;
