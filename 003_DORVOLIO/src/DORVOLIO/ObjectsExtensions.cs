@@ -68,6 +68,7 @@ namespace DORVOLIO
                 {
                     GetCols(result, item);
                 }
+                properties = Enumerable.Empty<PropertyInfo>();
             }
 
             // 按平台过滤
