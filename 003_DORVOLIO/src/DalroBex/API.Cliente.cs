@@ -706,8 +706,8 @@ namespace DalroBex
         private sbyte autoEmailDocumento = (sbyte)0;
 
         /// <summary>
-        /// String fields start as "" rather than null, so code reading a new record does not get
-        /// null from these properties.
+        /// Most string fields start as "" rather than null, so code reading a new record does not
+        /// get null from those properties.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string bancoCuentaNo = "";
@@ -822,7 +822,7 @@ namespace DalroBex
         private string numeroIVA = "";
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string observacion = "NULL";
+        private string observacion = null;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string pais = "";
@@ -849,7 +849,7 @@ namespace DalroBex
         private ushort sexo = (ushort)0;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string tarjetaSocioID = "NULL";
+        private string tarjetaSocioID = null;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string telefono = "";
