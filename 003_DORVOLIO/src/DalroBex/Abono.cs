@@ -429,7 +429,7 @@ namespace DalroBex {
     ///[Fecha] 
     /// </summary>
     [JsonProperty]
-    [ColumnAttribute(DbType=@"date", InsertValueSql="NULL")]
+    [ColumnAttribute(DbType=@"date")]
     public DateTime? Fecha { get => _fecha; set { if (_fecha == value) return; _fecha = value; OnPropertyChanged(ci.Fecha); } }
 
     /// <summary>
