@@ -405,7 +405,7 @@ namespace DalroBex
         [global::FreeSql.DataAnnotations.Column(StringLength = 2048)]
         public string Observacion { get => _Observacion; set { if (string.Equals(_Observacion, value) == true) return; _Observacion = value; OnPropertyChanged(ci.Observacion); } }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string _Observacion = "NULL";
+        private string _Observacion = "";
 
         /// <summary>
         /// No Column attribute, so FreeSql maps the ushort (0 to 65535) by its default convention.
