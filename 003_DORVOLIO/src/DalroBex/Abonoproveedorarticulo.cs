@@ -46,7 +46,7 @@ namespace DalroBex {
 		[FreeSql.DataAnnotations.ColumnAttribute(StringLength=1024)]
 		public string Comentario { get => _comentario; set { if (string.Equals(_comentario, value, System.StringComparison.Ordinal)) return; _comentario = value; OnPropertyChanged(DORVOLIO.API.ci.Comentario); }}
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private string _comentario = "NULL";
+		private string _comentario = "";
 
 		/// <summary>
 		/// decimal(5,2) allows values up to 999.99; anything with more integer digits does not fit
