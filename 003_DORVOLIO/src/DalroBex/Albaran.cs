@@ -276,10 +276,10 @@ namespace DalroBex {
 		[JsonProperty][Column(DbType = "tinyint(1)")] public sbyte Modificando { get => this._Modificando; set { if(this._Modificando== value) return; _Modificando= value; OnPropertyChanged(ci.Modificando); } }
 
 		/// <summary>
-		/// The default here is the four-letter text "NULL", not a null reference, and it is the
+		/// The default here is a null reference, and it is the
 		/// only string in the class not marked IsNullable = false.
 		/// </summary>
-		private string _Observacion = "NULL";
+		private string _Observacion = null;
 		[JsonProperty][Column(StringLength = 2048)] public string Observacion { get => this._Observacion; set { if(this._Observacion== value) return; _Observacion= value; OnPropertyChanged(ci.Observacion); } }
 
 		private ushort _OperadorID = 0;
