@@ -133,7 +133,7 @@ namespace DalroBex
             }
         }
 
-        private string comentario = "NULL";
+        private string comentario = "";
 
         /// <summary>
         /// decimal(5,2) limits the value to 999.99 with two decimals. The same range applies to IVA
