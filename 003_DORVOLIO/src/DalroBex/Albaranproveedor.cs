@@ -450,7 +450,7 @@ namespace DalroBex
 		private sbyte _modificando = (sbyte)0;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _observacion = "NULL";
+		private string _observacion = null;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private ushort _operadorID = (ushort)0;
