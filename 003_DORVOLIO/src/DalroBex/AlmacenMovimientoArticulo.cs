@@ -86,8 +86,8 @@ namespace DalroBex {
     /// </summary>
     [JsonProperty, Column(StringLength = 1024)]
     public string Comentario {
-      // The backing field starts as the four-letter text "NULL", not a null reference, so a new
-      // record compares and serializes with that text until it is set.
+      // The backing field starts as a null reference, so a new record compares and serializes
+      // as null until it is set.
       get => comentario;
       set {
         if (string.Equals(comentario, value, System.StringComparison.Ordinal)) return;
@@ -362,7 +362,7 @@ namespace DalroBex {
     /// COMENTARIO
     /// </summary>
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private string comentario = "NULL";
+    private string comentario = null;
 
     /// <summary>
     /// PROMOCIONESPORVOLUMEN_TICKETBAI DESCUENTO_PORCENTAJE
