@@ -124,7 +124,7 @@ public class Articuloeliminado : OldDataTableBase
         }
     }
 
-    private string _comentario = "NULL";
+    private string _comentario = null;
 
     [JsonProperty]
     [FreeSql.DataAnnotations.Column(StringLength = 1024)]
