@@ -37,10 +37,10 @@ namespace DalroBex
 		private ulong binaryID;
 
 		/// <summary>
-		/// InsertValueSql sends NULL on insert, so the content is only stored by a later update.
+		/// The content held here is stored on insert.
 		/// </summary>
 		[JsonProperty]
-		[Column(DbType = "longblob", InsertValueSql = "NULL")]
+		[Column(DbType = "longblob")]
 		public byte[] BinaryFile
 		{
 			get => binaryFile;
