@@ -266,11 +266,11 @@ namespace DalroBex
 		[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private sbyte _modificando = (sbyte)0;
 		/// <summary>
-		/// A new record starts with the four-letter text "NULL" in Observacion, not a null
-		/// reference. Code that tests for an empty remark sees this text as content.
+		/// A new record starts with a null reference in Observacion, so an unset remark is
+		/// stored as SQL null and reads as empty.
 		/// </summary>
 		[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private string _observacion = "NULL";
+		private string _observacion = null;
 		[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private ushort _operadorID = (ushort)0;
 		[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
