@@ -215,8 +215,7 @@ namespace DalroBex
             }
         }
         /// <summary>
-        /// Not marked non-nullable, unlike the other text columns, and its field starts as the
-        /// four-letter text "NULL".
+        /// Not marked non-nullable, unlike the other text columns, and its field starts as null.
         /// </summary>
         [JsonProperty]
         [FreeSql.DataAnnotations.Column(StringLength = 2048)]
@@ -410,11 +409,11 @@ namespace DalroBex
 
         #region Observacion
         /// <summary>
-        /// The text "NULL" rather than a null reference, so a new store carries that word until
+        /// A null reference, so a new store carries no value until
         /// Observacion is assigned.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string _Observacion = "NULL";
+        private string _Observacion = null;
         #endregion
 
         #region Pais
