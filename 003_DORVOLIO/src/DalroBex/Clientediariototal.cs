@@ -15,9 +15,8 @@ namespace DalroBex
     {
         #region 属性
         /// <summary>
-        /// Stored as a SQL date, so any time part of the value is lost on write. Only Fecha is
-        /// marked as the key here, even though rows are per company, so FreeSql updates and deletes
-        /// by date alone.
+        /// Stored as a SQL date, so any time part of the value is lost on write. Fecha and EmpresaID
+        /// together form the key, so FreeSql updates and deletes by date and company.
         /// </summary>
         [JsonProperty, Column(DbType = "date", IsPrimary=true)]
         public DateTime Fecha
@@ -36,7 +35,7 @@ namespace DalroBex
         /// An unsigned bigint read as ulong, so it can't be negative. Its default of 0 is stored as
         /// is if it is never set.
         /// </summary>
-        [JsonProperty, Column(DbType = "bigint(12) unsigned")]
+        [JsonProperty, Column(DbType = "bigint(12) unsigned", IsPrimary=true)]
         public ulong EmpresaID
         {
             get => this.empresa_id;
