@@ -115,8 +115,7 @@ namespace DalroBex {
     }
 
     /// <summary>
-    /// Stored as up to 40 characters of text and serialized to JSON with the other opted-in
-    /// members.
+    /// Stored as up to 40 characters of text; it is read from JSON but never written to it.
     /// </summary>
     [JsonProperty]
     [Column(StringLength = 40, IsNullable = false)]
@@ -128,6 +127,8 @@ namespace DalroBex {
         this.OnPropertyChanged(ci.Contrasena);
       }
     }
+
+    public bool ShouldSerializeContrasena() => false;
 
     [JsonProperty]
     [Column(StringLength = 60, IsNullable = false)]
