@@ -261,7 +261,7 @@ namespace DalroBex
 			}
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Observacion="NULL";
+		private string _Observacion=null;
 		/// <summary>
 		/// No IsNullable = false here, so unlike the other strings this column can hold a database
 		/// NULL.
