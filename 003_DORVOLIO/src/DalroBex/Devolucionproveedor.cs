@@ -169,7 +169,7 @@ namespace DalroBex {
         /// Nullable date-only column, so any time part is dropped by the database. The setter uses
         /// Nullable.Equals, so setting null when it is already null raises no event.
         /// </summary>
-        [JsonProperty, Column(DbType = "date", InsertValueSql = "NULL")]
+        [JsonProperty, Column(DbType = "date")]
         public DateTime? Fecha { get => _Fecha; set { if (_Fecha.Equals(value)) return; _Fecha = value; OnPropertyChanged(ci.Fecha); } }
 
         /// <summary>
