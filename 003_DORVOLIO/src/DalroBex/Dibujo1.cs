@@ -36,7 +36,7 @@ namespace DalroBex
         }
 
         [JsonProperty]
-        [FreeSql.DataAnnotations.Column(DbType = "longblob", InsertValueSql = "NULL")]
+        [FreeSql.DataAnnotations.Column(DbType = "longblob")]
         public System.Byte[] Dibujo
         {
             get => _Dibujo;
