@@ -163,11 +163,11 @@ namespace DalroBex
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		sbyte _Modificando = 0;
 		/// <summary>
-		/// A new record's Observacion is the four-letter text "NULL", not a database null, so a
-		/// check for null or empty does not detect an unset note.
+		/// A new record's Observacion is an empty string, so a check for null or empty detects an
+		/// unset note.
 		/// </summary>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		string _Observacion = @"NULL";
+		string _Observacion = @"";
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		ushort _OperadorID = 0;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
