@@ -338,7 +338,7 @@ namespace DalroBex
         DateTime? _FechaOriginal;
         uint _LineaTotal = 0;
         sbyte _Modificando = 0;
-        string _Observacion = "NULL";
+        string _Observacion = "";
         ushort _OperadorID = 0;
         string _OrdenadorNombre = "";
         decimal _PaqueteTotal = 0.0000M;
