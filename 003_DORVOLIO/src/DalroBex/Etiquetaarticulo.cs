@@ -375,10 +375,10 @@ namespace DalroBex
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private sbyte codigoBarraBalanza = 0;
 
         /// <summary>
-        /// The default here is the four-letter text "NULL", not a null reference. A fresh instance
-        /// therefore stores that text unless Comentario is set.
+        /// The default here is a null reference. A fresh instance therefore stores a database null
+        /// unless Comentario is set.
         /// </summary>
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string comentario = "NULL";
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string comentario = null!;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private decimal descuento = 0.00M;
 
