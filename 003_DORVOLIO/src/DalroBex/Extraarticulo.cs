@@ -108,7 +108,7 @@ namespace DalroBex
 		}
 		
 		[System.Diagnostics.DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Comentario = "NULL" ;
+		private string _Comentario = "" ;
 		[JsonProperty]
 		[ColumnAttribute( StringLength = 1024)]
 		public string Comentario 
