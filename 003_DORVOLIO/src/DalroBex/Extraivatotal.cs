@@ -62,7 +62,7 @@ namespace DalroBex
 		[System.Diagnostics.DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private DateTime? _Fecha ;
 		[JsonProperty]
-		[ColumnAttribute( DbType = "date" , InsertValueSql = "NULL" )]
+		[ColumnAttribute( DbType = "date" )]
 		public DateTime? Fecha 
 		{
 			get => _Fecha;
