@@ -55,10 +55,9 @@ public class Facturaivatotal : DataTableBase
 
 
     /// <summary>
-    /// InsertValueSql "NULL" makes FreeSql insert SQL NULL for this column whatever the property
-    /// holds at insert time.
+    /// FreeSql inserts the value the property holds at insert time; a null property inserts SQL NULL.
     /// </summary>
-    [JsonProperty, Column(DbType = "date", InsertValueSql = "NULL")]
+    [JsonProperty, Column(DbType = "date")]
     public DateTime? Fecha
     {
         get => fecha;
