@@ -691,7 +691,7 @@ namespace DalroBex
 			}
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string observacion = "NULL";
+		private string observacion = "";
 
 		/// <summary>
 		/// NOT NULL | 
