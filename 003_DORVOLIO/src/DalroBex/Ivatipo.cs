@@ -367,11 +367,11 @@ namespace DalroBex
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string nombre = "";
         /// <summary>
-        /// The initial value is the four-letter text shown, not a null reference, and it is what
-        /// gets written if Observacion is never assigned.
+        /// The initial value is a null reference, so a database null is what gets written if
+        /// Observacion is never assigned.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string observacion = "NULL";
+        private string observacion = null;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private decimal req = 0.00M;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
