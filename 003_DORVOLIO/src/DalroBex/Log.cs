@@ -73,12 +73,11 @@ namespace DalroBex
             }
         }
         /// <summary>
-        /// InsertValueSql makes FreeSql write the given SQL instead of this property on insert, so
-        /// whatever LogTime holds is not what an insert stores. The value only matters for updates
-        /// and reads.
+        /// The insert writes this value as given, so a time set before insert reaches the row
+        /// directly.
         /// </summary>
         [JsonProperty]
-        [Column(DbType = "datetime",InsertValueSql = "NULL")]
+        [Column(DbType = "datetime")]
         public DateTime? LogTime
         {
             get => this.logTime;
