@@ -99,10 +99,10 @@ public class Otrosinpagado : DORVOLIO.Models.Dto.DataTableBase
        public decimal EnvioGasto { get => _envioGasto; set { if (decimal.Equals(_envioGasto, value)) return; _envioGasto = value; OnPropertyChanged(ci.EnvioGasto); } }
 
    /// <summary>
-   /// InsertValueSql makes FreeSql write the SQL expression on insert instead of this property, so
-   /// a date set before the first save is not stored by the insert.
+   /// The insert writes this property, so a date set before the first save is stored by the
+   /// insert.
    /// </summary>
-   [JsonProperty, Column(DbType = "date", InsertValueSql = "NULL")]
+   [JsonProperty, Column(DbType = "date")]
        public DateTime? Fecha { get => _fecha; set { if (_fecha == value) return; _fecha = value; OnPropertyChanged(ci.Fecha); } }
 
    /// <summary>
@@ -175,11 +175,11 @@ public class Otrosinpagado : DORVOLIO.Models.Dto.DataTableBase
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private decimal _envioGasto = 0.0000m;
     /// <summary>
-    /// The default is the four-letter text "NULL", not a null reference, so a new record carries
-    /// that text in Observacion until the property is assigned.
+    /// The default is a null reference, so a new record carries a database null in Observacion
+    /// until the property is assigned.
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string _observacion = "NULL";
+    private string _observacion = null;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private ushort _operadorID = 0;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
