@@ -260,11 +260,10 @@ namespace DalroBex
     decimal envioGasto = 0.0000m;
 
     /// <summary>
-    /// InsertValueSql makes the insert write SQL NULL for this column rather than the property
-    /// value.
+    /// The insert writes the property value for this column, and SQL NULL when it is null.
     /// </summary>
     [JsonProperty]
-    [Column(DbType = "date", InsertValueSql = "NULL")]
+    [Column(DbType = "date")]
     public DateTime? Fecha
     {
       get => fecha;
@@ -295,7 +294,7 @@ namespace DalroBex
     }
 
     [JsonProperty]
-    [Column(DbType = "datetime", InsertValueSql = "NULL")]
+    [Column(DbType = "datetime")]
     public DateTime? FechaOriginal
     {
       get => fechaOriginal;
