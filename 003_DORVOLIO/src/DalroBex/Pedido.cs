@@ -251,11 +251,11 @@ namespace DalroBex
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private ulong _LogID = 0;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private sbyte _Modificando = 0;
         /// <summary>
-        /// The default is the four-character text "NULL", not a null reference. A record that never
-        /// assigns Observacion writes those letters into the column and serializes them as a JSON
-        /// string. Code testing for a missing remark has to handle both forms.
+        /// The default is a null reference. A record that never assigns Observacion writes SQL NULL
+        /// into the column and serializes it as a JSON null. Code testing for a missing remark
+        /// checks for null.
         /// </summary>
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _Observacion = "NULL";
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _Observacion = null;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private ushort _OperadorID = 0;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _OrdenadorNombre = "";
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private decimal _PaqueteTotal = 0.0000m;
