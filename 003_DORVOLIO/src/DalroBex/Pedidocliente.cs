@@ -213,7 +213,7 @@ namespace DalroBex
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]        private uint _lineaTotal = 0;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]        private ulong _logID = 0;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]        private sbyte _modificando = 0;
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)]        private string _observacion = "NULL";
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]        private string _observacion = "";
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]        private ushort _operadorID = 0;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]        private string _ordenadorNombre = "";
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]        private decimal _paqueteTotal = 0.0000m;
