@@ -86,7 +86,7 @@ namespace DalroBex
 			set{ if (string.Equals(this.comentario, value) == false){ this.comentario = value; OnPropertyChanged(DORVOLIO.API.ci.Comentario);} } 
 		}
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private string comentario = "NULL";
+		private string comentario = null;
 
 		/// <summary>
 		/// 商品折扣 * DEFAULT 0
