@@ -164,27 +164,27 @@ namespace DalroBex
         [Column( DbType = "decimal(14,4)")]
         public  decimal EnvioGasto { get => envioGasto; set { if (envioGasto != value) { envioGasto = value;  OnPropertyChanged(ci.EnvioGasto); } } }
         /// <summary>
-        /// InsertValueSql sends NULL on insert even when Fecha holds a date, so the date only
-        /// reaches the database through a later update.
+        /// The insert sends the value Fecha holds, so a date set before the insert is stored
+        /// with the new record.
         /// </summary>
         [JsonProperty]
-        [Column( DbType = "date", InsertValueSql = "NULL")]
+        [Column( DbType = "date")]
         public  DateTime? Fecha { get => fecha; set { if (fecha != value) { fecha = value;  OnPropertyChanged(ci.Fecha); } } }
         [JsonProperty]
-        [Column( DbType = "date", InsertValueSql = "NULL")]
+        [Column( DbType = "date")]
         public  DateTime? FechaAlbaran { get => fechaAlbaran; set { if (fechaAlbaran != value) { fechaAlbaran = value;  OnPropertyChanged(ci.FechaAlbaran); } } }
         [JsonProperty]
         [Column( DbType = "datetime", InsertValueSql = "current_timestamp()")]
         public  DateTime FechaEntrada { get => fechaEntrada; set { if (fechaEntrada != value) { fechaEntrada = value;  OnPropertyChanged(ci.FechaEntrada); } } }
         /// <summary>
-        /// Like the other nullable dates here, InsertValueSql makes the insert send SQL NULL for
+        /// Like TiempoUltimoActualizar and TiempoUltimoEditar, InsertValueSql makes the insert send SQL NULL for
         /// this column, whatever value the object holds at insert time.
         /// </summary>
         [JsonProperty]
         [Column( DbType = "datetime", InsertValueSql = "NULL")]
         public  DateTime? FechaOriginal { get => fechaOriginal; set { if (fechaOriginal != value) { fechaOriginal = value;  OnPropertyChanged(ci.FechaOriginal); } } }
         [JsonProperty]
-        [Column( DbType = "datetime", InsertValueSql = "NULL")]
+        [Column( DbType = "datetime")]
         public  DateTime? FechaStock { get => fechaStock; set { if (fechaStock != value) { fechaStock = value;  OnPropertyChanged(ci.FechaStock); } } }
         [JsonProperty]
         [Column( DbType = "decimal(12,4)")]
