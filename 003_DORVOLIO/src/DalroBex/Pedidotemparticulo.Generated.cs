@@ -71,8 +71,8 @@ public partial class Pedidotemparticulo : DORVOLIO.Models.Dto.DataTableBase
         }
     } = 0;
 	/// <summary>
-	/// The default is the four-letter text "NULL", not a null reference; an unset comment is stored
-	/// and serialized as that literal string.
+	/// The default is a null reference, so an unset comment is stored as a database null and
+	/// serialized as JSON null.
 	/// </summary>
 	[JsonProperty]
     [Column(StringLength = 1024)]
@@ -85,7 +85,7 @@ public partial class Pedidotemparticulo : DORVOLIO.Models.Dto.DataTableBase
             field = value;
             OnPropertyChanged(nameof(Comentario));
         }
-    } = "NULL";
+    } = null;
 	/// <summary>
 	/// decimal(5,2) holds at most 999.99 with two decimals, so a percentage such as 12.5 fits,
 	/// while a value with more digits is outside the column's range.
