@@ -138,11 +138,11 @@ namespace DalroBex
             }
         }
         /// <summary>
-        /// Unlike the other strings, this field starts as the literal text "NULL", not a database
-        /// null; a new line saved untouched stores those four characters.
+        /// Unlike the other strings, this field starts as null, so a new line saved untouched
+        /// stores a database null.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        string comentario = "NULL";
+        string comentario = null;
 
         /// <summary>
         /// decimal(5,2) allows at most 999.99 with two decimals, so a rate such as 12.345 does not
