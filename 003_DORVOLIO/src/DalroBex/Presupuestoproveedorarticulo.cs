@@ -351,7 +351,7 @@ namespace DalroBex {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private sbyte __CodigoBarraBalanza = 0;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string __Comentario = "NULL";
+		private string __Comentario = null;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private decimal __Descuento = 0.00m;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
