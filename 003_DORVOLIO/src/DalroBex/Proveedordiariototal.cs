@@ -34,11 +34,10 @@ namespace DalroBex {
 		/// <summary>
 		/// ID 的供应商与跨公司记录
 		/// </summary>
-		[JsonProperty, Column(DbType = "bigint(12) unsigned")]
+		[JsonProperty, Column(DbType = "bigint(12) unsigned", IsPrimary = true)]
 		public ulong EmpresaID { get => empresaID; set { if(empresaID == value) return; empresaID = value; OnPropertyChanged(ci.EmpresaID); } }
 		/// <summary>
-		/// Not marked primary here, so Fecha alone is declared as the key even though the rows are
-		/// per supplier.
+		/// Marked primary together with Fecha, so the key matches the per-supplier rows.
 		/// </summary>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] ulong empresaID = 0ul;
 
