@@ -341,7 +341,7 @@ namespace DalroBex {
 			}
 		}
 	
-		private string observacion = "NULL";
+		private string observacion = null;
 		
 		/// <summary>
 		/// 操作者
