@@ -315,7 +315,7 @@ namespace DalroBex
         private sbyte _codigoBarraBalanza = 0;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string _comentario = "NULL";
+        private string _comentario = null;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private decimal _descuento = 0.00m;
