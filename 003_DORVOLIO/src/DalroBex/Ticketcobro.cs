@@ -186,7 +186,7 @@ namespace DalroBex
         private decimal _importe = 0.0000m;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string _observacion = "NULL";
+        private string _observacion = null;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private ushort _operadorID = 0;
