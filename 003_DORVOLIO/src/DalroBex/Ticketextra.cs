@@ -1062,7 +1062,7 @@ namespace DalroBex
         private sbyte _modificando = 0;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string _observacion = "NULL";
+        private string _observacion = "";
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private ushort _operadorID = 0;
