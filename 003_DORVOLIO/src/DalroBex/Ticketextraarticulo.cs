@@ -41,7 +41,7 @@ namespace DalroBex
 
         [JsonProperty]
         [FreeSql.DataAnnotations.Column(StringLength = 1024)]
-        public string Comentario { get => field; set { if (string.Equals(field, value, System.StringComparison.Ordinal)) return; field = value; OnPropertyChanged(DORVOLIO.API.ci.Comentario); } } = "NULL";
+        public string Comentario { get => field; set { if (string.Equals(field, value, System.StringComparison.Ordinal)) return; field = value; OnPropertyChanged(DORVOLIO.API.ci.Comentario); } } = "";
 
         /// <summary>
         /// decimal(5,2) allows at most 999.99; a value such as 21.5 is stored as 21.50.
