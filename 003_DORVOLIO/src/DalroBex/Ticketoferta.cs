@@ -97,7 +97,7 @@ namespace DalroBex
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private DateTime? fecha = default;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string observacion = "NULL";
+        private string observacion = null;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private decimal punto = 0.0000m;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
