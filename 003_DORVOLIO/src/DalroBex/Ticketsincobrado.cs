@@ -144,7 +144,7 @@ namespace DalroBex
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private DateTime? fecha = default;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string observacion = "NULL";
+        private string observacion = null;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private ushort operadorID = 0;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
