@@ -609,8 +609,8 @@ namespace DalroBex
             get => observacion;
             set
             {
-                // The ordinal comparison means null and the "NULL" text held by the field at start
-                // are different, as are null and "". Each of those assignments notifies.
+                // The ordinal comparison means null and the "" held by the field at start are
+                // different, so assigning null notifies.
                 if (string.Equals(observacion, value, global::System.StringComparison.Ordinal)) return;
                 observacion = value;
                 OnPropertyChanged(ci.Observacion);
@@ -940,11 +940,11 @@ namespace DalroBex
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         private sbyte modificando = 0;
         /// <summary>
-        /// The field starts with the four-letter text "NULL", not a null reference. Code that
-        /// checks for null or empty will see text here on a new record.
+        /// The field starts as "", like the other string fields, so a new record has an empty
+        /// note.
         /// </summary>
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string observacion = "NULL";
+        private string observacion = "";
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         private ushort operadorID = 0;
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
