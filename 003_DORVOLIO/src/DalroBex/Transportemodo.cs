@@ -86,7 +86,7 @@ namespace DalroBex
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private string c_Nombre = "";
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string c_Observacion = "NULL";
+        private string c_Observacion = null;
 
     }
 }
