@@ -284,7 +284,7 @@ namespace DalroBex
 
 
         /// <summary>
-        /// Backing fields start at zero or empty strings, so a new instance has these values before
+        /// Backing fields start at zero, empty strings or null, so a new instance has these values before
         /// any data is loaded.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -310,7 +310,7 @@ namespace DalroBex
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private string c_Nombre = "";
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string c_Observacion = "NULL";
+        private string c_Observacion = null;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private string c_Poblacion = "";
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
