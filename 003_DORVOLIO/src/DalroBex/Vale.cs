@@ -537,7 +537,7 @@ namespace DalroBex
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string localizador = "";        
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string observacion = "NULL";        
+        private string observacion = null;        
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string ordenadorNombre = "";        
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
