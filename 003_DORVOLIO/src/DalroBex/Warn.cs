@@ -111,11 +111,11 @@ namespace DalroBex
             }
         }
         /// <summary>
-        /// InsertValueSql makes the insert write NULL in place of this value, so a time set before
-        /// insert only reaches the row through a later update.
+        /// The insert writes this value as given, so a time set before insert reaches the row
+        /// directly.
         /// </summary>
         [Newtonsoft.Json.JsonProperty]
-        [Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [Column(DbType = "datetime")]
         public DateTime? WarnTime
         { 
             get => warnTime;
