@@ -308,11 +308,11 @@ namespace DalroBex
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private sbyte codigobarrabalanza = (sbyte)0;
 		/// <summary>
-		/// The default is the four-letter text "NULL", not a null reference, so a row saved without
-		/// setting Comentario stores that literal text.
+		/// The default is an empty string, not a null reference, so a row saved without setting
+		/// Comentario stores an empty comment.
 		/// </summary>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string comentario = "NULL";
+		private string comentario = "";
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private decimal descuento = 0.00m;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
