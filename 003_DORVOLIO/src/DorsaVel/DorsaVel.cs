@@ -98,7 +98,7 @@ namespace DorsaVel
         [Newtonsoft.Json.JsonProperty]
         [FreeSql.DataAnnotations.Column(Name = "商品税", DbType = "varchar(50)")]
         [DisplayName("税率")]
-        public int? Tax { get => Convert.ToInt32(TaxD); }
+        public int? Tax { get => decimal.TryParse(TaxD, out var tax) ? (int?)Convert.ToInt32(tax) : null; }
         /// <summary>
         /// Writable source for the tax column; Tax is computed from it.
         /// </summary>
