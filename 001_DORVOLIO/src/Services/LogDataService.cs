@@ -214,7 +214,7 @@ namespace DORVOLIO.Services
                 .WhereIf(!string.IsNullOrEmpty(SelectedLogType) && SelectedLogType != SysLog类型.无.ToString()
                 , a => a.Employye.Contains(SelectedLogType))
                 .WhereIf(起始日期 != null
-                , a => a.OrderDate.Value.Between(起始日期.Value.FirstSecond(), 结束日期.Value.LastSecond()))
+                , a => a.OrderDate.Value.Between(起始日期.Value.FirstSecond(), (结束日期 ?? 起始日期).Value.LastSecond()))
                 .GroupBy(a => a.OrderID)
                 .Having(a => a.Count() > 1)
                 .ToList(a => new ListOrderID
