@@ -538,7 +538,7 @@ namespace DORVOLIO.Services {
                 fsqlRemote.Insert(miniOrderDetails).ExecuteAffrows();
                 _log.sale(OrderID, $"转发app单据{objOneItem订单.MiniOrderId}/{Status} =>{OrderID}/{OrdersStatus}", 9999, SysLog类型.销售, "转发单据");
                 objOneItem订单.Status = Status;
-                Fsql.GetRepository<MiniOrders>().InsertOrUpdate(objOneItem订单);
+                Fsql.Update<MiniOrders>().Set(a => a.Status == Status).Where(a => a.MiniOrderId == objOneItem订单.MiniOrderId).ExecuteAffrows();
                 return OrderID;
             } catch (Exception ex) {
                 return 0;
