@@ -404,6 +404,11 @@ namespace DORVOLIO.Tests
             var lines = sage.Select<DORVOLIO.Models.Sage.sage_OrderDetails>().OrderBy(a => a.ID_0).ToList();
             Assert.Equal(new[] { (2, 1, "84A", 2m, ""), (2, 2, "84B", 1m, "  fria") }, lines.Select(l => (l.ORDERID_0, l.ID_0, l.BARCODE_0, l.QUANTITY_0, l.REMARK_0)));
             Assert.Equal("已接收", fsql.Select<MiniOrders>().First().Status);
+
+            // the screen sends the order it selected in its list: the list's display text is not stored
+            svc.objOneItem2 = Assert.Single(svc._itemList);
+            Assert.Equal(3, svc.转发单据Sage());
+            Assert.Null(fsql.Select<MiniOrders>().First().CompanyName);
         }
 
         [Fact]
