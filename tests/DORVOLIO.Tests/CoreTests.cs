@@ -219,6 +219,8 @@ namespace DORVOLIO.Tests
             // clearing keeps the rows written with the default SubTotal 9999
             Assert.Equal(3, logs.清空操作日志());
             Assert.Equal("c", Assert.Single(logs.日志查询()).Employye);
+            // a start date with no end date: that day's rows
+            Assert.Equal("c", Assert.Single(logs.日志查询(DateTime.Today)).Employye);
 
             // alarms: the search looks in the text; the dates apply unless 全部日期
             var fsql = scope.ServiceProvider.GetRequiredService<DORVOLIO.Models.SessionState>().fsql;
