@@ -470,6 +470,12 @@ namespace DORVOLIO.Tests
             await coupons.更新用户销售额以及自动送回馈代金券("m1", 7, 12.5m, fsql, "test");
             Assert.Equal(2, fsql.Select<Entity.CouponList>().Where(a => a.Open_id == "m1" && a.CouponID == card && a.CouponUsedGuid == null).Count());
             Assert.True(fsql.Select<Entity.WxUsers>().Where(a => a.Open_id == "m1").First().IsUsedMembersDaysOff);
+
+            // month end for a member who has had this year's voucher: 700 spent in the month still earns the monthly one (over 600)
+            fsql.Insert(new Entity.WxUsers { WxUsersID = 2, Open_id = "m2", MonthlyConsumption = 700, IsUsedAnnualOff = true }).InsertIdentity().ExecuteAffrows();
+            var monthly = (int)fsql.Insert(new Entity.Coupon { Name = "Mes", Status = DORVOLIO.Enums.优惠券状态.月回馈代金券 }).ExecuteIdentity();
+            await coupons.自动处理月底回馈代金券(fsql, 月反馈: true);
+            Assert.Equal(1, fsql.Select<Entity.CouponList>().Where(a => a.Open_id == "m2" && a.CouponID == monthly).Count());
         }
     }
 }
