@@ -171,7 +171,7 @@ namespace DORVOLIO.Services
                     else
                     {
                         // This needs at least one detail line. An empty list throws here, and the
-                        // outer catch swallows the error.
+                        // error goes on to the caller.
                         _orders.Discount_Sub_Total_Tax = (decimal)_orders.details[0].SubTotal_TaxDiscount;
                         actionSetReTax?.Invoke(false);
                     }
@@ -330,9 +330,10 @@ namespace DORVOLIO.Services
             }
             catch (Exception ex)
             {
-                // Any failure, including those from the callbacks, is only logged. The caller gets
-                // no exception, and the order keeps whatever fields were already changed.
+                // Any failure, including those from the callbacks, is logged and then passed on to
+                // the caller.
                 _logger?.LogError(@"GenInvoiceNO error: " + ex.Message);
+                throw;
             }
         }
 
