@@ -234,9 +234,7 @@ namespace DORVOLIO.Services
                     if (order.FacturaSeriels == null)
                     {
                         var add = new InvoiceSerial() { OrderID = order.OrderID };
-                        // Invoice serials are read and written through _state.fsql even when
-                        // another database is selected.
-                        order.FacturaSeriels = _state.fsql.Insert<InvoiceSerial>().AppendData(add).ExecuteInserted().First();
+                        order.FacturaSeriels = fsql.Insert<InvoiceSerial>().AppendData(add).ExecuteInserted().First();
                     }
                     
                     bool Altered = false;
@@ -247,7 +245,7 @@ namespace DORVOLIO.Services
                             {
                                 // The next number is the highest InvoiceA over all serial rows
                                 // plus one. With no rows yet, the first number is 1.
-                                order.FacturaSeriels.InvoiceA = _state.fsql.Select<InvoiceSerial>().Max(x => x.InvoiceA).GetValueOrDefault() + 1;
+                                order.FacturaSeriels.InvoiceA = fsql.Select<InvoiceSerial>().Max(x => x.InvoiceA).GetValueOrDefault() + 1;
                                 FacturaNumber = order.FacturaSeriels.InvoiceA;
                                 Altered = true;
                             }
@@ -255,7 +253,7 @@ namespace DORVOLIO.Services
                         case 2:
                             if (空或零(order.FacturaSeriels.InvoiceB))
                             {
-                                order.FacturaSeriels.InvoiceB = _state.fsql.Select<InvoiceSerial>().Max(x => x.InvoiceB).GetValueOrDefault() + 1;
+                                order.FacturaSeriels.InvoiceB = fsql.Select<InvoiceSerial>().Max(x => x.InvoiceB).GetValueOrDefault() + 1;
                                 FacturaNumber = order.FacturaSeriels.InvoiceB;
                                 Altered = true;
                             }
@@ -263,7 +261,7 @@ namespace DORVOLIO.Services
                         case 3:
                             if (空或零(order.FacturaSeriels.InvoiceC))
                             {
-                                order.FacturaSeriels.InvoiceC = _state.fsql.Select<InvoiceSerial>().Max(x => x.InvoiceC).GetValueOrDefault() + 1;
+                                order.FacturaSeriels.InvoiceC = fsql.Select<InvoiceSerial>().Max(x => x.InvoiceC).GetValueOrDefault() + 1;
                                 FacturaNumber = order.FacturaSeriels.InvoiceC;
                                 Altered = true;
                             }
@@ -284,7 +282,7 @@ namespace DORVOLIO.Services
 						order.FacturaSeriels.City = 备选序列.City;
 						order.FacturaSeriels.Region = 备选序列.Region;
 						order.FacturaSeriels.PostalCode = 备选序列.PostalCode;
-						_state.fsql.Update<InvoiceSerial>().SetSource(order.FacturaSeriels).ExecuteAffrows();
+						fsql.Update<InvoiceSerial>().SetSource(order.FacturaSeriels).ExecuteAffrows();
 						FacturaPrefixText = order.FacturaSeriels.InvoicePrefixText;
 						_log.sale(order.OrderID,
 							 $"{PCNameAndUidN()}运输单存入销售单,设置序列{_公共.appSetting.UseMoreFacturaSerielDefaultSeriel}票号 {FacturaPrefixText}{FacturaNumber}",
