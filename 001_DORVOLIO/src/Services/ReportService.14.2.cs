@@ -108,8 +108,8 @@ namespace DORVOLIO.Services
                     // so 箱x瓶 shows "2.50x12".
                     if (option.箱包显示小数)
                     {
-                        bultos2ndTxt = (item.Quantity / item.QuantityPerUnit2nd).ToString("n2");
-                        bultosTxt = (item.Quantity / item.QuantityPerUnit).ToString("n2");
+                        bultos2ndTxt = item.QuantityPerUnit2nd != 0 ? (item.Quantity / item.QuantityPerUnit2nd).ToString("n2") : bultos2ndTxt;
+                        bultosTxt = item.QuantityPerUnit != 0 ? (item.Quantity / item.QuantityPerUnit).ToString("n2") : bultosTxt;
                     }
 
                     // The non-zero variants hide the text when the count is null or "0". The plain
