@@ -292,9 +292,7 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
             List<string>? sp = (str2 ?? a.ProductName ?? a.ProductName2)?.Split(_char).ToList();
             if (sp!.Count > 1)
             {
-                // The check looks at ProductName even when ProductName2 was the string that was
-                // split.
-                if (skip1stchar && a.ProductName.StartsWith(_char.ToString()))
+                if (skip1stchar && (str2 ?? a.ProductName ?? a.ProductName2).StartsWith(_char.ToString()))
                 {
                     sp = sp.Skip(1).ToList();
                 }
