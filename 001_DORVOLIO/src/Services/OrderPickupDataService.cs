@@ -517,8 +517,8 @@ namespace DORVOLIO.Services
             {
                 OrderDetailsLite pline = oneline as OrderDetailsLite;
                 pline.Quantity += decimal.One;
-                await Fsql.GetRepository<OrderDetailsLite>().InsertOrUpdateAsync(pline);
                 pline.Total = pline.Quantity * pline.UnitPrice * (100 - Convert.ToDecimal(pline.Discount)) / 100;
+                await Fsql.GetRepository<OrderDetailsLite>().InsertOrUpdateAsync(pline);
 
             }
             await 计算合计(true);
@@ -542,8 +542,8 @@ namespace DORVOLIO.Services
                 OrderDetailsLite pline = oneline as OrderDetailsLite;
                 // Quantity has no lower bound here, so repeated presses take it below zero.
                 pline.Quantity -= decimal.One;
-                await Fsql.GetRepository<OrderDetailsLite>().InsertOrUpdateAsync(pline);
                 pline.Total = pline.Quantity * pline.UnitPrice * (100 - Convert.ToDecimal(pline.Discount)) / 100;
+                await Fsql.GetRepository<OrderDetailsLite>().InsertOrUpdateAsync(pline);
 
             }
             await 计算合计(true);
