@@ -575,8 +575,8 @@ namespace DORVOLIO.Services
                 }
                 else
                 {
-                    await Fsql.GetRepository<ResOrderDetails>().InsertOrUpdateAsync(pline);
                     pline.Total = pline.Quantity.GetValueOrDefault() * pline.UnitPrice * (100 - Convert.ToDecimal(pline.Discount)) / 100; 
+                    await Fsql.GetRepository<ResOrderDetails>().InsertOrUpdateAsync(pline);
                 }
 
             }
@@ -600,8 +600,8 @@ namespace DORVOLIO.Services
             {
                 var pline = (oneline as ResOrderDetails);
                 pline.Quantity = pline.Quantity - i;
-                await Fsql.GetRepository<ResOrderDetails>().InsertOrUpdateAsync(pline);
                 pline.Total = pline.Quantity.GetValueOrDefault() * pline.UnitPrice * (100 - Convert.ToDecimal(pline.Discount)) / 100; 
+                await Fsql.GetRepository<ResOrderDetails>().InsertOrUpdateAsync(pline);
 
 
             }
