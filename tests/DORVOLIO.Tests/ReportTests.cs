@@ -87,8 +87,9 @@ namespace DORVOLIO.Tests
             Assert.Equal(2, await report.生成发票序列1(b, "x-PC1-D1"));
             // numbering is per series
             Assert.Equal(1, await report.生成发票序列2(b, "x-PC1-D1"));
-            // a name without '-' gets no ticket
+            // a name of fewer than three '-' parts gets no ticket
             Assert.Equal(0, await report.处理票号(a, "PC1", ReportService.发票序列.序列1));
+            Assert.Equal(0, await report.处理票号(a, "x-PC1", ReportService.发票序列.序列1));
             // no ticket format 99: 设置票号 falls back to 处理票号 with neither series nor format, i.e. series 0
             Assert.Equal(1, await report.设置票号(b, "x-PC1-D1", null, 99));
             Assert.Equal(0, fsql.Select<Entity.OrdersLite>().Where(o => o.OrderID == b).First().FacturaID);
