@@ -352,6 +352,9 @@ namespace DORVOLIO.Tests
             Assert.Equal("TOTAL", res[1].ShopName);
             Assert.Null(res[1].OrderDate2);
             Assert.Equal(3, report.销售单备注II报表(DateTime.Today, DateTime.Today.AddDays(1), true).Count);
+            // a remark whose orders total 0 still gets its total row
+            fsql.Insert(new Entity.OrdersLite { OrderDate = DateTime.Today, Status = "已结账", SubTotal = 0m, FreePosRemark = "R3" }).ExecuteAffrows();
+            Assert.Equal("TOTAL", report.销售单备注II报表(DateTime.Today, DateTime.Today.AddDays(1), true, "R3").Last().ShopName);
         }
 
         [Fact]
