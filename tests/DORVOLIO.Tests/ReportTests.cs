@@ -455,6 +455,8 @@ namespace DORVOLIO.Tests
             // every line marked: nothing is left for the second order
             var all = Order(fsql, DateTime.Today, ("X1*", 1, 2m, 0.21f));
             Assert.Equal((null, "没有找到分单数据"), await report.一键分单(all));
+            // no line marked: nothing for the first order
+            Assert.Equal((null, "没有找到分单数据"), await report.一键分单(Order(fsql, DateTime.Today, ("A1", 1, 2m, 0.21f))));
         }
 
         [Fact]
