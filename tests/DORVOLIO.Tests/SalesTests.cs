@@ -188,10 +188,16 @@ namespace DORVOLIO.Tests
         [Fact]
         public async Task J23_NewOrderWithManyLines()
         {
-            var (_, fsql, id) = await OrderWithLines();
+            var (s, fsql, id) = await OrderWithLines();
             var lines = fsql.Select<Entity.OrderDetailsLite>().Where(a => a.OrderID == id).OrderBy(a => a.ID).ToList();
             Assert.Equal(new[] { 2m, 3m }, lines.Select(a => a.Quantity).ToArray());
             Assert.Equal(new[] { "Cola", "Fanta" }, lines.Select(a => a.ProductName).ToArray());
+
+            // an order opened on a branch's connection is stored in the branch's database
+            var branch = Get<Connector>(s).ib连接数据("sqlite:" + Path.Combine(Path.GetTempPath(), "branch_" + Guid.NewGuid().ToString("N") + ".db"));
+            branch.CodeFirst.SyncStructure(typeof(Entity.OrdersLite), "Orders");
+            var bid = Get<OrdersService>(s).NewOrder(new DORVOLIO.Model.OrdersOptions { CustomerID = 1, fsql = branch });
+            Assert.Equal(bid, Assert.Single(branch.Select<Entity.OrdersLite>().ToList()).OrderID);
         }
 
         [Fact]
