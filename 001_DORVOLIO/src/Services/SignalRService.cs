@@ -488,7 +488,8 @@ namespace DORVOLIO.Services
 
 
                 MemoryStream ms = new MemoryStream(bytes);
-                Bitmap bmp = new Bitmap(ms);
+                Bitmap bmp;
+                using (var img = new Bitmap(ms)) bmp = new Bitmap(img);
                 ms.Close();
                 return bmp;
             }
