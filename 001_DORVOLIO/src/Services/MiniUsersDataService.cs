@@ -150,6 +150,7 @@ namespace DORVOLIO.Services
         /// </summary>
         public async void 详细记录(MiniUsers objOneItem订单 = null, bool 打印 = false)
         {
+            if (objOneItem订单 == null) return;
             ShowPrintFormat = 打印;
             ShowDetails = !打印;
 
