@@ -74,12 +74,9 @@ namespace DORVOLIO.Services
         public Spec objOneItem2 { get => objOneItem2Value; set { if (Equals(objOneItem2Value, value)) return; objOneItem2Value = value; OnPropertyChanged(nameof(objOneItem2)); } }
         private Spec objOneItem2Value;
 
-        /// <summary>
-        /// objOneItem订单 defaults to null, yet its SpecID is read in the query below, so a caller
-        /// must always pass a group.
-        /// </summary>
         public async void 详细记录(Spec objOneItem订单 = null, bool 打印 = false)
         {
+            if (objOneItem订单 == null) return;
             ShowPrintFormat = 打印;
             ShowDetails = !打印;
             objOneItem2 = objOneItem订单;
