@@ -92,6 +92,7 @@ namespace DORVOLIO.Services
         /// </summary>
         public async void 详细记录(Promotions objOneItem订单=null,bool 打印 = false)
         {
+            if (objOneItem订单 == null) return;
             // Print mode and detail mode exclude each other.
             ShowPrintFormat = 打印;
             ShowDetails = !打印;
@@ -99,8 +100,6 @@ namespace DORVOLIO.Services
 
             if (isAsync搜索)
             {
-                // The promotion defaults to null, but a null one fails here, so callers must pass
-                // a record.
                 var m = Fsql.Select<PromotionProducts>().Where(a => a.PromotionID == objOneItem订单.PromotionID).OrderBy(a => a.PromotionID);
                 promotionProductsList = await m.ToListAsync();
 
