@@ -38,7 +38,7 @@ namespace MiniProgramApi.Model
         /// tied to this ProductID.
         /// </summary>
         [JsonProperty]
-        [Navigate(nameof(SpecID))]
+        [Navigate(nameof(SpecID), TempPrimary = nameof(SpecID))]
         public virtual List<SpecChildList> childList { get; set; }
 
 
