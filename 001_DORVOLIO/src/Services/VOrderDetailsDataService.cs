@@ -117,6 +117,7 @@ namespace DORVOLIO.Services
                    .Include(a => a.Customers)
                     .WhereIf(!string.IsNullOrEmpty(SelectedStatus), a => a.Status == SelectedStatus)
                    .WhereIf(userAuthority.UUID != null, a => a.UUID == userAuthority.UUID)
+                   .WhereIf(userAuthority.UUID == null, a => a.CustomerID == userAuthority.CustomerID)
                    .OrderByDescending(a => a.OrderID).First();
             }
             else
