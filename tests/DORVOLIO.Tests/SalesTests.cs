@@ -392,9 +392,10 @@ namespace DORVOLIO.Tests
             Assert.Equal(3.0m, cart.SubTotal);
             cart.搜索();
             Assert.Equal(2m, Assert.Single(cart._itemList, a => a.ProductName == "Cola").Quantity);
-            Assert.True(await cart.发送单据());
+            Assert.True(await cart.发送单据("Tarjeta"));
             var sent = fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID == cart.OrderID).First();
             Assert.Equal("服务中", sent.Status);
+            Assert.Equal("Tarjeta", sent.PayMode);
             Assert.StartsWith("新网络订单", sent.Remark);
             Assert.Equal(vip, sent.CustomerID);
             Assert.Equal(1, fsql.Select<Dto.CustomersLite>().Count());
