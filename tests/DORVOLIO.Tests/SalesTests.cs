@@ -399,6 +399,13 @@ namespace DORVOLIO.Tests
             Assert.StartsWith("新网络订单", sent.Remark);
             Assert.Equal(vip, sent.CustomerID);
             Assert.Equal(1, fsql.Select<Dto.CustomersLite>().Count());
+
+            // a second VIP logging in on the same page is recorded as that VIP
+            var vip2 = (int)fsql.Insert(new Dto.CustomersLite { CompanyName = "Vip2", username = "u2", pw = "p2", app = true, UUID = "uuid-3" }).ExecuteIdentity();
+            login.vipenter.Username = "u2";
+            login.vipenter.Pw = "p2";
+            login.VIP登录();
+            Assert.Equal(vip2, login.userAuthority.CustomerID);
         }
 
         [Fact]
