@@ -1575,7 +1575,7 @@ ORDER BY QuantityTotal DESC, [Order Details].ProductID";
                     SUM({Report.利润}) AS PeofitsTotal,
                     Orders.Status
 FROM      [Order Details] INNER JOIN Orders ON [Order Details].OrderID = Orders.OrderID 
-WHERE   ([Order Details].UserCode LIKE '%{EscapeSql(find)}%') AND (Orders.Status = N'已结账') AND (Orders.CustomerID = {CID}) AND (Orders.RequiredDate BETWEEN '{date1}' AND '{date2}') OR ([Order Details].ProductName LIKE '%{EscapeSql(find)}%') AND (Orders.Status = N'已结账') AND (Orders.OrderType IS NULL) AND (Orders.CustomerID = {CID}) AND (Orders.RequiredDate BETWEEN '{date1}' AND '{date2}') OR         
+WHERE   ([Order Details].UserCode LIKE '%{EscapeSql(find)}%') AND (Orders.Status = N'已结账') AND (Orders.CustomerID = {CID}) AND (Orders.RequiredDate BETWEEN '{date1}' AND '{date2}') {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )}OR ([Order Details].ProductName LIKE '%{EscapeSql(find)}%') AND (Orders.Status = N'已结账') AND (Orders.OrderType IS NULL) AND (Orders.CustomerID = {CID}) AND (Orders.RequiredDate BETWEEN '{date1}' AND '{date2}') {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )}OR         
        ([Order Details].ProductName LIKE '%{EscapeSql(find)}%') AND (Orders.Status = N'已结账') AND (Orders.OrderType <> 9) AND (Orders.CustomerID = {CID}) AND (Orders.RequiredDate BETWEEN '{date1}' AND '{date2}')
        {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )}
 {Order_Top_Products_GROUPBY}
@@ -1595,7 +1595,7 @@ ORDER BY QuantityTotal DESC, [Order Details].ProductID";
 FROM      [Order Details] INNER JOIN
                 Orders ON [Order Details].OrderID = Orders.OrderID
 WHERE   ([Order Details].ProductName LIKE '%{EscapeSql(find)}%') AND (Orders.Status = N'已结账') AND (Orders.OrderType IS NULL OR
-                Orders.OrderType IS NULL) OR
+                Orders.OrderType IS NULL) {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )}OR
                 ([Order Details].ProductName LIKE '%{EscapeSql(find)}%') AND (Orders.Status = N'已结账') AND (Orders.OrderType IS NULL OR
                 Orders.OrderType <> 9)
                 {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )}
@@ -1641,7 +1641,7 @@ ORDER BY [Order Details].ProductID, PeofitsTotal, QuantityTotal DESC";
 FROM      [Order Details] INNER JOIN
                 Orders ON [Order Details].OrderID = Orders.OrderID
 WHERE   (Orders.OrderDate BETWEEN '{date1}' AND '{date2}') AND (Orders.Status = N'已结账') AND (Orders.OrderType IS NULL) 
-                AND (Orders.EmployeeID = @EmployeeID) OR
+                AND (Orders.EmployeeID = @EmployeeID) {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )}OR
                 (Orders.Status = N'已结账') AND (Orders.OrderType <> 9) AND (Orders.EmployeeID = {EmployeeID}) AND 
                 (Orders.RequiredDate BETWEEN '{date1}' AND '{date2}')
                 {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )}
