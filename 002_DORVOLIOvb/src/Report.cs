@@ -201,31 +201,31 @@ namespace DORVOLIO.vb
                 FROM    Orders INNER JOIN
                         Customers ON Orders.CustomerID = Customers.CustomerID 
                 WHERE   (Orders.SubTotal <> Orders.Receivd) and (Orders.Status = N'已结账')  AND 
-                        (Orders.OrderDate BETWEEN '{date1}' AND '{date2}')    AND 
+                        (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}')    AND 
                         (Orders.EmployeeID = {empid})   
                 ORDER BY Orders.OrderID";
 
             public static string cmdOrder_ScalarQuery2DatesNoPayTotal(DateTime date1, DateTime date2) => $@"
                 SELECT   SUM(SubTotal - Receivd) AS Expr1 
                         FROM      Orders 
-                        WHERE   (OrderDate BETWEEN '{date1}' AND '{date2}') AND (SubTotal <> Receivd) AND (Final = N'1') AND (Status = N'已结账')";
+                        WHERE   (OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND (SubTotal <> Receivd) AND (Final = N'1') AND (Status = N'已结账')";
 
             public static string cmdOrder_ScalarQuery2DatesTotal(DateTime date1, DateTime date2) => $@"
                 SELECT   SUM(SubTotal) AS Expr1 
                         FROM      Orders 
-                        WHERE  (OrderDate BETWEEN '{date1}' AND '{date2}') AND  (SubTotal <> Receivd) AND (Final = N'1') AND (Status = N'已结账')";
+                        WHERE  (OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND  (SubTotal <> Receivd) AND (Final = N'1') AND (Status = N'已结账')";
 
             public static string cmdOrder_ScalarQuery2DatesNoPayTotalEmpID(DateTime date1, DateTime date2, int empid) => $@"
                 SELECT   SUM(SubTotal - Receivd) AS Expr1 
                         FROM      Orders 
-                        WHERE   (OrderDate BETWEEN '{date1}' AND '{date2}') AND 
+                        WHERE   (OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND 
                         (Orders.EmployeeID = {empid}) AND
                         (SubTotal <> Receivd) AND (Final = N'1') AND (Status = N'已结账')";
 
             public static string cmdOrder_ScalarQuery2DatesTotalEmpID(DateTime date1, DateTime date2, int empid) => $@"
                 SELECT   SUM(SubTotal) AS Expr1 
                         FROM      Orders 
-                        WHERE  (OrderDate BETWEEN '{date1}' AND '{date2}') AND 
+                        WHERE  (OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND 
                         (Orders.EmployeeID = {empid}) AND
                         (SubTotal <> Receivd) AND (Final = N'1') AND (Status = N'已结账')";
         }
@@ -233,10 +233,10 @@ namespace DORVOLIO.vb
         public class ExpenseIncomeTableAdapter
         {
             public static string ScalarQueryMountoTotal(DateTime date1, DateTime date2, string 方式) => $@"
-                SELECT SUM(Value) AS Value FROM ExpenseIncome WHERE (Date BETWEEN '{date1}' AND '{date2}') and Model='{EscapeSql(方式)}'";
+                SELECT SUM(Value) AS Value FROM ExpenseIncome WHERE (Date BETWEEN '{date1:s}' AND '{date2:s}') and Model='{EscapeSql(方式)}'";
 
             public static string ScalarQueryPurchaseTotal(DateTime date1, DateTime date2) => $@"
-                SELECT     SUM(SubTotal) AS SubTotal   FROM Purchase  WHERE   (OrderDate BETWEEN '{date1}' AND '{date2}') AND (Final = 1) AND (Status = N'已结账')";
+                SELECT     SUM(SubTotal) AS SubTotal   FROM Purchase  WHERE   (OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND (Final = 1) AND (Status = N'已结账')";
         }
 
         public class PayMode2DatesTableAdapter
@@ -258,7 +258,7 @@ SUM(Bank) As Bank,
 COUNT(PayOthers) As PayOthersCount,
 SUM(SubTotal)-SUM(Receivd) as NeedPay 
                         FROM      Orders 
-                        WHERE   (OrderDate BETWEEN '{date1}' AND '{date2}') And (Status = N'已结账')";
+                        WHERE   (OrderDate BETWEEN '{date1:s}' AND '{date2:s}') And (Status = N'已结账')";
 
             public static string FillByRemovePayBack(DateTime date1, DateTime date2) => $@"Select   ReportDay.SubTotal, ReportDay.Receivd-SSQ.Receivd As Receivd, ReportDay.Cash-SSQ.Cash As Cash, ReportDay.VISA-SSQ.VISA As VISA, ReportDay.PayOthers- SSQ.PayOthers As PayOthers, ReportDay.Bank-SSQ.Bank As Bank, 
                         ReportDay.Profits, ReportDay.PayOthersCount 
@@ -267,7 +267,7 @@ FROM      (Select   SUM(SubTotal) As SubTotal, SUM(Receivd) As Receivd, SUM(Cash
                                  As PayOthersCount,
 SUM(SubTotal)-SUM(Receivd) as NeedPay 
                  FROM      Orders
-                 WHERE   (OrderDate BETWEEN '{date1}' AND '{date2}') And (Status = N'已结账')) 
+                 WHERE   (OrderDate BETWEEN '{date1:s}' AND '{date2:s}') And (Status = N'已结账')) 
                 AS ReportDay CROSS JOIN
 (  SELECT   case when SUM( Cash ) IS NULL then 0 else SUM(Cash) END AS Cash, case when SUM( VISA ) IS NULL then 0 else SUM(VISA) END AS VISA, case when SUM( PayOthers ) IS NULL then 0 else SUM(PayOthers) END AS PayOthers, case when SUM( Bank ) IS NULL then 0 else SUM(Bank) END AS Bank, case when SUM( Receivd ) IS NULL then 0 else SUM(Receivd) END AS Receivd
                  FROM      (SELECT   CASE WHEN dbo.fn_parsejson(fjson, 'PayMode') = 0 THEN [Receivd] ELSE 0 END AS Cash, 
@@ -275,19 +275,19 @@ SUM(SubTotal)-SUM(Receivd) as NeedPay
                 CASE WHEN dbo.fn_parsejson(fjson, 'PayMode') = 2 THEN [Receivd] ELSE 0 END AS PayOthers, 
                 CASE WHEN dbo.fn_parsejson(fjson, 'PayMode') = 3 THEN [Receivd] ELSE 0 END AS Bank, Receivd
 FROM      CustomerPay
-WHERE   (Status = 1) AND (dbo.fn_parsejson(fjson, 'OrderDate') BETWEEN '{date1}' AND '{date2}')) AS SQ) AS SSQ ";
+WHERE   (Status = 1) AND (dbo.fn_parsejson(fjson, 'OrderDate') BETWEEN '{date1:s}' AND '{date2:s}')) AS SQ) AS SSQ ";
 
             public static string FillByAlbaran2Dates(DateTime date1, DateTime date2) => $@"
                 SELECT   SUM(SubTotal) AS SubTotal, SUM(Receivd) AS Receivd, SUM(Cash) AS Cash, SUM(Bank) AS Bank, SUM(VISA) AS VISA,
                         SUM(PayOthers) AS PayOthers, SUM(Profits) AS Profits, COUNT(PayOthers) AS PayOthersCount,
 SUM(SubTotal)-SUM(Receivd) as NeedPay  
-                        FROM   Orders WHERE   (OrderDate BETWEEN '{date1}' AND '{date2}') AND (Status = N'已结账') AND (AlbaranID > 0) AND  (NOT (AlbaranID IS NULL))";
+                        FROM   Orders WHERE   (OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND (Status = N'已结账') AND (AlbaranID > 0) AND  (NOT (AlbaranID IS NULL))";
 
             public static string FillByFac(DateTime date1, DateTime date2) => $@"
                 SELECT   SUM(SubTotal) AS SubTotal, SUM(Receivd) AS Receivd, SUM(Cash) AS Cash, SUM(Bank) AS Bank, SUM(VISA) AS VISA, 
                         SUM(PayOthers) AS PayOthers, SUM(Profits) AS Profits, COUNT(PayOthers) AS PayOthersCount,
 SUM(SubTotal)-SUM(Receivd) as NeedPay  
-                        FROM Orders WHERE   (OrderDate BETWEEN '{date1}' AND '{date2}') AND (Status = N'已结账') AND (FacturaID > 0) AND (NOT (FacturaID IS NULL))";
+                        FROM Orders WHERE   (OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND (Status = N'已结账') AND (FacturaID > 0) AND (NOT (FacturaID IS NULL))";
 
             public static string FillByRequiredDate(DateTime date1, DateTime date2) => $@"Select SUM(SubTotal) As SubTotal, 
 SUM(Receivd) As Receivd, 
@@ -297,7 +297,7 @@ SUM(PayOthers) As PayOthers, SUM(Bank) As Bank,
 COUNT(PayOthers) As PayOthersCount,
 SUM(SubTotal)-SUM(Receivd) as NeedPay 
                         FROM      Orders 
-                        WHERE   (RequiredDate BETWEEN '{date1}' AND '{date2}') And (Status = N'已结账')";
+                        WHERE   (RequiredDate BETWEEN '{date1:s}' AND '{date2:s}') And (Status = N'已结账')";
 
             public static string FillByFacTime(DateTime date1, DateTime date2) => $@"Select SUM(SubTotal) As SubTotal, 
 SUM(Receivd) As Receivd, 
@@ -307,7 +307,7 @@ SUM(PayOthers) As PayOthers, SUM(Bank) As Bank,
 COUNT(PayOthers) As PayOthersCount,
 SUM(SubTotal)-SUM(Receivd) as NeedPay 
                         FROM      Orders 
-                        WHERE   (RequiredDate BETWEEN '{date1}' AND '{date2}') AND (Status = N'已结账') AND (FacturaID > 0) AND (NOT (FacturaID IS NULL))";
+                        WHERE   (RequiredDate BETWEEN '{date1:s}' AND '{date2:s}') AND (Status = N'已结账') AND (FacturaID > 0) AND (NOT (FacturaID IS NULL))";
         }
 
         public class Order_Subtotals_MonthTableAdapter
@@ -321,21 +321,21 @@ SUM(SubTotal)-SUM(Receivd) as NeedPay
             public static string FillBy2Dates(DateTime date1, DateTime date2) => $@"
                 SELECT    OrderDate, SUM(SubTotal) AS Subtotal, COUNT(*) AS [Order Record] 
                 FROM  [Orders] 
-                WHERE    (OrderDate BETWEEN '{date1}' AND '{date2}') and (Status = N'已结账') 
+                WHERE    (OrderDate BETWEEN '{date1:s}' AND '{date2:s}') and (Status = N'已结账') 
                 GROUP BY OrderDate";
 
-            public static string ScalarQuery(DateTime date1, DateTime date2) => $@"SELECT SUM(SubTotal) AS Expr1 FROM [Orders] WHERE (OrderDate BETWEEN '{date1}' AND '{date2}') AND (Status = N'已结账')";
+            public static string ScalarQuery(DateTime date1, DateTime date2) => $@"SELECT SUM(SubTotal) AS Expr1 FROM [Orders] WHERE (OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND (Status = N'已结账')";
 
             public static string FillByAlb2Dates(DateTime date1, DateTime date2) => $@"
-                SELECT   OrderDate, SUM(SubTotal) AS Subtotal, COUNT(*) AS [Order Record] FROM  [Orders] WHERE   (OrderDate BETWEEN '{date1}' AND '{date2}') AND (Status = N'已结账') AND (AlbaranID > 0) AND  (NOT (AlbaranID IS NULL)) GROUP BY OrderDate";
+                SELECT   OrderDate, SUM(SubTotal) AS Subtotal, COUNT(*) AS [Order Record] FROM  [Orders] WHERE   (OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND (Status = N'已结账') AND (AlbaranID > 0) AND  (NOT (AlbaranID IS NULL)) GROUP BY OrderDate";
 
             public static string ScalarQueryAlb2dates(DateTime date1, DateTime date2) => $@"
-                SELECT   SUM(SubTotal) AS Expr1 FROM [Orders] WHERE (OrderDate BETWEEN '{date1}' AND '{date2}') AND (Status = N'已结账') AND (AlbaranID > 0) AND  (NOT (AlbaranID IS NULL))";
+                SELECT   SUM(SubTotal) AS Expr1 FROM [Orders] WHERE (OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND (Status = N'已结账') AND (AlbaranID > 0) AND  (NOT (AlbaranID IS NULL))";
 
-            public static string FillBy2Dates_Fac(DateTime date1, DateTime date2) => $@"SELECT OrderDate, SUM(SubTotal) AS Subtotal, COUNT(*) AS [Order Record] FROM [Orders] WHERE (OrderDate BETWEEN '{date1}' AND '{date2}') AND (FacturaID  <> 0) AND  (NOT (FacturaID IS NULL)) AND (Status = N'已结账') GROUP BY OrderDate";
+            public static string FillBy2Dates_Fac(DateTime date1, DateTime date2) => $@"SELECT OrderDate, SUM(SubTotal) AS Subtotal, COUNT(*) AS [Order Record] FROM [Orders] WHERE (OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND (FacturaID  <> 0) AND  (NOT (FacturaID IS NULL)) AND (Status = N'已结账') GROUP BY OrderDate";
 
             public static string ScalarQuery2Dates_Fac(DateTime date1, DateTime date2) => $@"
-                SELECT SUM(SubTotal) AS Expr1 FROM [Orders] WHERE (OrderDate BETWEEN '{date1}' AND '{date2}') AND (FacturaID <> 0) AND (NOT (FacturaID IS NULL)) AND (Status = N'已结账')";
+                SELECT SUM(SubTotal) AS Expr1 FROM [Orders] WHERE (OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND (FacturaID <> 0) AND (NOT (FacturaID IS NULL)) AND (Status = N'已结账')";
         }
 
         public class OrdersList
@@ -639,9 +639,9 @@ ORDER BY RIGHT([Order Details].UserCode, 2)";
                 [Order Subtotals Day].Status, [Order Subtotals Day].SubTotal, Orders.ShipName  
 FROM      [Order Subtotals Day] LEFT OUTER JOIN  
                 Orders ON [Order Subtotals Day].OrderID = Orders.OrderID 
-WHERE   ([Order Subtotals Day].OrderDate BETWEEN '{date1}' AND '{date2}') AND ([Order Subtotals Day].Status = N'已结账')";
+WHERE   ([Order Subtotals Day].OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND ([Order Subtotals Day].Status = N'已结账')";
 
-            public static string ScalarQuery(DateTime date1, DateTime date2) => $@"SELECT SUM(SubTotal) AS Expr1 FROM [Orders] WHERE (OrderDate BETWEEN '{date1}' AND '{date2}') AND (Status = N'已结账')";
+            public static string ScalarQuery(DateTime date1, DateTime date2) => $@"SELECT SUM(SubTotal) AS Expr1 FROM [Orders] WHERE (OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND (Status = N'已结账')";
 
             public static string FillByAlb2Dates(DateTime date1, DateTime date2) => $@"
                 SELECT   [Order Subtotals Day].AlbaranID, [Order Subtotals Day].CompanyName, [Order Subtotals Day].CustomerID, 
@@ -652,7 +652,7 @@ WHERE   ([Order Subtotals Day].OrderDate BETWEEN '{date1}' AND '{date2}') AND ([
                 [Order Subtotals Day].Status, [Order Subtotals Day].SubTotal, Orders.ShipName 
 FROM      [Order Subtotals Day] INNER JOIN 
                 Orders ON [Order Subtotals Day].OrderID = Orders.OrderID 
-WHERE   ([Order Subtotals Day].OrderDate BETWEEN '{date1}' AND '{date2}') AND ([Order Subtotals Day].Status = N'已结账') AND 
+WHERE   ([Order Subtotals Day].OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND ([Order Subtotals Day].Status = N'已结账') AND 
                 ([Order Subtotals Day].AlbaranID > 0) AND (NOT ([Order Subtotals Day].AlbaranID IS NULL)) 
 ORDER BY [Order Subtotals Day].AlbaranID";
 
@@ -665,7 +665,7 @@ ORDER BY [Order Subtotals Day].AlbaranID";
                 [Order Subtotals Day].Status, [Order Subtotals Day].SubTotal, Orders.ShipName 
 FROM      [Order Subtotals Day] INNER JOIN 
                 Orders ON [Order Subtotals Day].OrderID = Orders.OrderID 
-WHERE   ([Order Subtotals Day].OrderDate BETWEEN '{date1}' AND '{date2}') AND ([Order Subtotals Day].FacturaID <> 0) AND 
+WHERE   ([Order Subtotals Day].OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND ([Order Subtotals Day].FacturaID <> 0) AND 
                 (NOT ([Order Subtotals Day].FacturaID IS NULL)) AND ([Order Subtotals Day].Status = N'已结账')
 ORDER BY [Order Subtotals Day].FacturaID";
 
@@ -688,9 +688,9 @@ FROM      [Order Subtotals Day] INNER JOIN
                 [Order Subtotals Day].Status, [Order Subtotals Day].SubTotal, Orders.ShipName  
 FROM      [Order Subtotals Day] LEFT OUTER JOIN  
                 Orders ON [Order Subtotals Day].OrderID = Orders.OrderID 
-WHERE   ([Order Subtotals Day].RequiredDate BETWEEN '{date1}' AND '{date2}') AND ([Order Subtotals Day].Status = N'已结账')";
+WHERE   ([Order Subtotals Day].RequiredDate BETWEEN '{date1:s}' AND '{date2:s}') AND ([Order Subtotals Day].Status = N'已结账')";
 
-            public static string ScalarQueryTime(DateTime date1, DateTime date2) => $@"SELECT SUM(SubTotal) AS Expr1 FROM [Orders] WHERE (RequiredDate BETWEEN '{date1}' AND '{date2}') AND (Status = N'已结账')";
+            public static string ScalarQueryTime(DateTime date1, DateTime date2) => $@"SELECT SUM(SubTotal) AS Expr1 FROM [Orders] WHERE (RequiredDate BETWEEN '{date1:s}' AND '{date2:s}') AND (Status = N'已结账')";
 
             public static string FillBy2Dates_FacTime(DateTime date1, DateTime date2) => $@"
                 SELECT   [Order Subtotals Day].AlbaranID, [Order Subtotals Day].CompanyName, [Order Subtotals Day].CustomerID, 
@@ -701,11 +701,11 @@ WHERE   ([Order Subtotals Day].RequiredDate BETWEEN '{date1}' AND '{date2}') AND
                 [Order Subtotals Day].Status, [Order Subtotals Day].SubTotal, Orders.ShipName  
 FROM      [Order Subtotals Day] LEFT OUTER JOIN  
                 Orders ON [Order Subtotals Day].OrderID = Orders.OrderID 
-WHERE   ([Order Subtotals Day].RequiredDate BETWEEN '{date1}' AND '{date2}') AND ([Order Subtotals Day].FacturaID <> 0) AND 
+WHERE   ([Order Subtotals Day].RequiredDate BETWEEN '{date1:s}' AND '{date2:s}') AND ([Order Subtotals Day].FacturaID <> 0) AND 
                 (NOT ([Order Subtotals Day].FacturaID IS NULL)) AND ([Order Subtotals Day].Status = N'已结账')";
 
             public static string ScalarQuery2Dates_Factime(DateTime date1, DateTime date2) => $@"
-                SELECT SUM(SubTotal) AS Expr1 FROM [Orders] WHERE (RequiredDate BETWEEN '{date1}' AND '{date2}') AND (Status = N'已结账') AND (FacturaID <> 0) AND (NOT (FacturaID IS NULL))";
+                SELECT SUM(SubTotal) AS Expr1 FROM [Orders] WHERE (RequiredDate BETWEEN '{date1:s}' AND '{date2:s}') AND (Status = N'已结账') AND (FacturaID <> 0) AND (NOT (FacturaID IS NULL))";
         }
 
         public class Order_TaxTableAdapter
@@ -718,7 +718,7 @@ WHERE   ([Order Subtotals Day].RequiredDate BETWEEN '{date1}' AND '{date2}') AND
                     [Order Details].Tax 
 FROM      [Order Details] INNER JOIN 
                 Orders ON [Order Details].OrderID = Orders.OrderID 
-WHERE   (Orders.FacturaID > 0) AND (Orders.OrderDate BETWEEN '{date1}' AND '{date2}') AND (Orders.TaxInclude = 1) 
+WHERE   (Orders.FacturaID > 0) AND (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND (Orders.TaxInclude = 1) 
 GROUP BY Orders.Status, [Order Details].Tax 
 HAVING   (Orders.Status = N'已结账')";
 
@@ -731,7 +731,7 @@ HAVING   (Orders.Status = N'已结账')";
     SUM([Order Details].PriceIncTax) AS Subtotal
 FROM    [Order Details] INNER JOIN
             Orders ON [Order Details].OrderID = Orders.OrderID
-WHERE  (Orders.FacturaID <> 0) AND (Orders.OrderDate BETWEEN '{date1}' AND '{date2}') and (Orders.Status = N'已结账')
+WHERE  (Orders.FacturaID <> 0) AND (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}') and (Orders.Status = N'已结账')
 GROUP BY Orders.Status, case when (Orders.taxtype = 0 or Orders.taxtype = 3 or Orders.taxtype = 4) then 0 else  [Order Details].Tax end 
 union  
 SELECT  
@@ -741,7 +741,7 @@ SELECT
     SUM([Order Details].PriceIncTax) AS Subtotal
 FROM    [Order Details] INNER JOIN
             Orders ON [Order Details].OrderID = Orders.OrderID
-WHERE  (Orders.FacturaID <> 0) AND (Orders.OrderDate BETWEEN '{date1}' AND '{date2}') and (Orders.Status = N'已结账')";
+WHERE  (Orders.FacturaID <> 0) AND (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}') and (Orders.Status = N'已结账')";
 
             public static string FillBy2DateWithPriceBasePrint(DateTime date1, DateTime date2,Boolean 时间范围= false) => $@"SELECT 
     cast( case when (Orders.taxtype = 0 or Orders.taxtype = 3 or Orders.taxtype = 4) then 0 else  [Order Details].Tax end *100  as varchar(max)) + '%' as Tax, 
@@ -750,7 +750,7 @@ WHERE  (Orders.FacturaID <> 0) AND (Orders.OrderDate BETWEEN '{date1}' AND '{dat
     SUM([Order Details].PriceIncTax) AS Subtotal
 FROM    [Order Details] INNER JOIN
             Orders ON [Order Details].OrderID = Orders.OrderID
-WHERE  (Orders.FacturaID <> 0) AND (Orders.{(时间范围 ? "RequiredDate": "OrderDate")} BETWEEN '{date1}' AND '{date2}') and (Orders.Status = N'已结账')
+WHERE  (Orders.FacturaID <> 0) AND (Orders.{(时间范围 ? "RequiredDate": "OrderDate")} BETWEEN '{date1:s}' AND '{date2:s}') and (Orders.Status = N'已结账')
 GROUP BY Orders.Status, case when (Orders.taxtype = 0 or Orders.taxtype = 3 or Orders.taxtype = 4) then 0 else  [Order Details].Tax end 
 union  
 SELECT  
@@ -760,17 +760,17 @@ SELECT
     SUM([Order Details].PriceIncTax) AS Subtotal
 FROM    [Order Details] INNER JOIN
             Orders ON [Order Details].OrderID = Orders.OrderID
-WHERE  (Orders.FacturaID <> 0) AND (Orders.{(时间范围 ? "RequiredDate" : "OrderDate")} BETWEEN '{date1}' AND '{date2}') and (Orders.Status = N'已结账')";
+WHERE  (Orders.FacturaID <> 0) AND (Orders.{(时间范围 ? "RequiredDate" : "OrderDate")} BETWEEN '{date1:s}' AND '{date2:s}') and (Orders.Status = N'已结账')";
 
             public static string FillBy2DateNew2(DateTime date1, DateTime date2,Boolean 时间范围=false) =>$@"SELECT cast( [Order Details].Tax as char(10)) as Tax, SUM([Order Details].TaxC) AS TaxC, SUM([Order Details].PriceBase) AS PriceBase, SUM([Order Details].PriceIncTax) AS PriceIncTax
 FROM    [Order Details] INNER JOIN
             Orders ON [Order Details].OrderID = Orders.OrderID
-WHERE  (Orders.FacturaID > 0) AND (Orders.{(时间范围? "RequiredDate": "OrderDate")} BETWEEN '{date1}' AND '{date2}') AND (Orders.TaxInclude = 1) 
+WHERE  (Orders.FacturaID > 0) AND (Orders.{(时间范围? "RequiredDate": "OrderDate")} BETWEEN '{date1:s}' AND '{date2:s}') AND (Orders.TaxInclude = 1) 
 GROUP BY Orders.Status, [Order Details].Tax HAVING   (Orders.Status = N'已结账') union  
 SELECT  'Total' as Tax, SUM([Order Details].TaxC) AS TaxC, SUM([Order Details].PriceBase) AS PriceBase, SUM([Order Details].PriceIncTax) AS PriceIncTax
 FROM    [Order Details] INNER JOIN
             Orders ON [Order Details].OrderID = Orders.OrderID
-WHERE  (Orders.FacturaID > 0) AND (Orders.{(时间范围 ? "RequiredDate" : "OrderDate")} BETWEEN '{date1}' AND '{date2}') AND (Orders.TaxInclude = 1) and (Orders.Status = N'已结账')";
+WHERE  (Orders.FacturaID > 0) AND (Orders.{(时间范围 ? "RequiredDate" : "OrderDate")} BETWEEN '{date1:s}' AND '{date2:s}') AND (Orders.TaxInclude = 1) and (Orders.Status = N'已结账')";
 
             public static string FillByOID(string OID) => $@"
                 SELECT   SUM({Report.销售额} - [Order Details].TaxC) AS Basetotal,
@@ -803,7 +803,7 @@ HAVING   (Orders.Status = N'已结账')";
                       SUM({Report.销售额} * [Order Details].Tax) AS TaxTotal, [Order Details].Tax 
 FROM      [Order Details] INNER JOIN 
                 Orders ON [Order Details].OrderID = Orders.OrderID 
-WHERE   (Orders.FacturaID > 0) AND (Orders.OrderDate BETWEEN '{date1}' AND '{date2}')  AND (Orders.TaxInclude = 0) 
+WHERE   (Orders.FacturaID > 0) AND (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}')  AND (Orders.TaxInclude = 0) 
 GROUP BY Orders.Status, [Order Details].Tax 
 HAVING   (Orders.Status = N'已结账')";
 
@@ -811,12 +811,12 @@ HAVING   (Orders.Status = N'已结账')";
 SELECT cast( [Order Details].Tax as char(10)) as Tax, SUM([Order Details].TaxC) AS TaxC, SUM([Order Details].PriceBase) AS PriceBase, SUM([Order Details].PriceIncTax) AS PriceIncTax
 FROM    [Order Details] INNER JOIN
             Orders ON [Order Details].OrderID = Orders.OrderID
-WHERE  (Orders.FacturaID > 0) AND (Orders.OrderDate BETWEEN '{date1}' AND '{date2}') AND (Orders.TaxInclude = 0) 
+WHERE  (Orders.FacturaID > 0) AND (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND (Orders.TaxInclude = 0) 
 GROUP BY Orders.Status, [Order Details].Tax HAVING   (Orders.Status = N'已结账') union  
 SELECT  'Total' as Tax, SUM([Order Details].TaxC) AS TaxC, SUM([Order Details].PriceBase) AS PriceBase, SUM([Order Details].PriceIncTax) AS PriceIncTax
 FROM    [Order Details] INNER JOIN
             Orders ON [Order Details].OrderID = Orders.OrderID
-WHERE  (Orders.FacturaID > 0) AND (Orders.OrderDate BETWEEN '{date1}' AND '{date2}') AND (Orders.TaxInclude = 0) and (Orders.Status = N'已结账')";
+WHERE  (Orders.FacturaID > 0) AND (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND (Orders.TaxInclude = 0) and (Orders.Status = N'已结账')";
 
             public static string FillBy(string OID) => $@"
                 SELECT        SUM({Report.销售额}) AS Basetotal, 
@@ -1191,7 +1191,7 @@ ORDER BY OrdersOrderDate";
 FROM      [Order Details] INNER JOIN
                 Orders ON [Order Details].OrderID = Orders.OrderID INNER JOIN
                 Customers ON Orders.CustomerID = Customers.CustomerID
-WHERE   (Orders.Status = N'已结账') AND ([Order Details].ProductID = {QuoteSql(pid)}) AND (Orders.OrderDate BETWEEN '{date1}' AND '{date2}') AND (Orders.FacturaID > 0)
+WHERE   (Orders.Status = N'已结账') AND ([Order Details].ProductID = {QuoteSql(pid)}) AND (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND (Orders.FacturaID > 0)
 ORDER BY OrdersOrderDate";
 
 
@@ -1206,7 +1206,7 @@ ORDER BY OrdersOrderDate";
 FROM      [Order Details] INNER JOIN
                 Orders ON [Order Details].OrderID = Orders.OrderID INNER JOIN
                 Customers ON Orders.CustomerID = Customers.CustomerID
-WHERE   ([Order Details].ProductID = {QuoteSql(pid)}) AND (Orders.OrderDate BETWEEN '{date1}' AND '{date2}')
+WHERE   ([Order Details].ProductID = {QuoteSql(pid)}) AND (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}')
 ORDER BY OrdersOrderDate";
 
             public static string FillByDate(DateTime date1, DateTime date2, string pid) => $@"SELECT   Orders.OrderID AS OrdersOrderID, Orders.OrderDate AS OrdersOrderDate, [Order Details].UserCode AS OrdersUserCode,[Order Details].Tax AS Tax,[Order Details].TaxC AS TaxC, 
@@ -1219,8 +1219,8 @@ ORDER BY OrdersOrderDate";
 FROM      [Order Details] INNER JOIN
                 Orders ON [Order Details].OrderID = Orders.OrderID INNER JOIN
                 Customers ON Orders.CustomerID = Customers.CustomerID
-WHERE   (Orders.Status = N'已结账') AND ([Order Details].ProductID = {QuoteSql(pid)}) AND (Orders.OrderDate BETWEEN '{date1}' AND 
-                '{date2}')
+WHERE   (Orders.Status = N'已结账') AND ([Order Details].ProductID = {QuoteSql(pid)}) AND (Orders.OrderDate BETWEEN '{date1:s}' AND 
+                '{date2:s}')
 ORDER BY OrdersOrderDate";
 
 
@@ -1277,7 +1277,7 @@ ORDER BY OrdersOrderDate
 FROM      [Order Details] INNER JOIN
                 Orders ON [Order Details].OrderID = Orders.OrderID INNER JOIN
                 Customers ON Orders.CustomerID = Customers.CustomerID
-WHERE   (Orders.Status = N'已结账') AND ([Order Details].ProductID = {QuoteSql(pid)}) AND (Orders.OrderDate BETWEEN '{date1}' AND '{date2}') AND (Orders.FacturaID > 0)  AND (Customers.CustomerID = {QuoteSql(cid)})
+WHERE   (Orders.Status = N'已结账') AND ([Order Details].ProductID = {QuoteSql(pid)}) AND (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND (Orders.FacturaID > 0)  AND (Customers.CustomerID = {QuoteSql(cid)})
 ORDER BY OrdersOrderDate";
 
 
@@ -1292,7 +1292,7 @@ ORDER BY OrdersOrderDate";
 FROM      [Order Details] INNER JOIN
                 Orders ON [Order Details].OrderID = Orders.OrderID INNER JOIN
                 Customers ON Orders.CustomerID = Customers.CustomerID
-WHERE    ([Order Details].ProductID = {QuoteSql(pid)}) AND (Orders.OrderDate BETWEEN '{date1}' AND '{date2}') AND (Customers.CustomerID = {QuoteSql(cid)})
+WHERE    ([Order Details].ProductID = {QuoteSql(pid)}) AND (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND (Customers.CustomerID = {QuoteSql(cid)})
 ORDER BY OrdersOrderDate";
 
 
@@ -1307,8 +1307,8 @@ ORDER BY OrdersOrderDate";
 FROM      [Order Details] INNER JOIN
                 Orders ON [Order Details].OrderID = Orders.OrderID INNER JOIN
                 Customers ON Orders.CustomerID = Customers.CustomerID
-WHERE   (Orders.Status = N'已结账') AND ([Order Details].ProductID = {QuoteSql(pid)}) AND (Orders.OrderDate BETWEEN '{date1}' AND 
-                '{date2}') AND (Customers.CustomerID = {QuoteSql(cid)})
+WHERE   (Orders.Status = N'已结账') AND ([Order Details].ProductID = {QuoteSql(pid)}) AND (Orders.OrderDate BETWEEN '{date1:s}' AND 
+                '{date2:s}') AND (Customers.CustomerID = {QuoteSql(cid)})
 ORDER BY OrdersOrderDate";
 
 
@@ -1365,7 +1365,7 @@ ORDER BY PurchaseOrderDate";
 FROM      [Purchase Details] INNER JOIN
                 Purchase ON [Purchase Details].OrderID = Purchase.OrderID INNER JOIN
                 Suppliers ON Purchase.SupplierID = Suppliers.SupplierID
-WHERE   (Purchase.Status = N'已结账') AND ([Purchase Details].ProductID = {QuoteSql(pid)}) AND (Purchase.OrderDate BETWEEN '{date1}' AND '{date2}') AND (Purchase.FacturaID > 0)
+WHERE   (Purchase.Status = N'已结账') AND ([Purchase Details].ProductID = {QuoteSql(pid)}) AND (Purchase.OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND (Purchase.FacturaID > 0)
 ORDER BY PurchaseOrderDate";
 
             public static string FillByDate(DateTime date1, DateTime date2, string pid) => $@"SELECT   Purchase.OrderID AS PurchaseOrderID, Purchase.Status, Purchase.OrderDate AS PurchaseOrderDate, 
@@ -1378,13 +1378,13 @@ FROM      [Purchase Details] INNER JOIN
                 Purchase ON [Purchase Details].OrderID = Purchase.OrderID INNER JOIN
                 Suppliers ON Purchase.SupplierID = Suppliers.SupplierID
 WHERE   (Purchase.Status = N'已结账') AND ([Purchase Details].ProductID = {QuoteSql(pid)}) AND (Purchase.OrderDate BETWEEN 
-                '{date1}' AND '{date2}')
+                '{date1:s}' AND '{date2:s}')
 ORDER BY PurchaseOrderDate";
 
 
-            public static string FillByPIDall(DateTime date1, DateTime date2) => $@" BETWEEN '{date1}' AND '{date2}') And (Status = N'已结账')";
+            public static string FillByPIDall(DateTime date1, DateTime date2) => $@" BETWEEN '{date1:s}' AND '{date2:s}') And (Status = N'已结账')";
 
-            public static string FillFake(DateTime date1, DateTime date2) => $@" BETWEEN '{date1}' AND '{date2}') And (Status = N'已结账')";
+            public static string FillFake(DateTime date1, DateTime date2) => $@" BETWEEN '{date1:s}' AND '{date2:s}') And (Status = N'已结账')";
 
             public static string FillByDateAll(DateTime date1, DateTime date2, string pid) => $@"SELECT   
                     Purchase.OrderID AS PurchaseOrderID, 
@@ -1401,7 +1401,7 @@ ORDER BY PurchaseOrderDate";
 FROM      [Purchase Details] INNER JOIN
                 Purchase ON [Purchase Details].OrderID = Purchase.OrderID INNER JOIN
                 Suppliers ON Purchase.SupplierID = Suppliers.SupplierID
-WHERE   ([Purchase Details].ProductID = {QuoteSql(pid)}) AND (Purchase.OrderDate BETWEEN '{date1}' AND '{date2}')
+WHERE   ([Purchase Details].ProductID = {QuoteSql(pid)}) AND (Purchase.OrderDate BETWEEN '{date1:s}' AND '{date2:s}')
 ORDER BY PurchaseOrderDate";
         }
 
@@ -1419,21 +1419,21 @@ WHERE    (Orders.Status = N'已结账') ";
         {
             public static string FillByCAJA(DateTime date1, DateTime date2) => $@"SELECT   SUM(Orders.SubTotal) AS SubTotal, Orders.ShipAddress AS UserID, SUM(Orders.SubTotal) AS EmployeeID, SUM(Orders.Cash) AS Cash, SUM(Orders.VISA) AS VISA, SUM(Orders.PayOthers) AS PayOthers,SUM(Orders.Bank) AS Bank  
 FROM      Orders LEFT OUTER JOIN   Config ON Orders.EmployeeID = Config.EmployeeID 
-WHERE   (Orders.OrderDate BETWEEN '{date1}' AND '{date2}') AND (Orders.Status = N'已结账') 
+WHERE   (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND (Orders.Status = N'已结账') 
 GROUP BY Orders.ShipAddress";
 
             public static string FillByCAJAF(DateTime date1, DateTime date2) => $@"SELECT   SUM(Orders.SubTotal) AS SubTotal, Orders.ShipAddress AS UserID, SUM(Orders.SubTotal) AS EmployeeID, SUM(Orders.Cash) AS Cash, SUM(Orders.VISA) AS VISA, SUM(Orders.PayOthers) AS PayOthers,SUM(Orders.Bank) AS Bank  
 FROM      Orders LEFT OUTER JOIN   Config ON Orders.EmployeeID = Config.EmployeeID 
-WHERE  (Orders.FacturaID <> 0) AND  (Orders.OrderDate BETWEEN '{date1}' AND '{date2}') AND (Orders.Status = N'已结账') 
+WHERE  (Orders.FacturaID <> 0) AND  (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND (Orders.Status = N'已结账') 
 GROUP BY Orders.ShipAddress";
 
             public static string FillF(DateTime date1, DateTime date2) => $@"SELECT   SUM(Orders.SubTotal) AS SubTotal, Config.UserID, Orders.EmployeeID, SUM(Orders.Cash) AS Cash, SUM(Orders.VISA) AS VISA, SUM(Orders.PayOthers) AS PayOthers,SUM(Orders.Bank) AS Bank  
 FROM      Orders LEFT OUTER JOIN Config ON Orders.EmployeeID = Config.EmployeeID 
-WHERE   (Orders.FacturaID <> 0) AND  (Orders.OrderDate BETWEEN '{date1}' AND '{date2}') AND (Orders.Status = N'已结账') GROUP BY Config.UserID, Orders.EmployeeID";
+WHERE   (Orders.FacturaID <> 0) AND  (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND (Orders.Status = N'已结账') GROUP BY Config.UserID, Orders.EmployeeID";
 
             public static string Fill(DateTime date1, DateTime date2) => $@"SELECT   SUM(Orders.SubTotal) AS SubTotal, Config.UserID, Orders.EmployeeID, SUM(Orders.Cash) AS Cash, SUM(Orders.VISA) AS VISA, SUM(Orders.PayOthers) AS PayOthers,SUM(Orders.Bank) AS Bank  
 FROM      Orders LEFT OUTER JOIN Config ON Orders.EmployeeID = Config.EmployeeID 
-WHERE   (Orders.OrderDate BETWEEN '{date1}' AND '{date2}') AND (Orders.Status = N'已结账') GROUP BY Config.UserID, Orders.EmployeeID";
+WHERE   (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND (Orders.Status = N'已结账') GROUP BY Config.UserID, Orders.EmployeeID";
 
             public static string EmployeeComisions3edTotal(DateTime date1, DateTime date2) => $@"SELECT      Config.EmployeeID, 
 						Config.UserID, 
@@ -1446,7 +1446,7 @@ WHERE   (Orders.OrderDate BETWEEN '{date1}' AND '{date2}') AND (Orders.Status = 
 						SUM(Orders.SubTotal-Orders.Receivd) as NeedPay  
 FROM      Orders  LEFT OUTER JOIN
                 Config ON Orders.EmployeeID = Config.EmployeeID 
-WHERE  (Orders.OrderDate BETWEEN '{date1}' AND '{date2}') AND (Orders.Status = N'已结账')  and Orders.ED <> 0 
+WHERE  (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND (Orders.Status = N'已结账')  and Orders.ED <> 0 
 GROUP BY Config.EmployeeID, Config.UserID";
 
             public static string EmployeeComisions3edGranTotal(DateTime date1, DateTime date2) => $@"SELECT      
@@ -1459,7 +1459,7 @@ GROUP BY Config.EmployeeID, Config.UserID";
 						SUM(Orders.SubTotal-Orders.Receivd) as NeedPay  
 FROM      Orders  LEFT OUTER JOIN
                 Config ON Orders.EmployeeID = Config.EmployeeID 
-WHERE  (Orders.OrderDate BETWEEN '{date1}' AND '{date2}') AND (Orders.Status = '已结账')  and Orders.ED<>0  ";
+WHERE  (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND (Orders.Status = '已结账')  and Orders.ED<>0  ";
 
             public static string EmployeeComisions3edOne(DateTime date1, DateTime date2, string empid) => $@"SELECT			
                 Orders.OrderID, 
@@ -1478,7 +1478,7 @@ WHERE  (Orders.OrderDate BETWEEN '{date1}' AND '{date2}') AND (Orders.Status = '
 FROM    Orders LEFT OUTER JOIN
             Customers ON Orders.CustomerID = Customers.CustomerID LEFT OUTER JOIN
             Config ON Orders.EmployeeID = Config.EmployeeID  
-WHERE     (Orders.OrderDate BETWEEN '{date1}' AND '{date2}') AND Config.EmployeeID={QuoteSql(empid)} and (Orders.Status = '已结账')  and Orders.ED<>0   
+WHERE     (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND Config.EmployeeID={QuoteSql(empid)} and (Orders.Status = '已结账')  and Orders.ED<>0   
 GROUP BY Customers.CompanyName,Orders.OrderDate,Orders.CustomerID,Orders.OrderID,Orders.Status, Config.EmployeeID, Config.UserID,Orders.ECTotal,Orders.Receivd,Orders.SubTotal 
 ORDER BY Orders.OrderID, Config.UserID";
 
@@ -1493,7 +1493,7 @@ ORDER BY Orders.OrderID, Config.UserID";
 						SUM(Orders.SubTotal-Orders.Receivd) as NeedPay  
 FROM      Orders LEFT OUTER JOIN
                 Config ON Orders.EmployeeID = Config.EmployeeID 
-WHERE  (Orders.OrderDate BETWEEN '{date1}' AND '{date2}') AND Config.EmployeeID={QuoteSql(empid)} AND (Orders.Status = '已结账')  and Orders.ED<>0  ";
+WHERE  (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND Config.EmployeeID={QuoteSql(empid)} AND (Orders.Status = '已结账')  and Orders.ED<>0  ";
         }
 
         public class Order_Top_ProductsTableAdapter
@@ -1528,7 +1528,7 @@ WHERE  (Orders.OrderDate BETWEEN '{date1}' AND '{date2}') AND Config.EmployeeID=
                 AS Subtotal, {Report.利润} AS PeofitsTotal, Orders.Status
 FROM      [Order Details] INNER JOIN
                 Orders ON [Order Details].OrderID = Orders.OrderID
-WHERE   (Orders.RequiredDate BETWEEN '{date1}' AND '{date2}')
+WHERE   (Orders.RequiredDate BETWEEN '{date1:s}' AND '{date2:s}')
         AND Orders.Status = N'已结账'
         {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )} 
 GROUP BY [Order Details].ProductID, [Order Details].UserCode, {Report.利润}, [Order Details].ProductName, Orders.Status 
@@ -1541,7 +1541,7 @@ WHERE
 ([Order Details].UserCode LIKE '%{EscapeSql(find)}%' OR [Order Details].ProductName LIKE '%{EscapeSql(find)}%') AND
 (Orders.Status = N'已结账') AND
 (Orders.OrderType IS NULL OR Orders.OrderType <> 9) AND
-(Orders.RequiredDate BETWEEN '{date1}' AND '{date2}')
+(Orders.RequiredDate BETWEEN '{date1:s}' AND '{date2:s}')
 {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )} 
 GROUP BY [Order Details].UserCode, [Order Details].ProductID, [Order Details].ProductName, Orders.Status
 ORDER BY QuantityTotal DESC, [Order Details].ProductID";
@@ -1554,7 +1554,7 @@ WHERE
     (Orders.CustomerID = {QuoteSql(CID)}) AND
     (Orders.Status = N'已结账') AND
     (Orders.OrderType IS NULL OR Orders.OrderType <> 9) AND
-    (Orders.RequiredDate BETWEEN '{date1}' AND '{date2}')  
+    (Orders.RequiredDate BETWEEN '{date1:s}' AND '{date2:s}')  
 {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )} 
 GROUP BY [Order Details].BarCode, [Order Details].UserCode, [Order Details].ProductName, [Order Details].ProductID, 
                 Orders.Status, Orders.CustomerID
@@ -1564,7 +1564,7 @@ ORDER BY QuantityTotal DESC, [Order Details].ProductID";
             public static string FillBy2Dates(DateTime date1, DateTime date2, bool CheckBoxAll) => $@"{Order_Top_Products_select5()}
 FROM      [Order Details] INNER JOIN
                 Orders ON [Order Details].OrderID = Orders.OrderID 
-WHERE   (Orders.RequiredDate BETWEEN '{date1}' AND '{date2}')
+WHERE   (Orders.RequiredDate BETWEEN '{date1:s}' AND '{date2:s}')
 {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )} 
 GROUP BY [Order Details].UserCode, [Order Details].ProductName, [Order Details].ProductID, Orders.Status
 HAVING   (Orders.Status = N'已结账')
@@ -1575,8 +1575,8 @@ ORDER BY QuantityTotal DESC, [Order Details].ProductID";
                     SUM({Report.利润}) AS PeofitsTotal,
                     Orders.Status
 FROM      [Order Details] INNER JOIN Orders ON [Order Details].OrderID = Orders.OrderID 
-WHERE   ([Order Details].UserCode LIKE '%{EscapeSql(find)}%') AND (Orders.Status = N'已结账') AND (Orders.CustomerID = {CID}) AND (Orders.RequiredDate BETWEEN '{date1}' AND '{date2}') {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )}OR ([Order Details].ProductName LIKE '%{EscapeSql(find)}%') AND (Orders.Status = N'已结账') AND (Orders.OrderType IS NULL) AND (Orders.CustomerID = {CID}) AND (Orders.RequiredDate BETWEEN '{date1}' AND '{date2}') {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )}OR         
-       ([Order Details].ProductName LIKE '%{EscapeSql(find)}%') AND (Orders.Status = N'已结账') AND (Orders.OrderType <> 9) AND (Orders.CustomerID = {CID}) AND (Orders.RequiredDate BETWEEN '{date1}' AND '{date2}')
+WHERE   ([Order Details].UserCode LIKE '%{EscapeSql(find)}%') AND (Orders.Status = N'已结账') AND (Orders.CustomerID = {CID}) AND (Orders.RequiredDate BETWEEN '{date1:s}' AND '{date2:s}') {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )}OR ([Order Details].ProductName LIKE '%{EscapeSql(find)}%') AND (Orders.Status = N'已结账') AND (Orders.OrderType IS NULL) AND (Orders.CustomerID = {CID}) AND (Orders.RequiredDate BETWEEN '{date1:s}' AND '{date2:s}') {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )}OR         
+       ([Order Details].ProductName LIKE '%{EscapeSql(find)}%') AND (Orders.Status = N'已结账') AND (Orders.OrderType <> 9) AND (Orders.CustomerID = {CID}) AND (Orders.RequiredDate BETWEEN '{date1:s}' AND '{date2:s}')
        {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )}
 {Order_Top_Products_GROUPBY}
                 Orders.CustomerID
@@ -1608,7 +1608,7 @@ ORDER BY QuantityTotal DESC, [Order Details].ProductID";
      Orders.Status
 FROM [Order Details] INNER JOIN
       Orders ON [Order Details].OrderID = Orders.OrderID
-WHERE (Orders.RequiredDate BETWEEN '{date1}' AND '{date2}') and
+WHERE (Orders.RequiredDate BETWEEN '{date1:s}' AND '{date2:s}') and
       ([Order Details].Quantity < 0)
     {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )}
 GROUP BY [Order Details].UserCode, 
@@ -1619,7 +1619,7 @@ ORDER BY QuantityTotal DESC, [Order Details].ProductID";
             public static string FillByDiaoHuo(DateTime date1, DateTime date2, bool CheckBoxAll) => $@"{Order_Top_Products_select5()}, Orders.OrderType
 FROM      [Order Details] INNER JOIN
                 Orders ON [Order Details].OrderID = Orders.OrderID
-WHERE  (Orders.RequiredDate  BETWEEN '{date1}' AND '{date2}') AND (Orders.Status = N'已结账') AND (Orders.OrderType = 9)
+WHERE  (Orders.RequiredDate  BETWEEN '{date1:s}' AND '{date2:s}') AND (Orders.Status = N'已结账') AND (Orders.OrderType = 9)
 {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )}
 {Order_Top_Products_GROUPBY} 
                 Orders.OrderType
@@ -1632,7 +1632,7 @@ ORDER BY QuantityTotal DESC, [Order Details].ProductID";
 FROM      [Order Details] INNER JOIN
                 Orders ON [Order Details].OrderID = Orders.OrderID
 WHERE   ([Order Details].UserCode = '0') AND (Orders.Status = N'已结账') AND (Orders.OrderType <> 9) AND 
-                (Orders.RequiredDate BETWEEN '{date1}' AND '{date2}')
+                (Orders.RequiredDate BETWEEN '{date1:s}' AND '{date2:s}')
                 {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )} 
 GROUP BY [Order Details].ProductID, [Order Details].UserCode, {Report.利润}, [Order Details].ProductName, Orders.Status
 ORDER BY [Order Details].ProductID, PeofitsTotal, QuantityTotal DESC";
@@ -1640,17 +1640,17 @@ ORDER BY [Order Details].ProductID, PeofitsTotal, QuantityTotal DESC";
             public static string FillByEmployeeID(DateTime date1, DateTime date2, int EmployeeID, bool CheckBoxAll) => $@"{Order_Top_Products_select5()}
 FROM      [Order Details] INNER JOIN
                 Orders ON [Order Details].OrderID = Orders.OrderID
-WHERE   (Orders.OrderDate BETWEEN '{date1}' AND '{date2}') AND (Orders.Status = N'已结账') AND (Orders.OrderType IS NULL) 
+WHERE   (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND (Orders.Status = N'已结账') AND (Orders.OrderType IS NULL) 
                 AND (Orders.EmployeeID = @EmployeeID) {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )}OR
                 (Orders.Status = N'已结账') AND (Orders.OrderType <> 9) AND (Orders.EmployeeID = {EmployeeID}) AND 
-                (Orders.RequiredDate BETWEEN '{date1}' AND '{date2}')
+                (Orders.RequiredDate BETWEEN '{date1:s}' AND '{date2:s}')
                 {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )}
 {Order_Top_Products_GROUPBY} 
                 Orders.EmployeeID
 ORDER BY QuantityTotal DESC, [Order Details].ProductID";
 
             public static string FillBySupID(DateTime date1, DateTime date2, int SupID, bool CheckBoxAll) => $@"{Order_Top_Products_select6()}
-WHERE   (Orders.RequiredDate BETWEEN '{date1}' AND '{date2}')
+WHERE   (Orders.RequiredDate BETWEEN '{date1:s}' AND '{date2:s}')
 {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )} 
 {Order_Top_Products_GROUPBY} 
                 Suppliers.SupplierID
@@ -1658,7 +1658,7 @@ HAVING   (Orders.Status = N'已结账') AND (Suppliers.SupplierID = {SupID})
 ORDER BY QuantityTotal DESC, [Order Details].ProductID";
 
             public static string FillBySupIDDiaohuo(DateTime date1, DateTime date2, int SupID, bool CheckBoxAll) => $@"{Order_Top_Products_select6()}
-WHERE   (Orders.OrderType = 9) AND (Orders.RequiredDate BETWEEN '{date1}' AND '{date2}')
+WHERE   (Orders.OrderType = 9) AND (Orders.RequiredDate BETWEEN '{date1:s}' AND '{date2:s}')
 {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )} 
 {Order_Top_Products_GROUPBY} 
                 Suppliers.SupplierID
@@ -1666,7 +1666,7 @@ HAVING   (Orders.Status = N'已结账') AND (Suppliers.SupplierID = {SupID})
 ORDER BY QuantityTotal DESC, [Order Details].ProductID";
 
             public static string FillBySupTuiHuo(DateTime date1, DateTime date2, int SupID, bool CheckBoxAll) => $@"{Order_Top_Products_select6()}
-WHERE   ([Order Details].Quantity < 0) AND (Orders.RequiredDate BETWEEN '{date1}' AND '{date2}')
+WHERE   ([Order Details].Quantity < 0) AND (Orders.RequiredDate BETWEEN '{date1:s}' AND '{date2:s}')
 {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "")}
 {Order_Top_Products_GROUPBY} 
                 Suppliers.SupplierID
@@ -1674,7 +1674,7 @@ HAVING   (Orders.Status = N'已结账') AND (Suppliers.SupplierID = {SupID})
 ORDER BY QuantityTotal DESC, Products.ProductID";
 
             public static string FillBySupIDretorno(DateTime date1, DateTime date2, int SupID, bool CheckBoxAll) => $@"{Order_Top_Products_select6()}
-WHERE   ([Order Details].ProductName LIKE '%(retorno)%') AND (Orders.RequiredDate BETWEEN '{date1}' AND '{date2}')
+WHERE   ([Order Details].ProductName LIKE '%(retorno)%') AND (Orders.RequiredDate BETWEEN '{date1:s}' AND '{date2:s}')
 {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )}
 {Order_Top_Products_GROUPBY} 
                 Suppliers.SupplierID
@@ -1690,7 +1690,7 @@ FROM      Suppliers RIGHT OUTER JOIN
                 Products AS Products_1 ON Suppliers.SupplierID = Products_1.SupplierID RIGHT OUTER JOIN
                 [Order Details] INNER JOIN
                 Orders ON [Order Details].OrderID = Orders.OrderID ON Products_1.ProductID = [Order Details].ProductID
-WHERE   ([Order Details].ProductName LIKE '%(retorno)%') AND (Orders.RequiredDate BETWEEN '{date1}' AND '{date2}')
+WHERE   ([Order Details].ProductName LIKE '%(retorno)%') AND (Orders.RequiredDate BETWEEN '{date1:s}' AND '{date2:s}')
 {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )}
 {Order_Top_Products_GROUPBY} 
                 Suppliers.SupplierID
@@ -1700,7 +1700,7 @@ ORDER BY QuantityTotal, ProductID";
             public static string FillBy报损单(DateTime date1, DateTime date2, bool CheckBoxAll) => $@"{Order_Top_Products_select5()} 
 FROM      [Order Details] INNER JOIN
                 Orders ON [Order Details].OrderID = Orders.OrderID
-WHERE   (Orders.RequiredDate BETWEEN '{date1}' AND '{date2}') AND ([Order Details].ProductName LIKE '%(retorno)%')
+WHERE   (Orders.RequiredDate BETWEEN '{date1:s}' AND '{date2:s}') AND ([Order Details].ProductName LIKE '%(retorno)%')
 {(!CheckBoxAll? "AND (Orders.FacturaID <> 0) " : "" )} 
 GROUP BY [Order Details].UserCode, [Order Details].ProductName, [Order Details].ProductID, Orders.Status
 HAVING   (Orders.Status = N'已结账')
