@@ -1459,7 +1459,7 @@ GROUP BY Config.EmployeeID, Config.UserID";
 						SUM(Orders.SubTotal-Orders.Receivd) as NeedPay  
 FROM      Orders  LEFT OUTER JOIN
                 Config ON Orders.EmployeeID = Config.EmployeeID 
-WHERE  (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND (Orders.Status = '已结账')  and Orders.ED<>0  ";
+WHERE  (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND (Orders.Status = N'已结账')  and Orders.ED<>0  ";
 
             public static string EmployeeComisions3edOne(DateTime date1, DateTime date2, string empid) => $@"SELECT			
                 Orders.OrderID, 
@@ -1478,7 +1478,7 @@ WHERE  (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND (Orders.Status
 FROM    Orders LEFT OUTER JOIN
             Customers ON Orders.CustomerID = Customers.CustomerID LEFT OUTER JOIN
             Config ON Orders.EmployeeID = Config.EmployeeID  
-WHERE     (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND Config.EmployeeID={QuoteSql(empid)} and (Orders.Status = '已结账')  and Orders.ED<>0   
+WHERE     (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND Config.EmployeeID={QuoteSql(empid)} and (Orders.Status = N'已结账')  and Orders.ED<>0   
 GROUP BY Customers.CompanyName,Orders.OrderDate,Orders.CustomerID,Orders.OrderID,Orders.Status, Config.EmployeeID, Config.UserID,Orders.ECTotal,Orders.Receivd,Orders.SubTotal 
 ORDER BY Orders.OrderID, Config.UserID";
 
@@ -1493,7 +1493,7 @@ ORDER BY Orders.OrderID, Config.UserID";
 						SUM(Orders.SubTotal-Orders.Receivd) as NeedPay  
 FROM      Orders LEFT OUTER JOIN
                 Config ON Orders.EmployeeID = Config.EmployeeID 
-WHERE  (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND Config.EmployeeID={QuoteSql(empid)} AND (Orders.Status = '已结账')  and Orders.ED<>0  ";
+WHERE  (Orders.OrderDate BETWEEN '{date1:s}' AND '{date2:s}') AND Config.EmployeeID={QuoteSql(empid)} AND (Orders.Status = N'已结账')  and Orders.ED<>0  ";
         }
 
         public class Order_Top_ProductsTableAdapter
