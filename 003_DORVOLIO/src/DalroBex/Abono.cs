@@ -526,10 +526,10 @@ namespace DalroBex {
 
     /// <summary>
     /// StringLength=2048 is set without IsNullable=false, unlike the other string columns here. The
-    /// initializer is the four-character text NULL, not a null reference.
+    /// initializer is a null reference.
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string _observacion = @"NULL";
+    private string _observacion = null;
     /// <summary>
     ///[Observacion] 
     /// </summary>
