@@ -55,11 +55,11 @@ namespace DalroBex {
     private string _LastLoginInfo = "";
 
     /// <summary>
-    /// The field starts as the four-letter text "NULL", not a null reference, so a new record
-    /// writes that literal string unless Observacion is set.
+    /// The field starts as a null reference, so a new record writes a database null unless
+    /// Observacion is set.
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string _Observacion = "NULL";
+    private string _Observacion = null;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private ushort _SucursalID = 0;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
