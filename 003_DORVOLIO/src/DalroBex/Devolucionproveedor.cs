@@ -204,8 +204,8 @@ namespace DalroBex {
         [JsonProperty, Column(DbType = "tinyint(1)")]
         public sbyte Modificando { get => _Modificando; set { if (_Modificando == value) return; _Modificando = value; OnPropertyChanged(ci.Modificando); } }
         /// <summary>
-        /// This column is nullable with a length of 2048, but the backing field starts as the
-        /// literal text "NULL", not a null reference.
+        /// This column is nullable with a length of 2048, and the backing field starts as a null
+        /// reference.
         /// </summary>
         [JsonProperty, Column(StringLength = 2048)]
         public string Observacion { get => _Observacion; set { if (string.Equals(_Observacion, value, StringComparison.Ordinal)) return; _Observacion = value; OnPropertyChanged(ci.Observacion); } }
@@ -307,7 +307,7 @@ namespace DalroBex {
         private uint _LineaTotal = 0;
         private ulong _LogID = 0;
         private sbyte _Modificando = 0;
-        private string _Observacion = "NULL";
+        private string _Observacion = null;
         private ushort _OperadorID = 0;
         private string _OrdenadorNombre = "";
         private decimal _PagoTotal = 0.0000M;
