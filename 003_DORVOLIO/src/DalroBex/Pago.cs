@@ -349,11 +349,11 @@ namespace DalroBex
       }
     }
     /// <summary>
-    /// The default is the four-letter text "NULL", not a null reference, so a new record saves that
-    /// text unless it is changed.
+    /// The default is a null reference, so a new record saves a database null unless it is
+    /// changed.
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    string observacion = "NULL";
+    string observacion = null;
 
     [JsonProperty]
     public ushort OperadorID
