@@ -307,10 +307,10 @@ namespace DalroBex
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private ulong logID = 0ul;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private sbyte modificando = 0;
         /// <summary>
-        /// Observacion starts as the four-character text "NULL", not a null reference. Code that
-        /// tests for a missing note sees this string unless the property is set.
+        /// Observacion starts as a null reference, so code that tests for a missing note sees null
+        /// unless the property is set.
         /// </summary>
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string observacion = "NULL";
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string observacion = null;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private ushort operadorID = 0;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string ordenadorNombre = "";
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private decimal paqueteTotal = 0.0000m;
