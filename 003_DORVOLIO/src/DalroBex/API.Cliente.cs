@@ -182,11 +182,9 @@ namespace DalroBex
         }
 
         /// <summary>
-        /// FreeSql writes this SQL in the INSERT in place of the property value, so a birthday set
-        /// before the first insert is not stored by that insert. For the nullable comparison, null
-        /// equals null, and null against any date counts as a change.
+        /// For the nullable comparison, null equals null, and null against any date counts as a change.
         /// </summary>
-        [JsonProperty, Column(DbType="date", InsertValueSql = "NULL")]
+        [JsonProperty, Column(DbType="date")]
         public DateTime? Cumpleano
         {
             get { return cumpleano; }
@@ -738,7 +736,7 @@ namespace DalroBex
         private string countryID = "";
 
         /// <summary>
-        /// The birthday starts as null, which matches the NULL that is written on insert.
+        /// The birthday starts as null.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private DateTime? cumpleano = null;
