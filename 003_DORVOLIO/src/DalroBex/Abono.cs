@@ -448,7 +448,7 @@ namespace DalroBex {
     public DateTime FechaEntrada { get => _fechaEntrada; set { if (_fechaEntrada == value) return; _fechaEntrada = value; OnPropertyChanged(ci.FechaEntrada); } }
 
     /// <summary>
-    /// Unlike Fecha, this uses datetime, so the time of day is kept. Its insert-side value is NULL.
+    /// Unlike Fecha, this uses datetime, so the time of day is kept.
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private DateTime? _fechaOriginal = null;
@@ -456,7 +456,7 @@ namespace DalroBex {
     ///[FechaOriginal] 
     /// </summary>
     [JsonProperty]
-    [ColumnAttribute(DbType=@"datetime", InsertValueSql="NULL")]
+    [ColumnAttribute(DbType=@"datetime")]
     public DateTime? FechaOriginal { get => _fechaOriginal; set { if (_fechaOriginal == value) return; _fechaOriginal = value; OnPropertyChanged(ci.FechaOriginal); } }
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -631,8 +631,8 @@ namespace DalroBex {
     public ushort SucursalID { get => _sucursalID; set { if (_sucursalID == value) return; _sucursalID = value; OnPropertyChanged(ci.SucursalID); } }
 
     /// <summary>
-    /// This uses the same nullable datetime pattern as FechaOriginal. Its insert-side SQL is NULL,
-    /// and null-to-null assignment is silent.
+    /// This uses the same nullable datetime pattern as FechaOriginal. Null-to-null assignment is
+    /// silent.
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private DateTime? _tiempoUltimoActualizar = null;
@@ -640,7 +640,7 @@ namespace DalroBex {
     ///[TiempoUltimoActualizar] 
     /// </summary>
     [JsonProperty]
-    [ColumnAttribute(DbType=@"datetime", InsertValueSql="NULL")]
+    [ColumnAttribute(DbType=@"datetime")]
     public DateTime? TiempoUltimoActualizar { get => _tiempoUltimoActualizar; set { if (_tiempoUltimoActualizar == value) return; _tiempoUltimoActualizar = value; OnPropertyChanged(ci.TiempoUltimoActualizar); } }
 
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -649,7 +649,7 @@ namespace DalroBex {
     ///[TiempoUltimoEditar] 
     /// </summary>
     [JsonProperty]
-    [ColumnAttribute(DbType=@"datetime", InsertValueSql="NULL")]
+    [ColumnAttribute(DbType=@"datetime")]
     public DateTime? TiempoUltimoEditar { get => _tiempoUltimoEditar; set { if (_tiempoUltimoEditar == value) return; _tiempoUltimoEditar = value; OnPropertyChanged(ci.TiempoUltimoEditar); } }
 
     /// <summary>
