@@ -354,12 +354,8 @@ public class Abonoarticulo : DataTableBase
     private string codigoBarra = "";
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private SByte codigoBarraBalanza = 0;
-    /// <summary>
-    /// Starts as the four-character text "NULL", not a null reference, so a new row stores that
-    /// text unless it is set.
-    /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string comentario = "NULL";
+    private string comentario = null;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private decimal descuento = 0.00m;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
