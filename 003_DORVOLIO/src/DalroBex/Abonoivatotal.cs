@@ -62,12 +62,8 @@ public class Abonoivatotal : DataTableBase
             OnPropertyChanged(ci.DocumentoNo);
         }
     }
-    /// <summary>
-    /// Nullable and inserted as SQL NULL whatever the property holds, so a date set before insert
-    /// is not written by that insert.
-    /// </summary>
     [JsonProperty]
-    [Column(DbType = "date", InsertValueSql = "NULL")]
+    [Column(DbType = "date")]
     public DateTime? Fecha
     {
         get => fecha;
