@@ -305,12 +305,10 @@ namespace DalroBex
         private decimal _EnvioGasto = 0.0000M;
 
         /// <summary>
-        /// InsertValueSql makes FreeSql write SQL NULL for this column on insert, whatever the
-        /// property holds. A date set before insert only takes effect through a later update. The
-        /// lifted == on DateTime? treats two nulls as equal, so null to null raises no notice.
+        /// The lifted == on DateTime? treats two nulls as equal, so null to null raises no notice.
         /// </summary>
         [JsonProperty]
-        [global::FreeSql.DataAnnotations.Column(DbType = "date", InsertValueSql = "NULL")]
+        [global::FreeSql.DataAnnotations.Column(DbType = "date")]
         public DateTime? Fecha { get => _Fecha; set { if (_Fecha == value) return; _Fecha = value; OnPropertyChanged(ci.Fecha); } }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private DateTime? _Fecha = null;
@@ -324,12 +322,8 @@ namespace DalroBex
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private DateTime _FechaEntrada;
 
-        /// <summary>
-        /// Same insert rule as Fecha: NULL is written on insert, and a value must be saved by
-        /// update.
-        /// </summary>
         [JsonProperty]
-        [global::FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [global::FreeSql.DataAnnotations.Column(DbType = "datetime")]
         public DateTime? FechaOriginal { get => _FechaOriginal; set { if (_FechaOriginal == value) return; _FechaOriginal = value; OnPropertyChanged(ci.FechaOriginal); } }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private DateTime? _FechaOriginal = null;
@@ -494,7 +488,7 @@ namespace DalroBex
         /// 上传时间 
         /// </summary>
         [JsonProperty]
-        [global::FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [global::FreeSql.DataAnnotations.Column(DbType = "datetime")]
         public DateTime? TiempoUltimoActualizar { get => _TiempoUltimoActualizar; set { if (_TiempoUltimoActualizar == value) return; _TiempoUltimoActualizar = value; OnPropertyChanged(ci.TiempoUltimoActualizar); } }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private DateTime? _TiempoUltimoActualizar = null;
@@ -503,7 +497,7 @@ namespace DalroBex
         /// 修改时间 
         /// </summary>
         [JsonProperty]
-        [global::FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [global::FreeSql.DataAnnotations.Column(DbType = "datetime")]
         public DateTime? TiempoUltimoEditar { get => _TiempoUltimoEditar; set { if (_TiempoUltimoEditar == value) return; _TiempoUltimoEditar = value; OnPropertyChanged(ci.TiempoUltimoEditar); } }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private DateTime? _TiempoUltimoEditar = null;
