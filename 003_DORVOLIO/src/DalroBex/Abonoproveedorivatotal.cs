@@ -27,7 +27,7 @@ namespace DalroBex {
 		private ulong _documentoNo = 0L;
 
 		[Newtonsoft.Json.JsonProperty]
-		[FreeSql.DataAnnotations.ColumnAttribute(DbType="date", InsertValueSql="NULL")]
+		[FreeSql.DataAnnotations.ColumnAttribute(DbType="date")]
 		public DateTime? Fecha { get => _fecha; set { if (System.Nullable.Equals<System.DateTime>(_fecha, value)) return; _fecha = value; OnPropertyChanged(DORVOLIO.API.ci.Fecha); }}
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private DateTime? _fecha;
