@@ -186,7 +186,7 @@ namespace DalroBex {
 		}
 		/// <summary>
 		/// This is the only text column without IsNullable = false, so the database may hold null
-		/// here. The field default is the four-letter text "NULL", not a null reference.
+		/// here.
 		/// </summary>
 		[JsonProperty, Column(StringLength = 2048)]
 		public string Observacion { 
@@ -261,7 +261,7 @@ namespace DalroBex {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private sbyte _idiomaSerie = 0;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _im = "";
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _nombre = "";
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _observacion = "NULL";
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _observacion = null;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _poblacion = "";
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _provincia = "";
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _telefono = "";
