@@ -156,10 +156,9 @@ namespace DalroBex {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _nombreCN = "";
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _nombreES = "";
 		/// <summary>
-		/// As in Agente, the default is the text "NULL", while the column itself may accept a real
-		/// null.
+		/// As in Agente, the column may accept a real null.
 		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _observacion = "NULL";
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _observacion = null;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _padreGrupo = "0";
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private ushort _padreID = 0;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _poderesPrecioUsado = "";
