@@ -232,10 +232,9 @@ namespace DalroBex {
 		private DateTime? _Fecha = null;
 		/// <summary>
 		/// Nullable and stored as a date only, so any time part is not kept in the column.
-		/// InsertValueSql gives FreeSql the SQL NULL to use for this column on insert. The == check
-		/// on DateTime? treats null and null as equal and raises no notice.
+		/// The == check on DateTime? treats null and null as equal and raises no notice.
 		/// </summary>
-		[JsonProperty][Column(DbType = "date", InsertValueSql = "NULL")] public DateTime? Fecha { get => this._Fecha; set { if(this._Fecha== value) return; _Fecha= value; OnPropertyChanged(ci.Fecha); } }
+		[JsonProperty][Column(DbType = "date")] public DateTime? Fecha { get => this._Fecha; set { if(this._Fecha== value) return; _Fecha= value; OnPropertyChanged(ci.Fecha); } }
 
 		private DateTime _FechaEntrada;
 		/// <summary>
@@ -249,7 +248,7 @@ namespace DalroBex {
 		/// <summary>
 		/// Unlike Fecha, this is a datetime column, so the time of day is kept.
 		/// </summary>
-		[JsonProperty][Column(DbType = "datetime", InsertValueSql = "NULL")] public DateTime? FechaOriginal { get => this._FechaOriginal; set { if(this._FechaOriginal== value) return; _FechaOriginal= value; OnPropertyChanged(ci.FechaOriginal); } }
+		[JsonProperty][Column(DbType = "datetime")] public DateTime? FechaOriginal { get => this._FechaOriginal; set { if(this._FechaOriginal== value) return; _FechaOriginal= value; OnPropertyChanged(ci.FechaOriginal); } }
 
 		private decimal _Ganancias = 0.0000M;
 		[JsonProperty][Column(DbType = "decimal(12,4)")] public decimal Ganancias { get => this._Ganancias; set { if(this._Ganancias== value) return; _Ganancias= value; OnPropertyChanged(ci.Ganancias); } }
@@ -324,13 +323,13 @@ namespace DalroBex {
 
 		private DateTime? _TiempoUltimoActualizar = null;
 		/// <summary>
-		/// The TiempoUltimo* stamps start as null and are inserted as SQL NULL. Nothing in this
+		/// The TiempoUltimo* stamps start as null. Nothing in this
 		/// class sets them, so whoever updates or edits the record must assign them.
 		/// </summary>
-		[JsonProperty][Column(DbType = "datetime", InsertValueSql = "NULL")] public DateTime? TiempoUltimoActualizar { get => this._TiempoUltimoActualizar; set { if(this._TiempoUltimoActualizar== value) return; _TiempoUltimoActualizar= value; OnPropertyChanged(ci.TiempoUltimoActualizar); } }
+		[JsonProperty][Column(DbType = "datetime")] public DateTime? TiempoUltimoActualizar { get => this._TiempoUltimoActualizar; set { if(this._TiempoUltimoActualizar== value) return; _TiempoUltimoActualizar= value; OnPropertyChanged(ci.TiempoUltimoActualizar); } }
 
 		private DateTime? _TiempoUltimoEditar = null;
-		[JsonProperty][Column(DbType = "datetime", InsertValueSql = "NULL")] public DateTime? TiempoUltimoEditar { get => this._TiempoUltimoEditar; set { if(this._TiempoUltimoEditar== value) return; _TiempoUltimoEditar= value; OnPropertyChanged(ci.TiempoUltimoEditar); } }
+		[JsonProperty][Column(DbType = "datetime")] public DateTime? TiempoUltimoEditar { get => this._TiempoUltimoEditar; set { if(this._TiempoUltimoEditar== value) return; _TiempoUltimoEditar= value; OnPropertyChanged(ci.TiempoUltimoEditar); } }
 
 		private decimal _Total = 0.0000M;
 		/// <summary>
