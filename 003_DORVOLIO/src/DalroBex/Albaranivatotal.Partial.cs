@@ -64,12 +64,8 @@ namespace DalroBex
 
         private ulong documentoNo = 0UL;
 
-        /// <summary>
-        /// InsertValueSql makes FreeSql insert the SQL expression NULL for this column, so a Fecha
-        /// set before insert is not written by the insert itself.
-        /// </summary>
         [JsonProperty]
-        [Column(DbType = "date", InsertValueSql = "NULL")]
+        [Column(DbType = "date")]
         public DateTime? Fecha
         {
             get => fecha;
