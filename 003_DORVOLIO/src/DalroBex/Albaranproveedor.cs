@@ -188,10 +188,8 @@ namespace DalroBex
 		/// <summary>
 		/// The column type is date, so the database drops any time part. A value read back can
 		/// differ from the one set, and reassigning it will then raise a change notification.
-		/// InsertValueSql makes FreeSql write NULL on insert, whatever this property holds, so set
-		/// the date in a later update.
 		/// </summary>
-		[JsonProperty, FreeSql.DataAnnotations.Column(DbType = "date", InsertValueSql = "NULL")]
+		[JsonProperty, FreeSql.DataAnnotations.Column(DbType = "date")]
 		public System.Nullable<System.DateTime> Fecha { get => _fecha; set { if (System.Nullable.Equals(_fecha, value)) return; _fecha = value; OnPropertyChanged(DORVOLIO.API.PropertyNames.Fecha); } }
 
 		/// <summary>
@@ -203,10 +201,9 @@ namespace DalroBex
 		public System.DateTime FechaEntrada { get => _fechaEntrada; set { if (System.DateTime.Equals(_fechaEntrada, value)) return; _fechaEntrada = value; OnPropertyChanged(DORVOLIO.API.PropertyNames.FechaEntrada); } }
 
 		/// <summary>
-		/// InsertValueSql writes NULL on insert whatever this property holds. Two nulls compare
-		/// equal through Nullable.Equals, so setting null again stays silent.
+		/// Two nulls compare equal through Nullable.Equals, so setting null again stays silent.
 		/// </summary>
-		[JsonProperty, FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")]
+		[JsonProperty, FreeSql.DataAnnotations.Column(DbType = "datetime")]
 		public System.Nullable<System.DateTime> FechaOriginal { get => _fechaOriginal; set { if (System.Nullable.Equals(_fechaOriginal, value)) return; _fechaOriginal = value; OnPropertyChanged(DORVOLIO.API.PropertyNames.FechaOriginal); } }
 
 		[JsonProperty]
@@ -302,17 +299,10 @@ namespace DalroBex
 		[JsonProperty]
 		public ushort SucursalID { get => _sucursalID; set { if (_sucursalID == value) return; _sucursalID = value; OnPropertyChanged(DORVOLIO.API.PropertyNames.SucursalID); } }
 
-		/// <summary>
-		/// Insert always stores NULL here. A value set before insert only reaches the database
-		/// through a later update.
-		/// </summary>
-		[JsonProperty, FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")]
+		[JsonProperty, FreeSql.DataAnnotations.Column(DbType = "datetime")]
 		public System.Nullable<System.DateTime> TiempoUltimoActualizar { get => _tiempoUltimoActualizar; set { if (System.Nullable.Equals(_tiempoUltimoActualizar, value)) return; _tiempoUltimoActualizar = value; OnPropertyChanged(DORVOLIO.API.PropertyNames.TiempoUltimoActualizar); } }
 
-		/// <summary>
-		/// As with the update time, insert stores NULL and ignores the value set here.
-		/// </summary>
-		[JsonProperty, FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")]
+		[JsonProperty, FreeSql.DataAnnotations.Column(DbType = "datetime")]
 		public System.Nullable<System.DateTime> TiempoUltimoEditar { get => _tiempoUltimoEditar; set { if (System.Nullable.Equals(_tiempoUltimoEditar, value)) return; _tiempoUltimoEditar = value; OnPropertyChanged(DORVOLIO.API.PropertyNames.TiempoUltimoEditar); } }
 
 		/// <summary>
