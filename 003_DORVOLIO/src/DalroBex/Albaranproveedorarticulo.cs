@@ -122,12 +122,8 @@ namespace DalroBex
                 this.OnPropertyChanged(ci.Comentario);
             }
         }
-        /// <summary>
-        /// The default is the four-letter text "NULL", not a null reference. A new record therefore
-        /// writes that word into the column unless Comentario is set.
-        /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string _comentario = "NULL";
+        private string _comentario = null;
         /// <summary>
         /// decimal(5,2) holds at most 999.99 with two decimals. A value with more digits must fit
         /// the column when it is written, or the database will round or reject it.
