@@ -94,12 +94,8 @@ namespace DalroBex
                 this.OnPropertyChanged(ci.Observacion);
             }
         }
-        /// <summary>
-        /// A new warehouse starts with the text "NULL" in Observacion, not a null reference, and
-        /// stores it as such unless it is set.
-        /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string _observacion = "NULL";
+        private string _observacion = null;
         /// <summary>
         /// Bloqueado and SoloSubTienda are tinyint(1) flags held as sbyte. Nothing here limits them
         /// to 0 and 1.
