@@ -98,12 +98,8 @@ namespace DalroBex
                 this.OnPropertyChanged(ci.Observacion);
             }
         }
-        /// <summary>
-        /// The default is the text "NULL", so a new record stores that word unless Observacion is
-        /// set.
-        /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string _observacion = "NULL";
+        private string _observacion = null;
         [JsonProperty, Column(DbType = "tinyint(1)")]
         public sbyte SoloSubTienda
         {
