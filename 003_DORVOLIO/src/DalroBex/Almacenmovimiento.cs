@@ -178,11 +178,7 @@ namespace DalroBex {
 			}
 		}
 		private decimal _EnvioGasto = 0.0000M;
-		/// <summary>
-		/// InsertValueSql makes FreeSql write the SQL text NULL on insert in place of this
-		/// property, so a date set before insert is stored only by a later update.
-		/// </summary>
-		[JsonProperty, Column(DbType = "date", InsertValueSql = "NULL")]
+		[JsonProperty, Column(DbType = "date")]
 		public DateTime? Fecha {
 			get { return this._Fecha; }
 			set {
@@ -208,7 +204,7 @@ namespace DalroBex {
 			}
 		}
 		private DateTime _FechaEntrada;
-		[JsonProperty, Column(DbType = "datetime", InsertValueSql = "NULL")]
+		[JsonProperty, Column(DbType = "datetime")]
 		public DateTime? FechaOriginal {
 			get { return this._FechaOriginal; }
 			set {
@@ -255,11 +251,7 @@ namespace DalroBex {
 				OnPropertyChanged(ci.Observacion);
 			}
 		}
-		/// <summary>
-		/// This default is the four-character text "NULL", not a null reference, and it is stored
-		/// as that text unless replaced.
-		/// </summary>
-		private string _Observacion = "NULL";
+		private string _Observacion = null;
 		[JsonProperty]
 		public ushort OperadorID {
 			get { return this._OperadorID; }
@@ -313,7 +305,7 @@ namespace DalroBex {
 			}
 		}
 		private string _SubTiendaID = "";
-		[JsonProperty, Column(DbType = "datetime", InsertValueSql = "NULL")]
+		[JsonProperty, Column(DbType = "datetime")]
 		public DateTime? TiempoUltimoActualizar {
 			get { return this._TiempoUltimoActualizar; }
 			set {
@@ -323,7 +315,7 @@ namespace DalroBex {
 			}
 		}
 		private DateTime? _TiempoUltimoActualizar;
-		[JsonProperty, Column(DbType = "datetime", InsertValueSql = "NULL")]
+		[JsonProperty, Column(DbType = "datetime")]
 		public DateTime? TiempoUltimoEditar {
 			get { return this._TiempoUltimoEditar; }
 			set {
