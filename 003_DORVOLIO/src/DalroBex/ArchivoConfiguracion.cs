@@ -96,8 +96,6 @@ namespace DalroBex {
     /// </summary>
     [JsonProperty, Column(StringLength = 2048)]
     public string Observacion {
-      // Like Configuracion, the backing field defaults to the text "NULL" rather than a null
-      // reference.
       get => observacion;
       set {
         if (string.Equals(observacion, value, System.StringComparison.Ordinal)) return;
@@ -116,7 +114,7 @@ namespace DalroBex {
     /// ARCHIVOCONFIGURACION_VALOR_TEXTO
     /// </summary>
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private string configuracion = "NULL";
+    private string configuracion = null;
 
     /// <summary>
     /// ARCHIVOCONFIGURACION_CONTENIDOMD5
@@ -140,6 +138,6 @@ namespace DalroBex {
     /// ARCHIVOCONFIGURACION_OBSERVACION
     /// </summary>
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private string observacion = "NULL";
+    private string observacion = null;
   }
 }
