@@ -234,12 +234,10 @@ namespace DalroBex{
         [Column(StringLength=2048)]
         public String Observacion { get => _observacion; set { if (String.Equals(_observacion,value,StringComparison.Ordinal)) return;_observacion = value;OnPropertyChanged(ci.Observacion);} }
         /// <summary>
-        /// The default is the four-character text "NULL", not a null reference, so a new instance
-        /// writes that literal word unless the caller assigns something else. Observacion is the
-        /// only string column here without IsNullable=false, so a value read back can still be a
-        /// real null.
+        /// Observacion is the only string column here without IsNullable=false, so a value read back
+        /// can be a real null.
         /// </summary>
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private String _observacion = "NULL";
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private String _observacion = null;
 
         [JsonProperty]
         [Column(DbType="tinyint(1)")]
