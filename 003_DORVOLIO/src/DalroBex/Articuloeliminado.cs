@@ -163,13 +163,10 @@ public class Articuloeliminado : OldDataTableBase
         }
     }
 
-    /// <summary>
-    /// InsertValueSql makes FreeSql write NULL on insert instead of this field's value.
-    /// </summary>
     private DateTime? _fecha;
 
     [JsonProperty]
-    [FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")]
+    [FreeSql.DataAnnotations.Column(DbType = "datetime")]
     public DateTime? Fecha
     {
         get
