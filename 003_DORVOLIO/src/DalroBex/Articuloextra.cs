@@ -126,13 +126,10 @@ public class Articuloextra : OldDataTableBase
         }
     }
 
-    /// <summary>
-    /// FreeSql writes NULL on insert instead of this field's value.
-    /// </summary>
     private DateTime? _tiempoSigno;
 
     [JsonProperty]
-    [FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")]
+    [FreeSql.DataAnnotations.Column(DbType = "datetime")]
     public DateTime? TiempoSigno
     {
         get
