@@ -39,7 +39,7 @@ public class Articuloprecioconsulta : OldDataTableBase
     }
 
 
-    private string _comentario = "NULL";
+    private string _comentario = null;
 
     [JsonProperty]
     [FreeSql.DataAnnotations.Column(StringLength = 1024)]
