@@ -95,12 +95,8 @@ namespace DalroBex
 
 		private ulong empresaID = 0;
 
-		/// <summary>
-		/// InsertValueSql sends NULL on insert, so a value set here before the first insert is not
-		/// stored.
-		/// </summary>
 		[JsonProperty]
-		[Column(DbType = "datetime", InsertValueSql = "NULL")]
+		[Column(DbType = "datetime")]
 		public DateTime? Fecha
 		{
 			get => fecha;
