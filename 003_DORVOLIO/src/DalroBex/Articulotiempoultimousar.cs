@@ -50,11 +50,8 @@ namespace DalroBex
 
 		private decimal precioPrivado = 0.0000M;
 
-		/// <summary>
-		/// InsertValueSql sends NULL on insert, so the time is only stored by a later update.
-		/// </summary>
 		[JsonProperty]
-		[Column(DbType = "datetime", InsertValueSql = "NULL")]
+		[Column(DbType = "datetime")]
 		public DateTime? TiempoUltimoUsar
 		{
 			get => tiempoUltimoUsar;
