@@ -71,7 +71,7 @@ namespace DalroBex
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 
-		private string formatFile = "NULL";
+		private string formatFile = null;
 
 		/// <summary>
 		/// Required, up to 40 characters; empty by default.
@@ -110,7 +110,7 @@ namespace DalroBex
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 
-		private string observacion = "NULL";
+		private string observacion = null;
 
 		[JsonProperty]
 		[Column(StringLength = 80, IsNullable = false)]
