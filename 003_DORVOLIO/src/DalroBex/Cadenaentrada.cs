@@ -105,11 +105,9 @@ namespace DalroBex
 		[JsonProperty][Column(DbType="decimal(14,4)")]
 		public decimal EnvioGasto { get => this._envioGasto; set { if (decimal.Equals(this._envioGasto,value)) return; this._envioGasto = value; OnPropertyChanged(DORVOLIO.API.ci.EnvioGasto);}}
 		/// <summary>
-		/// Inserts send SQL NULL for this column whatever the property holds. A date assigned
-		/// before insert has to be written by a later update. Nullable.Equals treats two nulls as
-		/// equal, so setting null over null raises no event.
+		/// Nullable.Equals treats two nulls as equal, so setting null over null raises no event.
 		/// </summary>
-		[JsonProperty][Column(DbType="date", InsertValueSql="NULL")]
+		[JsonProperty][Column(DbType="date")]
 		public DateTime? Fecha { get => this._fecha; set { if (Nullable.Equals(this._fecha,value)) return; this._fecha = value; OnPropertyChanged(DORVOLIO.API.ci.Fecha);}}
 		/// <summary>
 		/// On insert FreeSql writes current_timestamp() into this column instead of the property
@@ -118,7 +116,7 @@ namespace DalroBex
 		/// </summary>
 		[JsonProperty][Column(DbType="datetime", InsertValueSql="current_timestamp()")]
 		public DateTime FechaEntrada { get => this._fechaEntrada; set { if (DateTime.Equals(this._fechaEntrada,value)) return; this._fechaEntrada = value; OnPropertyChanged(DORVOLIO.API.ci.FechaEntrada);}}
-		[JsonProperty][Column(DbType="datetime", InsertValueSql="NULL")]
+		[JsonProperty][Column(DbType="datetime")]
 		public DateTime? FechaOriginal { get => this._fechaOriginal; set { if (Nullable.Equals(this._fechaOriginal,value)) return; this._fechaOriginal = value; OnPropertyChanged(DORVOLIO.API.ci.FechaOriginal);}}
 		[JsonProperty][Column(DbType="decimal(12,4)")]
 		public decimal Ganancias { get => this._ganancias; set { if (decimal.Equals(this._ganancias,value)) return; this._ganancias = value; OnPropertyChanged(DORVOLIO.API.ci.Ganancias);}}
@@ -170,11 +168,11 @@ namespace DalroBex
 		[JsonProperty][Column(StringLength=16, IsNullable = false)]
 		public string SubTiendaID { get => this._subTiendaID; set { if (string.Equals(this._subTiendaID,value, StringComparison.Ordinal)) return; this._subTiendaID = value; OnPropertyChanged(DORVOLIO.API.ci.SubTiendaID);}}
 		/// <summary>
-		/// Both edit timestamps are inserted as NULL and stay null in a new record until set.
+		/// Both edit timestamps stay null in a new record until set.
 		/// </summary>
-		[JsonProperty][Column(DbType="datetime", InsertValueSql="NULL")]
+		[JsonProperty][Column(DbType="datetime")]
 		public DateTime? TiempoUltimoActualizar { get => this._tiempoUltimoActualizar; set { if (Nullable.Equals(this._tiempoUltimoActualizar,value)) return; this._tiempoUltimoActualizar = value; OnPropertyChanged(DORVOLIO.API.ci.TiempoUltimoActualizar);}}
-		[JsonProperty][Column(DbType="datetime", InsertValueSql="NULL")]
+		[JsonProperty][Column(DbType="datetime")]
 		public DateTime? TiempoUltimoEditar { get => this._tiempoUltimoEditar; set { if (Nullable.Equals(this._tiempoUltimoEditar,value)) return; this._tiempoUltimoEditar = value; OnPropertyChanged(DORVOLIO.API.ci.TiempoUltimoEditar);}}
 		[JsonProperty][Column(DbType="decimal(14,4)")]
 		public decimal Total { get => this._total; set { if (decimal.Equals(this._total,value)) return; this._total = value; OnPropertyChanged(DORVOLIO.API.ci.Total);}}
