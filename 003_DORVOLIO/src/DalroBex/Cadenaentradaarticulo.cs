@@ -88,12 +88,8 @@ namespace DalroBex
         [JsonProperty]
         [FreeSql.DataAnnotations.Column(DbType = "tinyint(1)" )]
         public sbyte CodigoBarraBalanza { get => codigoBarraBalanza ; set { if ( codigoBarraBalanza == value) return; codigoBarraBalanza = value; OnPropertyChanged( ci.CodigoBarraBalanza); } }
-        /// <summary>
-        /// The default is the four-letter text "NULL", not a null reference; a new record therefore
-        /// stores that text unless Comentario is assigned.
-        /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string comentario = (@"NULL");
+        private string comentario = null;
 
         [JsonProperty]
         [FreeSql.DataAnnotations.Column( StringLength = 1024 )]
