@@ -78,11 +78,7 @@ namespace DalroBex {
             }
             get { return docno; }
         }
-        /// <summary>
-        /// Starts as the four-letter text "NULL", not a null reference; code that tests for null
-        /// will not see it as empty.
-        /// </summary>
-        private string xml = "NULL";
+        private string xml = null;
         [JsonProperty]
         [FreeSql.DataAnnotations.Column(StringLength = -2)]
         public string ArticuloXML {
@@ -331,7 +327,7 @@ namespace DalroBex {
         }
         private DateTime? fecha;
         [JsonProperty]
-        [FreeSql.DataAnnotations.Column(DbType = "date", InsertValueSql = "NULL")]
+        [FreeSql.DataAnnotations.Column(DbType = "date")]
         public DateTime? Fecha {
             set {
                 // Lifted == on nullable values counts two nulls as equal and null against a date
@@ -360,7 +356,7 @@ namespace DalroBex {
         }
         private DateTime? fechorg;
         [JsonProperty]
-        [FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [FreeSql.DataAnnotations.Column(DbType = "datetime")]
         public DateTime? FechaOriginal {
             set {
                 if (fechorg == value) return;
@@ -433,10 +429,7 @@ namespace DalroBex {
             }
             get { return modif; }
         }
-        private string obs = "NULL";
-        /// <summary>
-        /// Like ArticuloXML, this starts as the literal text "NULL" rather than a null reference.
-        /// </summary>
+        private string obs = null;
         [JsonProperty]
         [FreeSql.DataAnnotations.Column(StringLength = 2048)]
         public string Observacion {
@@ -526,7 +519,7 @@ namespace DalroBex {
         }
         private DateTime? fechultactua;
         [JsonProperty]
-        [FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [FreeSql.DataAnnotations.Column(DbType = "datetime")]
         public DateTime? TiempoUltimoActualizar {
             set {
                 if (fechultactua == value) return;
@@ -537,7 +530,7 @@ namespace DalroBex {
         }
         private DateTime? fechult;
         [JsonProperty]
-        [FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [FreeSql.DataAnnotations.Column(DbType = "datetime")]
         public DateTime? TiempoUltimoEditar {
             set {
                 if (fechult == value) return;
