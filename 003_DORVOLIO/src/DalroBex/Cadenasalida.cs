@@ -106,7 +106,7 @@ public class Cadenasalida : DORVOLIO.Models.Dto.DataTableBase
     public decimal EnvioGasto { get => envioGasto; set { if(envioGasto == value) return; envioGasto = value; OnPropertyChanged(PropertyNames.EnvioGasto); }}
     ///<summary>日期</summary>
     [Newtonsoft.Json.JsonProperty]
-    [FreeSql.DataAnnotations.Column(DbType = "date", InsertValueSql = "NULL")]
+    [FreeSql.DataAnnotations.Column(DbType = "date")]
     public DateTime? Fecha { get => fecha; set { if(fecha == value) return; fecha = value; OnPropertyChanged(PropertyNames.Fecha); }}
     ///<summary>进入日期</summary>
     [Newtonsoft.Json.JsonProperty]
@@ -114,7 +114,7 @@ public class Cadenasalida : DORVOLIO.Models.Dto.DataTableBase
     public DateTime FechaEntrada { get => fechaEntrada; set { if(fechaEntrada == value) return; fechaEntrada = value; OnPropertyChanged(PropertyNames.FechaEntrada); }}
     ///<summary>@原始创意：编辑脱机文件通过服务器</summary>
     [Newtonsoft.Json.JsonProperty]
-    [FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")]
+    [FreeSql.DataAnnotations.Column(DbType = "datetime")]
     public DateTime? FechaOriginal { get => fechaOriginal; set { if(fechaOriginal == value) return; fechaOriginal = value; OnPropertyChanged(PropertyNames.FechaOriginal); }}
     ///<summary>#销售中的利润（打折后）（未同步，在程序启动时更新内存）（离线已自动更新）</summary>
     [Newtonsoft.Json.JsonProperty]
@@ -179,11 +179,11 @@ public class Cadenasalida : DORVOLIO.Models.Dto.DataTableBase
     public string SubTiendaID { get => subTiendaID; set { if(subTiendaID == value) return; subTiendaID = value; OnPropertyChanged(PropertyNames.SubTiendaID); }}
     ///<summary>上一次更新的时间</summary>
     [Newtonsoft.Json.JsonProperty]
-    [FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")]
+    [FreeSql.DataAnnotations.Column(DbType = "datetime")]
     public DateTime? TiempoUltimoActualizar { get => tiempoUltimoActualizar; set { if(tiempoUltimoActualizar == value) return; tiempoUltimoActualizar = value; OnPropertyChanged(PropertyNames.TiempoUltimoActualizar); }}
     ///<summary>最后一次编辑时间</summary>
     [Newtonsoft.Json.JsonProperty]
-    [FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")]
+    [FreeSql.DataAnnotations.Column(DbType = "datetime")]
     public DateTime? TiempoUltimoEditar { get => tiempoUltimoEditar; set { if(tiempoUltimoEditar == value) return; tiempoUltimoEditar = value; OnPropertyChanged(PropertyNames.TiempoUltimoEditar); }}
     ///<summary>总的含税价格</summary>
     [Newtonsoft.Json.JsonProperty]
@@ -271,10 +271,6 @@ public class Cadenasalida : DORVOLIO.Models.Dto.DataTableBase
     private ulong documentoNoOriginal = 0;
     private sbyte emailMandado = 0;
     private decimal envioGasto = 0.0000m;
-    /// <summary>
-    /// Fecha, FechaOriginal and the two Tiempo fields are nullable and declare InsertValueSql =
-    /// "NULL", so on insert the database receives NULL for them rather than the value held here.
-    /// </summary>
     private DateTime? fecha;
     /// <summary>
     /// FechaEntrada is a non-nullable DateTime left at default(DateTime). Its column declares
@@ -296,11 +292,9 @@ public class Cadenasalida : DORVOLIO.Models.Dto.DataTableBase
     private ulong logID = 0;
     private sbyte modificando = 0;
     /// <summary>
-    /// Observacion defaults to the four-character text "NULL", not a null reference or an empty
-    /// string. A new record therefore stores that literal text, and any check for an empty remark
-    /// has to account for it. It is also the only string column without IsNullable = false.
+    /// Observacion is the only string column without IsNullable = false.
     /// </summary>
-    private string observacion = "NULL";
+    private string observacion = null;
     private ushort operadorID = 0;
     private string ordenadorNombre = "";
     private decimal paqueteTotal = 0.0000m;
