@@ -108,8 +108,7 @@ namespace DalroBex
             }
         }
         /// <summary>
-        /// Unlike the other text columns this one is not marked non-nullable, and its field starts
-        /// as the four-letter text "NULL" rather than an empty string.
+        /// Unlike the other text columns this one is not marked non-nullable.
         /// </summary>
         [JsonProperty]
         [FreeSql.DataAnnotations.Column(StringLength = 1024)]
@@ -402,12 +401,8 @@ namespace DalroBex
         #endregion
 
         #region Comentario
-        /// <summary>
-        /// This starts as the text "NULL", not a null reference, so a fresh record serializes and
-        /// stores that word until assigned.
-        /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string _Comentario = "NULL";
+        private string _Comentario = null;
         #endregion
 
         #region Descuento
