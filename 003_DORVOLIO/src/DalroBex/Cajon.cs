@@ -67,11 +67,7 @@ public class Cajon : DORVOLIO.Models.Dto.DataTableBase
     }
   }
 
-  /// <summary>
-  /// A new drawer starts with the four-character text "NULL" here, not a null reference, so the
-  /// column receives that text unless it is overwritten.
-  /// </summary>
-  [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string observacion = "NULL";
+  [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string observacion = null;
   [JsonProperty, Column(StringLength = 2048)]
   public string Observacion
   {
