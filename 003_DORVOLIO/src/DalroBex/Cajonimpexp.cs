@@ -70,11 +70,7 @@ public class Cajonimpexp : DORVOLIO.Models.Dto.DataTableBase
   }
 
   [DebuggerBrowsable(DebuggerBrowsableState.Never)] private DateTime? fecha;
-  /// <summary>
-  /// InsertValueSql makes the insert send the SQL literal NULL for this column whatever value the
-  /// property holds, so a date set before insert is not written by that insert.
-  /// </summary>
-  [JsonProperty, Column(DbType = "datetime", InsertValueSql = "NULL")]
+  [JsonProperty, Column(DbType = "datetime")]
   public DateTime? Fecha
   {
     get
@@ -111,10 +107,7 @@ public class Cajonimpexp : DORVOLIO.Models.Dto.DataTableBase
     }
   }
 
-  /// <summary>
-  /// Defaults to the text "NULL", not a null reference, as in Cajon.
-  /// </summary>
-  [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string observacion = "NULL";
+  [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string observacion = null;
   [JsonProperty, Column(StringLength = 2048)]
   public string Observacion
   {
