@@ -45,8 +45,7 @@ namespace DalroBex
             }
         }
         /// <summary>
-        /// Up to 2048 characters. The field defaults to the four-letter text "NULL", not a null
-        /// reference, so a new record stores that text unless the caller assigns something else.
+        /// Up to 2048 characters.
         /// </summary>
         [JsonProperty, Column(StringLength = 2048)]
         public string ArticuloClaseInvisible
@@ -288,10 +287,6 @@ namespace DalroBex
                 this.OnPropertyChanged(nameof(NombreES));
             }
         }
-        /// <summary>
-        /// Like ArticuloClaseInvisible, the default is the text "NULL" rather than a null
-        /// reference.
-        /// </summary>
         [JsonProperty, Column(StringLength=2048)]
         public string Observacion
         {
@@ -405,7 +400,7 @@ namespace DalroBex
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         private ushort agente_id = 0;
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string articulo_clase_invisible = "NULL";
+        private string articulo_clase_invisible = null;
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         private sbyte auto_email_documento = 0;
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -443,7 +438,7 @@ namespace DalroBex
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         private string nombre_es = "";
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string observacion = "NULL";
+        private string observacion = null;
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
         private string padre_grupo = "0";
         [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
