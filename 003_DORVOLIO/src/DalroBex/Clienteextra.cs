@@ -70,10 +70,9 @@ namespace DalroBex
             }
         }
         /// <summary>
-        /// Nullable so a missing time can be read back as null; on insert the column is written as
-        /// NULL whatever the property holds.
+        /// Nullable so a missing time can be read back as null.
         /// </summary>
-        [JsonProperty, Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [JsonProperty, Column(DbType = "datetime")]
         public DateTime? TiempoSigno
         {
             get => this.tiempo_signo;
@@ -86,10 +85,7 @@ namespace DalroBex
                 this.OnPropertyChanged(nameof(TiempoSigno));
             }
         }
-        /// <summary>
-        /// Also inserted as NULL and set only by a later update.
-        /// </summary>
-        [JsonProperty, Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [JsonProperty, Column(DbType = "datetime")]
         public DateTime? TiempoUltimoUsar
         {
             get => this.tiempo_ultimo_usar;
