@@ -192,11 +192,8 @@ namespace DalroBex {
       }
     }
 
-    /// <summary>
-    /// InsertValueSql makes the insert write SQL NULL for this column whatever the property holds.
-    /// </summary>
     [JsonProperty]
-    [Column(DbType = "datetime", InsertValueSql = "NULL")]
+    [Column(DbType = "datetime")]
     public DateTime? LastLoginTime {
       get => this._LastLoginTime;
       set {
