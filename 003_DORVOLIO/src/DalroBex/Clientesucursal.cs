@@ -59,12 +59,8 @@ namespace DalroBex {
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private string _NombreES = "";
 
-    /// <summary>
-    /// Starts as the literal text "NULL" rather than a null reference, so an unset Observacion is
-    /// stored and serialized as that four-letter string.
-    /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string _Observacion = "NULL";
+    private string _Observacion = null;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private string _Pais = "";
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
