@@ -149,7 +149,7 @@ namespace DalroBex
         }
 
         [JsonProperty]
-        [Column(DbType = "date", InsertValueSql = "NULL")]
+        [Column(DbType = "date")]
         public DateTime? Fecha {
             get => fecha;
             set { 
@@ -162,7 +162,7 @@ namespace DalroBex
         }
 
         [JsonProperty]
-        [Column(DbType = "date", InsertValueSql = "NULL")]
+        [Column(DbType = "date")]
         public DateTime? FechaCaducada {
             get => fechaCaducada;
             set { 
@@ -173,7 +173,7 @@ namespace DalroBex
         }
 
         [JsonProperty]
-        [Column(DbType = "date", InsertValueSql = "NULL")]
+        [Column(DbType = "date")]
         public DateTime? FechaInicio {
             get => fechaInicio;
             set { 
@@ -255,7 +255,7 @@ namespace DalroBex
         }
 
         [JsonProperty]
-        [Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [Column(DbType = "datetime")]
         public DateTime? TiempoCreado {
             get => tiempoCreado;
             set { 
@@ -266,7 +266,7 @@ namespace DalroBex
         }
 
         [JsonProperty]
-        [Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [Column(DbType = "datetime")]
         public DateTime? TiempoUsado {
             get => tiempoUsado;
             set { 
