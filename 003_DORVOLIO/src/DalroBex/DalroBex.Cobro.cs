@@ -198,11 +198,7 @@ namespace DalroBex
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private DateTime? _Fecha=null;
-		/// <summary>
-		/// InsertValueSql NULL means an insert writes NULL for this column, and the default null
-		/// field value matches that.
-		/// </summary>
-		[JsonProperty, FreeSql.DataAnnotations.Column(DbType = "date", InsertValueSql = "NULL")] 
+		[JsonProperty, FreeSql.DataAnnotations.Column(DbType = "date")] 
 		public DateTime? Fecha { 
 			get => _Fecha;
 			set {
@@ -229,7 +225,7 @@ namespace DalroBex
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private DateTime? _FechaOriginal=null;
-		[JsonProperty, FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")] 
+		[JsonProperty, FreeSql.DataAnnotations.Column(DbType = "datetime")] 
 		public DateTime? FechaOriginal { 
 			get => _FechaOriginal;
 			set {
@@ -315,7 +311,7 @@ namespace DalroBex
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private DateTime? _TiempoUltimoActualizar=null;
-		[JsonProperty, FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")] 
+		[JsonProperty, FreeSql.DataAnnotations.Column(DbType = "datetime")] 
 		public DateTime? TiempoUltimoActualizar { 
 			get => _TiempoUltimoActualizar;
 			set {
@@ -326,7 +322,7 @@ namespace DalroBex
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private DateTime? _TiempoUltimoEditar=null;
-		[JsonProperty, FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")] 
+		[JsonProperty, FreeSql.DataAnnotations.Column(DbType = "datetime")] 
 		public DateTime? TiempoUltimoEditar { 
 			get => _TiempoUltimoEditar;
 			set {
