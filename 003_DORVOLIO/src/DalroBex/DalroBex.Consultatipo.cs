@@ -57,7 +57,7 @@ namespace DalroBex
 			}
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Observacion="NULL";
+		private string _Observacion=null;
 		[JsonProperty, FreeSql.DataAnnotations.Column(StringLength = 2048)] 
 		public string Observacion { 
 			get => _Observacion;
