@@ -98,9 +98,9 @@ namespace DalroBex
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         string nombre = "";
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        string observacion = "NULL";
+        string observacion = null;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        string sQLContenido = "NULL";
+        string sQLContenido = null;
         #endregion
 
     }
