@@ -123,13 +123,8 @@ namespace DalroBex
         [JsonProperty]
         [Column(StringLength = 1024)]
         public string Comments { get => _Comments; set { if (string.Equals(_Comments, value, StringComparison.Ordinal)) return; _Comments = value; OnPropertyChanged(Props.Comments); } }
-        /// <summary>
-        /// The default is the four-character text "NULL", not a null reference. A new record
-        /// therefore stores that literal string unless the caller sets Comments, even though the
-        /// column itself allows null.
-        /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string _Comments = "NULL";
+        private string _Comments = null;
 
         /// <summary>
         /// 设备别名
@@ -177,11 +172,8 @@ namespace DalroBex
         [JsonProperty]
         [Column(StringLength = 512)]
         public string SystemInfo { get => _SystemInfo; set { if (string.Equals(_SystemInfo, value, StringComparison.Ordinal)) return; _SystemInfo = value; OnPropertyChanged(Props.SystemInfo); } }
-        /// <summary>
-        /// As with Comments, the default is the literal text "NULL" rather than a database null.
-        /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string _SystemInfo = "NULL";
+        private string _SystemInfo = null;
 
         /// <summary>
         /// 记录修改时间
