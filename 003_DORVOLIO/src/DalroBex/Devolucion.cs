@@ -575,12 +575,11 @@ namespace DalroBex
 		}
 
 		/// <summary>
-		/// InsertValueSql = "NULL" makes FreeSql insert SQL NULL for this column on insert.
 		/// Nullable DateTime equality treats two nulls as equal, so setting null twice raises one
 		/// notice.
 		/// </summary>
 		[Newtonsoft.Json.JsonProperty]
-		[FreeSql.DataAnnotations.Column(DbType = "date", InsertValueSql = "NULL")]
+		[FreeSql.DataAnnotations.Column(DbType = "date")]
 		public System.Nullable<System.DateTime> Fecha
 		{
 			get => fecha;
@@ -613,11 +612,8 @@ namespace DalroBex
 			}
 		}
 
-		/// <summary>
-		/// Inserted as SQL NULL, in the same way as Fecha.
-		/// </summary>
 		[Newtonsoft.Json.JsonProperty]
-		[FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")]
+		[FreeSql.DataAnnotations.Column(DbType = "datetime")]
 		public System.Nullable<System.DateTime> FechaOriginal
 		{
 			get => fechaOriginal;
@@ -905,11 +901,8 @@ namespace DalroBex
 			}
 		}
 
-		/// <summary>
-		/// Both timestamp columns are inserted as SQL NULL.
-		/// </summary>
 		[Newtonsoft.Json.JsonProperty]
-		[FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")]
+		[FreeSql.DataAnnotations.Column(DbType = "datetime")]
 		public System.Nullable<System.DateTime> TiempoUltimoActualizar
 		{
 			get => tiempoUltimoActualizar;
@@ -924,7 +917,7 @@ namespace DalroBex
 		}
 
 		[Newtonsoft.Json.JsonProperty]
-		[FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")]
+		[FreeSql.DataAnnotations.Column(DbType = "datetime")]
 		public System.Nullable<System.DateTime> TiempoUltimoEditar
 		{
 			get => tiempoUltimoEditar;
