@@ -72,11 +72,7 @@ namespace DalroBex
 
             [JsonProperty, Column(StringLength = 1024)]
             public string Comentario { get => _Comentario; set { if (string.Equals(_Comentario , value, StringComparison.Ordinal)) return; _Comentario = value; OnPropertyChanged(ci.Comentario);}}
-                     /// <summary>
-                     /// The default is the four-character text "NULL", not a null reference, so a
-                     /// new line stores that literal unless Comentario is set.
-                     /// </summary>
-                     private string _Comentario = "NULL";
+                     private string _Comentario = null;
 
             /// <summary>
             /// decimal(5,2) allows at most 999.99, so Descuento, IVA and REQ must stay within that
