@@ -180,7 +180,7 @@ namespace DalroBex {
         /// <summary>
         /// Unlike Fecha, this column is datetime and keeps the time of day.
         /// </summary>
-        [JsonProperty, Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [JsonProperty, Column(DbType = "datetime")]
         public DateTime? FechaOriginal { get => _FechaOriginal; set { if (_FechaOriginal.Equals(value)) return; _FechaOriginal = value; OnPropertyChanged(ci.FechaOriginal); } }
         [JsonProperty, Column(DbType = "decimal(12,4)")]
         public decimal Ganancias { get => _Ganancias; set { if (decimal.Equals(_Ganancias, value)) return; _Ganancias = value; OnPropertyChanged(ci.Ganancias); } }
@@ -242,9 +242,9 @@ namespace DalroBex {
         /// TiempoUltimoActualizar and TiempoUltimoEditar are nullable datetime columns. Both start
         /// as null on a new instance.
         /// </summary>
-        [JsonProperty, Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [JsonProperty, Column(DbType = "datetime")]
         public DateTime? TiempoUltimoActualizar { get => _TiempoUltimoActualizar; set { if (_TiempoUltimoActualizar.Equals(value)) return; _TiempoUltimoActualizar = value; OnPropertyChanged(ci.TiempoUltimoActualizar); } }
-        [JsonProperty, Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [JsonProperty, Column(DbType = "datetime")]
         public DateTime? TiempoUltimoEditar { get => _TiempoUltimoEditar; set { if (_TiempoUltimoEditar.Equals(value)) return; _TiempoUltimoEditar = value; OnPropertyChanged(ci.TiempoUltimoEditar); } }
         /// <summary>
         /// decimal(14,4), the same range as PagoTotal and EnvioGasto.
