@@ -222,12 +222,8 @@ namespace DalroBex
 				OnPropertyChanged(ci.DocumentoNo);
 			}
 		}
-		/// <summary>
-		/// InsertValueSql = "NULL" makes FreeSql insert a database null for this date regardless of
-		/// the value set before the first insert.
-		/// </summary>
 		[JsonPropertyAttribute]
-		[ColumnAttribute(DbType = "date", InsertValueSql = "NULL")]
+		[ColumnAttribute(DbType = "date")]
 		public DateTime? ActualDate
 		{
 			get => _ActualDate;
@@ -566,7 +562,7 @@ namespace DalroBex
 			}
 		}
 		[JsonPropertyAttribute]
-		[ColumnAttribute(DbType = "date", InsertValueSql = "NULL")]
+		[ColumnAttribute(DbType = "date")]
 		public DateTime? Fecha
 		{
 			get => _Fecha;
@@ -578,7 +574,7 @@ namespace DalroBex
 			}
 		}
 		[JsonPropertyAttribute]
-		[ColumnAttribute(DbType = "date", InsertValueSql = "NULL")]
+		[ColumnAttribute(DbType = "date")]
 		public DateTime? FechaAlbaranProveedor
 		{
 			get => _FechaAlbaranProveedor;
@@ -607,12 +603,8 @@ namespace DalroBex
 				OnPropertyChanged(ci.FechaEntrada);
 			}
 		}
-		/// <summary>
-		/// Like the other InsertValueSql = "NULL" columns, this is stored as null on insert and
-		/// only an update writes a set value.
-		/// </summary>
 		[JsonPropertyAttribute]
-		[ColumnAttribute(DbType = "datetime", InsertValueSql = "NULL")]
+		[ColumnAttribute(DbType = "datetime")]
 		public DateTime? FechaOriginal
 		{
 			get => _FechaOriginal;
@@ -624,7 +616,7 @@ namespace DalroBex
 			}
 		}
 		[JsonPropertyAttribute]
-		[ColumnAttribute(DbType = "datetime", InsertValueSql = "NULL")]
+		[ColumnAttribute(DbType = "datetime")]
 		public DateTime? FechaStock
 		{
 			get => _FechaStock;
@@ -636,7 +628,7 @@ namespace DalroBex
 			}
 		}
 		[JsonPropertyAttribute]
-		[ColumnAttribute(DbType = "date", InsertValueSql = "NULL")]
+		[ColumnAttribute(DbType = "date")]
 		public DateTime? ForecastDate
 		{
 			get => _ForecastDate;
@@ -836,7 +828,7 @@ namespace DalroBex
 			}
 		}
 		[JsonPropertyAttribute]
-		[ColumnAttribute(DbType = "date", InsertValueSql = "NULL")]
+		[ColumnAttribute(DbType = "date")]
 		public DateTime? ShipDate
 		{
 			get => _ShipDate;
@@ -870,12 +862,8 @@ namespace DalroBex
 				OnPropertyChanged(ci.SucursalID);
 			}
 		}
-		/// <summary>
-		/// These timestamps also insert as null, so they only hold a value after an update writes
-		/// them.
-		/// </summary>
 		[JsonPropertyAttribute]
-		[ColumnAttribute(DbType = "datetime", InsertValueSql = "NULL")]
+		[ColumnAttribute(DbType = "datetime")]
 		public DateTime? TiempoUltimoActualizar
 		{
 			get => _TiempoUltimoActualizar;
@@ -887,7 +875,7 @@ namespace DalroBex
 			}
 		}
 		[JsonPropertyAttribute]
-		[ColumnAttribute(DbType = "datetime", InsertValueSql = "NULL")]
+		[ColumnAttribute(DbType = "datetime")]
 		public DateTime? TiempoUltimoEditar
 		{
 			get => _TiempoUltimoEditar;
