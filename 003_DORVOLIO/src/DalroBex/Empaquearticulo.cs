@@ -119,12 +119,8 @@ namespace DalroBex {
             get => this.__Comentario;
             set { if (String.Equals(this.__Comentario, value)) return; this.__Comentario = value; this.OnPropertyChanged(ci.Comentario); }
         }
-        /// <summary>
-        /// The default is the four-letter text "NULL", not a null reference, so a new row writes
-        /// that text unless the comment is set.
-        /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] 
-        private     String __Comentario = "NULL";
+        private     String __Comentario = null;
 
         /// <summary>
         /// decimal(5,2) allows at most 999.99, so a percentage such as 12.5 fits but 1000 does not.
