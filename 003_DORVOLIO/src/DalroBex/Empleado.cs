@@ -161,12 +161,8 @@ namespace DalroBex {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] 
         private     String __LastLoginInfo = "";
 
-        /// <summary>
-        /// InsertValueSql "NULL" makes an insert write NULL for this column whatever the property
-        /// holds, so a value set before the first insert is lost until a later update.
-        /// </summary>
         [JsonProperty]
-        [Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [Column(DbType = "datetime")]
         public     DateTime? LastLoginTime
         {
             get => this.__LastLoginTime;
@@ -197,11 +193,8 @@ namespace DalroBex {
             get => this.__Observacion;
             set { if (String.Equals(this.__Observacion, value)) return; this.__Observacion = value; this.OnPropertyChanged(ci.Observacion); }
         }
-        /// <summary>
-        /// Like Comentario, this default is the text "NULL" rather than a null reference.
-        /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] 
-        private     String __Observacion = "NULL";
+        private     String __Observacion = null;
 
         [JsonProperty]
         [Column(StringLength = 40, IsNullable = false)]
