@@ -83,8 +83,7 @@ namespace DalroBex
         public string NombreES { get => _nombreES; set { if (string.Equals(_nombreES, value, StringComparison.Ordinal)) return; _nombreES = value; OnPropertyChanged(ci.NombreES); } }
 
         /// <summary>
-        /// The only string column here without IsNullable = false. Its field defaults to the
-        /// four-character text "NULL", which is an ordinary string, not a database null.
+        /// The only string column here without IsNullable = false.
         /// </summary>
         [JsonProperty, Column(StringLength = 2048)]
         public string Observacion { get => _observacion; set { if (string.Equals(_observacion, value, StringComparison.Ordinal)) return; _observacion = value; OnPropertyChanged(ci.Observacion); } }
@@ -161,7 +160,7 @@ namespace DalroBex
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _nombreES = "";
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string _observacion = "NULL";
+        private string _observacion = null;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string _padreGrupo = "0";
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
