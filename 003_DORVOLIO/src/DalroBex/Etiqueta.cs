@@ -133,7 +133,7 @@ namespace DalroBex
             }
         }
         [JsonProperty]
-        [ColumnAttribute(DbType = "date", InsertValueSql ="NULL")]
+        [ColumnAttribute(DbType = "date")]
         public DateTime? Fecha
         {
             get => _Fecha; set
@@ -156,11 +156,8 @@ namespace DalroBex
                 OnPropertyChanged(nameof(FechaEntrada));
             }
         }
-        /// <summary>
-        /// On insert FreeSql writes NULL here, as it does for Fecha.
-        /// </summary>
         [JsonProperty]
-        [ColumnAttribute(DbType = "datetime", InsertValueSql = "NULL")]
+        [ColumnAttribute(DbType = "datetime")]
         public DateTime? FechaOriginal
         {
             get => _FechaOriginal; set
@@ -255,11 +252,8 @@ namespace DalroBex
                 OnPropertyChanged(nameof(SubTiendaID));
             }
         }
-        /// <summary>
-        /// On insert FreeSql writes NULL here, as it does for Fecha.
-        /// </summary>
         [JsonProperty]
-        [ColumnAttribute(DbType = "datetime", InsertValueSql = "NULL")]
+        [ColumnAttribute(DbType = "datetime")]
         public DateTime? TiempoUltimoActualizar
         {
             get => _TiempoUltimoActualizar; set
@@ -268,11 +262,8 @@ namespace DalroBex
                 OnPropertyChanged(nameof(TiempoUltimoActualizar));
             }
         }
-        /// <summary>
-        /// On insert FreeSql writes NULL here, as it does for Fecha.
-        /// </summary>
         [JsonProperty]
-        [ColumnAttribute(DbType = "datetime", InsertValueSql = "NULL")]
+        [ColumnAttribute(DbType = "datetime")]
         public DateTime? TiempoUltimoEditar
         {
             get => _TiempoUltimoEditar; set
