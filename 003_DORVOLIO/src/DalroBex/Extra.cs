@@ -78,8 +78,7 @@ namespace DalroBex
         }
         /// <summary>
         /// The date backing fields sit apart from the others. Fecha, FechaOriginal and the two
-        /// Tiempo fields are nullable because their columns are inserted as NULL, while
-        /// FechaEntrada is not nullable.
+        /// Tiempo fields are nullable, while FechaEntrada is not nullable.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private DateTime? fecha;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private DateTime fechaEntrada;
@@ -164,22 +163,16 @@ namespace DalroBex
         [JsonProperty] [FreeSql.DataAnnotations.Column(DbType="bigint(12) unsigned")] public ulong EmpresaID { get => empresaID; set { if(ulong.Equals(empresaID, value)) return; empresaID = value; OnPropertyChanged(ci.EmpresaID); } }  
         [JsonProperty] [FreeSql.DataAnnotations.Column(DbType="decimal(14,4)")] public decimal EnvioGasto { get => envioGasto; set { if(decimal.Equals(envioGasto, value)) return; envioGasto = value; OnPropertyChanged(ci.EnvioGasto); } }  
         /// <summary>
-        /// On insert, FreeSql writes the SQL NULL from InsertValueSql in place of the property
-        /// value, so Fecha is stored as NULL on insert even when it is set. Nullable.Equals treats
-        /// two nulls as equal, so setting null again raises no notice.
+        /// Nullable.Equals treats two nulls as equal, so setting null again raises no notice.
         /// </summary>
-        [JsonProperty] [FreeSql.DataAnnotations.Column(DbType="date", InsertValueSql="NULL")] public DateTime? Fecha { get => fecha; set { if(Nullable.Equals(fecha, value)) return; fecha = value; OnPropertyChanged(ci.Fecha); } }  
+        [JsonProperty] [FreeSql.DataAnnotations.Column(DbType="date")] public DateTime? Fecha { get => fecha; set { if(Nullable.Equals(fecha, value)) return; fecha = value; OnPropertyChanged(ci.Fecha); } }  
         /// <summary>
         /// On insert the database fills this column with current_timestamp(), not the property
         /// value, so the value read back after insert can differ from the one set. DateTime.Equals
         /// compares ticks only, so changing just the Kind raises no notice.
         /// </summary>
         [JsonProperty] [FreeSql.DataAnnotations.Column(DbType="datetime", InsertValueSql="current_timestamp()")] public DateTime FechaEntrada { get => fechaEntrada; set { if(DateTime.Equals(fechaEntrada, value)) return; fechaEntrada = value; OnPropertyChanged(ci.FechaEntrada); } }  
-        /// <summary>
-        /// This is inserted as SQL NULL regardless of the value set; only an update stores the
-        /// value.
-        /// </summary>
-        [JsonProperty] [FreeSql.DataAnnotations.Column(DbType="datetime", InsertValueSql="NULL")] public DateTime? FechaOriginal { get => fechaOriginal; set { if(Nullable.Equals(fechaOriginal, value)) return; fechaOriginal = value; OnPropertyChanged(ci.FechaOriginal); } }  
+        [JsonProperty] [FreeSql.DataAnnotations.Column(DbType="datetime")] public DateTime? FechaOriginal { get => fechaOriginal; set { if(Nullable.Equals(fechaOriginal, value)) return; fechaOriginal = value; OnPropertyChanged(ci.FechaOriginal); } }  
         [JsonProperty] [FreeSql.DataAnnotations.Column(DbType="decimal(12,4)")] public decimal Ganancias { get => ganancias; set { if(decimal.Equals(ganancias, value)) return; ganancias = value; OnPropertyChanged(ci.Ganancias); } }  
         [JsonProperty] [FreeSql.DataAnnotations.Column(DbType="tinyint(1)")] public sbyte HayAdjunto { get => hayAdjunto; set { if(sbyte.Equals(hayAdjunto, value)) return; hayAdjunto = value; OnPropertyChanged(ci.HayAdjunto); } }  
         [JsonProperty] [FreeSql.DataAnnotations.Column(DbType="tinyint(1)")] public sbyte Imprimido { get => imprimido; set { if(sbyte.Equals(imprimido, value)) return; imprimido = value; OnPropertyChanged(ci.Imprimido); } }  
@@ -192,9 +185,7 @@ namespace DalroBex
         [JsonProperty] public ulong LogID { get => logID; set { if(ulong.Equals(logID, value)) return; logID = value; OnPropertyChanged(ci.LogID); } }  
         [JsonProperty] [FreeSql.DataAnnotations.Column(DbType="tinyint(1)")] public sbyte Modificando { get => modificando; set { if(sbyte.Equals(modificando, value)) return; modificando = value; OnPropertyChanged(ci.Modificando); } }  
         /// <summary>
-        /// This is the only string column without IsNullable=false. Its backing field starts as the
-        /// four-character text "NULL", not a null reference, so that text is what a new record
-        /// holds.
+        /// This is the only string column without IsNullable=false.
         /// </summary>
         [JsonProperty] [FreeSql.DataAnnotations.Column(StringLength=2048)] public string Observacion { get => observacion; set { if(string.Equals(observacion, value, StringComparison.Ordinal)) return; observacion = value; OnPropertyChanged(ci.Observacion); } }  
         [JsonProperty] public ushort OperadorID { get => operadorID; set { if(ushort.Equals(operadorID, value)) return; operadorID = value; OnPropertyChanged(ci.OperadorID); } }  
@@ -214,12 +205,8 @@ namespace DalroBex
         [JsonProperty] [FreeSql.DataAnnotations.Column(DbType="tinyint(2) unsigned")] public byte ReglaIVA { get => reglaIVA; set { if(byte.Equals(reglaIVA, value)) return; reglaIVA = value; OnPropertyChanged(ci.ReglaIVA); } }  
         [JsonProperty] [FreeSql.DataAnnotations.Column(StringLength=16, IsNullable=false)] public string SubTiendaID { get => subTiendaID; set { if(string.Equals(subTiendaID, value, StringComparison.Ordinal)) return; subTiendaID = value; OnPropertyChanged(ci.SubTiendaID); } }  
         [JsonProperty] public ushort SucursalID { get => sucursalID; set { if(ushort.Equals(sucursalID, value)) return; sucursalID = value; OnPropertyChanged(ci.SucursalID); } }  
-        /// <summary>
-        /// The last-update and last-edit times are inserted as NULL and only take a value through a
-        /// later update.
-        /// </summary>
-        [JsonProperty] [FreeSql.DataAnnotations.Column(DbType="datetime", InsertValueSql="NULL")] public DateTime? TiempoUltimoActualizar { get => tiempoUltimoActualizar; set { if(Nullable.Equals(tiempoUltimoActualizar, value)) return; tiempoUltimoActualizar = value; OnPropertyChanged(ci.TiempoUltimoActualizar); } }  
-        [JsonProperty] [FreeSql.DataAnnotations.Column(DbType="datetime", InsertValueSql="NULL")] public DateTime? TiempoUltimoEditar { get => tiempoUltimoEditar; set { if(Nullable.Equals(tiempoUltimoEditar, value)) return; tiempoUltimoEditar = value; OnPropertyChanged(ci.TiempoUltimoEditar); } }  
+        [JsonProperty] [FreeSql.DataAnnotations.Column(DbType="datetime")] public DateTime? TiempoUltimoActualizar { get => tiempoUltimoActualizar; set { if(Nullable.Equals(tiempoUltimoActualizar, value)) return; tiempoUltimoActualizar = value; OnPropertyChanged(ci.TiempoUltimoActualizar); } }  
+        [JsonProperty] [FreeSql.DataAnnotations.Column(DbType="datetime")] public DateTime? TiempoUltimoEditar { get => tiempoUltimoEditar; set { if(Nullable.Equals(tiempoUltimoEditar, value)) return; tiempoUltimoEditar = value; OnPropertyChanged(ci.TiempoUltimoEditar); } }  
         /// <summary>
         /// Total uses decimal(14,4), while DescuentoTotal uses decimal(10,4) and CajaTotal uses
         /// decimal(12,4). A value that fits in Total may not fit in those columns.
@@ -275,11 +262,7 @@ namespace DalroBex
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private uint lineaTotal = 0u;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private ulong logID = 0ul;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private sbyte modificando = 0;
-        /// <summary>
-        /// This default is the text "NULL", which is what gets stored in Observacion unless the
-        /// property is set.
-        /// </summary>
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string observacion = "NULL";
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string observacion = null;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private ushort operadorID = 0;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string ordenadorNombre = "";
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private decimal paqueteTotal = 0.0000m;
