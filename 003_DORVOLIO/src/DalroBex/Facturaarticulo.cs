@@ -368,12 +368,8 @@ public class Facturaarticulo : DataTableBase
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     private sbyte codigoBarraBalanza = 0;
 
-    /// <summary>
-    /// Starts as the four-letter text "NULL", not a null reference; an unchanged record stores that
-    /// text.
-    /// </summary>
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    private string comentario = "NULL";
+    private string comentario = null;
 
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     private decimal descuento = 0.00M;
