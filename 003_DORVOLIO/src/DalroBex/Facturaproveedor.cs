@@ -487,11 +487,10 @@ namespace DalroBex
 		private decimal envioGasto = 0.0000M;
 
 		/// <summary>
-		/// Fecha is nullable in both the database and the model. On insert FreeSql takes the value
-		/// from the SQL expression NULL, so the row starts with no date until it is updated.
+		/// Fecha is nullable in both the database and the model.
 		/// </summary>
 		[JsonProperty]
-		[Column(DbType = "date", InsertValueSql = "NULL")]
+		[Column(DbType = "date")]
 		public DateTime? Fecha
 		{
 			get => fecha;
@@ -527,11 +526,8 @@ namespace DalroBex
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private DateTime fechaEntrada;
 
-		/// <summary>
-		/// Like Fecha, this is inserted as NULL and can only be filled in by a later update.
-		/// </summary>
 		[JsonProperty]
-		[Column(DbType = "datetime", InsertValueSql = "NULL")]
+		[Column(DbType = "datetime")]
 		public DateTime? FechaOriginal
 		{
 			get => fechaOriginal;
@@ -869,11 +865,8 @@ namespace DalroBex
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private ushort sucursalID = 0;
 
-		/// <summary>
-		/// Inserted as NULL. This column and TiempoUltimoEditar get values only from later updates.
-		/// </summary>
 		[JsonProperty]
-		[Column(DbType = "datetime", InsertValueSql = "NULL")]
+		[Column(DbType = "datetime")]
 		public DateTime? TiempoUltimoActualizar
 		{
 			get => tiempoUltimoActualizar;
@@ -888,7 +881,7 @@ namespace DalroBex
 		private DateTime? tiempoUltimoActualizar;
 
 		[JsonProperty]
-		[Column(DbType = "datetime", InsertValueSql = "NULL")]
+		[Column(DbType = "datetime")]
 		public DateTime? TiempoUltimoEditar
 		{
 			get => tiempoUltimoEditar;
