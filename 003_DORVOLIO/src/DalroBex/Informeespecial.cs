@@ -154,13 +154,13 @@ namespace DalroBex {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _informeProcesadorID = "";
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _informeRPT = "NULL";
+		private string _informeRPT = null;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _informeVersion = "";
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string _nombre = "";
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _observacion = "NULL";
+		private string _observacion = null;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private ushort _paisID = 0;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
