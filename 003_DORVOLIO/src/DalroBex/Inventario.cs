@@ -146,11 +146,7 @@ namespace DalroBex {
 				OnPropertyChanged(PropertyNames.EnvioGasto);
 			}
 		}
-		/// <summary>
-		/// InsertValueSql makes FreeSql write SQL NULL on insert regardless of the property value.
-		/// A date set before the first insert only reaches the table through a later update.
-		/// </summary>
-		[JsonProperty, Column(DbType = "date", InsertValueSql = "NULL")]
+		[JsonProperty, Column(DbType = "date")]
 		public DateTime? Fecha {
 			get => _fecha;
 			set {
@@ -174,10 +170,7 @@ namespace DalroBex {
 				OnPropertyChanged(PropertyNames.FechaEntrada);
 			}
 		}
-		/// <summary>
-		/// As with Fecha, this is inserted as NULL and can only be set through an update.
-		/// </summary>
-		[JsonProperty, Column(DbType = "datetime", InsertValueSql = "NULL")]
+		[JsonProperty, Column(DbType = "datetime")]
 		public DateTime? FechaOriginal {
 			get => _fechaOriginal;
 			set {
@@ -264,10 +257,7 @@ namespace DalroBex {
 				OnPropertyChanged(PropertyNames.SubTiendaID);
 			}
 		}
-		/// <summary>
-		/// Both edit timestamps are inserted as NULL and filled only by later updates.
-		/// </summary>
-		[JsonProperty, Column(DbType = "datetime", InsertValueSql = "NULL")]
+		[JsonProperty, Column(DbType = "datetime")]
 		public DateTime? TiempoUltimoActualizar {
 			get => _tiempoUltimoActualizar;
 			set {
@@ -276,7 +266,7 @@ namespace DalroBex {
 				OnPropertyChanged(PropertyNames.TiempoUltimoActualizar);
 			}
 		}
-		[JsonProperty, Column(DbType = "datetime", InsertValueSql = "NULL")]
+		[JsonProperty, Column(DbType = "datetime")]
 		public DateTime? TiempoUltimoEditar {
 			get => _tiempoUltimoEditar;
 			set {
@@ -361,7 +351,7 @@ namespace DalroBex {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private sbyte _modificando = 0;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _observacion = "NULL";
+		private string _observacion = null;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private ushort _operadorID = 0;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
