@@ -132,9 +132,9 @@ namespace DalroBex
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private byte family = 0;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string labelTemplate = "NULL";
+        private string labelTemplate = null;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string observacion = "NULL";
+        private string observacion = null;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private string templateMD5 = "";
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
