@@ -25,19 +25,15 @@ public class Opcion
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private decimal? _decimalValor;
     /// <summary>
-    /// Nullable numeric slots; a null here maps to SQL NULL and the insert default is NULL too, so
-    /// an option row normally fills only the value column it uses.
+    /// Nullable numeric slots; a null here maps to SQL NULL, so an option row normally fills only
+    /// the value column it uses.
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private long? _integerValor;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private sbyte _publico = 0;
-    /// <summary>
-    /// The initial text "NULL" is a four-letter string, not a database null; a new row sends this
-    /// text unless the property is set.
-    /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string _textValor = "NULL";
+    private string _textValor = null;
     /// <summary>
     /// Column default is current_timestamp() on insert, so this DateTime.MinValue start value is
     /// replaced by the server when a new row is written without a value.
@@ -45,11 +41,10 @@ public class Opcion
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private DateTime _updateTimeStamp;
     /// <summary>
-    /// Same four-letter "NULL" text default as the text field; the column allows up to 100
-    /// characters, so longer values exceed the mapped length.
+    /// The column allows up to 100 characters, so longer values exceed the mapped length.
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string _varCharValor = "NULL";
+    private string _varCharValor = null;
 
     /// <summary>
     /// 编号
@@ -72,7 +67,6 @@ public class Opcion
     /// Nullable: true
     /// </summary>
     [JsonProperty]
-    [Column(InsertValueSql = "NULL")]
     public long? IntegerValor { get => _integerValor; set { if (Nullable.Equals(_integerValor, value)) return; _integerValor = value; OnPropertyChanged(nameof(IntegerValor)); } }
 
 
@@ -82,7 +76,7 @@ public class Opcion
     /// Nullable: true
     /// </summary>
     [JsonProperty]
-    [Column(DbType = "decimal(16,4)", InsertValueSql = "NULL")]
+    [Column(DbType = "decimal(16,4)")]
     public decimal? DecimalValor { get => _decimalValor; set { if (Nullable.Equals(_decimalValor, value)) return; _decimalValor = value; OnPropertyChanged(nameof(DecimalValor)); } }
 
 
