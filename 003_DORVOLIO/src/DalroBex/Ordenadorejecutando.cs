@@ -37,19 +37,17 @@ public class Ordenadorejecutando
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private ulong _empresaIDPorDescuento = 0ul;
     /// <summary>
-    /// Null until a login happens; the insert default is NULL, so a workstation row can exist
-    /// without an operator session.
+    /// Null until a login happens, so a workstation row can exist without an operator session.
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private DateTime? _loginTiempo;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private string _mysqlIDUser = "";
     /// <summary>
-    /// Starts as the four-letter text "NULL", not a database null; up to 2048 characters are
-    /// mapped.
+    /// Up to 2048 characters are mapped.
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string _observacion = "NULL";
+    private string _observacion = null;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private string _ordenadorNombre = "";
     /// <summary>
@@ -97,7 +95,7 @@ public class Ordenadorejecutando
     /// Nullable: true
     /// </summary>
     [JsonProperty]
-    [Column(DbType = "datetime", InsertValueSql = "NULL")]
+    [Column(DbType = "datetime")]
     public System.DateTime? LoginTiempo { get => _loginTiempo; set { if (Nullable.Equals(_loginTiempo, value)) return; _loginTiempo = value; OnPropertyChanged(nameof(LoginTiempo)); } }
 
     /// <summary>
