@@ -65,11 +65,8 @@ public class Otrosincobrado
     private DateTime _fechaEntrada;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private DateTime? _fechaOriginal;
-    /// <summary>
-    /// Starts as the four-letter text "NULL", not a database null.
-    /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    private string _observacion = "NULL";
+    private string _observacion = null;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private ushort _operadorID = 0;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -77,7 +74,7 @@ public class Otrosincobrado
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private ushort _sucursalID = 0;
     /// <summary>
-    /// Null until a background update or an operator edit sets it; both columns insert as NULL.
+    /// Null until a background update or an operator edit sets it.
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     private DateTime? _tiempoUltimoActualizar;
@@ -169,7 +166,7 @@ public class Otrosincobrado
     /// Nullable: true
     /// </summary>
     [JsonProperty]
-    [Column(DbType = "date", InsertValueSql = "NULL")]
+    [Column(DbType = "date")]
     public System.DateTime? Fecha { get => _fecha; set { if (Nullable.Equals(_fecha, value)) return; _fecha = value; OnPropertyChanged(nameof(Fecha)); } }
 
     /// <summary>
@@ -184,7 +181,7 @@ public class Otrosincobrado
     /// Nullable: true
     /// </summary>
     [JsonProperty]
-    [Column(DbType = "datetime", InsertValueSql = "NULL")]
+    [Column(DbType = "datetime")]
     public System.DateTime? FechaOriginal { get => _fechaOriginal; set { if (Nullable.Equals(_fechaOriginal, value)) return; _fechaOriginal = value; OnPropertyChanged(nameof(FechaOriginal)); } }
 
     /// <summary>
@@ -223,7 +220,7 @@ public class Otrosincobrado
     /// Nullable: true
     /// </summary>
     [JsonProperty]
-    [Column(DbType = "datetime", InsertValueSql = "NULL")]
+    [Column(DbType = "datetime")]
     public System.DateTime? TiempoUltimoActualizar { get => _tiempoUltimoActualizar; set { if (Nullable.Equals(_tiempoUltimoActualizar, value)) return; _tiempoUltimoActualizar = value; OnPropertyChanged(nameof(TiempoUltimoActualizar)); } }
 
     /// <summary>
@@ -232,7 +229,7 @@ public class Otrosincobrado
     /// Nullable: true
     /// </summary>
     [JsonProperty]
-    [Column(DbType = "datetime", InsertValueSql = "NULL")]
+    [Column(DbType = "datetime")]
     public System.DateTime? TiempoUltimoEditar { get => _tiempoUltimoEditar; set { if (Nullable.Equals(_tiempoUltimoEditar, value)) return; _tiempoUltimoEditar = value; OnPropertyChanged(nameof(TiempoUltimoEditar)); } }
 
     /// <summary>
