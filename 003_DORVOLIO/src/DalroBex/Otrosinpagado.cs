@@ -112,7 +112,7 @@ public class Otrosinpagado : DORVOLIO.Models.Dto.DataTableBase
    [JsonProperty, Column(DbType = "datetime", InsertValueSql = "current_timestamp()")]
        public DateTime FechaEntrada { get => _fechaEntrada; set { if (_fechaEntrada == value) return; _fechaEntrada = value; OnPropertyChanged(ci.FechaEntrada); } }
 
-   [JsonProperty, Column(DbType = "datetime", InsertValueSql = "NULL")]
+   [JsonProperty, Column(DbType = "datetime")]
        public DateTime? FechaOriginal { get => _fechaOriginal; set { if (_fechaOriginal == value) return; _fechaOriginal = value; OnPropertyChanged(ci.FechaOriginal); } }
 
    /// <summary>
@@ -138,10 +138,10 @@ public class Otrosinpagado : DORVOLIO.Models.Dto.DataTableBase
    [JsonProperty]
        public ushort SucursalID { get => _sucursalID; set { if (_sucursalID == value) return; _sucursalID = value; OnPropertyChanged(ci.SucursalID); } }
 
-   [JsonProperty, Column(DbType = "datetime", InsertValueSql = "NULL")]
+   [JsonProperty, Column(DbType = "datetime")]
        public DateTime? TiempoUltimoActualizar { get => _tiempoUltimoActualizar; set { if (_tiempoUltimoActualizar == value) return; _tiempoUltimoActualizar = value; OnPropertyChanged(ci.TiempoUltimoActualizar); } }
 
-   [JsonProperty, Column(DbType = "datetime", InsertValueSql = "NULL")]
+   [JsonProperty, Column(DbType = "datetime")]
        public DateTime? TiempoUltimoEditar { get => _tiempoUltimoEditar; set { if (_tiempoUltimoEditar == value) return; _tiempoUltimoEditar = value; OnPropertyChanged(ci.TiempoUltimoEditar); } }
 
    [JsonProperty, Column(DbType = "decimal(14,4)")]
