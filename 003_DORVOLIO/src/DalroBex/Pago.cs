@@ -398,11 +398,8 @@ namespace DalroBex
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     ushort pagoFormaID = 0;
 
-    /// <summary>
-    /// The two Tiempo columns are also inserted as NULL and only get a value on later writes.
-    /// </summary>
     [JsonProperty]
-    [Column(DbType = "datetime", InsertValueSql = "NULL")]
+    [Column(DbType = "datetime")]
     public DateTime? TiempoUltimoActualizar
     {
       get => tiempoUltimoActualizar;
@@ -415,7 +412,7 @@ namespace DalroBex
     }
 
     [JsonProperty]
-    [Column(DbType = "datetime", InsertValueSql = "NULL")]
+    [Column(DbType = "datetime")]
     public DateTime? TiempoUltimoEditar
     {
       get => tiempoUltimoEditar;
