@@ -86,11 +86,8 @@ namespace DalroBex
         OnPropertyChanged(ci.Observacion);
       }
     }
-    /// <summary>
-    /// As in Pago, this default is the literal text "NULL", not a null reference.
-    /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-    string observacion = "NULL";
+    string observacion = null;
     #endregion Campos
   }
 }
