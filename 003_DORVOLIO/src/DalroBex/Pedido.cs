@@ -158,16 +158,11 @@ namespace DalroBex
         /// </summary>
         [JsonProperty] [Column(DbType = "bigint(12) unsigned")] public ulong EmpresaID { get => _EmpresaID; set { if (this._EmpresaID != value) { this._EmpresaID = value; OnPropertyChanged(DbField.EmpresaID); } } }
         [JsonProperty] [Column(DbType = "decimal(14,4)")] public decimal EnvioGasto { get => _EnvioGasto; set { if (this._EnvioGasto != value) { this._EnvioGasto = value; OnPropertyChanged(DbField.EnvioGasto); } } }
-        /// <summary>
-        /// InsertValueSql makes the insert statement use SQL NULL for this column. A date set
-        /// before the first insert must be written again by an update to be kept. The same rule
-        /// applies to the other nullable date and time columns declared this way.
-        /// </summary>
-        [JsonProperty] [Column(DbType = "date", InsertValueSql = "NULL")] public DateTime? Fecha { get => _Fecha; set { if (this._Fecha != value) { this._Fecha = value; OnPropertyChanged(DbField.Fecha); } } }
-        [JsonProperty] [Column(DbType = "date", InsertValueSql = "NULL")] public DateTime? FechaAlbaran { get => _FechaAlbaran; set { if (this._FechaAlbaran != value) { this._FechaAlbaran = value; OnPropertyChanged(DbField.FechaAlbaran); } } }
+        [JsonProperty] [Column(DbType = "date")] public DateTime? Fecha { get => _Fecha; set { if (this._Fecha != value) { this._Fecha = value; OnPropertyChanged(DbField.Fecha); } } }
+        [JsonProperty] [Column(DbType = "date")] public DateTime? FechaAlbaran { get => _FechaAlbaran; set { if (this._FechaAlbaran != value) { this._FechaAlbaran = value; OnPropertyChanged(DbField.FechaAlbaran); } } }
         [JsonProperty] [Column(DbType = "datetime", InsertValueSql = "current_timestamp()")] public DateTime FechaEntrada { get => _FechaEntrada; set { if (this._FechaEntrada != value) { this._FechaEntrada = value; OnPropertyChanged(DbField.FechaEntrada); } } }
-        [JsonProperty] [Column(DbType = "datetime", InsertValueSql = "NULL")] public DateTime? FechaOriginal { get => _FechaOriginal; set { if (this._FechaOriginal != value) { this._FechaOriginal = value; OnPropertyChanged(DbField.FechaOriginal); } } }
-        [JsonProperty] [Column(DbType = "datetime", InsertValueSql = "NULL")] public DateTime? FechaStock { get => _FechaStock; set { if (this._FechaStock != value) { this._FechaStock = value; OnPropertyChanged(DbField.FechaStock); } } }
+        [JsonProperty] [Column(DbType = "datetime")] public DateTime? FechaOriginal { get => _FechaOriginal; set { if (this._FechaOriginal != value) { this._FechaOriginal = value; OnPropertyChanged(DbField.FechaOriginal); } } }
+        [JsonProperty] [Column(DbType = "datetime")] public DateTime? FechaStock { get => _FechaStock; set { if (this._FechaStock != value) { this._FechaStock = value; OnPropertyChanged(DbField.FechaStock); } } }
         [JsonProperty] [Column(DbType = "decimal(12,4)")] public decimal Ganancias { get => _Ganancias; set { if (this._Ganancias != value) { this._Ganancias = value; OnPropertyChanged(DbField.Ganancias); } } }
         [JsonProperty] [Column(DbType = "tinyint(1)")] public sbyte HayAdjunto { get => _HayAdjunto; set { if (this._HayAdjunto != value) { this._HayAdjunto = value; OnPropertyChanged(DbField.HayAdjunto); } } }
         [JsonProperty] [Column(DbType = "tinyint(1)")] public sbyte Imprimido { get => _Imprimido; set { if (this._Imprimido != value) { this._Imprimido = value; OnPropertyChanged(DbField.Imprimido); } } }
@@ -186,11 +181,11 @@ namespace DalroBex
         [JsonProperty] [Column(StringLength = 16, IsNullable = false)] public string SubTiendaID { get => _SubTiendaID; set { if (this._SubTiendaID != value) { this._SubTiendaID = value; OnPropertyChanged(DbField.SubTiendaID); } } }
         [JsonProperty] public ushort SucursalID { get => _SucursalID; set { if (this._SucursalID != value) { this._SucursalID = value; OnPropertyChanged(DbField.SucursalID); } } }
         /// <summary>
-        /// Both last-update and last-edit times start null and are inserted as SQL NULL. They hold
-        /// a value only after some later assignment is saved.
+        /// Both last-update and last-edit times start null. They hold a value only after some
+        /// assignment is saved.
         /// </summary>
-        [JsonProperty] [Column(DbType = "datetime", InsertValueSql = "NULL")] public DateTime? TiempoUltimoActualizar { get => _TiempoUltimoActualizar; set { if (this._TiempoUltimoActualizar != value) { this._TiempoUltimoActualizar = value; OnPropertyChanged(DbField.TiempoUltimoActualizar); } } }
-        [JsonProperty] [Column(DbType = "datetime", InsertValueSql = "NULL")] public DateTime? TiempoUltimoEditar { get => _TiempoUltimoEditar; set { if (this._TiempoUltimoEditar != value) { this._TiempoUltimoEditar = value; OnPropertyChanged(DbField.TiempoUltimoEditar); } } }
+        [JsonProperty] [Column(DbType = "datetime")] public DateTime? TiempoUltimoActualizar { get => _TiempoUltimoActualizar; set { if (this._TiempoUltimoActualizar != value) { this._TiempoUltimoActualizar = value; OnPropertyChanged(DbField.TiempoUltimoActualizar); } } }
+        [JsonProperty] [Column(DbType = "datetime")] public DateTime? TiempoUltimoEditar { get => _TiempoUltimoEditar; set { if (this._TiempoUltimoEditar != value) { this._TiempoUltimoEditar = value; OnPropertyChanged(DbField.TiempoUltimoEditar); } } }
         [JsonProperty] [Column(DbType = "decimal(14,4)")] public decimal Total { get => _Total; set { if (this._Total != value) { this._Total = value; OnPropertyChanged(DbField.Total); } } }
         [JsonProperty] public ushort TransporteModoID { get => _TransporteModoID; set { if (this._TransporteModoID != value) { this._TransporteModoID = value; OnPropertyChanged(DbField.TransporteModoID); } } }
         [JsonProperty] public ushort TransportistaID { get => _TransportistaID; set { if (this._TransportistaID != value) { this._TransportistaID = value; OnPropertyChanged(DbField.TransportistaID); } } }
