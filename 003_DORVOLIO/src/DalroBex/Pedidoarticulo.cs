@@ -377,11 +377,7 @@ namespace DalroBex
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private decimal p_Cantidad = 0.0000m;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string p_CodigoBarra = "";
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private sbyte p_CodigoBarraBalanza = 0;
-        /// <summary>
-        /// Starts as the four-character text "NULL", not a null reference. An equal assignment of
-        /// "NULL" therefore raises no change.
-        /// </summary>
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string p_Comentario = "NULL";
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string p_Comentario = null;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private decimal p_Descuento = 0.00m;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private sbyte p_DescuentoCambioProhibido = 0;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private ulong p_DocumentoNo = 0;
