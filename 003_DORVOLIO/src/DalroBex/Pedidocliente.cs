@@ -89,13 +89,10 @@ namespace DalroBex
         /// </summary>
         [JsonProperty]        [Column(DbType="decimal(14,4)")]        public decimal EnvioGasto { get { return this._envioGasto; } set { if (this._envioGasto == value) return; this._envioGasto = value; OnPropertyChanged(PropertyNames.EnvioGasto); } }
         /// <summary>
-        /// InsertValueSql makes the insert statement use the SQL text NULL for this column. The
-        /// column therefore starts as NULL when a row is first written, whatever the property holds
-        /// at that moment. Later updates write the property value. For DateTime?, two nulls count
-        /// as equal, so setting null twice notifies once.
+        /// For DateTime?, two nulls count as equal, so setting null twice notifies once.
         /// </summary>
-        [JsonProperty]        [Column(DbType="date", InsertValueSql = "NULL")]        public DateTime? Fecha { get { return this._fecha; } set { if (this._fecha == value) return; this._fecha = value; OnPropertyChanged(PropertyNames.Fecha); } }
-        [JsonProperty]        [Column(DbType="date", InsertValueSql = "NULL")]        public DateTime? FechaAlbaran { get { return this._fechaAlbaran; } set { if (this._fechaAlbaran == value) return; this._fechaAlbaran = value; OnPropertyChanged(PropertyNames.FechaAlbaran); } }
+        [JsonProperty]        [Column(DbType="date")]        public DateTime? Fecha { get { return this._fecha; } set { if (this._fecha == value) return; this._fecha = value; OnPropertyChanged(PropertyNames.Fecha); } }
+        [JsonProperty]        [Column(DbType="date")]        public DateTime? FechaAlbaran { get { return this._fechaAlbaran; } set { if (this._fechaAlbaran == value) return; this._fechaAlbaran = value; OnPropertyChanged(PropertyNames.FechaAlbaran); } }
         /// <summary>
         /// FechaEntrada is not nullable, so an unset instance holds DateTime.MinValue. On insert
         /// the database fills the column from current_timestamp() instead. The in-memory value
@@ -106,8 +103,8 @@ namespace DalroBex
         /// "datetime" keeps the time of day, unlike the "date" columns Fecha and FechaAlbaran,
         /// which store only the day.
         /// </summary>
-        [JsonProperty]        [Column(DbType="datetime", InsertValueSql = "NULL")]        public DateTime? FechaOriginal { get { return this._fechaOriginal; } set { if (this._fechaOriginal == value) return; this._fechaOriginal = value; OnPropertyChanged(PropertyNames.FechaOriginal); } }
-        [JsonProperty]        [Column(DbType="datetime", InsertValueSql = "NULL")]        public DateTime? FechaStock { get { return this._fechaStock; } set { if (this._fechaStock == value) return; this._fechaStock = value; OnPropertyChanged(PropertyNames.FechaStock); } }
+        [JsonProperty]        [Column(DbType="datetime")]        public DateTime? FechaOriginal { get { return this._fechaOriginal; } set { if (this._fechaOriginal == value) return; this._fechaOriginal = value; OnPropertyChanged(PropertyNames.FechaOriginal); } }
+        [JsonProperty]        [Column(DbType="datetime")]        public DateTime? FechaStock { get { return this._fechaStock; } set { if (this._fechaStock == value) return; this._fechaStock = value; OnPropertyChanged(PropertyNames.FechaStock); } }
         [JsonProperty]        [Column(DbType="decimal(12,4)")]        public decimal Ganancias { get { return this._ganancias; } set { if (this._ganancias == value) return; this._ganancias = value; OnPropertyChanged(PropertyNames.Ganancias); } }
         [JsonProperty]        [Column(DbType="tinyint(1)")]        public sbyte HayAdjunto { get { return this._hayAdjunto; } set { if (this._hayAdjunto == value) return; this._hayAdjunto = value; OnPropertyChanged(PropertyNames.HayAdjunto); } }
         [JsonProperty]        [Column(DbType="tinyint(1)")]        public sbyte Imprimido { get { return this._imprimido; } set { if (this._imprimido == value) return; this._imprimido = value; OnPropertyChanged(PropertyNames.Imprimido); } }
@@ -139,8 +136,8 @@ namespace DalroBex
         [JsonProperty]        [Column(DbType="tinyint(2) unsigned")]        public byte ReglaIVA { get { return this._reglaIVA; } set { if (this._reglaIVA == value) return; this._reglaIVA = value; OnPropertyChanged(PropertyNames.ReglaIVA); } }
         [JsonProperty]        [Column(StringLength=16, IsNullable=false)]        public string SubTiendaID { get { return this._subTiendaID; } set { if (this._subTiendaID == value) return; this._subTiendaID = value; OnPropertyChanged(PropertyNames.SubTiendaID); } }
         [JsonProperty]        public ushort SucursalID { get { return this._sucursalID; } set { if (this._sucursalID == value) return; this._sucursalID = value; OnPropertyChanged(PropertyNames.SucursalID); } }
-        [JsonProperty]        [Column(DbType="datetime", InsertValueSql = "NULL")]        public DateTime? TiempoUltimoActualizar { get { return this._tiempoUltimoActualizar; } set { if (this._tiempoUltimoActualizar == value) return; this._tiempoUltimoActualizar = value; OnPropertyChanged(PropertyNames.TiempoUltimoActualizar); } }
-        [JsonProperty]        [Column(DbType="datetime", InsertValueSql = "NULL")]        public DateTime? TiempoUltimoEditar { get { return this._tiempoUltimoEditar; } set { if (this._tiempoUltimoEditar == value) return; this._tiempoUltimoEditar = value; OnPropertyChanged(PropertyNames.TiempoUltimoEditar); } }
+        [JsonProperty]        [Column(DbType="datetime")]        public DateTime? TiempoUltimoActualizar { get { return this._tiempoUltimoActualizar; } set { if (this._tiempoUltimoActualizar == value) return; this._tiempoUltimoActualizar = value; OnPropertyChanged(PropertyNames.TiempoUltimoActualizar); } }
+        [JsonProperty]        [Column(DbType="datetime")]        public DateTime? TiempoUltimoEditar { get { return this._tiempoUltimoEditar; } set { if (this._tiempoUltimoEditar == value) return; this._tiempoUltimoEditar = value; OnPropertyChanged(PropertyNames.TiempoUltimoEditar); } }
         /// <summary>
         /// Total is stored as entered. Nothing in this class recalculates it from the discount,
         /// shipping or line amounts when those change.
