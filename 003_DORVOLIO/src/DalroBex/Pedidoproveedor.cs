@@ -212,11 +212,10 @@ namespace DalroBex
 		private sbyte _Modificando = 0;
 
 		/// <summary>
-		/// Observacion starts as the four-letter text "NULL", not a null reference, and its column
-		/// is not marked non-nullable like the other strings.
+		/// The Observacion column is not marked non-nullable like the other strings.
 		/// </summary>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _Observacion = "NULL";
+		private string _Observacion = null;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private ushort _OperadorID = 0;
@@ -620,12 +619,8 @@ namespace DalroBex
 			}
 		}
 
-		/// <summary>
-		/// InsertValueSql makes FreeSql write NULL for this column on insert, regardless of the
-		/// property value.
-		/// </summary>
 		[JsonProperty]
-		[Column(DbType = "date", InsertValueSql = "NULL")]
+		[Column(DbType = "date")]
 		public DateTime? Fecha
 		{
 			get => _Fecha;
@@ -640,7 +635,7 @@ namespace DalroBex
 		}
 
 		[JsonProperty]
-		[Column(DbType = "date", InsertValueSql = "NULL")]
+		[Column(DbType = "date")]
 		public DateTime? FechaAlbaranProveedor
 		{
 			get => _FechaAlbaranProveedor;
@@ -669,12 +664,8 @@ namespace DalroBex
 			}
 		}
 
-		/// <summary>
-		/// FechaOriginal, FechaStock and the two Tiempo fields also get NULL on insert; values set
-		/// before inserting are only stored by a later update.
-		/// </summary>
 		[JsonProperty]
-		[Column(DbType = "datetime", InsertValueSql = "NULL")]
+		[Column(DbType = "datetime")]
 		public DateTime? FechaOriginal
 		{
 			get => _FechaOriginal;
@@ -687,7 +678,7 @@ namespace DalroBex
 		}
 
 		[JsonProperty]
-		[Column(DbType = "datetime", InsertValueSql = "NULL")]
+		[Column(DbType = "datetime")]
 		public DateTime? FechaStock
 		{
 			get => _FechaStock;
@@ -930,7 +921,7 @@ namespace DalroBex
 		}
 
 		[JsonProperty]
-		[Column(DbType = "datetime", InsertValueSql = "NULL")]
+		[Column(DbType = "datetime")]
 		public DateTime? TiempoUltimoActualizar
 		{
 			get => _TiempoUltimoActualizar;
@@ -943,7 +934,7 @@ namespace DalroBex
 		}
 
 		[JsonProperty]
-		[Column(DbType = "datetime", InsertValueSql = "NULL")]
+		[Column(DbType = "datetime")]
 		public DateTime? TiempoUltimoEditar
 		{
 			get => _TiempoUltimoEditar;
