@@ -176,12 +176,8 @@ namespace DalroBex
         [JsonProperty]
         [Column( DbType = "datetime", InsertValueSql = "current_timestamp()")]
         public  DateTime FechaEntrada { get => fechaEntrada; set { if (fechaEntrada != value) { fechaEntrada = value;  OnPropertyChanged(ci.FechaEntrada); } } }
-        /// <summary>
-        /// Like TiempoUltimoActualizar and TiempoUltimoEditar, InsertValueSql makes the insert send SQL NULL for
-        /// this column, whatever value the object holds at insert time.
-        /// </summary>
         [JsonProperty]
-        [Column( DbType = "datetime", InsertValueSql = "NULL")]
+        [Column( DbType = "datetime")]
         public  DateTime? FechaOriginal { get => fechaOriginal; set { if (fechaOriginal != value) { fechaOriginal = value;  OnPropertyChanged(ci.FechaOriginal); } } }
         [JsonProperty]
         [Column( DbType = "datetime")]
@@ -236,10 +232,10 @@ namespace DalroBex
         [JsonProperty]
         public  ushort SucursalID { get => sucursalID; set { if (sucursalID != value) { sucursalID = value;  OnPropertyChanged(ci.SucursalID); } } }
         [JsonProperty]
-        [Column( DbType = "datetime", InsertValueSql = "NULL")]
+        [Column( DbType = "datetime")]
         public  DateTime? TiempoUltimoActualizar { get => tiempoUltimoActualizar; set { if (tiempoUltimoActualizar != value) { tiempoUltimoActualizar = value;  OnPropertyChanged(ci.TiempoUltimoActualizar); } } }
         [JsonProperty]
-        [Column( DbType = "datetime", InsertValueSql = "NULL")]
+        [Column( DbType = "datetime")]
         public  DateTime? TiempoUltimoEditar { get => tiempoUltimoEditar; set { if (tiempoUltimoEditar != value) { tiempoUltimoEditar = value;  OnPropertyChanged(ci.TiempoUltimoEditar); } } }
         [JsonProperty]
         [Column( DbType = "decimal(14,4)")]
