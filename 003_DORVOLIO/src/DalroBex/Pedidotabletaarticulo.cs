@@ -274,12 +274,8 @@ public class Pedidotabletaarticulo : DORVOLIO.Models.Dto.DataTableBase {
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	sbyte _codigoBarraBalanza = 0;
 
-	/// <summary>
-	/// The comment starts as the four-character text "NULL", not a null reference. A row saved
-	/// unchanged stores those letters, and assigning "NULL" later raises no notification.
-	/// </summary>
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	string _comentario = "NULL";
+	string _comentario = null;
 
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	decimal _descuento = 0.00M;
