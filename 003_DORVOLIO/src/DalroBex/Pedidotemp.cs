@@ -174,15 +174,14 @@ namespace DalroBex
         public Decimal EnvioGasto { get; set; } = 0.0000M;
                 
         /// <summary>
-        /// InsertValueSql means FreeSql inserts SQL NULL for this column rather than the property
-        /// value. The nullable type lets a read-back NULL load as null instead of failing.
+        /// The nullable type lets a read-back NULL load as null instead of failing.
         /// </summary>
         [JsonProperty]
-        [Column(DbType = "date", InsertValueSql = "NULL")]
+        [Column(DbType = "date")]
         public DateTime? Fecha { get; set; } = default;
                 
         [JsonProperty]
-        [Column(DbType = "date", InsertValueSql = "NULL")]
+        [Column(DbType = "date")]
         public DateTime? FechaAlbaran { get; set; } = default;
                 
         /// <summary>
@@ -194,11 +193,11 @@ namespace DalroBex
         public DateTime FechaEntrada { get; set; } = default;
                 
         [JsonProperty]
-        [Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [Column(DbType = "datetime")]
         public DateTime? FechaOriginal { get; set; } = default;
                 
         [JsonProperty]
-        [Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [Column(DbType = "datetime")]
         public DateTime? FechaStock { get; set; } = default;
                 
         [JsonProperty]
@@ -229,7 +228,7 @@ namespace DalroBex
                 
         [JsonProperty]
         [Column( StringLength = 2048)]
-        public String Observacion { get; set; } = @"NULL";
+        public String Observacion { get; set; } = null;
                 
         [JsonProperty]
         public UInt16 OperadorID { get; set; } = default;
@@ -267,11 +266,11 @@ namespace DalroBex
         public UInt16 SucursalID { get; set; } = default;
                 
         [JsonProperty]
-        [Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [Column(DbType = "datetime")]
         public DateTime? TiempoUltimoActualizar { get; set; } = default;
                 
         [JsonProperty]
-        [Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [Column(DbType = "datetime")]
         public DateTime? TiempoUltimoEditar { get; set; } = default;
                 
         [JsonProperty]
