@@ -52,9 +52,6 @@ public partial class Preformadepago : DORVOLIO.Models.Dto.DataTableBase
             OnPropertyChanged(nameof(FormaDePago));
         }
     } = "";
-	/// <summary>
-	/// As in the item lines, the default is the literal text "NULL", not a null reference.
-	/// </summary>
 	[JsonProperty]
     [Column(StringLength = 2048)]
     public string? Observacion
@@ -66,7 +63,7 @@ public partial class Preformadepago : DORVOLIO.Models.Dto.DataTableBase
             field = value;
             OnPropertyChanged(nameof(Observacion));
         }
-    } = "NULL";
+    } = null;
 	/// <summary>
 	/// decimal(14,4) allows ten integer digits, wider than the item line prices at decimal(12,4).
 	/// </summary>
@@ -83,11 +80,10 @@ public partial class Preformadepago : DORVOLIO.Models.Dto.DataTableBase
         }
     } = 0.0000M;
 	/// <summary>
-	/// InsertValueSql makes FreeSql insert SQL NULL for this column rather than the property's
-	/// value; Nullable.Equals treats two nulls as equal, so null to null raises no notification.
+	/// Nullable.Equals treats two nulls as equal, so null to null raises no notification.
 	/// </summary>
 	[JsonProperty]
-    [Column(DbType = "date", InsertValueSql = "NULL")]
+    [Column(DbType = "date")]
     public System.DateTime? Vencimientos
     {
         get => field;
