@@ -502,10 +502,9 @@ namespace DalroBex
         private DateTime? fecha = null;
         /// <summary>
         /// The column is a date, so any time of day set here is not kept once the row is stored.
-        /// For example, 14:30 on a day reads back as midnight of that day. On insert the column's
-        /// SQL value is NULL.
+        /// For example, 14:30 on a day reads back as midnight of that day.
         /// </summary>
-        [JsonProperty, FreeSql.DataAnnotations.Column(DbType = "date", InsertValueSql = "NULL")]
+        [JsonProperty, FreeSql.DataAnnotations.Column(DbType = "date")]
         public DateTime? Fecha
         {
             get => fecha; set
@@ -522,10 +521,9 @@ namespace DalroBex
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private DateTime? fechaAlbaran = null;
         /// <summary>
-        /// A date column like Fecha, so the time of day is not kept. On insert the column's SQL
-        /// value is NULL.
+        /// A date column like Fecha, so the time of day is not kept.
         /// </summary>
-        [JsonProperty, FreeSql.DataAnnotations.Column(DbType = "date", InsertValueSql = "NULL")]
+        [JsonProperty, FreeSql.DataAnnotations.Column(DbType = "date")]
         public DateTime? FechaAlbaran
         {
             get => fechaAlbaran; set
@@ -557,10 +555,9 @@ namespace DalroBex
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private DateTime? fechaOriginal = null;
         /// <summary>
-        /// datetime keeps the time part, unlike the date columns Fecha and FechaAlbaran. On insert
-        /// the column's SQL value is NULL.
+        /// datetime keeps the time part, unlike the date columns Fecha and FechaAlbaran.
         /// </summary>
-        [JsonProperty, FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [JsonProperty, FreeSql.DataAnnotations.Column(DbType = "datetime")]
         public DateTime? FechaOriginal
         {
             get => fechaOriginal; set
@@ -574,10 +571,9 @@ namespace DalroBex
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private DateTime? fechaStock = null;
         /// <summary>
-        /// datetime with a NULL insert value. A null date is distinct from any set date for change
-        /// reporting.
+        /// A null date is distinct from any set date for change reporting.
         /// </summary>
-        [JsonProperty, FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [JsonProperty, FreeSql.DataAnnotations.Column(DbType = "datetime")]
         public DateTime? FechaStock
         {
             get => fechaStock; set
@@ -704,7 +700,7 @@ namespace DalroBex
             }
         }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string observacion = "NULL";
+        private string observacion = null;
         [JsonProperty]
         public ushort OperadorID
         {
@@ -840,9 +836,9 @@ namespace DalroBex
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private DateTime? tiempoUltimoActualizar = null;
         /// <summary>
-        /// datetime with a NULL insert value, so the time of day is kept.
+        /// datetime, so the time of day is kept.
         /// </summary>
-        [JsonProperty, FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [JsonProperty, FreeSql.DataAnnotations.Column(DbType = "datetime")]
         public DateTime? TiempoUltimoActualizar
         {
             get => tiempoUltimoActualizar; set
@@ -856,9 +852,9 @@ namespace DalroBex
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private DateTime? tiempoUltimoEditar = null;
         /// <summary>
-        /// datetime with a NULL insert value, so the time of day is kept.
+        /// datetime, so the time of day is kept.
         /// </summary>
-        [JsonProperty, FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [JsonProperty, FreeSql.DataAnnotations.Column(DbType = "datetime")]
         public DateTime? TiempoUltimoEditar
         {
             get => tiempoUltimoEditar; set
