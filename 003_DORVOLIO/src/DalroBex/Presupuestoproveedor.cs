@@ -473,14 +473,9 @@ namespace DalroBex
             }
         }
 
-        /// <summary>
-        /// InsertValueSql makes FreeSql write the given SQL on insert instead of this property's
-        /// value. Any date set here before the first insert is therefore stored as NULL and has to
-        /// be written by a later update.
-        /// </summary>
         private DateTime? fecha;
         [JsonProperty]
-        [Column(DbType = "date", InsertValueSql = "NULL")]
+        [Column(DbType = "date")]
         public DateTime? Fecha
         {
             get => fecha;
@@ -496,7 +491,7 @@ namespace DalroBex
 
         private DateTime? fechaAlbaranProveedor;
         [JsonProperty]
-        [Column(DbType = "date", InsertValueSql = "NULL")]
+        [Column(DbType = "date")]
         public DateTime? FechaAlbaranProveedor
         {
             get => fechaAlbaranProveedor;
@@ -531,7 +526,7 @@ namespace DalroBex
 
         private DateTime? fechaOriginal;
         [JsonProperty]
-        [Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [Column(DbType = "datetime")]
         public DateTime? FechaOriginal
         {
             get => fechaOriginal;
@@ -545,7 +540,7 @@ namespace DalroBex
 
         private DateTime? fechaStock;
         [JsonProperty]
-        [Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [Column(DbType = "datetime")]
         public DateTime? FechaStock
         {
             get => fechaStock;
@@ -663,10 +658,9 @@ namespace DalroBex
         }
 
         /// <summary>
-        /// The default is the four-letter text "NULL", not a null reference. Unlike the other
-        /// string columns, this column carries no IsNullable = false.
+        /// Unlike the other string columns, this column carries no IsNullable = false.
         /// </summary>
-        private string observacion = "NULL";
+        private string observacion = null;
         [JsonProperty]
         [Column(StringLength = 2048)]
         public string Observacion
@@ -813,7 +807,7 @@ namespace DalroBex
 
         private DateTime? tiempoUltimoActualizar;
         [JsonProperty]
-        [Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [Column(DbType = "datetime")]
         public DateTime? TiempoUltimoActualizar
         {
             get => tiempoUltimoActualizar;
@@ -827,7 +821,7 @@ namespace DalroBex
 
         private DateTime? tiempoUltimoEditar;
         [JsonProperty]
-        [Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [Column(DbType = "datetime")]
         public DateTime? TiempoUltimoEditar
         {
             get => tiempoUltimoEditar;
