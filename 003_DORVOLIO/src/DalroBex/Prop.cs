@@ -86,11 +86,8 @@ namespace DalroBex {
 		private sbyte __Bloqueado = 0;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private string __Nombre = "";
-		/// <summary>
-		/// This is the literal text NULL, not a null reference.
-		/// </summary>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string __Observacion = "NULL";
+		private string __Observacion = null;
 		#endregion
 
 	}
