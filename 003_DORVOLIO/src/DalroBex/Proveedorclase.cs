@@ -232,11 +232,7 @@ namespace DalroBex {
 		/// </summary>
 		[JsonProperty, Column(StringLength = 2048)]
 		public string Observacion { get => observacion; set { if(string.Equals(observacion, value, StringComparison.Ordinal)) return; observacion = value; OnPropertyChanged(ci.Observacion); } }
-		/// <summary>
-		/// The default is the four-letter text "NULL", not a null reference, so a new row stores
-		/// that text unless it is overwritten.
-		/// </summary>
-		[DebuggerBrowsable(DebuggerBrowsableState.Never)] string observacion = "NULL";
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)] string observacion = null;
 
 		/// <summary>
 		/// 是有包含在内的 padre  报表
