@@ -59,17 +59,17 @@ namespace DalroBex {
 		/// </summary>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] sbyte signo = -1;
 
-		[JsonProperty, Column(DbType = "datetime", InsertValueSql = "NULL")]
+		[JsonProperty, Column(DbType = "datetime")]
 		public DateTime? TiempoSigno { get => tiempoSigno; set { if(tiempoSigno == value) return; tiempoSigno = value; OnPropertyChanged(ci.TiempoSigno); } }
 		/// <summary>
-		/// The database inserts NULL here, and only the nullable type can carry that back.
+		/// The column may hold NULL, and only the nullable type can carry that back.
 		/// </summary>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] DateTime? tiempoSigno = null;
 
 		/// <summary>
 		/// 上次用的时间
 		/// </summary>
-		[JsonProperty, Column(DbType = "datetime", InsertValueSql = "NULL")]
+		[JsonProperty, Column(DbType = "datetime")]
 		public DateTime? TiempoUltimoUsar { get => tiempoUltimoUsar; set { if(tiempoUltimoUsar == value) return; tiempoUltimoUsar = value; OnPropertyChanged(ci.TiempoUltimoUsar); } }
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)] DateTime? tiempoUltimoUsar = null;
 
