@@ -87,12 +87,8 @@ namespace DalroBex
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private DateTime? _fechaInicio;
 
-		/// <summary>
-		/// InsertValueSql writes NULL on insert whatever FechaInicio holds, so a start date has to
-		/// be set by a later update.
-		/// </summary>
 		[JsonProperty]
-		[Column(DbType = "date", InsertValueSql = "NULL")]
+		[Column(DbType = "date")]
 		public DateTime? FechaInicio
 		{
 			get { return _fechaInicio; }
@@ -100,12 +96,8 @@ namespace DalroBex
 		}
 
 
-		/// <summary>
-		/// The default is the four-letter text "NULL", not a null reference; a new row stores that
-		/// text unless Observacion is assigned.
-		/// </summary>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _observacion = "NULL";
+		private string _observacion = null;
 
 		[JsonProperty]
 		[Column(StringLength = 2048)]
