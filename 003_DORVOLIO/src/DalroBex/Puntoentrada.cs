@@ -117,12 +117,8 @@ namespace DalroBex
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private DateTime? _fecha;
 
-		/// <summary>
-		/// InsertValueSql writes NULL on insert whatever Fecha holds; the date only reaches the
-		/// table through a later update.
-		/// </summary>
 		[JsonProperty]
-		[Column(DbType = "date", InsertValueSql = "NULL")]
+		[Column(DbType = "date")]
 		public DateTime? Fecha
 		{
 			get { return _fecha; }
@@ -130,12 +126,8 @@ namespace DalroBex
 		}
 
 
-		/// <summary>
-		/// The default is the literal text "NULL", which is stored as text unless Observacion is
-		/// assigned.
-		/// </summary>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _observacion = "NULL";
+		private string _observacion = null;
 
 		[JsonProperty]
 		[Column(StringLength = 2048)]
