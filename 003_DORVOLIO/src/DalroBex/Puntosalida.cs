@@ -84,12 +84,8 @@ namespace DalroBex
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private DateTime? _fecha;
 
-		/// <summary>
-		/// InsertValueSql writes NULL on insert regardless of Fecha, so the date must be set by a
-		/// later update.
-		/// </summary>
 		[JsonProperty]
-		[Column(DbType = "date", InsertValueSql = "NULL")]
+		[Column(DbType = "date")]
 		public DateTime? Fecha
 		{
 			get { return _fecha; }
@@ -97,11 +93,8 @@ namespace DalroBex
 		}
 
 
-		/// <summary>
-		/// The default is the literal text "NULL", stored as text unless Observacion is assigned.
-		/// </summary>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string _observacion = "NULL";
+		private string _observacion = null;
 
 		[JsonProperty]
 		[Column(StringLength = 2048)]
