@@ -45,11 +45,10 @@ public class Reglacupon : DataTableBase
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	private sbyte _activado = 0;
     /// <summary>
-    /// On insert the column is written as SQL NULL, whatever the property holds. Stored as date
-    /// only, so any time part is dropped.
+    /// Stored as date only, so any time part is dropped.
     /// </summary>
     [JsonProperty]
-	[Column(DbType = "date", InsertValueSql = @"NULL")]
+	[Column(DbType = "date")]
 	public DateTime? FechaCaducada 
 	{
 		get => _fechaCaducada;
@@ -62,12 +61,8 @@ public class Reglacupon : DataTableBase
 	}
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 	private DateTime? _fechaCaducada;
-    /// <summary>
-    /// Also inserted as NULL by the mapping; a value set before insert lands only through a later
-    /// update.
-    /// </summary>
     [JsonProperty]
-	[Column(DbType = "date", InsertValueSql = @"NULL")]
+	[Column(DbType = "date")]
 	public DateTime? FechaInicio 
 	{
 		get => _fechaInicio;
@@ -142,10 +137,6 @@ public class Reglacupon : DataTableBase
 			OnPropertyChanged(nameof(Observacion));
 		}
 	}
-	/// <summary>
-	/// The default is the four-letter text "NULL", not a null reference, so a new coupon stores
-	/// that word unless overwritten.
-	/// </summary>
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private string _observacion = @"NULL";
+	private string _observacion = null;
 }
