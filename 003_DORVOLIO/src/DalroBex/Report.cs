@@ -40,7 +40,7 @@ public class Report : DataTableBase
 		}
 	}
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private string _comments = @"NULL";
+	private string _comments = null;
     [JsonProperty]
 	[Column(DbType = "smallint(5)")]
 	public short Country 
@@ -118,12 +118,8 @@ public class Report : DataTableBase
 			OnPropertyChanged(nameof(ReportFile));
 		}
 	}
-	/// <summary>
-	/// Defaults to the literal text "NULL", not a null reference; code testing for null will not
-	/// see an unset file.
-	/// </summary>
 	[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-	private string _reportFile = @"NULL";
+	private string _reportFile = null;
     /// <summary>
     /// At most 40 characters and never null; an MD5 hex digest takes 32 of them. Nothing here
     /// recomputes it when ReportFile changes.
