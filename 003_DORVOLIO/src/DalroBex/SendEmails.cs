@@ -191,11 +191,9 @@ namespace DalroBex
 		}
 
 		/// <summary>
-		/// InsertValueSql makes FreeSql emit SQL NULL on insert whatever the property holds, so a
-		/// LastLoginTime set before the first save is not stored; only a later update writes it.
-		/// The backing field starts as null, matching that.
+		/// The backing field starts as null.
 		/// </summary>
-		[JsonProperty, Column(DbType = "datetime", InsertValueSql = "NULL")]
+		[JsonProperty, Column(DbType = "datetime")]
 		public DateTime? LastLoginTime
 		{
 			get { return _lastLoginTime; }
@@ -300,12 +298,7 @@ namespace DalroBex
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private string _lastLoginInfo = "";
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private DateTime? _lastLoginTime;
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private uint _loginID = (uint)0U;
-		/// <summary>
-		/// Starts as the four-character text "NULL", not a null reference, so an entity that never
-		/// has Observacion set carries that literal text into JSON and into whatever FreeSql writes
-		/// for the column. Checks for "no remark" must compare against this text as well as null.
-		/// </summary>
-		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private string _observacion = "NULL";
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private string _observacion = null;
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private ushort _sucursalID = (ushort)0;
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private string _telefono = "";
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private string _web = "";
@@ -613,11 +606,7 @@ namespace DalroBex
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private string _im = "";
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private string _nombreCN = "";
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private string _nombreES = "";
-		/// <summary>
-		/// Same literal "NULL" default as on the login entity, so an untouched branch remark is the
-		/// four-character text rather than a null reference.
-		/// </summary>
-		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private string _observacion = "NULL";
+		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private string _observacion = null;
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private string _pais = "";
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private string _personaContacto = "";
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)] private string _poblacion = "";
