@@ -242,7 +242,7 @@ namespace DalroBex {
 		/// 日期
 		/// </summary>
 		[JsonProperty]
-		[Column(DbType = "date",InsertValueSql="NULL")]
+		[Column(DbType = "date")]
 		public DateTime? Fecha {
 			get { return fecha; }
 			set {
@@ -280,7 +280,7 @@ namespace DalroBex {
 		/// 原始日期
 		/// </summary>
 		[JsonProperty]
-		[Column(DbType = "datetime",InsertValueSql="NULL")]
+		[Column(DbType = "datetime")]
 		public DateTime? FechaOriginal {
 			get { return fechaOriginal; }
 			set {
@@ -434,7 +434,7 @@ namespace DalroBex {
 		/// 上次计上日时间
 		/// </summary>
 		[JsonProperty]
-		[Column(DbType = "datetime",InsertValueSql="NULL")]
+		[Column(DbType = "datetime")]
 		public DateTime? TiempoUltimoActualizar {
 			get { return tiempoUltimoActualizar; }
 			set {
@@ -451,7 +451,7 @@ namespace DalroBex {
 		/// 上次编辑时间
 		/// </summary>
 		[JsonProperty]
-		[Column(DbType = "datetime",InsertValueSql="NULL")]
+		[Column(DbType = "datetime")]
 		public DateTime? TiempoUltimoEditar {
 			get { return tiempoUltimoEditar; }
 			set {
