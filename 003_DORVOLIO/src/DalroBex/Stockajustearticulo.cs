@@ -123,12 +123,8 @@ namespace DalroBex
         private string _codigoBarra = "";
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private sbyte _codigoBarraBalanza = 0;
-        /// <summary>
-        /// Comentario defaults to the four-letter text "NULL", not to a null reference. A new row
-        /// stores those letters unless the caller assigns a different value.
-        /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string _comentario = "NULL";
+        private string _comentario = null;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private decimal _descuento = 0.00M;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
