@@ -131,11 +131,7 @@ namespace DalroBex
 		public ulong EmpresaID { get => _empresaID; set { if (_empresaID == value) return; _empresaID = value; OnPropertyChanged(ci.EmpresaID); } }
 		[JsonProperty, Column(DbType = "decimal(14,4)")]
 		public decimal EnvioGasto { get => _envioGasto; set { if (decimal.Equals(_envioGasto, value)) return; _envioGasto = value; OnPropertyChanged(ci.EnvioGasto); } }
-		/// <summary>
-		/// On insert, FreeSql writes the SQL literal NULL whatever the property holds. Any value
-		/// set before insert only reaches the row through a later update.
-		/// </summary>
-		[JsonProperty, Column(DbType = "date", InsertValueSql = "NULL")]
+		[JsonProperty, Column(DbType = "date")]
 		public DateTime? Fecha { get => _fecha; set { if (_fecha == value) return; _fecha = value; OnPropertyChanged(ci.Fecha); } }
 		/// <summary>
 		/// On insert, FreeSql writes current_timestamp() in place of the property value. Without
@@ -143,10 +139,7 @@ namespace DalroBex
 		/// </summary>
 		[JsonProperty, Column(DbType = "datetime", InsertValueSql = "current_timestamp()")]
 		public DateTime FechaEntrada { get => _fechaEntrada; set { if (_fechaEntrada == value) return; _fechaEntrada = value; OnPropertyChanged(ci.FechaEntrada); } }
-		/// <summary>
-		/// On insert this is always written as NULL, the same as Fecha. Set it with an update.
-		/// </summary>
-		[JsonProperty, Column(DbType = "datetime", InsertValueSql = "NULL")]
+		[JsonProperty, Column(DbType = "datetime")]
 		public DateTime? FechaOriginal { get => _fechaOriginal; set { if (_fechaOriginal == value) return; _fechaOriginal = value; OnPropertyChanged(ci.FechaOriginal); } }
 		[JsonProperty, Column(DbType = "decimal(12,4)")]
 		public decimal Ganancias { get => _ganancias; set { if (decimal.Equals(_ganancias, value)) return; _ganancias = value; OnPropertyChanged(ci.Ganancias); } }
@@ -182,15 +175,9 @@ namespace DalroBex
 		public string SubTiendaID { get => _subTiendaID; set { if (string.Equals(_subTiendaID, value)) return; _subTiendaID = value; OnPropertyChanged(ci.SubTiendaID); } }
 		[JsonProperty]
 		public ushort SucursalID { get => _sucursalID; set { if (_sucursalID == value) return; _sucursalID = value; OnPropertyChanged(ci.SucursalID); } }
-		/// <summary>
-		/// On insert this is always written as NULL. Only an update stores a value here.
-		/// </summary>
-		[JsonProperty, Column(DbType = "datetime", InsertValueSql = "NULL")]
+		[JsonProperty, Column(DbType = "datetime")]
 		public DateTime? TiempoUltimoActualizar { get => _tiempoUltimoActualizar; set { if (_tiempoUltimoActualizar == value) return; _tiempoUltimoActualizar = value; OnPropertyChanged(ci.TiempoUltimoActualizar); } }
-		/// <summary>
-		/// On insert this is always written as NULL. Only an update stores a value here.
-		/// </summary>
-		[JsonProperty, Column(DbType = "datetime", InsertValueSql = "NULL")]
+		[JsonProperty, Column(DbType = "datetime")]
 		public DateTime? TiempoUltimoEditar { get => _tiempoUltimoEditar; set { if (_tiempoUltimoEditar == value) return; _tiempoUltimoEditar = value; OnPropertyChanged(ci.TiempoUltimoEditar); } }
 		[JsonProperty, Column(DbType = "decimal(14,4)")]
 		public decimal Total { get => _total; set { if (decimal.Equals(_total, value)) return; _total = value; OnPropertyChanged(ci.Total); } }
@@ -277,12 +264,8 @@ namespace DalroBex
 		ulong _logID = 0;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		sbyte _modificando = 0;
-		/// <summary>
-		/// This default is the four-letter text "NULL", not a null reference. A new record keeps
-		/// that text unless the property is assigned.
-		/// </summary>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		string _observacion = "NULL";
+		string _observacion = null;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		ushort _operadorID = 0;
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
