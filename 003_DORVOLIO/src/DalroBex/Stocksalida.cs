@@ -412,11 +412,7 @@ namespace DalroBex {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private DateTime? _Fecha;
 
-		/// <summary>
-		/// On insert the column gets SQL NULL regardless of the property, so a Fecha set before the
-		/// first save is not stored by that insert; it has to be written by a later update.
-		/// </summary>
-		[JsonProperty, Column(DbType="date", InsertValueSql="NULL")]
+		[JsonProperty, Column(DbType="date")]
 		public DateTime? Fecha { get => _Fecha;
 			set {
 				if (_Fecha == value) return;
@@ -445,11 +441,7 @@ namespace DalroBex {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private DateTime? _FechaOriginal;
 
-		/// <summary>
-		/// Like Fecha, the insert always writes NULL here, so this value only reaches the table
-		/// through an update.
-		/// </summary>
-		[JsonProperty, Column(DbType="datetime", InsertValueSql="NULL")]
+		[JsonProperty, Column(DbType="datetime")]
 		public DateTime? FechaOriginal { get => _FechaOriginal;
 			set {
 				if (_FechaOriginal == value) return;
@@ -677,10 +669,7 @@ namespace DalroBex {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private DateTime? _TiempoUltimoActualizar;
 
-		/// <summary>
-		/// The insert writes NULL; only updates can store this timestamp.
-		/// </summary>
-		[JsonProperty, Column(DbType="datetime", InsertValueSql="NULL")]
+		[JsonProperty, Column(DbType="datetime")]
 		public DateTime? TiempoUltimoActualizar { get => _TiempoUltimoActualizar;
 			set {
 				if (_TiempoUltimoActualizar == value) return;
@@ -692,10 +681,7 @@ namespace DalroBex {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		private DateTime? _TiempoUltimoEditar;
 
-		/// <summary>
-		/// The insert writes NULL; only updates can store this timestamp.
-		/// </summary>
-		[JsonProperty, Column(DbType="datetime", InsertValueSql="NULL")]
+		[JsonProperty, Column(DbType="datetime")]
 		public DateTime? TiempoUltimoEditar { get => _TiempoUltimoEditar;
 			set {
 				if (_TiempoUltimoEditar == value) return;
