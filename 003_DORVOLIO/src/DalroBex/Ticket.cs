@@ -270,12 +270,10 @@ namespace DalroBex
         public decimal EnvioGasto { get => envioGasto; set { if (decimal.Equals(envioGasto, value) == false) { envioGasto = value; OnPropertyChanged(ci.EnvioGasto); } } }
 
         /// <summary>
-        /// InsertValueSql tells FreeSql to use the given SQL on insert in place of the property
-        /// value. A value set here before the first insert is therefore not the one stored.
         /// Nullable.Equals treats two nulls as equal, so null to null raises nothing.
         /// </summary>
         [JsonProperty]
-        [Column(DbType = "date", InsertValueSql = "NULL")]
+        [Column(DbType = "date")]
         public System.DateTime? Fecha { get => fecha; set { if (System.Nullable.Equals(fecha, value) == false) { fecha = value; OnPropertyChanged(ci.Fecha); } } }
 
         /// <summary>
@@ -286,11 +284,8 @@ namespace DalroBex
         [Column(DbType = "datetime", InsertValueSql = "current_timestamp()")]
         public System.DateTime FechaEntrada { get => fechaEntrada; set { if (System.DateTime.Equals(fechaEntrada, value) == false) { fechaEntrada = value; OnPropertyChanged(ci.FechaEntrada); } } }
 
-        /// <summary>
-        /// Like Fecha, this is inserted as NULL whatever the property holds.
-        /// </summary>
         [JsonProperty]
-        [Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [Column(DbType = "datetime")]
         public System.DateTime? FechaOriginal { get => fechaOriginal; set { if (System.Nullable.Equals(fechaOriginal, value) == false) { fechaOriginal = value; OnPropertyChanged(ci.FechaOriginal); } } }
 
         /// <summary>
@@ -332,7 +327,7 @@ namespace DalroBex
 
         /// <summary>
         /// No IsNullable = false is given here, unlike the other strings, so this column may be
-        /// null. New objects start with the four-character text "NULL", not a null reference.
+        /// null.
         /// </summary>
         [JsonProperty]
         [Column(StringLength = 2048)]
@@ -377,11 +372,11 @@ namespace DalroBex
         public ushort SucursalID { get => sucursalID; set { if (sucursalID != value) { sucursalID = value; OnPropertyChanged(ci.SucursalID); } } }
 
         [JsonProperty]
-        [Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [Column(DbType = "datetime")]
         public System.DateTime? TiempoUltimoActualizar { get => tiempoUltimoActualizar; set { if (System.Nullable.Equals(tiempoUltimoActualizar, value) == false) { tiempoUltimoActualizar = value; OnPropertyChanged(ci.TiempoUltimoActualizar); } } }
 
         [JsonProperty]
-        [Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [Column(DbType = "datetime")]
         public System.DateTime? TiempoUltimoEditar { get => tiempoUltimoEditar; set { if (System.Nullable.Equals(tiempoUltimoEditar, value) == false) { tiempoUltimoEditar = value; OnPropertyChanged(ci.TiempoUltimoEditar); } } }
 
         [JsonProperty]
@@ -559,11 +554,8 @@ namespace DalroBex
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private sbyte modificando = 0;
 
-        /// <summary>
-        /// This is the four-character string "NULL", not a null reference.
-        /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string observacion = "NULL";
+        private string observacion = null;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private ushort operadorID = 0;
