@@ -75,7 +75,7 @@ namespace DalroBex
         }
 
         [JsonProperty(),
-         FreeSql.DataAnnotations.Column(DbType="date",InsertValueSql="NULL")]
+         FreeSql.DataAnnotations.Column(DbType="date")]
         public Nullable<System.DateTime> Fecha {
             get => _fecha;
             set {
