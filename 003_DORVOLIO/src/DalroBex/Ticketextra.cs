@@ -516,12 +516,8 @@ namespace DalroBex
             }
         }
 
-        /// <summary>
-        /// InsertValueSql puts NULL into the insert statement for this column, so the database
-        /// stores NULL on insert even if a date was set here.
-        /// </summary>
         [JsonProperty]
-        [Column(DbType = "date", InsertValueSql = "NULL")]
+        [Column(DbType = "date")]
         public DateTime? Fecha
         {
             get { return this._fecha; }
@@ -553,11 +549,8 @@ namespace DalroBex
             }
         }
 
-        /// <summary>
-        /// Like Fecha, this column is inserted as NULL, whatever value the property holds.
-        /// </summary>
         [JsonProperty]
-        [Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [Column(DbType = "datetime")]
         public DateTime? FechaOriginal
         {
             get { return this._fechaOriginal; }
@@ -810,11 +803,8 @@ namespace DalroBex
             }
         }
 
-        /// <summary>
-        /// Inserted as NULL. Any later value has to be written by an update.
-        /// </summary>
         [JsonProperty]
-        [Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [Column(DbType = "datetime")]
         public DateTime? TiempoUltimoActualizar
         {
             get { return this._tiempoUltimoActualizar; }
@@ -826,11 +816,8 @@ namespace DalroBex
             }
         }
 
-        /// <summary>
-        /// Inserted as NULL. Any later value has to be written by an update.
-        /// </summary>
         [JsonProperty]
-        [Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [Column(DbType = "datetime")]
         public DateTime? TiempoUltimoEditar
         {
             get { return this._tiempoUltimoEditar; }
