@@ -23,12 +23,8 @@ namespace DalroBex
         [FreeSql.DataAnnotations.Column(DbType = "bigint(18) unsigned")]
         public ulong DocumentoNo { get => field; set { if ((field == value)) return; field = value; OnPropertyChanged(DORVOLIO.API.ci.DocumentoNo); } } = 0;
 
-        /// <summary>
-        /// InsertValueSql makes FreeSql write SQL NULL into this column on insert, whatever the
-        /// property holds. A date set here is persisted only by a later update.
-        /// </summary>
         [JsonProperty]
-        [FreeSql.DataAnnotations.Column(DbType = "date", InsertValueSql = "NULL")]
+        [FreeSql.DataAnnotations.Column(DbType = "date")]
         public System.DateTime? Fecha { get => field; set { if (System.Nullable.Equals<System.DateTime>(field, value)) return; field = value; OnPropertyChanged(DORVOLIO.API.ci.Fecha); } } = null;
 
         /// <summary>
