@@ -23,12 +23,8 @@ namespace DalroBex
         [FreeSql.DataAnnotations.Column(DbType = "bigint(18) unsigned")]
         public ulong DocumentoNo { get => field; set { if ((field == value)) return; field = value; OnPropertyChanged(DORVOLIO.API.ci.DocumentoNo); } } = 0;
 
-        /// <summary>
-        /// On insert, FreeSql writes SQL NULL here because of InsertValueSql, ignoring the property
-        /// value. Only an update stores a date.
-        /// </summary>
         [JsonProperty]
-        [FreeSql.DataAnnotations.Column(DbType = "date", InsertValueSql = "NULL")]
+        [FreeSql.DataAnnotations.Column(DbType = "date")]
         public System.DateTime? Fecha { get => field; set { if (System.Nullable.Equals<System.DateTime>(field, value)) return; field = value; OnPropertyChanged(DORVOLIO.API.ci.Fecha); } } = null;
 
         /// <summary>
