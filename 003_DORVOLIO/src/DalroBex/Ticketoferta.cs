@@ -54,12 +54,8 @@ namespace DalroBex
         [JsonProperty]
         [Column(DbType = "decimal(14,4)")]
         public decimal DescuentoCliente { get => descuentoCliente; set { if (decimal.Equals(descuentoCliente, value)) return; descuentoCliente = value; OnPropertyChanged(ci.DescuentoCliente); } }
-        /// <summary>
-        /// InsertValueSql makes the INSERT write SQL NULL for this column whatever value the
-        /// property holds. Only a later update stores a real date.
-        /// </summary>
         [JsonProperty]
-        [Column(DbType = "date", InsertValueSql = "NULL")]
+        [Column(DbType = "date")]
         public DateTime? Fecha { get => fecha; set { if (Nullable.Equals(fecha, value)) return; fecha = value; OnPropertyChanged(ci.Fecha); } }
         /// <summary>
         /// The ordinal comparison means a change in letter case alone counts as a change and raises
