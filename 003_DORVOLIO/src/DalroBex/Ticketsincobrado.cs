@@ -93,12 +93,8 @@ namespace DalroBex
         [JsonProperty]
         [Column(DbType = "decimal(14,4)")]
         public decimal EnvioGasto { get => envioGasto; set { if (decimal.Equals(envioGasto, value)) return; envioGasto = value; OnPropertyChanged(ci.EnvioGasto); } }
-        /// <summary>
-        /// InsertValueSql makes the INSERT always write SQL NULL here. A date is stored only by a
-        /// later update.
-        /// </summary>
         [JsonProperty]
-        [Column(DbType = "date", InsertValueSql = "NULL")]
+        [Column(DbType = "date")]
         public DateTime? Fecha { get => fecha; set { if (Nullable.Equals(fecha, value)) return; fecha = value; OnPropertyChanged(ci.Fecha); } }
         [JsonProperty]
         [Column(StringLength = 2048)]
