@@ -456,7 +456,7 @@ namespace DalroBex
 
         /// <summary> 对应字段名 Fecha </summary>
         [Newtonsoft.Json.JsonProperty("Fecha")]
-        [FreeSql.DataAnnotations.Column(DbType = "date", InsertValueSql = "NULL")]
+        [FreeSql.DataAnnotations.Column(DbType = "date")]
         public global::System.DateTime? Fecha
         {
             get => fecha;
@@ -489,7 +489,7 @@ namespace DalroBex
 
         /// <summary> 对应字段名 FechaOriginal </summary>
         [Newtonsoft.Json.JsonProperty("FechaOriginal")]
-        [FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [FreeSql.DataAnnotations.Column(DbType = "datetime")]
         public global::System.DateTime? FechaOriginal
         {
             get => fechaOriginal;
@@ -757,7 +757,7 @@ namespace DalroBex
 
         /// <summary> 对应字段名 TiempoUltimoActualizar </summary>
         [Newtonsoft.Json.JsonProperty("TiempoUltimoActualizar")]
-        [FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [FreeSql.DataAnnotations.Column(DbType = "datetime")]
         public global::System.DateTime? TiempoUltimoActualizar
         {
             get => tiempoUltimoActualizar;
@@ -773,7 +773,7 @@ namespace DalroBex
 
         /// <summary> 对应字段名 TiempoUltimoEditar </summary>
         [Newtonsoft.Json.JsonProperty("TiempoUltimoEditar")]
-        [FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [FreeSql.DataAnnotations.Column(DbType = "datetime")]
         public global::System.DateTime? TiempoUltimoEditar
         {
             get => tiempoUltimoEditar;
