@@ -255,12 +255,10 @@ namespace DalroBex
             }
         }
         /// <summary>
-        /// Because of InsertValueSql, an insert writes the SQL NULL here instead of the property
-        /// value, so a date set before the first insert has to be written by a later update. Null
-        /// compares equal to null, so assigning null twice notifies once.
+        /// Null compares equal to null, so assigning null twice notifies once.
         /// </summary>
         [Newtonsoft.Json.JsonProperty]
-        [Column(DbType = "date", InsertValueSql = "NULL")]
+        [Column(DbType = "date")]
         public DateTime? Fecha
         { 
             get => fecha;
@@ -272,11 +270,10 @@ namespace DalroBex
             }
         }
         /// <summary>
-        /// This follows the same insert rule as Fecha: the date reaches the row only through an
-        /// update. The date column keeps no time of day.
+        /// The date column keeps no time of day.
         /// </summary>
         [Newtonsoft.Json.JsonProperty]
-        [Column(DbType = "date", InsertValueSql = "NULL")]
+        [Column(DbType = "date")]
         public DateTime? FechaCaducada
         { 
             get => fechaCaducada;
@@ -392,11 +389,10 @@ namespace DalroBex
             }
         }
         /// <summary>
-        /// This is a datetime column, so it holds the time of day as well, unlike Fecha. Like the
-        /// other dates, an insert writes NULL and the real value needs an update.
+        /// This is a datetime column, so it holds the time of day as well, unlike Fecha.
         /// </summary>
         [Newtonsoft.Json.JsonProperty]
-        [Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [Column(DbType = "datetime")]
         public DateTime? TiempoCreado
         { 
             get => tiempoCreado;
@@ -407,12 +403,8 @@ namespace DalroBex
                 OnPropertyChanged(ci.TiempoCreado);
             }
         }
-        /// <summary>
-        /// The same insert rule applies: TiempoUsado is written only by an update after the row
-        /// exists.
-        /// </summary>
         [Newtonsoft.Json.JsonProperty]
-        [Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [Column(DbType = "datetime")]
         public DateTime? TiempoUsado
         { 
             get => tiempoUsado;
