@@ -339,11 +339,10 @@ namespace DalroBex
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private System.SByte _CodigoBarraBalanza = 0;
         /// <summary>
-        /// Starts as the four-letter text "NULL", not a null reference, so a new record saves those
-        /// letters unless Comentario is set; the other text fields start as "".
+        /// The other text fields start as "".
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private System.String _Comentario = "NULL";
+        private System.String _Comentario = null;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private System.Decimal _Descuento = 0.00m;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
