@@ -79,7 +79,7 @@ namespace DalroBex
          }
 
         [JsonProperty]
-        [FreeSql.DataAnnotations.Column(DbType = "datetime", InsertValueSql = "NULL")]
+        [FreeSql.DataAnnotations.Column(DbType = "datetime")]
         public System.DateTime? LogTime
         {
             get => _LogTime;
