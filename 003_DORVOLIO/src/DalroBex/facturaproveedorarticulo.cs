@@ -96,12 +96,8 @@ namespace DalroBex
 			
 		}
 		
-		/// <summary>
-		/// Defaults to the literal four-character text "NULL", not a null reference, so a new row
-		/// stores that text unless Comentario is set.
-		/// </summary>
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-		private string _comentario = "NULL";
+		private string _comentario = null;
 
 		/// <summary>
 		/// No IsNullable = false, unlike the other string columns, so a null assigned here can
