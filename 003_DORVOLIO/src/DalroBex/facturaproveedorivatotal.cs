@@ -58,10 +58,9 @@ namespace DalroBex
 		private Nullable<DateTime> _fecha;
 
 		/// <summary>
-		/// Nullable in the class; InsertValueSql = "NULL" makes FreeSql write SQL NULL on insert
-		/// for this column.
+		/// Nullable in the class.
 		/// </summary>
-		[JsonProperty, Column(DbType = "date", InsertValueSql = "NULL")]
+		[JsonProperty, Column(DbType = "date")]
 		
 		public Nullable<DateTime> Fecha
 		{
