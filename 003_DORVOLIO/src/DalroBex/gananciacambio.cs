@@ -39,11 +39,7 @@ namespace DalroBex
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
 		private Nullable<DateTime> _fecha;
 
-		/// <summary>
-		/// Like Fecha in facturaproveedorivatotal, InsertValueSql makes the insert write SQL NULL
-		/// for this column.
-		/// </summary>
-		[JsonProperty, Column(DbType = "date", InsertValueSql = "NULL")]
+		[JsonProperty, Column(DbType = "date")]
 		
 		public Nullable<System.DateTime> Fecha
 		{
