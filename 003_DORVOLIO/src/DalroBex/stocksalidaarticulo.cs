@@ -153,12 +153,8 @@ namespace DalroBex
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         sbyte codigoBarraBalanza = 0;
 
-        /// <summary>
-        /// The default is the four-character text "NULL", not a null reference, so a new record
-        /// stores and serializes that literal string.
-        /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        string comentario = "NULL";
+        string comentario = null;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         decimal descuento = 0.00M;
