@@ -261,11 +261,7 @@ namespace DalroBex
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _nombrecn = "";
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _nombrees = "";
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _numeroiva = "";
-        /// <summary>
-        /// The default is the four-character text NULL, not a database null, so a new row saved
-        /// without setting this property stores that literal text.
-        /// </summary>
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _observacion = "NULL";
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _observacion = null;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _pais = "";
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _personacontacto = "";
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _poblacion = "";
@@ -279,11 +275,7 @@ namespace DalroBex
         /// 'None'.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private subtiendaSTOCKUPDATE _stockupdate;
-        /// <summary>
-        /// The default is the literal text NULL rather than a null reference, so an unset value is
-        /// written as that four-character string.
-        /// </summary>
-        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _systeminfo = "NULL";
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _systeminfo = null;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _telefono = "";
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _telefono2 = "";
         /// <summary>
