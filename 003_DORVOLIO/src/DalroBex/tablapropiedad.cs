@@ -65,11 +65,11 @@ public class Tablapropiedad: DataTableBase
     public sbyte Publico { get => _publico; set { if (_publico != value) { _publico = value; OnPropertyChanged(ci.Publico); } } }
 
     /// <summary>
-    /// Nullable so a table that has never been updated can be told apart; inserts store NULL, and
-    /// Nullable.Equals treats two nulls as equal, so setting null again raises no notification.
+    /// Nullable so a table that has never been updated can be told apart; Nullable.Equals treats
+    /// two nulls as equal, so setting null again raises no notification.
     /// </summary>
     [JsonProperty]
-    [Column(DbType = "datetime", InsertValueSql ="NULL")]
+    [Column(DbType = "datetime")]
     public DateTime? TiempoActualizar { get => _tiempoactualizar; set { if (!Nullable.Equals(_tiempoactualizar, value)) { _tiempoactualizar = value; OnPropertyChanged(ci.TiempoActualizar); } } }
 
     /// <summary>
@@ -88,7 +88,7 @@ public class Tablapropiedad: DataTableBase
     [DebuggerBrowsable(DebuggerBrowsableState.Never)] private sbyte _mysql2sqlite = 0;
     [DebuggerBrowsable(DebuggerBrowsableState.Never)] private sbyte _publico = 0;
     /// <summary>
-    /// Null until set, matching the NULL insert default.
+    /// Null until set.
     /// </summary>
     [DebuggerBrowsable(DebuggerBrowsableState.Never)] private DateTime? _tiempoactualizar;
 }
