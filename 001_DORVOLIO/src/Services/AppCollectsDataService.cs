@@ -65,7 +65,9 @@ namespace DORVOLIO.Services
                     .Page(页码, 分页数量);
                 // The async path is awaited inside an async void method, so a failing query cannot
                 // be caught by the caller.
+                var 代次 = 查询代次;
                 var items = isAsync搜索 ? await selectDto.ToListAsync() : selectDto.ToList();
+                if (代次 != 查询代次) return;
 
                 foreach (var item in items)
                 {
