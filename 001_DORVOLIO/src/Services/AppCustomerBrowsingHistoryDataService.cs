@@ -62,7 +62,9 @@ namespace DORVOLIO.Services
                     .OrderByDescending(a => a.ID)
                     .Count(out 记录数量)
                     .Page(页码, 分页数量);
+                var 代次 = 查询代次;
                 var items = isAsync搜索 ? await selectDto.ToListAsync() : selectDto.ToList();
+                if (代次 != 查询代次) return;
 
                 // Each row goes into both lists so they stay in step.
                 foreach (var item in items)
