@@ -67,7 +67,9 @@ namespace DORVOLIO.Services
 				.OrderBy(a=>a.Sort.Length)
 				.OrderBy(a => a.Sort)
 				.Count(out 记录数量).Page(this.页码, this.分页数量);
+			var 代次 = 查询代次;
 			var items = isAsync搜索 ? await selectDto.ToListAsync() : selectDto.ToList();
+			if (代次 != 查询代次) return;
 			foreach(var 单项 in items)
 			{
 				单项.CarouselList = 单项.CarouselList ?? new List<AppCarouselList>();
