@@ -71,7 +71,9 @@ namespace DORVOLIO.Services
                     .OrderByDescending(a=>a.UserID)
                     .Count(out 记录数量)
                     .Page(页码, 分页数量);
+                var 代次 = 查询代次;
                 var items = isAsync搜索 ? await selectDto.ToListAsync() : selectDto.ToList() ;
+                if (代次 != 查询代次) return;
 
                 // Rows are appended, not replacing what the lists already hold.
                 foreach (var item in items)
