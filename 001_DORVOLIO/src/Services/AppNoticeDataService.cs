@@ -71,7 +71,9 @@ namespace DORVOLIO.Services
                 .OrderBy(a => a.AppNoticeID)
                 .Count(out 记录数量).Page(页码, 分页数量);
             // isAsync搜索 picks an awaited or a blocking load of the same query.
+            var 代次 = 查询代次;
             var items = isAsync搜索 ? await selectDto.ToListAsync() : selectDto.ToList();
+            if (代次 != 查询代次) return;
             // Each row goes into both _itemList and ItemListOb, so the two stay in step.
             foreach (var item in items)
             {
