@@ -84,6 +84,7 @@ namespace DORVOLIO.Services
             var isdefault = string.IsNullOrEmpty(公共.appSetting.CategoriesOrderBy);
             // Ordering is applied before Count and Page so each page holds a stable slice of the
             // full sorted result.
+            var 代次 = 查询代次;
             var items = isAsync搜索 ? await selectDto
             .OrderBy(a=>a.CategoryName2)
             .OrderBy(a=>a.CategoryName)
@@ -101,6 +102,7 @@ namespace DORVOLIO.Services
             .Count(out this.记录数量)
             .Page(this.页码, this.分页数量)
             .ToList();
+            if (代次 != 查询代次) return;
 
             foreach (var item in items)
             {
@@ -190,6 +192,7 @@ namespace DORVOLIO.Services
             }
             var isdefault = string.IsNullOrEmpty(公共.appSetting.CategoriesOrderBy);
 
+            var 代次 = 查询代次;
             var items = isAsync搜索 ? await selectDto
             .OrderBy(a => a.CategoryName2)
             .OrderBy(a => a.CategoryName)
@@ -204,6 +207,7 @@ namespace DORVOLIO.Services
             .Count(out this.记录数量)
             .Page(this.页码, this.分页数量)
             .ToList();
+            if (代次 != 查询代次) return;
 
             foreach (var item in items)
             {
@@ -267,12 +271,14 @@ namespace DORVOLIO.Services
             var selectDto = Fsql.Select<CategoriesParents>()
                 .WhereIf(!string.IsNullOrEmpty(SearchText), a => a.CategoryParentName.Contains(SearchText)).OrderByDescending(a => a.CategoryParentID);
 
+            var 代次 = 查询代次;
             var items = isAsync搜索 ? await selectDto.Count(out this.记录数量)
                 .Page(this.页码, this.分页数量)
                 .ToListAsync()
             : selectDto.Count(out this.记录数量)
                 .Page(this.页码, this.分页数量)
                 .ToList();
+            if (代次 != 查询代次) return;
            
 
             foreach (var item in items)
