@@ -79,7 +79,9 @@ namespace DORVOLIO.Services {
                 || a.members.Name.Contains(SearchText)
                 || a.members.memberLevel.Name.Contains(SearchText)
                 ).WhereIf(!ShowAll, a => a.CouponUsedGuid == null).OrderByDescending(a => a.CouponListID).Count(out 记录数量).Page(页码, 分页数量);
+            var 代次 = 查询代次;
             var items = isAsync搜索 ? await selectDto.ToListAsync() : selectDto.ToList();
+            if (代次 != 查询代次) return;
             foreach (CouponList item in items) {
                 _itemList.Add(item);
                 ItemListOb.Add(item);
