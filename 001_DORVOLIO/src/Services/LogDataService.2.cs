@@ -112,7 +112,9 @@ namespace DORVOLIO.Services
             // Count(out 记录数量) is taken before Page, so 记录数量 holds the total match count rather
             // than the page length. Rows come newest ID first.
             selectDto.OrderByDescending(a => a.ID).Count(out 记录数量).Page(页码, 分页数量);
+            var 代次 = 查询代次;
             var items = isAsync搜索 ? await selectDto.ToListAsync() : selectDto.ToList();
+            if (代次 != 查询代次) return;
             foreach (var item in items)
             {
                 _itemList.Add(item);
