@@ -45,7 +45,9 @@ namespace DORVOLIO.Services {
             // Count runs before Page, so 记录数量 is the full number of levels, independent of the
             // current page.
             var selectDto = Fsql.Select<MemberLevel>().OrderByDescending(a => a.EndValue).Count(out 记录数量).Page(页码, 分页数量);
+            var 代次 = 查询代次;
             var items = isAsync搜索 ? await selectDto.ToListAsync() : selectDto.ToList();
+            if (代次 != 查询代次) return;
             foreach (MemberLevel item in items) {
                 _itemList.Add(item);
                 ItemListOb.Add(item);
