@@ -21,7 +21,9 @@ namespace DORVOLIO.Services {
             // Limit(1) overrides the page size, so at most one row, the lowest ID, is returned;
             // 记录数量 still counts every row.
             var selectDto = Fsql.Select<MemberVoucherPlot>().Count(out 记录数量).Page(页码, 分页数量).OrderBy(a => a.ID).Limit(1);
+            var 代次 = 查询代次;
             var items = isAsync搜索 ? await selectDto.ToListAsync() : selectDto.ToList();
+            if (代次 != 查询代次) return;
             foreach (MemberVoucherPlot item in items) {
                 _itemList.Add(item);
                 ItemListOb.Add(item);
