@@ -129,11 +129,13 @@ namespace DORVOLIO.Services {
 
             List<MiniOrders> items;
 
+            var 代次 = 查询代次;
             if (isAsync搜索)
                 items = await selectDto.ToListAsync();
 
             else
                 items = selectDto.ToList();
+            if (代次 != 查询代次) return;
 
             // These edits change the loaded entities for display. Remark is made non-null before
             // Replace. An empty Adder is rebuilt as "Street,City,Province". CompanyName "A" with
