@@ -122,8 +122,10 @@ namespace DORVOLIO.Services
                 .Count(out 记录数量)
                 .Page(页码, 分页数量);
             List<MiniOrderDetails> items;
+            var 代次 = 查询代次;
             if (isAsync搜索) items = await selectDto.ToListAsync();
             else items = selectDto.ToList();
+            if (代次 != 查询代次) return;
             foreach (MiniOrderDetails item in items)
             {
                 itemList.Add(item);
