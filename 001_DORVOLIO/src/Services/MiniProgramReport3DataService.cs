@@ -36,6 +36,7 @@ FROM    MiniOrdersDetails INNER JOIN
 
 
             List<MiniReports3> items;
+            var 代次 = 查询代次;
             if (isAsync搜索)
             {
                 // Unlike the date-filtered ranking, this query has no date range and counts only
@@ -44,6 +45,7 @@ FROM    MiniOrdersDetails INNER JOIN
             }
             else
                 items = Fsql.Select<MiniReports3>().WithSql(sqlstr).OrderByDescending(a => a.Quantity).ToList();
+            if (代次 != 查询代次) return;
 
 
             // Rows are appended to both lists and never cleared first, so a repeated query adds to
