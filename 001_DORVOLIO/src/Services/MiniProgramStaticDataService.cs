@@ -167,6 +167,7 @@ FROM    MiniOrdersDetails INNER JOIN
             var selectDto = base.Fsql.Select<MiniReports>().WithSql(sqlstr.Replace("BETWEEN 'date1' and 'date2'", wheresql)).OrderBy("CONVERT(VARCHAR(10), OrderDate, 121)");
 
             List<MiniReports> items;
+            var 代次 = 查询代次;
             if (isAsync搜索)
             {
                 items = await selectDto.ToListAsync();
@@ -175,6 +176,7 @@ FROM    MiniOrdersDetails INNER JOIN
             else
 
                 items = selectDto.ToList();
+            if (代次 != 查询代次) return;
 
             foreach (var item in items)
             {
