@@ -43,8 +43,10 @@ namespace DORVOLIO.Services
                 .Count(out 记录数量)
                 .Page(页码, 分页数量);
             List<MiniUsersAddres> items;
+            var 代次 = 查询代次;
             if (isAsync搜索) items = await selectDto.ToListAsync();
             else items = selectDto.ToList();
+            if (代次 != 查询代次) return;
 
             foreach (MiniUsersAddres item in items)
             {
