@@ -118,9 +118,11 @@ namespace DORVOLIO.Services
                 .OrderBy(a => a.username.Length)
                 .OrderBy(a => a.username)
                 .Count(out 记录数量).Page(页码, 分页数量);
+            var 代次 = 查询代次;
             var items = isAsync搜索
                ? await selectDto.ToListAsync()
                : selectDto.ToList();
+            if (代次 != 查询代次) return;
             foreach (var item in items)
             {
                 _itemList.Add(item);
