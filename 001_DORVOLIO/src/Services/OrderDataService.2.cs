@@ -88,7 +88,9 @@ namespace DORVOLIO.Services
                     .OrderByDescending(a => a.OrderID)
                     .Count(out 记录数量)
                     .Page(页码, 分页数量);
+            var 代次 = 查询代次;
             var items = isAsync搜索 ? await selectDto.ToListAsync() : selectDto.ToList();
+            if (代次 != 查询代次) return;
             foreach (var item in items)
             {
                 // Display names are copied only when the included relation loaded. Otherwise
