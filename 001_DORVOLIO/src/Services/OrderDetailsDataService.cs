@@ -319,10 +319,12 @@ namespace DORVOLIO.Services
                      .Page(页码, 分页数量);
 
                 List<OrderDetailsLite> items;
+                var 代次 = 查询代次;
                 if (isAsync搜索)
                     items = await selectDto.ToListAsync();
                 else
                     items = selectDto.ToList();
+                if (代次 != 查询代次) return;
 
                 foreach (var item in items)
                 {
