@@ -840,7 +840,9 @@ namespace DORVOLIO.Services
                               .OrderBy(OrderBy != "Location", OrderBy)
                               .OrderBy(OrderBy!="BarCode", a => a.BarCode).Count(out 记录数量)
                               .Page(页码, 分页数量);
+                var 代次 = 查询代次;
                 datasbcq = isAsync搜索 ? await select.ToListAsync() : select.ToList();
+                if (代次 != 查询代次) return;
 
             }
             else
