@@ -74,7 +74,9 @@ namespace DORVOLIO.Services
 
             // Being async void, the await returns to the caller before the rows are added, and any
             // exception cannot be caught by that caller.
+            var 代次 = 查询代次;
             var items = isAsync搜索 ? await selectDto.ToListAsync() : selectDto.ToList();
+            if (代次 != 查询代次) return;
 
             foreach (var item in items)
             {
