@@ -137,9 +137,11 @@ namespace DORVOLIO.Services
             // isAsync搜索 picks the awaited or the blocking call. Since the method is async void,
             // the caller cannot await it, and an exception after the await cannot reach the
             // caller.
+            var 代次 = 查询代次;
             var tables = isAsync搜索
                 ? await select.ToListAsync()
                 : select.ToList();
+            if (代次 != 查询代次) return;
 
             //合并客户信息和订单信息
             var result = tickets.Where(a => a.CustomerID != null).ToList();
