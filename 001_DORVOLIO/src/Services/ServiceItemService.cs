@@ -62,7 +62,9 @@ public class ServiceItemService : BaseService<ServiceItem>, ServiceCollectionExt
           || a.Employee.Contains(SearchText)
           ).WhereIf(日期范围, a => a.ServiceDate.Between(起始日期, 结束日期)).OrderBy(a => a.ID).Count(out 记录数量)
           .Page(页码, 分页数量);
+        var 代次 = 查询代次;
         var items = isAsync搜索 ? await selectDto.ToListAsync() : selectDto.ToList();
+        if (代次 != 查询代次) return;
         foreach (var item in items)
         {
 
