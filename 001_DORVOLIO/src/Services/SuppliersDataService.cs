@@ -51,7 +51,9 @@ public class SuppliersDataService : BaseService<SuppliersLite>, ServiceCollectio
         var selectDto = Fsql.Select<SuppliersLite>().WhereIf(!string.IsNullOrEmpty(SearchText), a => a.CompanyName.Contains(SearchText)
           || a.ContactName.Contains(SearchText)).OrderByDescending(a => a.CompanyName).Count(out 记录数量)
                         .Page(页码, 分页数量);
+        var 代次 = 查询代次;
         var items = isAsync搜索 ? await selectDto.ToListAsync() : selectDto.ToList();
+        if (代次 != 查询代次) return;
         foreach (var item in items)
         {
             item.CompanyName = item.CompanyName ?? "";
