@@ -71,7 +71,9 @@ namespace DORVOLIO.Services
         {
             var selectDto = Fsql.Select<CustomersLite>()
                 .Where(a => a.username == vipenter.Username && a.pw == vipenter.Pw && a.app == true).Count(out 记录数量).Page(页码, 分页数量);
+            var 代次 = 查询代次;
             var items = isAsync搜索 ? await selectDto.ToListAsync() : selectDto.ToList();
+            if (代次 != 查询代次) return;
             foreach (var item in items)
             {
                 _itemList.Add(item);
