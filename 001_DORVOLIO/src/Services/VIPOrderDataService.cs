@@ -111,10 +111,12 @@ namespace DORVOLIO.Services
             .Include(a => a.Employes1)
             .OrderByDescending(a => a.OrderID).Count(out 记录数量).Page(页码, 分页数量);
             List<OrdersLite> items;
+            var 代次 = 查询代次;
             if (isAsync搜索)
                 items = await selectDto.ToListAsync();
             else
                 items = selectDto.ToList(); 
+            if (代次 != 查询代次) return;
             foreach (OrdersLite item in items)
             {
                 // Company and employee names are copied from the included navigations, and a
