@@ -242,7 +242,9 @@ namespace DORVOLIO.Services
                   .WhereIf(!string.IsNullOrEmpty(SearchText), a => a.BarCode.Contains(SearchText) || a.UserCode.Contains(SearchText) || a.ProductName.Contains(SearchText))
                   .Where(a => a.OrderID == OrderID)
                     .OrderBy(a => a.BarCode);
+                var 代次 = 查询代次;
                 var list = isAsync搜索 ? await p.Count(out 记录数量).Page(页码, 分页数量).ToListAsync() : p.Count(out 记录数量).Page(页码, 分页数量).ToList();
+                if (代次 != 查询代次) return;
 
                 foreach (var oneItem in list)
                 {
