@@ -52,7 +52,9 @@ namespace DORVOLIO.Services
                 .OrderByDescending(a => a.Growth)
                 .Count(out 记录数量)
             .Page(页码, 分页数量);
+            var 代次 = 查询代次;
             List<WxUsers> items = isAsync搜索 ? await selectDto.ToListAsync() : selectDto.ToList();
+            if (代次 != 查询代次) return;
             foreach (var item in items)
             {
                 _itemList.Add(item);
