@@ -67,7 +67,7 @@ namespace DORVOLIO.Services
             .WhereIf(过滤隐藏, a => a.Hide == false)
             .WhereIf(过滤库存, a => a.Quantity >= 过滤库存数量)
             .WhereIf(!string.IsNullOrWhiteSpace(查找关键字) && arrs.Any() && arrs.Count() == 1, a => a.BatchCode.Contains(查找关键字) || a.ProductsNamePrices.UserCode.Contains(查找关键字) || a.ProductsNamePrices.BarCode.Contains(查找关键字) || a.ProductsNamePrices.ProductName.Contains(查找关键字))
-            .WhereIf(arrs.Any() && arrs.Count() > 1, a => arrs.Contains(a.BatchCode) && arrs.Contains(a.ProductsNamePrices.BarCode))
+            .WhereIf(arrs.Any() && arrs.Count() > 1, a => arrs.Contains(a.BatchCode) || arrs.Contains(a.ProductsNamePrices.BarCode))
             .ToList();
             if (仅在途商品==false)
             {
