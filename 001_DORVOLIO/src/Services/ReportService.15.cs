@@ -145,7 +145,7 @@ namespace DORVOLIO.Services
 			}
 
 			// Splits on spaces, commas and full-width commas. One term matches by Contains;
-			// several terms need both the batch code and the barcode to be among them.
+			// several terms match a batch code or a barcode among them.
 			var arrs = (查找关键字 ?? "").Split (new[] { ' ', ',', '，' } , StringSplitOptions.RemoveEmptyEntries);
 
 			return fsql!.Select<ProductBatch> ().Include (a => a.ProductsNamePrices)
@@ -155,7 +155,7 @@ namespace DORVOLIO.Services
 				.WhereIf (过滤库存 , a => a.Quantity >= 过滤库存数量)
 				.WhereIf (! string.IsNullOrWhiteSpace (查找关键字) && arrs.Any () && arrs.Count () == 1 ,
 				a => a.BatchCode.Contains (查找关键字) || a.ProductsNamePrices!.UserCode.Contains (查找关键字) || a.ProductsNamePrices!.BarCode.Contains (查找关键字) || a.ProductsNamePrices!.ProductName.Contains (查找关键字))
-				.WhereIf (arrs.Any () && arrs.Count () > 1 , a => arrs.Contains (a.BatchCode) && arrs.Contains (a.ProductsNamePrices!.BarCode))
+				.WhereIf (arrs.Any () && arrs.Count () > 1 , a => arrs.Contains (a.BatchCode) || arrs.Contains (a.ProductsNamePrices!.BarCode))
 				.OrderBy (a => a.ProductID).OrderBy (a => a.ExpiryDate == null ? true : false).OrderBy (a => a.ExpiryDate).OrderBy (a => a.Quantity <= 0 ? true : false).OrderBy (a => a.AddDate).OrderBy (a => a.Quantity).OrderBy (a => a.BatchCode.Length).OrderBy (a => a.BatchCode)
 				.ToList ();
 
@@ -193,7 +193,7 @@ namespace DORVOLIO.Services
 				.WhereIf (仅进货 , a => a.Type == 批次管理使用类型.P进货验收 || a.Type == 批次管理使用类型.X销售出库)
 				.WhereIf (! string.IsNullOrWhiteSpace (查找关键字) && arrs.Any () && arrs.Count () == 1 ,
 				a => a.BatchCode.StartsWith (查找关键字) || a.ProductsNamePrices!.BarCode.StartsWith (查找关键字))
-				.WhereIf (arrs.Any () && arrs.Count () > 1 , a => arrs.Contains (a.BatchCode) && arrs.Contains (a.ProductsNamePrices!.BarCode));
+				.WhereIf (arrs.Any () && arrs.Count () > 1 , a => arrs.Contains (a.BatchCode) || arrs.Contains (a.ProductsNamePrices!.BarCode));
 		}
 
 	}
