@@ -155,13 +155,13 @@ namespace DORVOLIO.Services
             var arrs = (查找关键字 ?? "").Split(new[] { ' ', ',', '，' }, StringSplitOptions.RemoveEmptyEntries);
 
             // One term matches a substring of the batch code, user code, barcode or name. Several
-            // terms require both the batch code and the barcode to be among them.
+            // terms match a batch code or a barcode among them.
             return _fsql.Select<ProductBatch>().Include(a => a.ProductsNamePrices).WhereIf(pid !=0, a => a.ProductID == pid)
                     .WhereIf(过滤过期天数, a => (a.ExpiryDate.Value - DateTime.Now).Days > 过期天数)
                     .WhereIf(过滤隐藏, a => a.Hide == false)
                     .WhereIf(过滤库存, a => a.Quantity >= 过滤库存数量)
                     .WhereIf(!string.IsNullOrWhiteSpace(查找关键字) && arrs.Any() && arrs.Count() == 1, a => a.BatchCode.Contains(查找关键字) || a.ProductsNamePrices.UserCode.Contains(查找关键字) || a.ProductsNamePrices.BarCode.Contains(查找关键字) || a.ProductsNamePrices.ProductName.Contains(查找关键字))
-                    .WhereIf(arrs.Any() && arrs.Count() > 1, a => arrs.Contains(a.BatchCode) && arrs.Contains(a.ProductsNamePrices.BarCode))
+                    .WhereIf(arrs.Any() && arrs.Count() > 1, a => arrs.Contains(a.BatchCode) || arrs.Contains(a.ProductsNamePrices.BarCode))
                     .OrderBy(a => a.ProductID).OrderBy(a => a.ExpiryDate == null).OrderBy(a => a.ExpiryDate).OrderBy(a => a.Quantity <= 0).OrderBy(a => a.AddDate).OrderBy(a => a.Quantity).OrderBy(a => a.BatchCode.Length).OrderBy(a => a.BatchCode).ToList();
         }
 
@@ -178,7 +178,7 @@ namespace DORVOLIO.Services
                     .WhereIf(仅销售 == true, a => (int)a.Type == 1 || (int)a.Type == 2)
                     .WhereIf(仅进货 == true, a => (int)a.Type == 3 || (int)a.Type == 4)
                     .WhereIf(!string.IsNullOrWhiteSpace(查找关键字) && arrs.Any() && arrs.Count() == 1, a => a.BatchCode.StartsWith(查找关键字) || a.ProductsNamePrices.BarCode.StartsWith(查找关键字))
-                    .WhereIf(arrs.Any() && arrs.Count() > 1, a => arrs.Contains(a.BatchCode) && arrs.Contains(a.ProductsNamePrices.BarCode));
+                    .WhereIf(arrs.Any() && arrs.Count() > 1, a => arrs.Contains(a.BatchCode) || arrs.Contains(a.ProductsNamePrices.BarCode));
         }
     }
 }
