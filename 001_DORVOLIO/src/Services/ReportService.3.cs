@@ -142,7 +142,7 @@ namespace DORVOLIO.Services
                 {
                     var res = db.Select<OrderDetailsLite>().Where(a => a.Products.Option3 == 1).WhereIf(日期范围, a => a.OrdersLites.OrderDate.Between(起始日期, 结束日期)).WhereIf(状态 != null, a => a.OrdersLites.Status == 状态).ToList(a => a.OrderID);
                     查询 = 查询.WhereIf(仅空箱, a => res.Contains(a.OrderID));
-                    空箱统计 = db.Select<OrderDetailsLite>().Include(a => a.Products).Where(a => a.Products.Option3 == 1).GroupBy(a => new { a.Products.ProductName, a.Quantity, a.QuantityPerUnit }).ToList(a => new { a.Value.Products.ProductName, count = (int)(a.Sum(a.Value.Quantity * (a.Value.QuantityPerUnit == 0 ? 1 : a.Value.QuantityPerUnit))) });
+                    空箱统计 = db.Select<OrderDetailsLite>().Include(a => a.Products).Where(a => a.Products.Option3 == 1).WhereIf(日期范围, a => a.OrdersLites.OrderDate.Between(起始日期, 结束日期)).WhereIf(状态 != null, a => a.OrdersLites.Status == 状态).GroupBy(a => new { a.Products.ProductName }).ToList(a => new { a.Value.Products.ProductName, count = (int)(a.Sum(a.Value.Quantity * (a.Value.QuantityPerUnit == 0 ? 1 : a.Value.QuantityPerUnit))) });
                     //空箱统计,查询订单内是否存在空箱
                 }
                 else

@@ -19,7 +19,7 @@ namespace DORVOLIO.Services
         public string pcNameAndUid { get; set; }
 
         /// <summary>
-        /// Empty-box count per product, quantity and unit size, filled by 经营历程(仅空箱) and 空箱统计条件.
+        /// Empty-box count per product, filled by 经营历程(仅空箱), or per product, quantity and unit size, filled by 空箱统计条件.
         /// </summary>
         public IList 空箱统计 { get; set; }
 
