@@ -27,12 +27,11 @@ namespace DORVOLIO.Services
     public partial class ReportService : ServiceCollectionExtension.ITransientDependency
     {
         /// <summary>
-        /// ?? binds looser than the subtraction, so the balance is (SubTotal - Receivd) ?? 0.
-        /// Example: 50 - 30 gives 20. If either side is null the balance is 0, and the filter then
-        /// excludes the order.
+        /// A null Receivd counts as 0. Example: 50 - 30 gives 20, and 50 with nothing received
+        /// gives 50. A balance of 0 is excluded by the filter.
         /// </summary>
         public decimal Get欠款(int OrderID)
-        { return (多点数据选定 == null ? this._state.fsql : this._connector.ib连接数据(多点数据选定, 多点数据选定)).Select<OrdersLite>().Where((Expression<Func<OrdersLite, bool>>)(a => a.OrderID == OrderID && (a.SubTotal - a.Receivd ?? 0) != 0)).First<decimal>((Expression<Func<OrdersLite, decimal>>)(a => a.SubTotal - a.Receivd ?? 0)); }
+        { return (多点数据选定 == null ? this._state.fsql : this._connector.ib连接数据(多点数据选定, 多点数据选定)).Select<OrdersLite>().Where((Expression<Func<OrdersLite, bool>>)(a => a.OrderID == OrderID && (a.SubTotal - (a.Receivd ?? 0)) != 0)).First<decimal>((Expression<Func<OrdersLite, decimal>>)(a => a.SubTotal - (a.Receivd ?? 0))); }
         public void ORM保存单据(OrdersLite orders)
         {
             // When no store is selected the default connection is used. Otherwise the connection
