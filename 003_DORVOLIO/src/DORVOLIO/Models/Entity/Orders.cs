@@ -64,10 +64,10 @@ namespace DORVOLIO.Models.Entity
         /// <summary>
         /// 需付给供应商
         /// </summary>
-        [JsonProperty][Column(IsIgnore = true)] public decimal NeedPay { get { return (SubTotal - Receivd).GetValueOrDefault(); } }
+        [JsonProperty][Column(IsIgnore = true)] public decimal NeedPay { get { return SubTotal - (Receivd ?? 0); } }
         /// <summary>
         /// NeedPay above is SubTotal minus this value. SubTotal 100 and Receivd 30 give 70. A null
-        /// Receivd gives 0, not 100, because the subtraction is null.
+        /// Receivd counts as 0 and gives 100.
         /// </summary>
         [JsonProperty][Column(DbType = "decimal(19,4)")] public decimal? Receivd { get; set; }
         [JsonProperty][Column(StringLength = 50)] public string Status { get; set; }
