@@ -49,8 +49,8 @@ namespace DORVOLIO.Services
 
                     break;
             }
-            // TotalNeedPay is null-safe: if SubTotal or Receivd is null the result is 0, e.g.
-            // 25.00 - 20.00 = 5.00. A missing customer becomes CustomerID 1 and name "**".
+            // TotalNeedPay counts a null Receivd as 0, e.g. 25.00 - 20.00 = 5.00, and 25.00 with
+            // nothing received gives 25.00. A missing customer becomes CustomerID 1 and name "**".
             var result =
                  c.ToList(a => new Report分离式日报表()
                   {
@@ -70,7 +70,7 @@ namespace DORVOLIO.Services
                       AttachTax = a.AttachTax,
                       PayMode = a.PayMode,
                       UserID = string.Format("({0}){1}", a.EmployeeID, a.Employes1 != null ? (a.Employes1.UserID ?? "*") : "*"),
-                      TotalNeedPay = (decimal?)a.SubTotal - a.Receivd ?? 0.0M
+                      TotalNeedPay = a.SubTotal - (a.Receivd ?? 0.0M)
 
                   });
             return result;
