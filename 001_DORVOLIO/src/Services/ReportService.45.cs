@@ -130,9 +130,9 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
 				factura = new FacturasAlta.Factura(),
 				detalles = detalles
 			};
-			// Foreign customers reach this test with nif already cleared, so when this setting is
-			// on they are always sent as simplified invoices.
-			if (destinatario.CustomerID != 1 && _公共.appSetting.TicketBAIInvalidDataUseSimpleInvoice && string.IsNullOrWhiteSpace(destinatario.nif))
+			// Foreign customers reach this test with nif cleared, so their foreign document counts
+			// as the tax number here.
+			if (destinatario.CustomerID != 1 && _公共.appSetting.TicketBAIInvalidDataUseSimpleInvoice && string.IsNullOrWhiteSpace(destinatario.nif) && string.IsNullOrWhiteSpace(destinatario.documento_extranjero))
 			{
 				_log.sale(OrderID, pcNameAndUid + " TicketBAI客户税号不全自动转简易发票 ：nif " + destinatario.nif, 9999m, SysLog类型.EDIT, "导出TicketBAI");
 				facturasAlta.factura.FacturaTipo = FacturasAlta.FacturaTipo.Simplificada;
