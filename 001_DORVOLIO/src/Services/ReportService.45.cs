@@ -23,8 +23,9 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
 			if (uuid != "0" && uuid != null)
 			{
 				// A re-upload is allowed only when exactly one invoice row for this order is named
-				// "Retorno"; with none or with several, the existing invoice stands.
-				bool edited = fsql.Select<E_Invoice>().OrderByDescending(a => a.ID).Where(a => a.OrderID == OrderID && a.CustomerName == "Retorno").Count() == 1L;
+				// "Retorno" and it is the newest; otherwise the existing invoice stands.
+				bool edited = fsql.Select<E_Invoice>().OrderByDescending(a => a.ID).Where(a => a.OrderID == OrderID && a.CustomerName == "Retorno").Count() == 1L
+					&& fsql.Select<E_Invoice>().Where(a => a.OrderID == OrderID).OrderByDescending(a => a.ID).First(a => a.CustomerName) == "Retorno";
 				if (!edited)
 				{
 					_log.sale(OrderID, pcNameAndUid + " 电子发票已存在,不需要再次同步", 9999m, SysLog类型.EDIT, "导出TicketBAI");
