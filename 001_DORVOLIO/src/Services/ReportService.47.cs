@@ -160,9 +160,10 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
             if (existUUID != "0" && existUUID != null)
             {
                 // A stored invoice may be filed again only when exactly one "Retorno" row exists
-                // for the order. With none, or with two or more, the call stops here as a
+                // for the order and it is the newest. Otherwise the call stops here as a
                 // duplicate.
-                var isReturn = fsql.Select<E_Invoice>().OrderByDescending(a => a.ID).Where(a => a.OrderID == OrderID && a.CustomerName == "Retorno").Count() == 1;
+                var isReturn = fsql.Select<E_Invoice>().OrderByDescending(a => a.ID).Where(a => a.OrderID == OrderID && a.CustomerName == "Retorno").Count() == 1
+                    && fsql.Select<E_Invoice>().Where(a => a.OrderID == OrderID).OrderByDescending(a => a.ID).First(a => a.CustomerName) == "Retorno";
                 if (!isReturn)
                 {
                     // The order already has a filed invoice and no single return, so nothing is
