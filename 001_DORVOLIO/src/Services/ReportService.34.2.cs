@@ -33,8 +33,8 @@ namespace DORVOLIO.Services
 				{
 					var eInvoices = fsql.Select<E_Invoice>().OrderByDescending(a => a.ID).Where(a => a.OrderID == OrderID && a.CustomerName == "Retorno").Count();
 					// Re-upload is allowed only when exactly one "Retorno" invoice row exists for
-					// the order; zero or several rows stop it here.
-					if (eInvoices != 1)
+					// the order and it is the newest; otherwise it stops here.
+					if (eInvoices != 1 || fsql.Select<E_Invoice>().Where(a => a.OrderID == OrderID).OrderByDescending(a => a.ID).First(a => a.CustomerName) != "Retorno")
 					{
 						_log.sale(OrderID, $"{pcNameAndUid} 电子发票已存在,不需要再次同步", 9999, SysLog类型.接口log, "导出TicketBAI");
 						return new FacturasRespone() { ErrorCode = 1, Error = "电子发票已存在,不需要再次同步" };
