@@ -123,6 +123,7 @@ namespace DORVOLIO.Services
                 // return.
                 if (detalles.Where(a => a.Quantity < 0).Any())
                 {
+                    _fsql.Update<OrdersLite>().Set(a => a.EInvoiceUUID, null).Where(a => a.OrderID == OrderID).ExecuteAffrows();
                     return new PeruEInvoiceRespone() { ErrorCodigo = -666, ErrorDescripcion = "Es ticket DEVOLUCION [退货单]" };
                 }
                 // isTaxFree is true for the B2C, B2G and export tax types. For these, lines are
