@@ -165,9 +165,10 @@ namespace DORVOLIO.Services
               
 
                 // Any negative line quantity marks a return even when the subtotal is positive.
-                // Unlike the rejections above, this one leaves EInvoiceUUID at "0".
+                // Like the rejections above, this one clears EInvoiceUUID back to null.
                 if (producto.Any(a => a.Quantity < 0))
                 {
+                    oFSQL.Update<OrdersLite>().Set(a => a.EInvoiceUUID, null).Where(a => a.OrderID == OrderID).ExecuteAffrows();
                     return new EcuadorEInvoiceRespone()
                     {
                         ErrorCodigo = -666,
