@@ -159,7 +159,12 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
 
         // The status filter is skipped for null, "Null" or "all". When the filter applies, it also
         // requires an invoice number, with null counted as 0.
+        var 起始 = 起始日期.Date;
+        var 结束 = 结束日期.Date.AddDays(1);
+        var 有搜索号 = int.TryParse(搜索, out var 搜索号);
         var items1 = frm.Select<DORVOLIO.Models.Entity.OrdersLite>()
+            .WhereIf(!全部日期, a => a.OrderDate >= 起始 && a.OrderDate < 结束)
+            .WhereIf(有搜索号, a => a.OrderID == 搜索号)
             .WhereIf(状态 != null && 状态 != "Null" && 状态 != "all", a => a.Status == 状态)
             .WhereIf(状态 != null && 状态 != "Null" && 状态 != "all", a => (a.FacturaID ?? 0) > 0)
             .Where(a => (a.PriceBase + a.PriceIncTax + a.ValueAddTax) < a.SubTotal).OrderBy(a => a.OrderDate).OrderBy(a => a.OrderID)
@@ -207,8 +212,8 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
         var ordersLites = new List<DORVOLIO.Models.Entity.OrdersLite>();
         foreach (var item in logs)
         {
-            // Every selected order is set to 已结账, including those whose number failed to parse and
-            // still carry FacturaID 0.
+            // An order whose number failed to parse still carries FacturaID 0 and is left as it is.
+            if (item.OrdersMissingInvoiceNumberDtos.FacturaID == 0) continue;
             ordersLites.Add(new DORVOLIO.Models.Entity.OrdersLite()
             {
                 OrderID = item.OrderID.Value,
