@@ -112,9 +112,9 @@ namespace DORVOLIO.Tests
                 // an order id that does not exist has no lines: refused, nothing numbered
                 var none = await s.ServiceProvider.GetRequiredService<ReportService>().导出VeriFactu(id + 100, "B00000000", "PC");
                 Assert.Equal(1, none.ErrorCode);
-                // the raw calls: the invoice's data, its cancellation (once)
+                // the raw calls: the invoice's data, its cancellation (once), under the tax number it was filed with
                 var report = s.ServiceProvider.GetRequiredService<ReportService>();
-                var factura = """{"emisor":{"nif":"B12345678"},"factura":{"serie":"V","numero":1}}""";
+                var factura = """{"emisor":{"nif":"B00000000"},"factura":{"serie":"V","numero":1}}""";
                 Assert.Equal(12.1m, (decimal)Newtonsoft.Json.Linq.JObject.Parse(await report.VeriFactu_VerificarFactura(factura))["factura"]["importe_total"]);
                 Assert.Contains("\"Anulada\"", await report.VeriFactu_FacturaAnulacion(factura));
                 await Assert.ThrowsAsync<Exception>(() => report.VeriFactu_FacturaAnulacion(factura));
