@@ -88,6 +88,9 @@ namespace DORVOLIO.Tests
                 // with its one "Retorno" row the order is issued again
                 Assert.Equal(0, (await report.发票TicketBAI(id, "PC", "B00000000")).ErrorCode);
                 Assert.Equal("A/16", fsql.Select<OrdersLite>().Where(a => a.OrderID == id).First(a => a.EInvoiceNumber));
+                // and only once: the return is no longer the newest row
+                Assert.Equal(1, (await report.发票TicketBAI(id, "PC", "B00000000")).ErrorCode);
+                Assert.Equal("A/16", fsql.Select<OrdersLite>().Where(a => a.OrderID == id).First(a => a.EInvoiceNumber));
             }
             finally { listener.Stop(); }
         }
