@@ -231,6 +231,10 @@ namespace DORVOLIO.Tests
                 var sent = await report.GetWebserviceClient().EnviarAsync("token", "password", fsql.Select<E_Invoice>().First().RequestPanama);
                 Assert.Equal(200, sent.codigo);
                 Assert.StartsWith(url + "consultas?chFE=FE0101", sent.qr);
+                // a free line (no price) goes out as well and reaches the provider
+                var free = NewOrder(fsql, null);
+                fsql.Update<OrderDetailsLite>().Set(a => a.PriceBase, 0m).Set(a => a.PriceIncTax, 0m).Where(a => a.OrderID == free).ExecuteAffrows();
+                Assert.Contains("(100)", (await report.ExportPanamaEInvoice(free, "PC", "SHOP", "RUC")).ErrorDescripcion);
             }
             finally { listener.Stop(); }
         }
