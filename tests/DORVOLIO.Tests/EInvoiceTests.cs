@@ -91,6 +91,15 @@ namespace DORVOLIO.Tests
                 // and only once: the return is no longer the newest row
                 Assert.Equal(1, (await report.发票TicketBAI(id, "PC", "B00000000")).ErrorCode);
                 Assert.Equal("A/16", fsql.Select<OrdersLite>().Where(a => a.OrderID == id).First(a => a.EInvoiceNumber));
+
+                // a foreign buyer with a tax number keeps a full invoice where incomplete data turns simplified
+                s.ServiceProvider.GetRequiredService<GlobalValue>().appSetting.TicketBAIInvalidDataUseSimpleInvoice = true;
+                var foreign = NewOrder(fsql, null);
+                fsql.Insert(new CustomersLite { CompanyName = "Contado" }).ExecuteAffrows(); // customer 1, the walk-in
+                var buyer = (int)fsql.Insert(new CustomersLite { CompanyName = "Dupont", TaxNumber = "FR40303265045", Country = "FR" }).ExecuteIdentity();
+                fsql.Update<OrdersLite>().Set(a => a.CustomerID, buyer).Where(a => a.OrderID == foreign).ExecuteAffrows();
+                Assert.Equal(0, (await report.发票TicketBAI(foreign, "PC", "B00000000")).ErrorCode);
+                Assert.Equal("FR40303265045", fsql.Select<E_Invoice>().Where(a => a.OrderID == foreign).First().RequestTbai.destinatario.documento_extranjero);
             }
             finally { listener.Stop(); }
         }
