@@ -40,18 +40,18 @@ namespace DORVOLIO.Services
 
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string cqs = "Coupon";
+        private string _subDirectory = "Coupon";
         /// <summary>
         /// A change notification is raised only when the value actually differs under an ordinal
         /// comparison.
         /// </summary>
         public override string 子目录
         {
-            get => cqs;
+            get => _subDirectory;
             set
             {
-                if (string.Equals(cqs, value, StringComparison.Ordinal)) return;
-                cqs = value;
+                if (string.Equals(_subDirectory, value, StringComparison.Ordinal)) return;
+                _subDirectory = value;
                 OnPropertyChanged(nameof(子目录));
             }
         }

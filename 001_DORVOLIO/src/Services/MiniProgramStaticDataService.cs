@@ -17,9 +17,9 @@ namespace DORVOLIO.Services
     {
         private string pw;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        DateTime ddz = DateTime.Now.Date;
+        DateTime _date1 = DateTime.Now.Date;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        DateTime dea = DateTime.Now.Date;
+        DateTime _date2 = DateTime.Now.Date;
 
         public string PW
         {
@@ -127,13 +127,13 @@ FROM    MiniOrdersDetails INNER JOIN
         {
             get
             {
-                return ddz;
+                return _date1;
             }
             set
             {
                 // Change notification is raised only when the value actually differs.
-                if (DateTime.Equals(ddz, value)) return;
-                ddz = value;
+                if (DateTime.Equals(_date1, value)) return;
+                _date1 = value;
                 OnPropertyChanged(nameof(date1));
 
             }
@@ -143,12 +143,12 @@ FROM    MiniOrdersDetails INNER JOIN
         {
             get
             {
-                return dea;
+                return _date2;
             }
             set
             {
-                if (DateTime.Equals(dea, value)) return;
-                dea = value;
+                if (DateTime.Equals(_date2, value)) return;
+                _date2 = value;
                 OnPropertyChanged(nameof(date2));
 
             }

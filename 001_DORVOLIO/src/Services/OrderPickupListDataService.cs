@@ -34,12 +34,12 @@ namespace DORVOLIO.Services
         }
         public int OrderID
         {
-            get => idg;
+            get => _orderID;
             set
             {
-                if (idg == value)
+                if (_orderID == value)
                     return;
-                idg = value;
+                _orderID = value;
                 OnPropertyChanged(anz.OrderID);
             }
         }
@@ -115,7 +115,7 @@ namespace DORVOLIO.Services
             }
         }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private int idg;
+        private int _orderID;
         private bool myCheckUp = false;
     }
 }

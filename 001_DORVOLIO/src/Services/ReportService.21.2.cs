@@ -302,14 +302,14 @@ namespace DORVOLIO.Services
 
             [JsonProperty]
             [DisplayName("Total")]
-            public decimal SubTotal { get => ehd; set { if (Equals(ehd, value)) return; ehd = value; OnPropertyChanged(nameof(SubTotal)); } }
+            public decimal SubTotal { get => _subTotal; set { if (Equals(_subTotal, value)) return; _subTotal = value; OnPropertyChanged(nameof(SubTotal)); } }
             /// <summary>
             /// 不含税
             /// </summary>
             [AutoGenerateColumn(FormatString = "N2", Align = Alignment.Right, Visible = false)]
             [DisplayName("Base")]
             [JsonProperty]
-            public decimal? PriceBase { get => ehe; set { if (Equals(ehe, value)) return; ehe = value; OnPropertyChanged(nameof(PriceBase)); } }
+            public decimal? PriceBase { get => _priceBase; set { if (Equals(_priceBase, value)) return; _priceBase = value; OnPropertyChanged(nameof(PriceBase)); } }
             /// <summary>
             /// IVA
             /// </summary>
@@ -323,14 +323,14 @@ namespace DORVOLIO.Services
             [AutoGenerateColumn(FormatString = "N2", Align = Alignment.Right, Visible = false)]
             [DisplayName("REQ")]
             [JsonProperty]
-            public decimal? AttachTax { get => ehf; set { if (Equals(ehf, value)) return; ehf = value; OnPropertyChanged(nameof(AttachTax)); } }
+            public decimal? AttachTax { get => _attachTax; set { if (Equals(_attachTax, value)) return; _attachTax = value; OnPropertyChanged(nameof(AttachTax)); } }
             /// <summary>
             /// 地址
             /// </summary>
             [AutoGenerateColumn(Order = 4, TextEllipsis = true, Width = 80)]
             [JsonProperty]
             [DisplayName("地址")]
-            public string Address { get => ehg; set { if (Equals(ehg, value)) return; ehg = value; OnPropertyChanged(nameof(Address)); } }
+            public string Address { get => _address; set { if (Equals(_address, value)) return; _address = value; OnPropertyChanged(nameof(Address)); } }
 
 
         }

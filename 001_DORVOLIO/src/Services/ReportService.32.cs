@@ -22,12 +22,12 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
         [AutoGenerateColumn(FormatString = "N2", Align = Alignment.Right)]
         [DisplayName("Total")]
         [Newtonsoft.Json.JsonProperty]
-        public decimal SubTotal { get => ehe; set { if (decimal.Equals(ehe, value)) return; ehe = value; OnPropertyChanged(nameof(SubTotal)); } }
+        public decimal SubTotal { get => _subTotal; set { if (decimal.Equals(_subTotal, value)) return; _subTotal = value; OnPropertyChanged(nameof(SubTotal)); } }
 
         [AutoGenerateColumn(FormatString = "N2", Align = Alignment.Right, Visible = false)]
         [DisplayName("Base")]
         [Newtonsoft.Json.JsonProperty]
-        public decimal? PriceBase { get => ehf; set { if (Nullable.Equals(ehf, value)) return; ehf = value; OnPropertyChanged(nameof(PriceBase)); } }
+        public decimal? PriceBase { get => _priceBase; set { if (Nullable.Equals(_priceBase, value)) return; _priceBase = value; OnPropertyChanged(nameof(PriceBase)); } }
 
         [AutoGenerateColumn(FormatString = "N2", Align = Alignment.Right, Visible = false)]
         [DisplayName("IVA")]
@@ -49,23 +49,23 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
         [AutoGenerateColumn(FormatString = "N2", Align = Alignment.Right, Visible = false)]
         [DisplayName("REQ")]
         [Newtonsoft.Json.JsonProperty]
-        public decimal? AttachTax { get => ehg; set { if (Nullable.Equals(ehg, value)) return; ehg = value; OnPropertyChanged(nameof(AttachTax)); } }
+        public decimal? AttachTax { get => _attachTax; set { if (Nullable.Equals(_attachTax, value)) return; _attachTax = value; OnPropertyChanged(nameof(AttachTax)); } }
         /// <summary>
         /// 地址
         /// </summary>
         [AutoGenerateColumn(Order = 4, TextEllipsis = true, Width = 80)]
         [DisplayName("地址")]
         [Newtonsoft.Json.JsonProperty]
-        public string Address { get => ehh; set { if (String.Equals(ehh, value, StringComparison.Ordinal)) return; ehh = value; OnPropertyChanged(nameof(Address)); } }
+        public string Address { get => _address; set { if (String.Equals(_address, value, StringComparison.Ordinal)) return; _address = value; OnPropertyChanged(nameof(Address)); } }
         /// <summary>
         /// The three tax amounts start at 0 rather than null. SubTotal starts at its default of 0,
         /// and Address stays null.
         /// </summary>
         public ReportMOD347One()
         {
-            ehf = 0;
+            _priceBase = 0;
             _TaxC = 0;
-            ehg = 0;
+            _attachTax = 0;
         }
     }
     public class ReportMOD347OneF1 : ReportMOD347One

@@ -25,10 +25,10 @@ namespace DORVOLIO.Services
 
         public partial class ReportMOD347One
         {
-            private decimal ehe;
-            private decimal? ehf;
-            private decimal? ehg;
-            private string ehh;
+            private decimal _subTotal;
+            private decimal? _priceBase;
+            private decimal? _attachTax;
+            private string _address;
         }
 
         /// <summary>

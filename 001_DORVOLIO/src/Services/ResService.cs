@@ -84,14 +84,14 @@ namespace DORVOLIO.Services
         }
 
 
-        private string itf = "Client";
+        private string _subDirectory = "Client";
         public override string 子目录
         {
-            get { return itf; }
+            get { return _subDirectory; }
             set
             {
-                if (string.Equals(itf, value, System.StringComparison.Ordinal)) return;
-                itf = value;
+                if (string.Equals(_subDirectory, value, System.StringComparison.Ordinal)) return;
+                _subDirectory = value;
                 OnPropertyChanged(nameof(子目录));
             }
         }

@@ -22,7 +22,7 @@ namespace DORVOLIO.Services
             public const string 子目录 = "子目录";
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string jbp = "User";
+        private string _subDirectory = "User";
 
         /// <summary>
         /// 用户信息&门禁管理类
@@ -47,11 +47,11 @@ namespace DORVOLIO.Services
         /// </summary>
         public override string 子目录
         {
-            get => jbp;
+            get => _subDirectory;
             set
             {
-                if (jbp == value) return;
-                jbp = value;
+                if (_subDirectory == value) return;
+                _subDirectory = value;
                 OnPropertyChanged(anz.子目录);
             }
         }

@@ -52,16 +52,16 @@ namespace Britelix
         [JsonProperty, Column(IsPrimary = true)]
         public ushort ClaseID
         {
-            get => eyj;
+            get => _claseID;
             // Each setter raises the change event only when the value actually differs, so
             // assigning the same value again is silent.
-            set { if (eyj != value) { eyj = value; OnPropertyChanged(ci.ClaseID); } }
+            set { if (_claseID != value) { _claseID = value; OnPropertyChanged(ci.ClaseID); } }
         }
         [JsonProperty]
         public ushort AgenteID
         {
-            get => eyk;
-            set { if (eyk != value) { eyk = value; OnPropertyChanged(ci.AgenteID); } }
+            get => _agenteID;
+            set { if (_agenteID != value) { _agenteID = value; OnPropertyChanged(ci.AgenteID); } }
         }
         /// <summary>
         /// Flags use sbyte mapped to tinyint(1). They are not limited to 0 and 1 in C#, and several
@@ -70,14 +70,14 @@ namespace Britelix
         [JsonProperty, Column(DbType = "tinyint(1)")]
         public sbyte AutoEmailDocumento
         {
-            get => eyl;
-            set { if (eyl != value) { eyl = value; OnPropertyChanged(ci.AutoEmailDocumento); } }
+            get => _autoEmailDocumento;
+            set { if (_autoEmailDocumento != value) { _autoEmailDocumento = value; OnPropertyChanged(ci.AutoEmailDocumento); } }
         }
         [JsonProperty, Column(DbType = "tinyint(1)")]
         public sbyte Bloqueado
         {
-            get => eym;
-            set { if (eym != value) { eym = value; OnPropertyChanged(ci.Bloqueado); } }
+            get => _bloqueado;
+            set { if (_bloqueado != value) { _bloqueado = value; OnPropertyChanged(ci.Bloqueado); } }
         }
         /// <summary>
         /// Caracteres Mandarin
@@ -85,8 +85,8 @@ namespace Britelix
         [JsonProperty, Column(DbType = "tinyint(1)")]
         public sbyte ChinoProhibido
         {
-            get => eyn;
-            set { if (eyn != value) { eyn = value; OnPropertyChanged(ci.ChinoProhibido); } }
+            get => _chinoProhibido;
+            set { if (_chinoProhibido != value) { _chinoProhibido = value; OnPropertyChanged(ci.ChinoProhibido); } }
         }
         /// <summary>
         /// float(5,2) holds at most 999.99 in the column, with two decimals. A percentage such as
@@ -95,34 +95,34 @@ namespace Britelix
         [JsonProperty, Column(DbType = "float(5,2)")]
         public float Descuento
         {
-            get => eyo;
+            get => _descuento;
             // With float, NaN != NaN is true, so assigning NaN raises the change event every time,
             // even when NaN is already stored.
-            set { if (eyo != value) { eyo = value; OnPropertyChanged(ci.Descuento); } }
+            set { if (_descuento != value) { _descuento = value; OnPropertyChanged(ci.Descuento); } }
         }
         [JsonProperty, Column(DbType = "tinyint(1)")]
         public sbyte Extrajero
         {
-            get => eyp;
-            set { if (eyp != value) { eyp = value; OnPropertyChanged(ci.Extrajero); } }
+            get => _extrajero;
+            set { if (_extrajero != value) { _extrajero = value; OnPropertyChanged(ci.Extrajero); } }
         }
         [JsonProperty, Column(DbType = "float(5,2)")]
         public float FacturaDescuento
         {
-            get => eyq;
-            set { if (eyq != value) { eyq = value; OnPropertyChanged(ci.FacturaDescuento); } }
+            get => _facturaDescuento;
+            set { if (_facturaDescuento != value) { _facturaDescuento = value; OnPropertyChanged(ci.FacturaDescuento); } }
         }
         [JsonProperty, Column(DbType = "float(5,2)")]
         public float FacturaPorcentaje
         {
-            get => eyr;
-            set { if (eyr != value) { eyr = value; OnPropertyChanged(ci.FacturaPorcentaje); } }
+            get => _facturaPorcentaje;
+            set { if (_facturaPorcentaje != value) { _facturaPorcentaje = value; OnPropertyChanged(ci.FacturaPorcentaje); } }
         }
         [JsonProperty]
         public ushort ImprimirArticuloOrden
         {
-            get => eys;
-            set { if (eys != value) { eys = value; OnPropertyChanged(ci.ImprimirArticuloOrden); } }
+            get => _imprimirArticuloOrden;
+            set { if (_imprimirArticuloOrden != value) { _imprimirArticuloOrden = value; OnPropertyChanged(ci.ImprimirArticuloOrden); } }
         }
         /// <summary>
         /// Sobregiro permitido por proveedor - los hay de 3000 euros de sobregiro....
@@ -130,16 +130,16 @@ namespace Britelix
         [JsonProperty, Column(DbType = "decimal(18,4)")]
         public decimal MaxSobregiro
         {
-            get => eyt;
+            get => _maxSobregiro;
             // decimal.Equals ignores scale: 3000m equals 3000.0000m. A change of scale alone
             // raises no event and keeps the old representation.
-            set { if (!eyt.Equals(value)) { eyt = value; OnPropertyChanged(ci.MaxSobregiro); } }
+            set { if (!_maxSobregiro.Equals(value)) { _maxSobregiro = value; OnPropertyChanged(ci.MaxSobregiro); } }
         }
         [JsonProperty, Column(DbType = "tinyint(1)")]
         public sbyte NecesitaFactura
         {
-            get => eyu;
-            set { if (eyu != value) { eyu = value; OnPropertyChanged(ci.NecesitaFactura); } }
+            get => _necesitaFactura;
+            set { if (_necesitaFactura != value) { _necesitaFactura = value; OnPropertyChanged(ci.NecesitaFactura); } }
         }
         /// <summary>
         /// The column is NOT NULL, but the backing field starts as null. A new instance must get a
@@ -148,16 +148,16 @@ namespace Britelix
         [JsonProperty, Column(StringLength = 60, IsNullable = false)]
         public string NombreCN
         {
-            get => eyv;
+            get => _nombreCN;
             // The comparison is ordinal, so a change of letter case alone, for example "abc" to
             // "ABC", counts as a change and raises the event.
-            set { if (!string.Equals(eyv, value, StringComparison.Ordinal)) { eyv = value; OnPropertyChanged(ci.NombreCN); } }
+            set { if (!string.Equals(_nombreCN, value, StringComparison.Ordinal)) { _nombreCN = value; OnPropertyChanged(ci.NombreCN); } }
         }
         [JsonProperty, Column(StringLength = 60, IsNullable = false)]
         public string NombreES
         {
-            get => eyw;
-            set { if (!string.Equals(eyw, value, StringComparison.Ordinal)) { eyw = value; OnPropertyChanged(ci.NombreES); } }
+            get => _nombreES;
+            set { if (!string.Equals(_nombreES, value, StringComparison.Ordinal)) { _nombreES = value; OnPropertyChanged(ci.NombreES); } }
         }
         /// <summary>
         /// StringLength = -1 maps to an unbounded text column in FreeSql. IsNullable = false still
@@ -166,124 +166,124 @@ namespace Britelix
         [JsonProperty, Column(StringLength = -1, IsNullable = false)]
         public string Observacion
         {
-            get => eyx;
-            set { if (!string.Equals(eyx, value, StringComparison.Ordinal)) { eyx = value; OnPropertyChanged(ci.Observacion); } }
+            get => _observacion;
+            set { if (!string.Equals(_observacion, value, StringComparison.Ordinal)) { _observacion = value; OnPropertyChanged(ci.Observacion); } }
         }
         [JsonProperty, Column(DbType = "tinyint(1)")]
         public sbyte PrecioConIVA
         {
-            get => eyy;
-            set { if (eyy != value) { eyy = value; OnPropertyChanged(ci.PrecioConIVA); } }
+            get => _precioConIVA;
+            set { if (_precioConIVA != value) { _precioConIVA = value; OnPropertyChanged(ci.PrecioConIVA); } }
         }
         [JsonProperty]
         public ushort PrecioUsado
         {
-            get => eyz;
-            set { if (eyz != value) { eyz = value; OnPropertyChanged(ci.PrecioUsado); } }
+            get => _precioUsado;
+            set { if (_precioUsado != value) { _precioUsado = value; OnPropertyChanged(ci.PrecioUsado); } }
         }
         [JsonProperty, Column(DbType = "tinyint(1)")]
         public sbyte Privado
         {
-            get => eza;
-            set { if (eza != value) { eza = value; OnPropertyChanged(ci.Privado); } }
+            get => _privado;
+            set { if (_privado != value) { _privado = value; OnPropertyChanged(ci.Privado); } }
         }
         [JsonProperty]
         public ushort ReglaIVA
         {
-            get => ezb;
-            set { if (ezb != value) { ezb = value; OnPropertyChanged(ci.ReglaIVA); } }
+            get => _reglaIVA;
+            set { if (_reglaIVA != value) { _reglaIVA = value; OnPropertyChanged(ci.ReglaIVA); } }
         }
         [JsonProperty, Column(DbType = "tinyint(1)")]
         public sbyte REQ
         {
-            get => ezc;
-            set { if (ezc != value) { ezc = value; OnPropertyChanged(ci.REQ); } }
+            get => _REQ;
+            set { if (_REQ != value) { _REQ = value; OnPropertyChanged(ci.REQ); } }
         }
         [JsonProperty, Column(DbType = "tinyint(1)")]
         public sbyte REQREQIncluido
         {
-            get => ezd;
-            set { if (ezd != value) { ezd = value; OnPropertyChanged(ci.REQREQIncluido); } }
+            get => _REQREQIncluido;
+            set { if (_REQREQIncluido != value) { _REQREQIncluido = value; OnPropertyChanged(ci.REQREQIncluido); } }
         }
         [JsonProperty, Column(DbType = "tinyint(1)")]
         public sbyte SerSocio
         {
-            get => eze;
-            set { if (eze != value) { eze = value; OnPropertyChanged(ci.SerSocio); } }
+            get => _serSocio;
+            set { if (_serSocio != value) { _serSocio = value; OnPropertyChanged(ci.SerSocio); } }
         }
         [JsonProperty, Column(DbType = "tinyint(1)")]
         public sbyte SinIVA
         {
-            get => ezf;
-            set { if (ezf != value) { ezf = value; OnPropertyChanged(ci.SinIVA); } }
+            get => _sinIVA;
+            set { if (_sinIVA != value) { _sinIVA = value; OnPropertyChanged(ci.SinIVA); } }
         }
         [JsonProperty, Column(DbType = "tinyint(1)")]
         public sbyte SinIVAIVAIncluido
         {
-            get => ezg;
-            set { if (ezg != value) { ezg = value; OnPropertyChanged(ci.SinIVAIVAIncluido); } }
+            get => _sinIVAIVAIncluido;
+            set { if (_sinIVAIVAIncluido != value) { _sinIVAIVAIncluido = value; OnPropertyChanged(ci.SinIVAIVAIncluido); } }
         }
         [JsonProperty]
         public ushort TransportistaID
         {
-            get => ezh;
-            set { if (ezh != value) { ezh = value; OnPropertyChanged(ci.TransportistaID); } }
+            get => _transportistaID;
+            set { if (_transportistaID != value) { _transportistaID = value; OnPropertyChanged(ci.TransportistaID); } }
         }
         #region 字段
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private ushort eyj = default;
+        private ushort _claseID = default;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private ushort eyk = default;
+        private ushort _agenteID = default;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private sbyte eyl = default;
+        private sbyte _autoEmailDocumento = default;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private sbyte eym = default;
+        private sbyte _bloqueado = default;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private sbyte eyn = default;
+        private sbyte _chinoProhibido = default;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private float eyo = default;
+        private float _descuento = default;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private sbyte eyp = default;
+        private sbyte _extrajero = default;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private float eyq = default;
+        private float _facturaDescuento = default;
         /// <summary>
         /// FacturaPorcentaje starts at 100, not 0. A new record therefore invoices the full
         /// percentage until it is changed.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private float eyr = 100f;
+        private float _facturaPorcentaje = 100f;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private ushort eys = default;
+        private ushort _imprimirArticuloOrden = default;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private decimal eyt = 0.0000m;
+        private decimal _maxSobregiro = 0.0000m;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private sbyte eyu = default;
+        private sbyte _necesitaFactura = default;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string eyv; // 60
+        private string _nombreCN; // 60
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string eyw; // 60
+        private string _nombreES; // 60
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string eyx;
+        private string _observacion;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private sbyte eyy = -1;
+        private sbyte _precioConIVA = -1;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private ushort eyz = default;
+        private ushort _precioUsado = default;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private sbyte eza = default;
+        private sbyte _privado = default;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private ushort ezb = default;
+        private ushort _reglaIVA = default;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private sbyte ezc = default;
+        private sbyte _REQ = default;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private sbyte ezd = -1;
+        private sbyte _REQREQIncluido = -1;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private sbyte eze = default;
+        private sbyte _serSocio = default;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private sbyte ezf = default;
+        private sbyte _sinIVA = default;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private sbyte ezg = -1;
+        private sbyte _sinIVAIVAIncluido = -1;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private ushort ezh = default;
+        private ushort _transportistaID = default;
         #endregion
     }
 }

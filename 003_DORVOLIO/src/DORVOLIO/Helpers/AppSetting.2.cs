@@ -141,41 +141,41 @@ namespace DORVOLIO.Helpers
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private bool jih = true;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool jjb = true;
+        private bool _appShippingEnable = true;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool jjc = true;
+        private bool _appPaymentEnable = true;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool jjd = true;
+        private bool _appRegisterEnable = true;
         /// <summary>
         /// Enum defaults are set explicitly here. Renaming an enum member breaks any stored
         /// settings that refer to it by name.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private Enums.APP类别页面模式 jjq = Enums.APP类别页面模式.商品自动以3_4列方阵摆放;
+        private Enums.APP类别页面模式 _appCateMode = Enums.APP类别页面模式.商品自动以3_4列方阵摆放;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private Enums.APP下单页面模式 jjr = Enums.APP下单页面模式.仅显示菜单;
+        private Enums.APP下单页面模式 _appProductMode = Enums.APP下单页面模式.仅显示菜单;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private Enums.APP订单格式 jjs = Enums.APP订单格式.外卖订单;
+        private Enums.APP订单格式 _appOrderDetailsFormat = Enums.APP订单格式.外卖订单;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private Enums.APP订单表头格式 jjt = Enums.APP订单表头格式.显示地址和电话;
+        private Enums.APP订单表头格式 _appOrderDetailsStyle = Enums.APP订单表头格式.显示地址和电话;
         
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string jjv = "DESARROLLO";
+        private string _sageDatabasePrefix = "DESARROLLO";
         
         /// <summary>
         /// This starts as an empty string rather than null, so callers can use string members on it
         /// without a null check.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string jkb = "";
+        private string _appOrderDetailsCellCssclass = "";
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private Enums.商品多语言分隔方式 jki = Enums.商品多语言分隔方式.无;
+        private Enums.商品多语言分隔方式 _multiLanguagesProductNameSplitbefore = Enums.商品多语言分隔方式.无;
         /// <summary>
         /// This is a comma-separated list. Splitting on ',' yields five entries ("0" to "4"), and a
         /// trailing comma would add an empty entry.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string jkj = "0,1,2,3,4";
+        private string _appProductListOrderByButtons = "0,1,2,3,4";
         
         /// <summary>
         /// This is also comma-separated: four entries, "1", "2", "3" and "5". The missing "4" is
@@ -421,39 +421,39 @@ namespace DORVOLIO.Helpers
         /// when it is split.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string jty = "PostalCode,OrderID";
+        private string _pickupListOrderBy = "PostalCode,OrderID";
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string jtz = "BarCode";
+        private string _pickupOrderBy = "BarCode";
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private int jug = 2;
+        private int _receiptsTotalTextRightSpaces = 2;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private int juh = 0;
+        private int _useTicketFormat = 0;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool jup = true;
+        private bool _voucherUseCeil = true;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private int jus = 2;
+        private int _voucherDecimal = 2;
         /// <summary>
         /// The default is two spaces, not an empty string. Trimming it would change the result to
         /// "".
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string jve = "  ";
+        private string _taxInfoA4Spaces = "  ";
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool jvf = true;
+        private bool _a4FormatAdaptive = true;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool jvg = true;
+        private bool _printTaxRateUsePercentageFormat = true;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string jvi = "TemplateOrderA4";
+        private string _templateOrderA4 = "TemplateOrderA4";
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string jvj = "TemplateInvoiceA4";
+        private string _templateInvoiceA4 = "TemplateInvoiceA4";
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private int jvn = 11;
+        private int _autoFitStartRow = 11;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool jvo = true;
+        private bool _templateOrderA4Preview = true;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool jvp = true;
+        private bool _templateOrderA4PreviewWithSumatraPDF = true;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private bool jvw = true;
@@ -549,66 +549,66 @@ namespace DORVOLIO.Helpers
 
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private int jzg = 3;
+        private int _alertCenterInv = 3;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool jzi = true;
-
-
-        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private int jzs = 200;
+        private bool _keepDatabaseLogInSimpleMode = true;
 
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool jzx = true;
+        private int _lotteryConsolationValue = 200;
+
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool jzz = true;
+        private bool _enableShortcutsInvoice = true;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private bool _showNotFoundAlert = true;
 
         /// <summary>
         /// 1000000 is well below int.MaxValue (2147483647). Multiplying it by anything above 2147
         /// would overflow, however.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private int kac = 1000000;
+        private int _productQuantityMax = 1000000;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool kah = true;
+        private bool _orderCellDbClickEditProduct = true;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool kav = true;
+        private bool _visaAmountCannotGreaterThanReceivable = true;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool kay = true;
+        private bool _orderReturnOnlyPositiveAmount = true;
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool kbi = true;
+        private bool _orderEditModifyMachineName = true;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool kbj = true;
+        private bool _orderSubtotalUseOldMethod = true;
         /// <summary>
         /// This is a one-character marker string, "@".
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string kbn = "@";
+        private string _forciblyNotDtoIDtoII = "@";
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool kbr = true;
+        private bool _enableDtoIIWhenNotZero = true;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool kbt = true;
+        private bool _enableDtoIIWithStarProducts = true;
 
         /// <summary>
         /// These two start empty, so code reading them must treat "" as "not set".
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string kbu = "";
+        private string _forciblyNotDtoICategories = "";
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string kbv = "";
+        private string _forciblyNotDtoIICategories = "";
 
         /// <summary>
         /// Almost every boolean in this class defaults to true. A new flag that should start off
         /// needs an explicit false, as the first field does.
         /// </summary>
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool kcc = true;
+        private bool _ordersListShowNeedPay = true;
     }
 }

@@ -16,18 +16,18 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.默认平台,分组 = 设置分组.默认)]
     public bool LockVIPDatas
     {
-        get => jtu;
+        get => _lockVIPDatas;
         set
         {
             // For strings, == compares content, so assigning an equal string from another instance
             // raises nothing, and null to null also returns here. Without this check, saving an
             // unchanged admin form would report every field as changed.
-            if (jtu == value)return;
+            if (_lockVIPDatas == value)return;
             // The old value is read through the getter rather than the field, so it is exactly
             // what callers saw before the set. It must be read before the field is written;
             // otherwise old and new would always be equal. Every setter below repeats this order.
             object oldValue = LockVIPDatas;
-            jtu = value;
+            _lockVIPDatas = value;
             // oldValue and newValue are declared object, so bool and int values reach
             // OnPropertyChanged boxed. A handler comparing them needs Equals, because == on two
             // boxed objects compares references and would report every change as different.
@@ -39,12 +39,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.默认平台,分组 = 设置分组.默认)]
     public string GuestID
     {
-        get => jtv;
+        get => _guestID;
         set
         {
-            if (jtv == value)return;
+            if (_guestID == value)return;
             object oldValue = GuestID;
-            jtv = value;
+            _guestID = value;
             object newValue = GuestID;
             OnPropertyChanged(nameof(GuestID), oldValue, newValue);
         }
@@ -56,12 +56,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [DisplayName("默认注册email后缀")]
     public string Email
     {
-        get => jtw;
+        get => _email;
         set
         {
-            if (jtw == value)return;
+            if (_email == value)return;
             object oldValue = Email;
-            jtw = value;
+            _email = value;
             object newValue = Email;
             OnPropertyChanged(nameof(Email), oldValue, newValue);
         }
@@ -69,12 +69,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [DisplayName("默认Code")]
     public string Code
     {
-        get => jtx;
+        get => _code;
         set
         {
-            if (jtx == value)return;
+            if (_code == value)return;
             object oldValue = Code;
-            jtx = value;
+            _code = value;
             object newValue = Code;
             OnPropertyChanged(nameof(Code), oldValue, newValue);
         }
@@ -87,12 +87,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.默认平台,分组 = 设置分组.默认)]
     public string PickupListOrderBy
     {
-        get => jty;
+        get => _pickupListOrderBy;
         set
         {
-            if (jty == value)return;
+            if (_pickupListOrderBy == value)return;
             object oldValue = PickupListOrderBy;
-            jty = value;
+            _pickupListOrderBy = value;
             object newValue = PickupListOrderBy;
             OnPropertyChanged(nameof(PickupListOrderBy), oldValue, newValue);
         }
@@ -104,12 +104,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [DisplayName("配货单据排序: UserCode,BarCode,ProductName2,Location,a__ProductsDtoName2s.[ProductName2]")]
     public string PickupOrderBy
     {
-        get => jtz;
+        get => _pickupOrderBy;
         set
         {
-            if (jtz == value)return;
+            if (_pickupOrderBy == value)return;
             object oldValue = PickupOrderBy;
-            jtz = value;
+            _pickupOrderBy = value;
             object newValue = PickupOrderBy;
             OnPropertyChanged(nameof(PickupOrderBy), oldValue, newValue);
         }
@@ -118,12 +118,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.默认平台,分组 = 设置分组.默认)]
     public bool UseLiteCategoriesBar
     {
-        get => jua;
+        get => _useLiteCategoriesBar;
         set
         {
-            if (jua == value)return;
+            if (_useLiteCategoriesBar == value)return;
             object oldValue = UseLiteCategoriesBar;
-            jua = value;
+            _useLiteCategoriesBar = value;
             object newValue = UseLiteCategoriesBar;
             OnPropertyChanged(nameof(UseLiteCategoriesBar), oldValue, newValue);
         }
@@ -132,12 +132,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票, 分组 = 设置分组.小票, 子分组 = "小票")]
     public bool TicketWithJsonRemark
     {
-        get => jub;
+        get => _ticketWithJsonRemark;
         set
         {
-            if (jub == value)return;
+            if (_ticketWithJsonRemark == value)return;
             object oldValue = TicketWithJsonRemark;
-            jub = value;
+            _ticketWithJsonRemark = value;
             object newValue = TicketWithJsonRemark;
             OnPropertyChanged(nameof(TicketWithJsonRemark), oldValue, newValue);
         }
@@ -146,12 +146,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票, 分组 = 设置分组.小票, 子分组 = "小票")]
     public bool TicketClientDataII
     {
-        get => juc;
+        get => _ticketClientDataII;
         set
         {
-            if (juc == value)return;
+            if (_ticketClientDataII == value)return;
             object oldValue = TicketClientDataII;
-            juc = value;
+            _ticketClientDataII = value;
             object newValue = TicketClientDataII;
             OnPropertyChanged(nameof(TicketClientDataII), oldValue, newValue);
         }
@@ -160,12 +160,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票, 分组 = 设置分组.小票, 子分组 = "小票")]
     public bool TicketWithRemark
     {
-        get => jud;
+        get => _ticketWithRemark;
         set
         {
-            if (jud == value)return;
+            if (_ticketWithRemark == value)return;
             object oldValue = TicketWithRemark;
-            jud = value;
+            _ticketWithRemark = value;
             object newValue = TicketWithRemark;
             OnPropertyChanged(nameof(TicketWithRemark), oldValue, newValue);
         }
@@ -174,12 +174,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票, 分组 = 设置分组.小票, 子分组 = "小票")]
     public bool TicketWithRemarkLite
     {
-        get => jue;
+        get => _ticketWithRemarkLite;
         set
         {
-            if (jue == value)return;
+            if (_ticketWithRemarkLite == value)return;
             object oldValue = TicketWithRemarkLite;
-            jue = value;
+            _ticketWithRemarkLite = value;
             object newValue = TicketWithRemarkLite;
             OnPropertyChanged(nameof(TicketWithRemarkLite), oldValue, newValue);
         }
@@ -188,12 +188,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票, 分组 = 设置分组.小票, 子分组 = "小票")]
     public bool NewPrintModel
     {
-        get => juf;
+        get => _newPrintModel;
         set
         {
-            if (juf == value)return;
+            if (_newPrintModel == value)return;
             object oldValue = NewPrintModel;
-            juf = value;
+            _newPrintModel = value;
             object newValue = NewPrintModel;
             OnPropertyChanged(nameof(NewPrintModel), oldValue, newValue);
         }
@@ -206,12 +206,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票, 分组 = 设置分组.小票, 子分组 = "小票")]
     public int ReceiptsTotalTextRightSpaces
     {
-        get => jug;
+        get => _receiptsTotalTextRightSpaces;
         set
         {
-            if (jug == value)return;
+            if (_receiptsTotalTextRightSpaces == value)return;
             object oldValue = ReceiptsTotalTextRightSpaces;
-            jug = value;
+            _receiptsTotalTextRightSpaces = value;
             object newValue = ReceiptsTotalTextRightSpaces;
             OnPropertyChanged(nameof(ReceiptsTotalTextRightSpaces), oldValue, newValue);
         }
@@ -224,12 +224,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票, 分组 = 设置分组.小票, 子分组 = "小票")]
     public int UseTicketFormat
     {
-        get => juh;
+        get => _useTicketFormat;
         set
         {
-            if (juh == value)return;
+            if (_useTicketFormat == value)return;
             object oldValue = UseTicketFormat;
-            juh = value;
+            _useTicketFormat = value;
             object newValue = UseTicketFormat;
             OnPropertyChanged(nameof(UseTicketFormat), oldValue, newValue);
         }
@@ -238,12 +238,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票, 分组 = 设置分组.小票, 子分组 = "小票")]
     public bool TicketWithQuantityII
     {
-        get => jui;
+        get => _ticketWithQuantityII;
         set
         {
-            if (jui == value)return;
+            if (_ticketWithQuantityII == value)return;
             object oldValue = TicketWithQuantityII;
-            jui = value;
+            _ticketWithQuantityII = value;
             object newValue = TicketWithQuantityII;
             OnPropertyChanged(nameof(TicketWithQuantityII), oldValue, newValue);
         }
@@ -252,12 +252,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票, 分组 = 设置分组.小票, 子分组 = "小票")]
     public bool TicketWithEmployeeName
     {
-        get => juj;
+        get => _ticketWithEmployeeName;
         set
         {
-            if (juj == value)return;
+            if (_ticketWithEmployeeName == value)return;
             object oldValue = TicketWithEmployeeName;
-            juj = value;
+            _ticketWithEmployeeName = value;
             object newValue = TicketWithEmployeeName;
             OnPropertyChanged(nameof(TicketWithEmployeeName), oldValue, newValue);
         }
@@ -270,12 +270,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票, 分组 = 设置分组.小票, 子分组 = "小票")]
     public string TicketLogoFile
     {
-        get => juk;
+        get => _ticketLogoFile;
         set
         {
-            if (juk == value)return;
+            if (_ticketLogoFile == value)return;
             object oldValue = TicketLogoFile;
-            juk = value;
+            _ticketLogoFile = value;
             object newValue = TicketLogoFile;
             OnPropertyChanged(nameof(TicketLogoFile), oldValue, newValue);
         }
@@ -287,12 +287,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票, 分组 = 设置分组.小票, 子分组 = "小票")]
     public string TicketLogoFootFile
     {
-        get => jul;
+        get => _ticketLogoFootFile;
         set
         {
-            if (jul == value)return;
+            if (_ticketLogoFootFile == value)return;
             object oldValue = TicketLogoFootFile;
-            jul = value;
+            _ticketLogoFootFile = value;
             object newValue = TicketLogoFootFile;
             OnPropertyChanged(nameof(TicketLogoFootFile), oldValue, newValue);
         }
@@ -301,12 +301,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票, 分组 = 设置分组.小票, 子分组 = "小票")]
     public bool ReceiptsPrintQtyOfDiffTaxs
     {
-        get => jum;
+        get => _receiptsPrintQtyOfDiffTaxs;
         set
         {
-            if (jum == value)return;
+            if (_receiptsPrintQtyOfDiffTaxs == value)return;
             object oldValue = ReceiptsPrintQtyOfDiffTaxs;
-            jum = value;
+            _receiptsPrintQtyOfDiffTaxs = value;
             object newValue = ReceiptsPrintQtyOfDiffTaxs;
             OnPropertyChanged(nameof(ReceiptsPrintQtyOfDiffTaxs), oldValue, newValue);
         }
@@ -315,12 +315,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票, 分组 = 设置分组.小票, 子分组 = "小票")]
     public string TicketPriceSymbol
     {
-        get => jun;
+        get => _ticketPriceSymbol;
         set
         {
-            if (jun == value)return;
+            if (_ticketPriceSymbol == value)return;
             object oldValue = TicketPriceSymbol;
-            jun = value;
+            _ticketPriceSymbol = value;
             object newValue = TicketPriceSymbol;
             OnPropertyChanged(nameof(TicketPriceSymbol), oldValue, newValue);
         }
@@ -329,12 +329,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票,  分组 = 设置分组.小票,  子分组 = "代金券" )]
     public bool VoucherPrintAfterCheckout
     {
-        get => juo;
+        get => _voucherPrintAfterCheckout;
         set
         {
-            if (juo == value)return;
+            if (_voucherPrintAfterCheckout == value)return;
             object oldValue = VoucherPrintAfterCheckout;
-            juo = value;
+            _voucherPrintAfterCheckout = value;
             object newValue = VoucherPrintAfterCheckout;
             OnPropertyChanged(nameof(VoucherPrintAfterCheckout), oldValue, newValue);
         }
@@ -344,12 +344,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票,  分组 = 设置分组.小票,  子分组 = "代金券" )]
     public bool VoucherUseCeil
     {
-        get => jup;
+        get => _voucherUseCeil;
         set
         {
-            if (jup == value)return;
+            if (_voucherUseCeil == value)return;
             object oldValue = VoucherUseCeil;
-            jup = value;
+            _voucherUseCeil = value;
             object newValue = VoucherUseCeil;
             OnPropertyChanged(nameof(VoucherUseCeil), oldValue, newValue);
         }
@@ -362,12 +362,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票, MaxLength = 100, 分组 = 设置分组.小票,  子分组 = "代金券" )]
     public int VoucherConversionRate
     {
-        get => juq;
+        get => _voucherConversionRate;
         set
         {
-            if (juq == value)return;
+            if (_voucherConversionRate == value)return;
             object oldValue = VoucherConversionRate;
-            juq = value;
+            _voucherConversionRate = value;
             object newValue = VoucherConversionRate;
             OnPropertyChanged(nameof(VoucherConversionRate), oldValue, newValue);
         }
@@ -380,12 +380,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票,  分组 = 设置分组.小票,  子分组 = "代金券" )]
     public int VoucherLowerLimit
     {
-        get => jur;
+        get => _voucherLowerLimit;
         set
         {
-            if (jur == value)return;
+            if (_voucherLowerLimit == value)return;
             object oldValue = VoucherLowerLimit;
-            jur = value;
+            _voucherLowerLimit = value;
             object newValue = VoucherLowerLimit;
             OnPropertyChanged(nameof(VoucherLowerLimit), oldValue, newValue);
         }
@@ -400,12 +400,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [Range(typeof(int), "0", "3", ErrorMessage = "{0} (0 至 3 ).")]
     public int VoucherDecimal
     {
-        get => jus;
+        get => _voucherDecimal;
         set
         {
-            if (jus == value)return;
+            if (_voucherDecimal == value)return;
             object oldValue = VoucherDecimal;
-            jus = value;
+            _voucherDecimal = value;
             object newValue = VoucherDecimal;
             OnPropertyChanged(nameof(VoucherDecimal), oldValue, newValue);
         }
@@ -414,12 +414,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票,  分组 = 设置分组.小票, 子分组 = "大票")]
     public bool A4WithJsonRemark
     {
-        get => jut;
+        get => _a4WithJsonRemark;
         set
         {
-            if (jut == value)return;
+            if (_a4WithJsonRemark == value)return;
             object oldValue = A4WithJsonRemark;
-            jut = value;
+            _a4WithJsonRemark = value;
             object newValue = A4WithJsonRemark;
             OnPropertyChanged(nameof(A4WithJsonRemark), oldValue, newValue);
         }
@@ -428,12 +428,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票,  分组 = 设置分组.小票, 子分组 = "大票")]
     public bool A4WithClientDataII
     {
-        get => juu;
+        get => _a4WithClientDataII;
         set
         {
-            if (juu == value)return;
+            if (_a4WithClientDataII == value)return;
             object oldValue = A4WithClientDataII;
-            juu = value;
+            _a4WithClientDataII = value;
             object newValue = A4WithClientDataII;
             OnPropertyChanged(nameof(A4WithClientDataII), oldValue, newValue);
         }
@@ -442,12 +442,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票,  分组 = 设置分组.小票, 子分组 = "大票")]
     public bool A4WithRemarkII
     {
-        get => juv;
+        get => _a4WithRemarkII;
         set
         {
-            if (juv == value)return;
+            if (_a4WithRemarkII == value)return;
             object oldValue = A4WithRemarkII;
-            juv = value;
+            _a4WithRemarkII = value;
             object newValue = A4WithRemarkII;
             OnPropertyChanged(nameof(A4WithRemarkII), oldValue, newValue);
         }
@@ -456,12 +456,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票,  分组 = 设置分组.小票, 子分组 = "大票")]
     public bool A4WithEInvoiceRemark
     {
-        get => juw;
+        get => _a4WithEInvoiceRemark;
         set
         {
-            if (juw == value)return;
+            if (_a4WithEInvoiceRemark == value)return;
             object oldValue = A4WithEInvoiceRemark;
-            juw = value;
+            _a4WithEInvoiceRemark = value;
             object newValue = A4WithEInvoiceRemark;
             OnPropertyChanged(nameof(A4WithEInvoiceRemark), oldValue, newValue);
         }
@@ -470,12 +470,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票,  分组 = 设置分组.小票, 子分组 = "大票")]
     public bool A4WithName2
     {
-        get => jux;
+        get => _a4WithName2;
         set
         {
-            if (jux == value)return;
+            if (_a4WithName2 == value)return;
             object oldValue = A4WithName2;
-            jux = value;
+            _a4WithName2 = value;
             object newValue = A4WithName2;
             OnPropertyChanged(nameof(A4WithName2), oldValue, newValue);
         }
@@ -484,12 +484,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票,  分组 = 设置分组.小票, 子分组 = "大票")]
     public bool A4WithNaturalOrdering
     {
-        get => juy;
+        get => _a4WithNaturalOrdering;
         set
         {
-            if (juy == value)return;
+            if (_a4WithNaturalOrdering == value)return;
             object oldValue = A4WithNaturalOrdering;
-            juy = value;
+            _a4WithNaturalOrdering = value;
             object newValue = A4WithNaturalOrdering;
             OnPropertyChanged(nameof(A4WithNaturalOrdering), oldValue, newValue);
         }
@@ -498,12 +498,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票,  分组 = 设置分组.小票, 子分组 = "大票")]
     public bool PrintInvoiceWithClientInfoInPrinterA4
     {
-        get => juz;
+        get => _printInvoiceWithClientInfoInPrinterA4;
         set
         {
-            if (juz == value)return;
+            if (_printInvoiceWithClientInfoInPrinterA4 == value)return;
             object oldValue = PrintInvoiceWithClientInfoInPrinterA4;
-            juz = value;
+            _printInvoiceWithClientInfoInPrinterA4 = value;
             object newValue = PrintInvoiceWithClientInfoInPrinterA4;
             OnPropertyChanged(nameof(PrintInvoiceWithClientInfoInPrinterA4), oldValue, newValue);
         }
@@ -512,12 +512,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票,  分组 = 设置分组.小票, 子分组 = "大票")]
     public bool OrderA4MergeSamenamepriceProducts
     {
-        get => jva;
+        get => _orderA4MergeSamenamepriceProducts;
         set
         {
-            if (jva == value)return;
+            if (_orderA4MergeSamenamepriceProducts == value)return;
             object oldValue = OrderA4MergeSamenamepriceProducts;
-            jva = value;
+            _orderA4MergeSamenamepriceProducts = value;
             object newValue = OrderA4MergeSamenamepriceProducts;
             OnPropertyChanged(nameof(OrderA4MergeSamenamepriceProducts), oldValue, newValue);
         }
@@ -526,12 +526,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票,  分组 = 设置分组.小票, 子分组 = "大票")]
     public bool PrintWithFormatLangX
     {
-        get => jvb;
+        get => _printWithFormatLangX;
         set
         {
-            if (jvb == value)return;
+            if (_printWithFormatLangX == value)return;
             object oldValue = PrintWithFormatLangX;
-            jvb = value;
+            _printWithFormatLangX = value;
             object newValue = PrintWithFormatLangX;
             OnPropertyChanged(nameof(PrintWithFormatLangX), oldValue, newValue);
         }
@@ -540,12 +540,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票,  分组 = 设置分组.小票, 子分组 = "大票")]
     public bool PrintToPrintServer
     {
-        get => jvc;
+        get => _printToPrintServer;
         set
         {
-            if (jvc == value)return;
+            if (_printToPrintServer == value)return;
             object oldValue = PrintToPrintServer;
-            jvc = value;
+            _printToPrintServer = value;
             object newValue = PrintToPrintServer;
             OnPropertyChanged(nameof(PrintToPrintServer), oldValue, newValue);
         }
@@ -554,12 +554,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票,  分组 = 设置分组.小票, 子分组 = "大票")]
     public bool A4InvoicesUseTaxRateFormat23
     {
-        get => jvd;
+        get => _a4InvoicesUseTaxRateFormat23;
         set
         {
-            if (jvd == value)return;
+            if (_a4InvoicesUseTaxRateFormat23 == value)return;
             object oldValue = A4InvoicesUseTaxRateFormat23;
-            jvd = value;
+            _a4InvoicesUseTaxRateFormat23 = value;
             object newValue = A4InvoicesUseTaxRateFormat23;
             OnPropertyChanged(nameof(A4InvoicesUseTaxRateFormat23), oldValue, newValue);
         }
@@ -573,12 +573,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票,  分组 = 设置分组.小票, 子分组 = "大票")]
     public string TaxInfoA4Spaces
     {
-        get => jve;
+        get => _taxInfoA4Spaces;
         set
         {
-            if (jve == value)return;
+            if (_taxInfoA4Spaces == value)return;
             object oldValue = TaxInfoA4Spaces;
-            jve = value;
+            _taxInfoA4Spaces = value;
             object newValue = TaxInfoA4Spaces;
             OnPropertyChanged(nameof(TaxInfoA4Spaces), oldValue, newValue);
         }
@@ -587,12 +587,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票,  分组 = 设置分组.小票, 子分组 = "大票")]
     public bool A4FormatAdaptive
     {
-        get => jvf;
+        get => _a4FormatAdaptive;
         set
         {
-            if (jvf == value)return;
+            if (_a4FormatAdaptive == value)return;
             object oldValue = A4FormatAdaptive;
-            jvf = value;
+            _a4FormatAdaptive = value;
             object newValue = A4FormatAdaptive;
             OnPropertyChanged(nameof(A4FormatAdaptive), oldValue, newValue);
         }
@@ -601,12 +601,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票,  分组 = 设置分组.小票, 子分组 = "大票")]
     public bool PrintTaxRateUsePercentageFormat
     {
-        get => jvg;
+        get => _printTaxRateUsePercentageFormat;
         set
         {
-            if (jvg == value)return;
+            if (_printTaxRateUsePercentageFormat == value)return;
             object oldValue = PrintTaxRateUsePercentageFormat;
-            jvg = value;
+            _printTaxRateUsePercentageFormat = value;
             object newValue = PrintTaxRateUsePercentageFormat;
             OnPropertyChanged(nameof(PrintTaxRateUsePercentageFormat), oldValue, newValue);
         }
@@ -615,12 +615,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票,  分组 = 设置分组.小票, 子分组 = "大票")]
     public bool UseTemplateOrderA4
     {
-        get => jvh;
+        get => _useTemplateOrderA4;
         set
         {
-            if (jvh == value)return;
+            if (_useTemplateOrderA4 == value)return;
             object oldValue = UseTemplateOrderA4;
-            jvh = value;
+            _useTemplateOrderA4 = value;
             object newValue = UseTemplateOrderA4;
             OnPropertyChanged(nameof(UseTemplateOrderA4), oldValue, newValue);
         }
@@ -633,12 +633,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票,  分组 = 设置分组.小票, 子分组 = "大票")]
     public string TemplateOrderA4
     {
-        get => jvi;
+        get => _templateOrderA4;
         set
         {
-            if (jvi == value)return;
+            if (_templateOrderA4 == value)return;
             object oldValue = TemplateOrderA4;
-            jvi = value;
+            _templateOrderA4 = value;
             object newValue = TemplateOrderA4;
             OnPropertyChanged(nameof(TemplateOrderA4), oldValue, newValue);
         }
@@ -647,12 +647,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票,  分组 = 设置分组.小票, 子分组 = "大票")]
     public string TemplateInvoiceA4
     {
-        get => jvj;
+        get => _templateInvoiceA4;
         set
         {
-            if (jvj == value)return;
+            if (_templateInvoiceA4 == value)return;
             object oldValue = TemplateInvoiceA4;
-            jvj = value;
+            _templateInvoiceA4 = value;
             object newValue = TemplateInvoiceA4;
             OnPropertyChanged(nameof(TemplateInvoiceA4), oldValue, newValue);
         }
@@ -661,12 +661,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票,  分组 = 设置分组.小票, 子分组 = "大票")]
     public string TemplateOrderA4FootLeft
     {
-        get => jvk;
+        get => _templateOrderA4FootLeft;
         set
         {
-            if (jvk == value)return;
+            if (_templateOrderA4FootLeft == value)return;
             object oldValue = TemplateOrderA4FootLeft;
-            jvk = value;
+            _templateOrderA4FootLeft = value;
             object newValue = TemplateOrderA4FootLeft;
             OnPropertyChanged(nameof(TemplateOrderA4FootLeft), oldValue, newValue);
         }
@@ -675,12 +675,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票,  分组 = 设置分组.小票, 子分组 = "大票")]
     public string TemplateOrderA4FootCenter
     {
-        get => jvl;
+        get => _templateOrderA4FootCenter;
         set
         {
-            if (jvl == value)return;
+            if (_templateOrderA4FootCenter == value)return;
             object oldValue = TemplateOrderA4FootCenter;
-            jvl = value;
+            _templateOrderA4FootCenter = value;
             object newValue = TemplateOrderA4FootCenter;
             OnPropertyChanged(nameof(TemplateOrderA4FootCenter), oldValue, newValue);
         }
@@ -689,12 +689,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票,  分组 = 设置分组.小票, 子分组 = "大票")]
     public string TemplateOrderA4FootRight
     {
-        get => jvm;
+        get => _templateOrderA4FootRight;
         set
         {
-            if (jvm == value)return;
+            if (_templateOrderA4FootRight == value)return;
             object oldValue = TemplateOrderA4FootRight;
-            jvm = value;
+            _templateOrderA4FootRight = value;
             object newValue = TemplateOrderA4FootRight;
             OnPropertyChanged(nameof(TemplateOrderA4FootRight), oldValue, newValue);
         }
@@ -707,12 +707,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票,  分组 = 设置分组.小票, 子分组 = "大票")]
     public int AutoFitStartRow
     {
-        get => jvn;
+        get => _autoFitStartRow;
         set
         {
-            if (jvn == value)return;
+            if (_autoFitStartRow == value)return;
             object oldValue = AutoFitStartRow;
-            jvn = value;
+            _autoFitStartRow = value;
             object newValue = AutoFitStartRow;
             OnPropertyChanged(nameof(AutoFitStartRow), oldValue, newValue);
         }
@@ -721,12 +721,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票,  分组 = 设置分组.小票, 子分组 = "大票")]
     public bool TemplateOrderA4Preview
     {
-        get => jvo;
+        get => _templateOrderA4Preview;
         set
         {
-            if (jvo == value)return;
+            if (_templateOrderA4Preview == value)return;
             object oldValue = TemplateOrderA4Preview;
-            jvo = value;
+            _templateOrderA4Preview = value;
             object newValue = TemplateOrderA4Preview;
             OnPropertyChanged(nameof(TemplateOrderA4Preview), oldValue, newValue);
         }
@@ -739,12 +739,12 @@ public partial class AppSetting : INotifyPropertyChanged
     [特性(平台= 平台.小票,  分组 = 设置分组.小票, 子分组 = "大票")]
     public bool TemplateOrderA4PreviewWithSumatraPDF
     {
-        get => jvp;
+        get => _templateOrderA4PreviewWithSumatraPDF;
         set
         {
-            if (jvp == value)return;
+            if (_templateOrderA4PreviewWithSumatraPDF == value)return;
             object oldValue = TemplateOrderA4PreviewWithSumatraPDF;
-            jvp = value;
+            _templateOrderA4PreviewWithSumatraPDF = value;
             object newValue = TemplateOrderA4PreviewWithSumatraPDF;
             OnPropertyChanged(nameof(TemplateOrderA4PreviewWithSumatraPDF), oldValue, newValue);
         }

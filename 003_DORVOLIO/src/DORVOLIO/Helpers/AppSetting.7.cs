@@ -26,7 +26,7 @@ namespace DORVOLIO.Helpers
         {
             // This is a comma-separated list of user IDs kept as one raw string. The setter does
             // not split, trim or validate it, so any parsing happens in the code that reads it.
-            get => jzf;
+            get => _alertEmployeeIDS;
             set
             {
                 // The old value is read through the getter rather than the field. Both give the
@@ -35,10 +35,10 @@ namespace DORVOLIO.Helpers
                 // string.Equals is ordinal and case-sensitive, and two nulls count as equal, so
                 // "1,2" and "1, 2" are different values and each raises a change. Returning before
                 // assignment means setting the same value never raises PropertyChanged.
-                if (string.Equals(jzf, value)) return;
+                if (string.Equals(_alertEmployeeIDS, value)) return;
                 // The field is assigned before notifying, so a handler that reads AlertEmployeeIDS
                 // sees the new value, which is also what is passed as the new value.
-                jzf = value;
+                _alertEmployeeIDS = value;
                 OnPropertyChanged(nameof(AlertEmployeeIDS), oldValue, AlertEmployeeIDS);
             }
         }
@@ -49,15 +49,15 @@ namespace DORVOLIO.Helpers
         {
             // This is an interval in minutes. The setter accepts zero and negative numbers
             // unchanged, so any lower bound has to be enforced where the interval is used.
-            get => jzg;
+            get => _alertCenterInv;
             set
             {
                 // Every setter in this class follows the same order: capture the old value, return
                 // if nothing changed, assign, then notify with the old and new values. Keep this
                 // order in any new property so that listeners only get real changes.
-                var oldValue = jzg;
-                if (jzg == value) return;
-                jzg = value;
+                var oldValue = _alertCenterInv;
+                if (_alertCenterInv == value) return;
+                _alertCenterInv = value;
                 OnPropertyChanged(nameof(AlertCenterInv), oldValue, AlertCenterInv);
             }
         }
@@ -66,12 +66,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.动作提醒)]
         public bool AlertCenterAppOrders
         {
-            get => jzh;
+            get => _alertCenterAppOrders;
             set
             {
-                var oldValue = jzh;
-                if (jzh == value) return;
-                jzh = value;
+                var oldValue = _alertCenterAppOrders;
+                if (_alertCenterAppOrders == value) return;
+                _alertCenterAppOrders = value;
                 OnPropertyChanged(nameof(AlertCenterAppOrders), oldValue, AlertCenterAppOrders);
             }
         }
@@ -80,12 +80,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.动作提醒)]
         public bool KeepDatabaseLogInSimpleMode
         {
-            get => jzi;
+            get => _keepDatabaseLogInSimpleMode;
             set
             {
-                var oldValue = jzi;
-                if (jzi == value) return;
-                jzi = value;
+                var oldValue = _keepDatabaseLogInSimpleMode;
+                if (_keepDatabaseLogInSimpleMode == value) return;
+                _keepDatabaseLogInSimpleMode = value;
                 OnPropertyChanged(nameof(KeepDatabaseLogInSimpleMode), oldValue, KeepDatabaseLogInSimpleMode);
             }
         }
@@ -94,12 +94,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.进货单)]
         public bool PurchaseShowPhoto
         {
-            get => jzj;
+            get => _purchaseShowPhoto;
             set
             {
-                var oldValue = jzj;
-                if (jzj == value) return;
-                jzj = value;
+                var oldValue = _purchaseShowPhoto;
+                if (_purchaseShowPhoto == value) return;
+                _purchaseShowPhoto = value;
                 OnPropertyChanged(nameof(PurchaseShowPhoto), oldValue, PurchaseShowPhoto);
             }
         }
@@ -108,12 +108,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.进货单)]
         public bool PurchaseShowUnitsInStock2
         {
-            get => jzk;
+            get => _purchaseShowUnitsInStock2;
             set
             {
-                var oldValue = jzk;
-                if (jzk == value) return;
-                jzk = value;
+                var oldValue = _purchaseShowUnitsInStock2;
+                if (_purchaseShowUnitsInStock2 == value) return;
+                _purchaseShowUnitsInStock2 = value;
                 OnPropertyChanged(nameof(PurchaseShowUnitsInStock2), oldValue, PurchaseShowUnitsInStock2);
             }
         }
@@ -122,12 +122,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.进货单)]
         public bool PurchasePrintLock
         {
-            get => jzl;
+            get => _purchasePrintLock;
             set
             {
-                var oldValue = jzl;
-                if (jzl == value) return;
-                jzl = value;
+                var oldValue = _purchasePrintLock;
+                if (_purchasePrintLock == value) return;
+                _purchasePrintLock = value;
                 OnPropertyChanged(nameof(PurchasePrintLock), oldValue, PurchasePrintLock);
             }
         }
@@ -136,12 +136,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.进货单)]
         public bool PurchaseRemarkAutoShow
         {
-            get => jzm;
+            get => _purchaseRemarkAutoShow;
             set
             {
-                var oldValue = jzm;
-                if (jzm == value) return;
-                jzm = value;
+                var oldValue = _purchaseRemarkAutoShow;
+                if (_purchaseRemarkAutoShow == value) return;
+                _purchaseRemarkAutoShow = value;
                 OnPropertyChanged(nameof(PurchaseRemarkAutoShow), oldValue, PurchaseRemarkAutoShow);
             }
         }
@@ -150,12 +150,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.进货单)]
         public bool PurchaseCheckOutExportToRemote
         {
-            get => jzn;
+            get => _purchaseCheckOutExportToRemote;
             set
             {
-                var oldValue = jzn;
-                if (jzn == value) return;
-                jzn = value;
+                var oldValue = _purchaseCheckOutExportToRemote;
+                if (_purchaseCheckOutExportToRemote == value) return;
+                _purchaseCheckOutExportToRemote = value;
                 OnPropertyChanged(nameof(PurchaseCheckOutExportToRemote), oldValue, PurchaseCheckOutExportToRemote);
             }
         }
@@ -164,12 +164,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.进货单)]
         public bool TransferOrderUseTheCostSettlement
         {
-            get => jzo;
+            get => _transferOrderUseTheCostSettlement;
             set
             {
-                var oldValue = jzo;
-                if (jzo == value) return;
-                jzo = value;
+                var oldValue = _transferOrderUseTheCostSettlement;
+                if (_transferOrderUseTheCostSettlement == value) return;
+                _transferOrderUseTheCostSettlement = value;
                 OnPropertyChanged(nameof(TransferOrderUseTheCostSettlement), oldValue, TransferOrderUseTheCostSettlement);
             }
         }
@@ -178,12 +178,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.进货单)]
         public bool PuchaseListHideRemark
         {
-            get => jzp;
+            get => _puchaseListHideRemark;
             set
             {
-                var oldValue = jzp;
-                if (jzp == value) return;
-                jzp = value;
+                var oldValue = _puchaseListHideRemark;
+                if (_puchaseListHideRemark == value) return;
+                _puchaseListHideRemark = value;
                 OnPropertyChanged(nameof(PuchaseListHideRemark), oldValue, PuchaseListHideRemark);
             }
         }
@@ -192,12 +192,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "抽奖")]
         public bool LotteryEnable
         {
-            get => jzq;
+            get => _lotteryEnable;
             set
             {
-                var oldValue = jzq;
-                if (jzq == value) return;
-                jzq = value;
+                var oldValue = _lotteryEnable;
+                if (_lotteryEnable == value) return;
+                _lotteryEnable = value;
                 OnPropertyChanged(nameof(LotteryEnable), oldValue, LotteryEnable);
             }
         }
@@ -206,14 +206,14 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "抽奖")]
         public string LotteryRemark
         {
-            get => jzr;
+            get => _lotteryRemark;
             set
             {
-                var oldValue = jzr;
+                var oldValue = _lotteryRemark;
                 // This is an ordinal comparison, so changing only the letter case or the
                 // whitespace of the remark still counts as a change and raises PropertyChanged.
-                if (string.Equals(jzr, value)) return;
-                jzr = value;
+                if (string.Equals(_lotteryRemark, value)) return;
+                _lotteryRemark = value;
                 OnPropertyChanged(nameof(LotteryRemark), oldValue, LotteryRemark);
             }
         }
@@ -226,12 +226,12 @@ namespace DORVOLIO.Helpers
         public int LotteryConsolationValue
         {
             // This is an integer amount, so fractional consolation values cannot be stored here.
-            get => jzs;
+            get => _lotteryConsolationValue;
             set
             {
-                var oldValue = jzs;
-                if (jzs == value) return;
-                jzs = value;
+                var oldValue = _lotteryConsolationValue;
+                if (_lotteryConsolationValue == value) return;
+                _lotteryConsolationValue = value;
                 OnPropertyChanged(nameof(LotteryConsolationValue), oldValue, LotteryConsolationValue);
             }
         }
@@ -240,12 +240,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "抽奖")]
         public string LotteryConsolationRemark
         {
-            get => jzt;
+            get => _lotteryConsolationRemark;
             set
             {
-                var oldValue = jzt;
-                if (string.Equals(jzt, value)) return;
-                jzt = value;
+                var oldValue = _lotteryConsolationRemark;
+                if (string.Equals(_lotteryConsolationRemark, value)) return;
+                _lotteryConsolationRemark = value;
                 OnPropertyChanged(nameof(LotteryConsolationRemark), oldValue, LotteryConsolationRemark);
             }
         }
@@ -254,12 +254,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "快捷键")]
         public bool EnableShortcutsSwitchPrinter
         {
-            get => jzu;
+            get => _enableShortcutsSwitchPrinter;
             set
             {
-                var oldValue = jzu;
-                if (jzu == value) return;
-                jzu = value;
+                var oldValue = _enableShortcutsSwitchPrinter;
+                if (_enableShortcutsSwitchPrinter == value) return;
+                _enableShortcutsSwitchPrinter = value;
                 OnPropertyChanged(nameof(EnableShortcutsSwitchPrinter), oldValue, EnableShortcutsSwitchPrinter);
             }
         }
@@ -268,12 +268,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "快捷键")]
         public bool EnableShortcutsSwitchVale
         {
-            get => jzv;
+            get => _enableShortcutsSwitchVale;
             set
             {
-                var oldValue = jzv;
-                if (jzv == value) return;
-                jzv = value;
+                var oldValue = _enableShortcutsSwitchVale;
+                if (_enableShortcutsSwitchVale == value) return;
+                _enableShortcutsSwitchVale = value;
                 OnPropertyChanged(nameof(EnableShortcutsSwitchVale), oldValue, EnableShortcutsSwitchVale);
             }
         }
@@ -287,12 +287,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "快捷键")]
         public bool EnableShortcutsPrint
         {
-            get => jzw;
+            get => _enableShortcutsPrint;
             set
             {
-                var oldValue = jzw;
-                if (jzw == value) return;
-                jzw = value;
+                var oldValue = _enableShortcutsPrint;
+                if (_enableShortcutsPrint == value) return;
+                _enableShortcutsPrint = value;
                 OnPropertyChanged(nameof(EnableShortcutsPrint), oldValue, EnableShortcutsPrint);
             }
         }
@@ -301,12 +301,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "快捷键")]
         public bool EnableShortcutsInvoice
         {
-            get => jzx;
+            get => _enableShortcutsInvoice;
             set
             {
-                var oldValue = jzx;
-                if (jzx == value) return;
-                jzx = value;
+                var oldValue = _enableShortcutsInvoice;
+                if (_enableShortcutsInvoice == value) return;
+                _enableShortcutsInvoice = value;
                 OnPropertyChanged(nameof(EnableShortcutsInvoice), oldValue, EnableShortcutsInvoice);
             }
         }
@@ -315,12 +315,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "录入")]
         public bool OrderAfterEditNameJumpToLastLine
         {
-            get => jzy;
+            get => _orderAfterEditNameJumpToLastLine;
             set
             {
-                var oldValue = jzy;
-                if (jzy == value) return;
-                jzy = value;
+                var oldValue = _orderAfterEditNameJumpToLastLine;
+                if (_orderAfterEditNameJumpToLastLine == value) return;
+                _orderAfterEditNameJumpToLastLine = value;
                 OnPropertyChanged(nameof(OrderAfterEditNameJumpToLastLine), oldValue, OrderAfterEditNameJumpToLastLine);
             }
         }
@@ -329,12 +329,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "录入")]
         public bool ShowNotFoundAlert
         {
-            get => jzz;
+            get => _showNotFoundAlert;
             set
             {
-                var oldValue = jzz;
-                if (jzz == value) return;
-                jzz = value;
+                var oldValue = _showNotFoundAlert;
+                if (_showNotFoundAlert == value) return;
+                _showNotFoundAlert = value;
                 OnPropertyChanged(nameof(ShowNotFoundAlert), oldValue, ShowNotFoundAlert);
             }
         }
@@ -343,12 +343,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "录入")]
         public bool OrderBatchReplacePriceKeepNullPrice
         {
-            get => kaa;
+            get => _orderBatchReplacePriceKeepNullPrice;
             set
             {
-                var oldValue = kaa;
-                if (kaa == value) return;
-                kaa = value;
+                var oldValue = _orderBatchReplacePriceKeepNullPrice;
+                if (_orderBatchReplacePriceKeepNullPrice == value) return;
+                _orderBatchReplacePriceKeepNullPrice = value;
                 OnPropertyChanged(nameof(OrderBatchReplacePriceKeepNullPrice), oldValue, OrderBatchReplacePriceKeepNullPrice);
             }
         }
@@ -357,12 +357,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "录入")]
         public bool OrderDeletingItemShowConfirmDialog
         {
-            get => kab;
+            get => _orderDeletingItemShowConfirmDialog;
             set
             {
-                var oldValue = kab;
-                if (kab == value) return;
-                kab = value;
+                var oldValue = _orderDeletingItemShowConfirmDialog;
+                if (_orderDeletingItemShowConfirmDialog == value) return;
+                _orderDeletingItemShowConfirmDialog = value;
                 OnPropertyChanged(nameof(OrderDeletingItemShowConfirmDialog), oldValue, OrderDeletingItemShowConfirmDialog);
             }
         }
@@ -376,15 +376,15 @@ namespace DORVOLIO.Helpers
             // loaded.
             get
             {
-                return kac;
+                return _productQuantityMax;
             }
             set
             {
                 // Values of zero or below are stored as given, and the setter does not check the
                 // value against any limit.
-                var oldValue = kac;
-                if (kac == value) return;
-                kac = value;
+                var oldValue = _productQuantityMax;
+                if (_productQuantityMax == value) return;
+                _productQuantityMax = value;
                 OnPropertyChanged(nameof(ProductQuantityMax), oldValue, ProductQuantityMax);
             }
         }
@@ -393,12 +393,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "录入")]
         public bool OrderSearchIncName
         {
-            get => kad;
+            get => _orderSearchIncName;
             set
             {
-                var oldValue = kad;
-                if (kad == value) return;
-                kad = value;
+                var oldValue = _orderSearchIncName;
+                if (_orderSearchIncName == value) return;
+                _orderSearchIncName = value;
                 OnPropertyChanged(nameof(OrderSearchIncName), oldValue, OrderSearchIncName);
             }
         }
@@ -412,12 +412,12 @@ namespace DORVOLIO.Helpers
         [Description("会弹窗提示商品重复")]
         public bool OrderItemDuplicateReminder
         {
-            get => kae;
+            get => _orderItemDuplicateReminder;
             set
             {
-                var oldValue = kae;
-                if (kae == value) return;
-                kae = value;
+                var oldValue = _orderItemDuplicateReminder;
+                if (_orderItemDuplicateReminder == value) return;
+                _orderItemDuplicateReminder = value;
                 OnPropertyChanged(nameof(OrderItemDuplicateReminder), oldValue, OrderItemDuplicateReminder);
             }
         }
@@ -430,12 +430,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "界面")]
         public bool CellReadonlyToGreen
         {
-            get => kaf;
+            get => _cellReadonlyToGreen;
             set
             {
-                var oldValue = kaf;
-                if (kaf == value) return;
-                kaf = value;
+                var oldValue = _cellReadonlyToGreen;
+                if (_cellReadonlyToGreen == value) return;
+                _cellReadonlyToGreen = value;
                 OnPropertyChanged(nameof(CellReadonlyToGreen), oldValue, CellReadonlyToGreen);
             }
         }
@@ -444,12 +444,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "界面")]
         public bool ShowLastPurchasePrice
         {
-            get => kag;
+            get => _showLastPurchasePrice;
             set
             {
-                var oldValue = kag;
-                if (kag == value) return;
-                kag = value;
+                var oldValue = _showLastPurchasePrice;
+                if (_showLastPurchasePrice == value) return;
+                _showLastPurchasePrice = value;
                 OnPropertyChanged(nameof(ShowLastPurchasePrice), oldValue, ShowLastPurchasePrice);
             }
         }
@@ -458,12 +458,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "界面")]
         public bool OrderCellDbClickEditProduct
         {
-            get => kah;
+            get => _orderCellDbClickEditProduct;
             set
             {
-                var oldValue = kah;
-                if (kah == value) return;
-                kah = value;
+                var oldValue = _orderCellDbClickEditProduct;
+                if (_orderCellDbClickEditProduct == value) return;
+                _orderCellDbClickEditProduct = value;
                 OnPropertyChanged(nameof(OrderCellDbClickEditProduct), oldValue, OrderCellDbClickEditProduct);
             }
         }
@@ -472,12 +472,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "界面")]
         public bool OrdersShowBarcode
         {
-            get => kai;
+            get => _ordersShowBarcode;
             set
             {
-                var oldValue = kai;
-                if (kai == value) return;
-                kai = value;
+                var oldValue = _ordersShowBarcode;
+                if (_ordersShowBarcode == value) return;
+                _ordersShowBarcode = value;
                 OnPropertyChanged(nameof(OrdersShowBarcode), oldValue, OrdersShowBarcode);
             }
         }
@@ -488,15 +488,15 @@ namespace DORVOLIO.Helpers
         {
             // This holds one character per price column, eight in all, where '1' shows the column
             // and '0' hides it. For example, "11000000" shows only the first two price columns.
-            get => kaj;
+            get => _defaultPriceCols;
             set
             {
                 // MaxLength = 8 in the attribute describes the value for the settings UI only. The
                 // setter accepts strings of any length, including null, so readers must cope with
                 // fewer or more than eight characters.
-                var oldValue = kaj;
-                if (string.Equals(kaj, value)) return;
-                kaj = value;
+                var oldValue = _defaultPriceCols;
+                if (string.Equals(_defaultPriceCols, value)) return;
+                _defaultPriceCols = value;
                 OnPropertyChanged(nameof(DefaultPriceCols), oldValue, DefaultPriceCols);
             }
         }
@@ -505,12 +505,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "界面")]
         public bool EnableOrdersStatusExpand
         {
-            get => kak;
+            get => _enableOrdersStatusExpand;
             set
             {
-                var oldValue = kak;
-                if (kak == value) return;
-                kak = value;
+                var oldValue = _enableOrdersStatusExpand;
+                if (_enableOrdersStatusExpand == value) return;
+                _enableOrdersStatusExpand = value;
                 OnPropertyChanged(nameof(EnableOrdersStatusExpand), oldValue, EnableOrdersStatusExpand);
             }
         }
@@ -519,12 +519,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "发票序列")]
         public bool UseMoreFacturaSeriel
         {
-            get => kal;
+            get => _useMoreFacturaSeriel;
             set
             {
-                var oldValue = kal;
-                if (kal == value) return;
-                kal = value;
+                var oldValue = _useMoreFacturaSeriel;
+                if (_useMoreFacturaSeriel == value) return;
+                _useMoreFacturaSeriel = value;
                 OnPropertyChanged(nameof(UseMoreFacturaSeriel), oldValue, UseMoreFacturaSeriel);
             }
         }
@@ -537,12 +537,12 @@ namespace DORVOLIO.Helpers
             // [Range(0, 3)] is checked only by DataAnnotations validation, such as a bound form.
             // Assigning in code bypasses it, so values outside 0..3 can still be stored and are
             // reported like any other change.
-            get => kam;
+            get => _useMoreFacturaSerielDefaultSeriel;
             set
             {
-                var oldValue = kam;
-                if (kam == value) return;
-                kam = value;
+                var oldValue = _useMoreFacturaSerielDefaultSeriel;
+                if (_useMoreFacturaSerielDefaultSeriel == value) return;
+                _useMoreFacturaSerielDefaultSeriel = value;
                 OnPropertyChanged(nameof(UseMoreFacturaSerielDefaultSeriel), oldValue, UseMoreFacturaSerielDefaultSeriel);
             }
         }
@@ -551,12 +551,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "发票序列")]
         public bool UseMoreFacturaSerielLocalTitle
         {
-            get => kan;
+            get => _useMoreFacturaSerielLocalTitle;
             set
             {
-                var oldValue = kan;
-                if (kan == value) return;
-                kan = value;
+                var oldValue = _useMoreFacturaSerielLocalTitle;
+                if (_useMoreFacturaSerielLocalTitle == value) return;
+                _useMoreFacturaSerielLocalTitle = value;
                 OnPropertyChanged(nameof(UseMoreFacturaSerielLocalTitle), oldValue, UseMoreFacturaSerielLocalTitle);
             }
         }
@@ -565,12 +565,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "发票序列")]
         public bool UseMoreFacturaSerielUserOnlyViewDefaultSeriel
         {
-            get => kao;
+            get => _useMoreFacturaSerielUserOnlyViewDefaultSeriel;
             set
             {
-                var oldValue = kao;
-                if (kao == value) return;
-                kao = value;
+                var oldValue = _useMoreFacturaSerielUserOnlyViewDefaultSeriel;
+                if (_useMoreFacturaSerielUserOnlyViewDefaultSeriel == value) return;
+                _useMoreFacturaSerielUserOnlyViewDefaultSeriel = value;
                 OnPropertyChanged(nameof(UseMoreFacturaSerielUserOnlyViewDefaultSeriel), oldValue, UseMoreFacturaSerielUserOnlyViewDefaultSeriel);
             }
         }
@@ -581,12 +581,12 @@ namespace DORVOLIO.Helpers
         {
             // This setting only stores a flag. Deriving the series number from the suffix of the
             // user name happens in the code that reads it.
-            get => kap;
+            get => _useMoreFacturaSerieDefaultSerielFollowEndWithEmpID;
             set
             {
-                var oldValue = kap;
-                if (kap == value) return;
-                kap = value;
+                var oldValue = _useMoreFacturaSerieDefaultSerielFollowEndWithEmpID;
+                if (_useMoreFacturaSerieDefaultSerielFollowEndWithEmpID == value) return;
+                _useMoreFacturaSerieDefaultSerielFollowEndWithEmpID = value;
                 OnPropertyChanged(nameof(UseMoreFacturaSerieDefaultSerielFollowEndWithEmpID), oldValue, UseMoreFacturaSerieDefaultSerielFollowEndWithEmpID);
             }
         }
@@ -595,12 +595,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "结账")]
         public bool UseExCheckOutDSP
         {
-            get => kaq;
+            get => _useExCheckOutDSP;
             set
             {
-                var oldValue = kaq;
-                if (kaq == value) return;
-                kaq = value;
+                var oldValue = _useExCheckOutDSP;
+                if (_useExCheckOutDSP == value) return;
+                _useExCheckOutDSP = value;
                 OnPropertyChanged(nameof(UseExCheckOutDSP), oldValue, UseExCheckOutDSP);
             }
         }
@@ -609,12 +609,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "结账")]
         public bool AnalysisOrderPostcode
         {
-            get => kar;
+            get => _analysisOrderPostcode;
             set
             {
-                var oldValue = kar;
-                if (kar == value) return;
-                kar = value;
+                var oldValue = _analysisOrderPostcode;
+                if (_analysisOrderPostcode == value) return;
+                _analysisOrderPostcode = value;
                 OnPropertyChanged(nameof(AnalysisOrderPostcode), oldValue, AnalysisOrderPostcode);
             }
         }
@@ -623,12 +623,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "结账")]
         public bool AfterCheckoutExportByEmail
         {
-            get => kas;
+            get => _afterCheckoutExportByEmail;
             set
             {
-                var oldValue = kas;
-                if (kas == value) return;
-                kas = value;
+                var oldValue = _afterCheckoutExportByEmail;
+                if (_afterCheckoutExportByEmail == value) return;
+                _afterCheckoutExportByEmail = value;
                 OnPropertyChanged(nameof(AfterCheckoutExportByEmail), oldValue, AfterCheckoutExportByEmail);
             }
         }
@@ -637,12 +637,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "结账")]
         public bool AfterCheckoutExportAuto
         {
-            get => kat;
+            get => _afterCheckoutExportAuto;
             set
             {
-                var oldValue = kat;
-                if (kat == value) return;
-                kat = value;
+                var oldValue = _afterCheckoutExportAuto;
+                if (_afterCheckoutExportAuto == value) return;
+                _afterCheckoutExportAuto = value;
                 OnPropertyChanged(nameof(AfterCheckoutExportAuto), oldValue, AfterCheckoutExportAuto);
             }
         }
@@ -651,12 +651,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "结账")]
         public bool CustomerMustBeSelectedAtCheckout
         {
-            get => kau;
+            get => _customerMustBeSelectedAtCheckout;
             set
             {
-                var oldValue = kau;
-                if (kau == value) return;
-                kau = value;
+                var oldValue = _customerMustBeSelectedAtCheckout;
+                if (_customerMustBeSelectedAtCheckout == value) return;
+                _customerMustBeSelectedAtCheckout = value;
                 OnPropertyChanged(nameof(CustomerMustBeSelectedAtCheckout), oldValue, CustomerMustBeSelectedAtCheckout);
             }
         }
@@ -665,12 +665,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "结账")]
         public bool VisaAmountCannotGreaterThanReceivable
         {
-            get => kav;
+            get => _visaAmountCannotGreaterThanReceivable;
             set
             {
-                var oldValue = kav;
-                if (kav == value) return;
-                kav = value;
+                var oldValue = _visaAmountCannotGreaterThanReceivable;
+                if (_visaAmountCannotGreaterThanReceivable == value) return;
+                _visaAmountCannotGreaterThanReceivable = value;
                 OnPropertyChanged(nameof(VisaAmountCannotGreaterThanReceivable), oldValue, VisaAmountCannotGreaterThanReceivable);
             }
         }
@@ -679,12 +679,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "结账")]
         public bool OrderVoiceSubtotal
         {
-            get => kaw;
+            get => _orderVoiceSubtotal;
             set
             {
-                var oldValue = kaw;
-                if (kaw == value) return;
-                kaw = value;
+                var oldValue = _orderVoiceSubtotal;
+                if (_orderVoiceSubtotal == value) return;
+                _orderVoiceSubtotal = value;
                 OnPropertyChanged(nameof(OrderVoiceSubtotal), oldValue, OrderVoiceSubtotal);
             }
         }
@@ -693,12 +693,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "结账")]
         public bool OrderVoiceNext
         {
-            get => kax;
+            get => _orderVoiceNext;
             set
             {
-                var oldValue = kax;
-                if (kax == value) return;
-                kax = value;
+                var oldValue = _orderVoiceNext;
+                if (_orderVoiceNext == value) return;
+                _orderVoiceNext = value;
                 OnPropertyChanged(nameof(OrderVoiceNext), oldValue, OrderVoiceNext);
             }
         }
@@ -707,12 +707,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "结账")]
         public bool OrderReturnOnlyPositiveAmount
         {
-            get => kay;
+            get => _orderReturnOnlyPositiveAmount;
             set
             {
-                var oldValue = kay;
-                if (kay == value) return;
-                kay = value;
+                var oldValue = _orderReturnOnlyPositiveAmount;
+                if (_orderReturnOnlyPositiveAmount == value) return;
+                _orderReturnOnlyPositiveAmount = value;
                 OnPropertyChanged(nameof(OrderReturnOnlyPositiveAmount), oldValue, OrderReturnOnlyPositiveAmount);
             }
         }
@@ -721,12 +721,12 @@ namespace DORVOLIO.Helpers
         [特性(平台 = Enums.平台.正正, 分组 = Enums.设置分组.销售单, 子分组 = "库位")]
         public bool UseRecommendedLocations
         {
-            get => kaz;
+            get => _useRecommendedLocations;
             set
             {
-                var oldValue = kaz;
-                if (kaz == value) return;
-                kaz = value;
+                var oldValue = _useRecommendedLocations;
+                if (_useRecommendedLocations == value) return;
+                _useRecommendedLocations = value;
                 OnPropertyChanged(nameof(UseRecommendedLocations), oldValue, UseRecommendedLocations);
             }
         }

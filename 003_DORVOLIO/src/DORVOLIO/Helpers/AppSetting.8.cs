@@ -22,18 +22,18 @@ namespace DORVOLIO.Helpers
             // Every setting in this class uses the same pattern: a private backing field, an
             // equality guard, and one OnPropertyChanged call that assigns the field and passes the
             // old and new values. A new setting should follow it so change tracking stays uniform.
-            get => kba;
+            get => _SST528;
             set
             {
                 // This guard stops a notification and a pointless save when the value is set to
                 // what it already holds. Without it, two-way bound editors could echo the same
                 // value back and raise change events in a loop.
-                if (kba == value) return;
+                if (_SST528 == value) return;
                 // The getter is read as the second argument before the third argument assigns the
                 // field, because C# evaluates arguments left to right. Handlers therefore receive
                 // the old value and then the new one. Keep this order: putting the assignment
                 // first would pass the new value twice.
-                OnPropertyChanged(nameof(SST528), SST528, kba = value);
+                OnPropertyChanged(nameof(SST528), SST528, _SST528 = value);
             }
         }
         #endregion
@@ -45,11 +45,11 @@ namespace DORVOLIO.Helpers
         [DisplayName("税号存入单据备注II"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "定制")]
         public bool TaxNumberSaveToFreePosRemark
         {
-            get => kbb;
+            get => _taxNumberSaveToFreePosRemark;
             set
             {
-                if (kbb == value) return;
-                OnPropertyChanged(nameof(TaxNumberSaveToFreePosRemark), TaxNumberSaveToFreePosRemark, kbb = value);
+                if (_taxNumberSaveToFreePosRemark == value) return;
+                OnPropertyChanged(nameof(TaxNumberSaveToFreePosRemark), TaxNumberSaveToFreePosRemark, _taxNumberSaveToFreePosRemark = value);
             }
         }
         #endregion
@@ -61,11 +61,11 @@ namespace DORVOLIO.Helpers
         [DisplayName("选择客户默认出VP发票#836"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "定制")]
         public bool Force836
         {
-            get => kbc;
+            get => _force836;
             set
             {
-                if (kbc == value) return;
-                OnPropertyChanged(nameof(Force836), Force836, kbc = value);
+                if (_force836 == value) return;
+                OnPropertyChanged(nameof(Force836), Force836, _force836 = value);
             }
         }
         #endregion
@@ -77,16 +77,16 @@ namespace DORVOLIO.Helpers
         [DisplayName("客户自定义策略#1845"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "定制")]
         public string CustomerPolicies
         {
-            get => kbd;
+            get => _customerPolicies;
             set
             {
                 // The comparison is ordinal, so a change of letter case alone counts as a change
                 // and raises a notification. Two nulls are equal, but null and an empty string are
                 // not, so clearing the box can still notify.
-                if (string.Equals(kbd, value, StringComparison.Ordinal)) return;
+                if (string.Equals(_customerPolicies, value, StringComparison.Ordinal)) return;
                 // As with the numeric settings, the old text is read before the assignment, so
                 // handlers get the previous and the new policy text in that order.
-                OnPropertyChanged(nameof(CustomerPolicies), CustomerPolicies, kbd = value);
+                OnPropertyChanged(nameof(CustomerPolicies), CustomerPolicies, _customerPolicies = value);
             }
         }
         #endregion
@@ -98,11 +98,11 @@ namespace DORVOLIO.Helpers
         [DisplayName("计算重量总计"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "功能")]
         public bool SalesCalcWeightTotal
         {
-            get => kbe;
+            get => _salesCalcWeightTotal;
             set
             {
-                if (kbe == value) return;
-                OnPropertyChanged(nameof(SalesCalcWeightTotal), SalesCalcWeightTotal, kbe = value);
+                if (_salesCalcWeightTotal == value) return;
+                OnPropertyChanged(nameof(SalesCalcWeightTotal), SalesCalcWeightTotal, _salesCalcWeightTotal = value);
             }
         }
         #endregion
@@ -114,11 +114,11 @@ namespace DORVOLIO.Helpers
         [DisplayName("语音播报当前商品行数量"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "功能")]
         public bool OrderVoiceWhenAddNewProducts
         {
-            get => kbf;
+            get => _orderVoiceWhenAddNewProducts;
             set
             {
-                if (kbf == value) return;
-                OnPropertyChanged(nameof(OrderVoiceWhenAddNewProducts), OrderVoiceWhenAddNewProducts, kbf = value);
+                if (_orderVoiceWhenAddNewProducts == value) return;
+                OnPropertyChanged(nameof(OrderVoiceWhenAddNewProducts), OrderVoiceWhenAddNewProducts, _orderVoiceWhenAddNewProducts = value);
             }
         }
         #endregion
@@ -130,11 +130,11 @@ namespace DORVOLIO.Helpers
         [DisplayName("启用销售可选本单不扣库存"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "功能")]
         public bool EnableOrderOptionalNoInventory
         {
-            get => kbg;
+            get => _enableOrderOptionalNoInventory;
             set
             {
-                if (kbg == value) return;
-                OnPropertyChanged(nameof(EnableOrderOptionalNoInventory), EnableOrderOptionalNoInventory, kbg = value);
+                if (_enableOrderOptionalNoInventory == value) return;
+                OnPropertyChanged(nameof(EnableOrderOptionalNoInventory), EnableOrderOptionalNoInventory, _enableOrderOptionalNoInventory = value);
             }
         }
         #endregion
@@ -146,11 +146,11 @@ namespace DORVOLIO.Helpers
         [DisplayName("记录删除商品 Supr/Del"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "审计")]
         public bool OrderLogWhenDelOneLine
         {
-            get => kbh;
+            get => _orderLogWhenDelOneLine;
             set
             {
-                if (kbh == value) return;
-                OnPropertyChanged(nameof(OrderLogWhenDelOneLine), OrderLogWhenDelOneLine, kbh = value);
+                if (_orderLogWhenDelOneLine == value) return;
+                OnPropertyChanged(nameof(OrderLogWhenDelOneLine), OrderLogWhenDelOneLine, _orderLogWhenDelOneLine = value);
             }
         }
         #endregion
@@ -162,11 +162,11 @@ namespace DORVOLIO.Helpers
         [DisplayName("编辑单据时修改单据机器名称"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "审计")]
         public bool OrderEditModifyMachineName
         {
-            get => kbi;
+            get => _orderEditModifyMachineName;
             set
             {
-                if (kbi == value) return;
-                OnPropertyChanged(nameof(OrderEditModifyMachineName), OrderEditModifyMachineName, kbi = value);
+                if (_orderEditModifyMachineName == value) return;
+                OnPropertyChanged(nameof(OrderEditModifyMachineName), OrderEditModifyMachineName, _orderEditModifyMachineName = value);
             }
         }
         #endregion
@@ -178,14 +178,14 @@ namespace DORVOLIO.Helpers
         [DisplayName("精度计算:(默认)发票含税单据合计直接使用商品合计,不反算税率合计"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "精度计算")]
         public bool OrderSubtotalUseOldMethod
         {
-            get => kbj;
+            get => _orderSubtotalUseOldMethod;
             set
             {
                 // This flag is grouped with the other precision settings, which are separate
                 // switches. The setter does not stop several of them from being on at the same
                 // time.
-                if (kbj == value) return;
-                OnPropertyChanged(nameof(OrderSubtotalUseOldMethod), OrderSubtotalUseOldMethod, kbj = value);
+                if (_orderSubtotalUseOldMethod == value) return;
+                OnPropertyChanged(nameof(OrderSubtotalUseOldMethod), OrderSubtotalUseOldMethod, _orderSubtotalUseOldMethod = value);
             }
         }
         #endregion
@@ -197,13 +197,13 @@ namespace DORVOLIO.Helpers
         [DisplayName("精度计算:使用格式化2位后再累加"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "精度计算")]
         public bool TaxDetalisCalculationAccuracyMethod2
         {
-            get => kbk;
+            get => _taxDetalisCalculationAccuracyMethod2;
             set
             {
                 // This is a plain flag. The setter does not change the related precision flags
                 // when this one is turned on or off.
-                if (kbk == value) return;
-                OnPropertyChanged(nameof(TaxDetalisCalculationAccuracyMethod2), TaxDetalisCalculationAccuracyMethod2, kbk = value);
+                if (_taxDetalisCalculationAccuracyMethod2 == value) return;
+                OnPropertyChanged(nameof(TaxDetalisCalculationAccuracyMethod2), TaxDetalisCalculationAccuracyMethod2, _taxDetalisCalculationAccuracyMethod2 = value);
             }
         }
         #endregion
@@ -215,14 +215,14 @@ namespace DORVOLIO.Helpers
         [DisplayName("精度计算:处理极端情况"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "精度计算")]
         public bool TaxDetalisCalculationMethodEspecially
         {
-            get => kbl;
+            get => _taxDetalisCalculationMethodEspecially;
             set
             {
                 // This flag is set on its own and does not force
                 // TaxDetalisCalculationAccuracyMethod2 on. Any dependency between the two is left
                 // to whatever reads them.
-                if (kbl == value) return;
-                OnPropertyChanged(nameof(TaxDetalisCalculationMethodEspecially), TaxDetalisCalculationMethodEspecially, kbl = value);
+                if (_taxDetalisCalculationMethodEspecially == value) return;
+                OnPropertyChanged(nameof(TaxDetalisCalculationMethodEspecially), TaxDetalisCalculationMethodEspecially, _taxDetalisCalculationMethodEspecially = value);
             }
         }
         #endregion
@@ -234,11 +234,11 @@ namespace DORVOLIO.Helpers
         [DisplayName("使用精度格式化后BASE打印大票"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "精度计算")]
         public bool TaxDetalisCalculationAccuracyMethod2BaseA4
         {
-            get => kbm;
+            get => _taxDetalisCalculationAccuracyMethod2BaseA4;
             set
             {
-                if (kbm == value) return;
-                OnPropertyChanged(nameof(TaxDetalisCalculationAccuracyMethod2BaseA4), TaxDetalisCalculationAccuracyMethod2BaseA4, kbm = value);
+                if (_taxDetalisCalculationAccuracyMethod2BaseA4 == value) return;
+                OnPropertyChanged(nameof(TaxDetalisCalculationAccuracyMethod2BaseA4), TaxDetalisCalculationAccuracyMethod2BaseA4, _taxDetalisCalculationAccuracyMethod2BaseA4 = value);
             }
         }
         #endregion
@@ -252,13 +252,13 @@ namespace DORVOLIO.Helpers
         {
             // The equality check is placed before any use of the value, so setting the same prefix
             // again is a no-op.
-            get => kbn;
+            get => _forciblyNotDtoIDtoII;
             set
             {
                 // Ordinal comparison means a prefix of "*" and "＊" (full-width) are different
                 // values. This matters because the prefix is matched as a leading symbol.
-                if (string.Equals(kbn, value, StringComparison.Ordinal)) return;
-                OnPropertyChanged(nameof(ForciblyNotDtoIDtoII), ForciblyNotDtoIDtoII, kbn = value);
+                if (string.Equals(_forciblyNotDtoIDtoII, value, StringComparison.Ordinal)) return;
+                OnPropertyChanged(nameof(ForciblyNotDtoIDtoII), ForciblyNotDtoIDtoII, _forciblyNotDtoIDtoII = value);
             }
         }
         #endregion
@@ -270,11 +270,11 @@ namespace DORVOLIO.Helpers
         [DisplayName("启用折上折I"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "折扣")]
         public bool EnableDtoI
         {
-            get => kbo;
+            get => _enableDtoI;
             set
             {
-                if (kbo == value) return;
-                OnPropertyChanged(nameof(EnableDtoI), EnableDtoI, kbo = value);
+                if (_enableDtoI == value) return;
+                OnPropertyChanged(nameof(EnableDtoI), EnableDtoI, _enableDtoI = value);
             }
         }
         #endregion
@@ -286,11 +286,11 @@ namespace DORVOLIO.Helpers
         [DisplayName("星号商品也能打折I"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "折扣")]
         public bool EnableDtoIWithStarProducts
         {
-            get => kbp;
+            get => _enableDtoIWithStarProducts;
             set
             {
-                if (kbp == value) return;
-                OnPropertyChanged(nameof(EnableDtoIWithStarProducts), EnableDtoIWithStarProducts, kbp = value);
+                if (_enableDtoIWithStarProducts == value) return;
+                OnPropertyChanged(nameof(EnableDtoIWithStarProducts), EnableDtoIWithStarProducts, _enableDtoIWithStarProducts = value);
             }
         }
         #endregion
@@ -302,11 +302,11 @@ namespace DORVOLIO.Helpers
         [DisplayName("启用折上折II"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "折扣")]
         public bool EnableDtoII
         {
-            get => kbq;
+            get => _enableDtoII;
             set
             {
-                if (kbq == value) return;
-                OnPropertyChanged(nameof(EnableDtoII), EnableDtoII, kbq = value);
+                if (_enableDtoII == value) return;
+                OnPropertyChanged(nameof(EnableDtoII), EnableDtoII, _enableDtoII = value);
             }
         }
         #endregion
@@ -318,12 +318,12 @@ namespace DORVOLIO.Helpers
         [DisplayName("折上折II不为零结账强制重新应用折扣I和II"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "折扣")]
         public bool EnableDtoIIWhenNotZero
         {
-            get => kbr;
+            get => _enableDtoIIWhenNotZero;
             set
             {
                 // This is an independent flag. Turning it on does not turn on EnableDtoII.
-                if (kbr == value) return;
-                OnPropertyChanged(nameof(EnableDtoIIWhenNotZero), EnableDtoIIWhenNotZero, kbr = value);
+                if (_enableDtoIIWhenNotZero == value) return;
+                OnPropertyChanged(nameof(EnableDtoIIWhenNotZero), EnableDtoIIWhenNotZero, _enableDtoIIWhenNotZero = value);
             }
         }
         #endregion
@@ -335,13 +335,13 @@ namespace DORVOLIO.Helpers
         [DisplayName("折上折结账刷新跳过非0折扣"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "折扣")]
         public bool EnableDtoSkipNotZero
         {
-            get => kbs;
+            get => _enableDtoSkipNotZero;
             set
             {
                 // This is also independent of the enable flags above. Setting it while both
                 // discount levels are off still stores and notifies.
-                if (kbs == value) return;
-                OnPropertyChanged(nameof(EnableDtoSkipNotZero), EnableDtoSkipNotZero, kbs = value);
+                if (_enableDtoSkipNotZero == value) return;
+                OnPropertyChanged(nameof(EnableDtoSkipNotZero), EnableDtoSkipNotZero, _enableDtoSkipNotZero = value);
             }
         }
         #endregion
@@ -353,11 +353,11 @@ namespace DORVOLIO.Helpers
         [DisplayName("星号商品也能打折II"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "折扣")]
         public bool EnableDtoIIWithStarProducts
         {
-            get => kbt;
+            get => _enableDtoIIWithStarProducts;
             set
             {
-                if (kbt == value) return;
-                OnPropertyChanged(nameof(EnableDtoIIWithStarProducts), EnableDtoIIWithStarProducts, kbt = value);
+                if (_enableDtoIIWithStarProducts == value) return;
+                OnPropertyChanged(nameof(EnableDtoIIWithStarProducts), EnableDtoIIWithStarProducts, _enableDtoIIWithStarProducts = value);
             }
         }
         #endregion
@@ -372,13 +372,13 @@ namespace DORVOLIO.Helpers
             // The display name gives the expected format as comma-separated category IDs, for
             // example "1,2,5". The setter stores the text as entered and does not parse or
             // validate it, so spaces or stray commas reach whatever reads it.
-            get => kbu;
+            get => _forciblyNotDtoICategories;
             set
             {
                 // Only exact text equality suppresses the notification, so "1,2" and "1, 2" are
                 // treated as different values even if they name the same categories.
-                if (string.Equals(kbu, value, StringComparison.Ordinal)) return;
-                OnPropertyChanged(nameof(ForciblyNotDtoICategories), ForciblyNotDtoICategories, kbu = value);
+                if (string.Equals(_forciblyNotDtoICategories, value, StringComparison.Ordinal)) return;
+                OnPropertyChanged(nameof(ForciblyNotDtoICategories), ForciblyNotDtoICategories, _forciblyNotDtoICategories = value);
             }
         }
         #endregion
@@ -390,11 +390,11 @@ namespace DORVOLIO.Helpers
         [DisplayName("不参与折上折II的商品类别ID (例如 1,2,5)"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "折扣")]
         public string ForciblyNotDtoIICategories
         {
-            get => kbv;
+            get => _forciblyNotDtoIICategories;
             set
             {
-                if (string.Equals(kbv, value, StringComparison.Ordinal)) return;
-                OnPropertyChanged(nameof(ForciblyNotDtoIICategories), ForciblyNotDtoIICategories, kbv = value);
+                if (string.Equals(_forciblyNotDtoIICategories, value, StringComparison.Ordinal)) return;
+                OnPropertyChanged(nameof(ForciblyNotDtoIICategories), ForciblyNotDtoIICategories, _forciblyNotDtoIICategories = value);
             }
         }
         #endregion
@@ -409,13 +409,13 @@ namespace DORVOLIO.Helpers
             // According to the display name, 0 disables this check. Unlike the ratio setting
             // below, this property carries no Range attribute, so any int, including negatives, is
             // accepted here.
-            get => kbw;
+            get => _orderVipDiscountForcePriceType;
             set
             {
                 // This guard also prevents a notification when the same price type is chosen
                 // again.
-                if (kbw == value) return;
-                OnPropertyChanged(nameof(OrderVipDiscountForcePriceType), OrderVipDiscountForcePriceType, kbw = value);
+                if (_orderVipDiscountForcePriceType == value) return;
+                OnPropertyChanged(nameof(OrderVipDiscountForcePriceType), OrderVipDiscountForcePriceType, _orderVipDiscountForcePriceType = value);
             }
         }
         #endregion
@@ -427,11 +427,11 @@ namespace DORVOLIO.Helpers
         [DisplayName("扫码打折"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "折扣")]
         public bool OrderDiscountBarcode
         {
-            get => kbx;
+            get => _orderDiscountBarcode;
             set
             {
-                if (kbx == value) return;
-                OnPropertyChanged(nameof(OrderDiscountBarcode), OrderDiscountBarcode, kbx = value);
+                if (_orderDiscountBarcode == value) return;
+                OnPropertyChanged(nameof(OrderDiscountBarcode), OrderDiscountBarcode, _orderDiscountBarcode = value);
             }
         }
         #endregion
@@ -443,11 +443,11 @@ namespace DORVOLIO.Helpers
         [DisplayName("扫码打折静默应用折扣"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "折扣")]
         public bool OrderDiscountBarcodeSilentApply
         {
-            get => kby;
+            get => _orderDiscountBarcodeSilentApply;
             set
             {
-                if (kby == value) return;
-                OnPropertyChanged(nameof(OrderDiscountBarcodeSilentApply), OrderDiscountBarcodeSilentApply, kby = value);
+                if (_orderDiscountBarcodeSilentApply == value) return;
+                OnPropertyChanged(nameof(OrderDiscountBarcodeSilentApply), OrderDiscountBarcodeSilentApply, _orderDiscountBarcodeSilentApply = value);
             }
         }
         #endregion
@@ -462,11 +462,11 @@ namespace DORVOLIO.Helpers
             // The Range(0, 8) attribute only limits values entered through validated forms. The
             // setter itself stores any int, so code that assigns this property directly can go
             // outside 0 to 8.
-            get => kbz;
+            get => _orderDiscountRatioForcePriceType;
             set
             {
-                if (kbz == value) return;
-                OnPropertyChanged(nameof(OrderDiscountRatioForcePriceType), OrderDiscountRatioForcePriceType, kbz = value);
+                if (_orderDiscountRatioForcePriceType == value) return;
+                OnPropertyChanged(nameof(OrderDiscountRatioForcePriceType), OrderDiscountRatioForcePriceType, _orderDiscountRatioForcePriceType = value);
             }
         }
         #endregion
@@ -478,11 +478,11 @@ namespace DORVOLIO.Helpers
         [DisplayName("全场折扣需要确认"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "折扣")]
         public bool OrderUseAllDtoNeedConfirmed
         {
-            get => kca;
+            get => _orderUseAllDtoNeedConfirmed;
             set
             {
-                if (kca == value) return;
-                OnPropertyChanged(nameof(OrderUseAllDtoNeedConfirmed), OrderUseAllDtoNeedConfirmed, kca = value);
+                if (_orderUseAllDtoNeedConfirmed == value) return;
+                OnPropertyChanged(nameof(OrderUseAllDtoNeedConfirmed), OrderUseAllDtoNeedConfirmed, _orderUseAllDtoNeedConfirmed = value);
             }
         }
         #endregion
@@ -494,11 +494,11 @@ namespace DORVOLIO.Helpers
         [DisplayName("批量打折只替换折扣=0的商品"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "折扣")]
         public bool OrderDtoOnlyDtoOrgZero
         {
-            get => kcb;
+            get => _orderDtoOnlyDtoOrgZero;
             set
             {
-                if (kcb == value) return;
-                OnPropertyChanged(nameof(OrderDtoOnlyDtoOrgZero), OrderDtoOnlyDtoOrgZero, kcb = value);
+                if (_orderDtoOnlyDtoOrgZero == value) return;
+                OnPropertyChanged(nameof(OrderDtoOnlyDtoOrgZero), OrderDtoOnlyDtoOrgZero, _orderDtoOnlyDtoOrgZero = value);
             }
         }
         #endregion
@@ -510,11 +510,11 @@ namespace DORVOLIO.Helpers
         [DisplayName("销售记录显示欠款"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "销售记录")]
         public bool OrdersListShowNeedPay
         {
-            get => kcc;
+            get => _ordersListShowNeedPay;
             set
             {
-                if (kcc == value) return;
-                OnPropertyChanged(nameof(OrdersListShowNeedPay), OrdersListShowNeedPay, kcc = value);
+                if (_ordersListShowNeedPay == value) return;
+                OnPropertyChanged(nameof(OrdersListShowNeedPay), OrdersListShowNeedPay, _ordersListShowNeedPay = value);
             }
         }
         /// <summary>
@@ -523,11 +523,11 @@ namespace DORVOLIO.Helpers
         [DisplayName("销售记录显示备注II"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "销售记录")]
         public bool OrdersListShowFreePosRemark
         {
-            get => kcd;
+            get => _ordersListShowFreePosRemark;
             set
             {
-                if (kcd == value) return;
-                OnPropertyChanged(nameof(OrdersListShowFreePosRemark), OrdersListShowFreePosRemark, kcd = value);
+                if (_ordersListShowFreePosRemark == value) return;
+                OnPropertyChanged(nameof(OrdersListShowFreePosRemark), OrdersListShowFreePosRemark, _ordersListShowFreePosRemark = value);
             }
         }
 
@@ -537,11 +537,11 @@ namespace DORVOLIO.Helpers
         [DisplayName("销售记录显示支票"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "销售记录")]
         public bool OrdersListShowCheckRemark
         {
-            get => kce;
+            get => _ordersListShowCheckRemark;
             set
             {
-                if (kce == value) return;
-                OnPropertyChanged(nameof(OrdersListShowCheckRemark), OrdersListShowCheckRemark, kce = value);
+                if (_ordersListShowCheckRemark == value) return;
+                OnPropertyChanged(nameof(OrdersListShowCheckRemark), OrdersListShowCheckRemark, _ordersListShowCheckRemark = value);
             }
         }
         /// <summary>
@@ -550,11 +550,11 @@ namespace DORVOLIO.Helpers
         [DisplayName("销售记录显示计税类型"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "销售记录")]
         public bool OrdersListShowTaxType
         {
-            get => kcf;
+            get => _ordersListShowTaxType;
             set
             {
-                if (kcf == value) return;
-                OnPropertyChanged(nameof(OrdersListShowTaxType), OrdersListShowTaxType, kcf = value);
+                if (_ordersListShowTaxType == value) return;
+                OnPropertyChanged(nameof(OrdersListShowTaxType), OrdersListShowTaxType, _ordersListShowTaxType = value);
             }
         }
         #endregion
@@ -566,13 +566,13 @@ namespace DORVOLIO.Helpers
         [DisplayName("销售-Lote 启用"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "Lote")]
         public bool SalesEnableLote
         {
-            get => kcg;
+            get => _salesEnableLote;
             set
             {
                 // The Lote sub-options below are separate flags. Turning SalesEnableLote off does
                 // not clear them, so they keep their values for when it is turned back on.
-                if (kcg == value) return;
-                OnPropertyChanged(nameof(SalesEnableLote), SalesEnableLote, kcg = value);
+                if (_salesEnableLote == value) return;
+                OnPropertyChanged(nameof(SalesEnableLote), SalesEnableLote, _salesEnableLote = value);
             }
         }
         /// <summary>
@@ -581,11 +581,11 @@ namespace DORVOLIO.Helpers
         [DisplayName("销售-Lote列自动附加备注"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "Lote")]
         public bool SalesEnableLoteRemark
         {
-            get => kch;
+            get => _salesEnableLoteRemark;
             set
             {
-                if (kch == value) return;
-                OnPropertyChanged(nameof(SalesEnableLoteRemark), SalesEnableLoteRemark, kch = value);
+                if (_salesEnableLoteRemark == value) return;
+                OnPropertyChanged(nameof(SalesEnableLoteRemark), SalesEnableLoteRemark, _salesEnableLoteRemark = value);
             }
         }
         /// <summary>
@@ -594,11 +594,11 @@ namespace DORVOLIO.Helpers
         [DisplayName("销售-Lote列点击选择商品批次"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "Lote")]
         public bool SalesEnableLoteSelect
         {
-            get => kci;
+            get => _salesEnableLoteSelect;
             set
             {
-                if (kci == value) return;
-                OnPropertyChanged(nameof(SalesEnableLoteSelect), SalesEnableLoteSelect, kci = value);
+                if (_salesEnableLoteSelect == value) return;
+                OnPropertyChanged(nameof(SalesEnableLoteSelect), SalesEnableLoteSelect, _salesEnableLoteSelect = value);
             }
         }
         /// <summary>
@@ -607,11 +607,11 @@ namespace DORVOLIO.Helpers
         [DisplayName("销售-Lote号码打印附加到商品名称后面"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "Lote")]
         public bool SalesEnableLoteAfterProductName
         {
-            get => kcj;
+            get => _salesEnableLoteAfterProductName;
             set
             {
-                if (kcj == value) return;
-                OnPropertyChanged(nameof(SalesEnableLoteAfterProductName), SalesEnableLoteAfterProductName, kcj = value);
+                if (_salesEnableLoteAfterProductName == value) return;
+                OnPropertyChanged(nameof(SalesEnableLoteAfterProductName), SalesEnableLoteAfterProductName, _salesEnableLoteAfterProductName = value);
             }
         }
         /// <summary>
@@ -620,11 +620,11 @@ namespace DORVOLIO.Helpers
         [DisplayName("销售-Lote列附加过期日"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "Lote")]
         public bool SalesEnableLoteAfterExpiryDate
         {
-            get => kck;
+            get => _salesEnableLoteAfterExpiryDate;
             set
             {
-                if (kck == value) return;
-                OnPropertyChanged(nameof(SalesEnableLoteAfterExpiryDate), SalesEnableLoteAfterExpiryDate, kck = value);
+                if (_salesEnableLoteAfterExpiryDate == value) return;
+                OnPropertyChanged(nameof(SalesEnableLoteAfterExpiryDate), SalesEnableLoteAfterExpiryDate, _salesEnableLoteAfterExpiryDate = value);
             }
         }
         #endregion lote
@@ -636,11 +636,11 @@ namespace DORVOLIO.Helpers
         [DisplayName("打开单据不关闭挂单列表"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口)]
         public bool DoNotCloseListOfOrders
         {
-            get => kcl;
+            get => _doNotCloseListOfOrders;
             set
             {
-                if (kcl == value) return;
-                OnPropertyChanged(nameof(DoNotCloseListOfOrders), DoNotCloseListOfOrders, kcl = value);
+                if (_doNotCloseListOfOrders == value) return;
+                OnPropertyChanged(nameof(DoNotCloseListOfOrders), DoNotCloseListOfOrders, _doNotCloseListOfOrders = value);
             }
         }
         #endregion
@@ -652,11 +652,11 @@ namespace DORVOLIO.Helpers
         [DisplayName("小程序客户名称自动转拼音"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口)]
         public bool AutoAppCustomerNameTransToPinyin
         {
-            get => kcm;
+            get => _autoAppCustomerNameTransToPinyin;
             set
             {
-                if (kcm == value) return;
-                OnPropertyChanged(nameof(AutoAppCustomerNameTransToPinyin), AutoAppCustomerNameTransToPinyin, kcm = value);
+                if (_autoAppCustomerNameTransToPinyin == value) return;
+                OnPropertyChanged(nameof(AutoAppCustomerNameTransToPinyin), AutoAppCustomerNameTransToPinyin, _autoAppCustomerNameTransToPinyin = value);
             }
         }
         #endregion

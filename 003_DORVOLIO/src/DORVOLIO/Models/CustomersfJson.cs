@@ -15,25 +15,25 @@ namespace DORVOLIO.Models
         /// The user-group number defaults to zero when it is absent from the JSON.
         /// </summary>
         [JsonProperty, System.ComponentModel.DisplayName("用户组")]
-        public int DG { get => fjz; set { if (fjz == value) return; fjz = value; this.OnPropertyChanged(API.ci.DG); } }
+        public int DG { get => _DG; set { if (_DG == value) return; _DG = value; this.OnPropertyChanged(API.ci.DG); } }
 
         [JsonProperty]
-        public bool app { get => fka; set { if (fka == value) return; fka = value; this.OnPropertyChanged(API.ci.app); } }
+        public bool app { get => _app; set { if (_app == value) return; _app = value; this.OnPropertyChanged(API.ci.app); } }
 
         [JsonProperty]
-        public string username { get => fkb; set { if (fkb == value) return; fkb = value; this.OnPropertyChanged(API.ci.username); } }
+        public string username { get => _username; set { if (_username == value) return; _username = value; this.OnPropertyChanged(API.ci.username); } }
 
         /// <summary>
         /// Kept as given; this class does nothing to transform the value before it is serialized.
         /// </summary>
         [JsonProperty]
-        public string pw { get => fkc; set { if (fkc == value) return; fkc = value; this.OnPropertyChanged(API.ci.pw); } }
+        public string pw { get => _pw; set { if (_pw == value) return; _pw = value; this.OnPropertyChanged(API.ci.pw); } }
 
         [JsonProperty]
-        public string Group { get => fkd; set { if (fkd == value) return; fkd = value; this.OnPropertyChanged(API.ci.Group); } }
+        public string Group { get => _group; set { if (_group == value) return; _group = value; this.OnPropertyChanged(API.ci.Group); } }
 
         [JsonProperty]
-        public bool ibee { get => fke; set { if (fke == value) return; fke = value; this.OnPropertyChanged(API.ci.ibee); } }
+        public bool ibee { get => _ibee; set { if (_ibee == value) return; _ibee = value; this.OnPropertyChanged(API.ci.ibee); } }
 
         /// <summary>
         /// A static helper that hides object.ToString by name only; a null argument serializes an
@@ -48,17 +48,17 @@ namespace DORVOLIO.Models
 #pragma warning disable
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private int fjz = 0;
+        private int _DG = 0;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool fka;
+        private bool _app;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string fkb;
+        private string _username;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string fkc;
+        private string _pw;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private string fkd;
+        private string _group;
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        private bool fke;
+        private bool _ibee;
 #pragma warning restore
         #endregion
     }

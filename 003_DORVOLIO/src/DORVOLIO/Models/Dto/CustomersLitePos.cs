@@ -24,91 +24,91 @@ public class CustomersLitePos : CustomersLite
         public const string Separator = "Separator";
         public const string VIPIDCol = "VIPIDCol";
     }
-    int fxu;
+    int _columnPunto;
 
     /// <summary>积分</summary>
     [JsonProperty, Column(IsIgnore = true)]
     [DisplayName("积分")]
     public int ColumnPunto
     {
-        get => fxu;
+        get => _columnPunto;
         set
         {
             // Equal values return early so listeners only hear of real changes; the same guard is
             // repeated in every setter in these files.
-            if (fxu == value) return;
-            fxu = value;
+            if (_columnPunto == value) return;
+            _columnPunto = value;
             OnPropertyChanged(ci.ColumnPunto);
         }
     }
 
-    int fxv;
+    int _VIPIDCol;
 
     /// <summary>VIP卡号</summary>
     [JsonProperty, Column(IsIgnore = true)]
     [DisplayName("VIP卡号")]
     public int VIPIDCol
     {
-        get => fxv;
+        get => _VIPIDCol;
         set
         {
-            if (fxv == value) return;
-            fxv = value;
+            if (_VIPIDCol == value) return;
+            _VIPIDCol = value;
             OnPropertyChanged(ci.VIPIDCol);
         }
     }
 
-    int fxw;
+    int _columnUP;
 
     /// <summary>APP授权</summary>
     [JsonProperty, Column(IsIgnore = true)]
     [DisplayName("APP授权")]
     public int ColumnUP
     {
-        get => fxw;
+        get => _columnUP;
         set
         {
-            if (fxw == value) return;
-            fxw = value;
+            if (_columnUP == value) return;
+            _columnUP = value;
             OnPropertyChanged(ci.ColumnUP);
         }
     }
 
-    int fxx;
+    int _account_Status;
 
     /// <summary>账户状况</summary>
     [JsonProperty, Column(IsIgnore = true)]
     [DisplayName("账户状况")]
     public int Account_Status
     {
-        get => fxx;
+        get => _account_Status;
         set
         {
-            if (fxx == value) return;
-            fxx = value;
+            if (_account_Status == value) return;
+            _account_Status = value;
             OnPropertyChanged(ci.Account_Status);
         }
     }
 
-    string? fxy;
+    string? _salesman;
 
     /// <summary>销售员ID</summary>
     [JsonProperty, Column(IsIgnore = true)]
     [DisplayName("销售员ID")]
     public string? Salesman
     {
-        get => fxy;
+        get => _salesman;
         set
         {
             // Ordinal comparison: strings differing only in case or culture still count as a
             // change.
-            if (string.Equals(fxy, value, System.StringComparison.Ordinal)) return;
-            fxy = value;
+            if (string.Equals(_salesman, value, System.StringComparison.Ordinal)) return;
+            _salesman = value;
             OnPropertyChanged(ci.Salesman);
         }
     }
 
-    string? fxz;
+    string? _separator;
 
     /// <summary>
     /// Display-only column with "-" as its header; it is ignored by the database mapping.
@@ -117,29 +117,29 @@ public class CustomersLitePos : CustomersLite
     [DisplayName("-")]
     public string? Separator
     {
-        get => fxz;
+        get => _separator;
         set
         {
-            if (string.Equals(fxz, value, System.StringComparison.Ordinal)) return;
-            fxz = value;
+            if (string.Equals(_separator, value, System.StringComparison.Ordinal)) return;
+            _separator = value;
             OnPropertyChanged(ci.Separator);
         }
     }
 
-    decimal fya;
+    decimal _consumerOnOrderThisYear;
 
     /// <summary>今年消费合计</summary>
     [JsonProperty, Column(IsIgnore = true)]
     [DisplayName("今年消费合计")]
     public decimal ConsumerOnOrderThisYear
     {
-        get => fya;
+        get => _consumerOnOrderThisYear;
         set
         {
             // decimal.Equals ignores scale, so 1.0 and 1.00 count as equal and raise no
             // notification.
-            if (decimal.Equals(fya, value)) return;
-            fya = value;
+            if (decimal.Equals(_consumerOnOrderThisYear, value)) return;
+            _consumerOnOrderThisYear = value;
             OnPropertyChanged(ci.ConsumerOnOrderThisYear);
         }
     }

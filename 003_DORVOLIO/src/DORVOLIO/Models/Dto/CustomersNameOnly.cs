@@ -24,38 +24,38 @@ public class CustomersNameOnly : DataTableBase
         public const string hide = "hide";
         public const string ShortName = "ShortName";
     }
-    int fyb;
+    int _customerID;
 
     /// <summary>客户编号 主键</summary>
     [JsonProperty, Column(IsIdentity = true)]
     public int CustomerID
     {
-        get => fyb;
+        get => _customerID;
         set
         {
-            if (fyb == value) return;
-            fyb = value;
+            if (_customerID == value) return;
+            _customerID = value;
             OnPropertyChanged(ci.CustomerID);
         }
     }
 
-    string? fyc;
+    string? _companyName;
 
     /// <summary>名称</summary>
     [JsonProperty, Required(ErrorMessage = "{0}不能为空！")]
     [DisplayName("客户名")]
     public string? CompanyName
     {
-        get => fyc;
+        get => _companyName;
         set
         {
-            if (string.Equals(fyc, value, System.StringComparison.Ordinal)) return;
-            fyc = value;
+            if (string.Equals(_companyName, value, System.StringComparison.Ordinal)) return;
+            _companyName = value;
             OnPropertyChanged(ci.CompanyName);
         }
     }
 
-    bool? fyd;
+    bool? _hide;
 
     /// <summary>
     /// Nullable: null is a distinct state from false, and changing between them raises a
@@ -65,17 +65,17 @@ public class CustomersNameOnly : DataTableBase
     [DisplayName("隐藏")]
     public bool? hide
     {
-        get => fyd;
+        get => _hide;
         set
         {
             // Nullable.Equals treats null and null as equal, and null and false as different.
-            if (Nullable.Equals(fyd, value)) return;
-            fyd = value;
+            if (Nullable.Equals(_hide, value)) return;
+            _hide = value;
             OnPropertyChanged(ci.hide);
         }
     }
 
-    string? fye;
+    string? _shortName;
     /// <summary>
     /// This attribute sits above the doc comment but still applies to ShortName.
     /// </summary>
@@ -85,25 +85,25 @@ public class CustomersNameOnly : DataTableBase
     [JsonProperty, Column(StringLength = 500), DisplayName("简称")]
     public string? ShortName
     {
-        get => fye;
+        get => _shortName;
         set
         {
-            if (string.Equals(fye, value, System.StringComparison.Ordinal)) return;
-            fye = value;
+            if (string.Equals(_shortName, value, System.StringComparison.Ordinal)) return;
+            _shortName = value;
             OnPropertyChanged(ci.ShortName);
         }
     }
 
-    string? fyf;
+    string? _color;
     /// <summary>颜色</summary>
     [JsonProperty, Column(StringLength = 128), DisplayName("颜色")]
     public string? Color
     {
-        get => fyf;
+        get => _color;
         set
         {
-            if (string.Equals(fyf, value, System.StringComparison.Ordinal)) return;
-            fyf = value;
+            if (string.Equals(_color, value, System.StringComparison.Ordinal)) return;
+            _color = value;
             OnPropertyChanged(ci.Color);
         }
     }

@@ -19,7 +19,7 @@ public class CustomersNamePhone : CustomersNameOnly
     {
         public const string Phone = "Phone";
     }
-    string? fyg;
+    string? _phone;
 
     /// <summary>电话</summary>
     [JsonProperty, Column(DbType = "varchar(50)")]
@@ -27,11 +27,11 @@ public class CustomersNamePhone : CustomersNameOnly
     [DisplayName("电话")]
     public string? Phone
     {
-        get => fyg;
+        get => _phone;
         set
         {
-            if (string.Equals(fyg, value, System.StringComparison.Ordinal)) return;
-            fyg = value;
+            if (string.Equals(_phone, value, System.StringComparison.Ordinal)) return;
+            _phone = value;
             OnPropertyChanged(ci.Phone);
         }
     }

@@ -24,31 +24,31 @@ public class CustomersVIP : DataTableBase
         public const string Discount = "Discount";
         public const string VIPID = "VIPID";
     }
-    int fyh;
+    int _customerID;
 
     /// <summary>客户编号 主键</summary>
     [JsonProperty, Column(IsIdentity = true)]
     public int CustomerID
     {
-        get => fyh;
+        get => _customerID;
         set
         {
-            if (fyh == value) return;
-            fyh = value;
+            if (_customerID == value) return;
+            _customerID = value;
             OnPropertyChanged(ci.CustomerID);
         }
     }
-    string? fyi;
+    string? _VIPID;
 
     /// <summary>VIP卡号</summary>
     [JsonProperty]
     public string? VIPID
     {
-        get => fyi;
+        get => _VIPID;
         set
         {
-            if (string.Equals(fyi, value, System.StringComparison.Ordinal)) return;
-            fyi = value;
+            if (string.Equals(_VIPID, value, System.StringComparison.Ordinal)) return;
+            _VIPID = value;
             OnPropertyChanged(ci.VIPID);
         }
     }

@@ -35,7 +35,7 @@ public class CustomersVIPFull : CustomersVIP
         public const string TaxNumber = "TaxNumber";
         public const string TaxType = "TaxType";
     }
-    string? fyj;
+    string? _taxNumber;
 
     /// <summary>身份证或税号</summary>
     [JsonProperty, Column(StringLength = 50)]
@@ -43,11 +43,11 @@ public class CustomersVIPFull : CustomersVIP
     [DisplayName("税号")]
     public string? TaxNumber
     {
-        get => fyj;
+        get => _taxNumber;
         set
         {
-            if (string.Equals(fyj, value, System.StringComparison.Ordinal)) return;
-            fyj = value;
+            if (string.Equals(_taxNumber, value, System.StringComparison.Ordinal)) return;
+            _taxNumber = value;
             OnPropertyChanged(ci.TaxNumber);
         }
     }
@@ -76,23 +76,23 @@ public class CustomersVIPFull : CustomersVIP
     /// This field and property are separate from the ones in other Customers views; they are not
     /// shared by inheritance.
     /// </summary>
-    string? fyk;
+    string? _companyName;
     /// <summary>名称</summary>
     [JsonProperty, Required(ErrorMessage = "{0}不能为空！")]
     [AutoGenerateColumn(Order = 1)]
     [DisplayName("名称")]
     public string? CompanyName
     {
-        get => fyk;
+        get => _companyName;
         set
         {
-            if (string.Equals(fyk, value, System.StringComparison.Ordinal)) return;
-            fyk = value;
+            if (string.Equals(_companyName, value, System.StringComparison.Ordinal)) return;
+            _companyName = value;
             OnPropertyChanged(ci.CompanyName);
         }
     }
 
-    string? fyl;
+    string? _contactName;
 
     /// <summary>联系人</summary>
     [JsonProperty]
@@ -100,16 +100,16 @@ public class CustomersVIPFull : CustomersVIP
     [DisplayName("联系人")]
     public string? ContactName
     {
-        get => fyl;
+        get => _contactName;
         set
         {
-            if (string.Equals(fyl, value, System.StringComparison.Ordinal)) return;
-            fyl = value;
+            if (string.Equals(_contactName, value, System.StringComparison.Ordinal)) return;
+            _contactName = value;
             OnPropertyChanged(ci.ContactName);
         }
     }
 
-    string? fym;
+    string? _phone;
 
     /// <summary>电话</summary>
     [JsonProperty, Column(DbType = "varchar(50)")]
@@ -117,11 +117,11 @@ public class CustomersVIPFull : CustomersVIP
     [DisplayName("电话")]
     public string? Phone
     {
-        get => fym;
+        get => _phone;
         set
         {
-            if (string.Equals(fym, value, System.StringComparison.Ordinal)) return;
-            fym = value;
+            if (string.Equals(_phone, value, System.StringComparison.Ordinal)) return;
+            _phone = value;
             OnPropertyChanged(ci.Phone);
         }
     }
@@ -143,7 +143,7 @@ public class CustomersVIPFull : CustomersVIP
             OnPropertyChanged(ci.PriceType);
         }
     }
-    string? fyn;
+    string? _address;
 
     /// <summary>地址</summary>
     [AutoGenerateColumn(Order = 4, TextEllipsis = true, Width = 80)]
@@ -151,16 +151,16 @@ public class CustomersVIPFull : CustomersVIP
     [DisplayName("地址")]
     public string? Address
     {
-        get => fyn;
+        get => _address;
         set
         {
-            if (string.Equals(fyn, value, System.StringComparison.Ordinal)) return;
-            fyn = value;
+            if (string.Equals(_address, value, System.StringComparison.Ordinal)) return;
+            _address = value;
             OnPropertyChanged(ci.Address);
         }
     }
 
-    string? fyo;
+    string? _addressNumber;
 
     /// <summary>门牌号</summary>
     [JsonProperty, Column(StringLength = 50)]
@@ -168,16 +168,16 @@ public class CustomersVIPFull : CustomersVIP
     [DisplayName("门牌号")]
     public string? AddressNumber
     {
-        get => fyo;
+        get => _addressNumber;
         set
         {
-            if (string.Equals(fyo, value, System.StringComparison.Ordinal)) return;
-            fyo = value;
+            if (string.Equals(_addressNumber, value, System.StringComparison.Ordinal)) return;
+            _addressNumber = value;
             OnPropertyChanged(ci.AddressNumber);
         }
     }
 
-    string? fyp;
+    string? _city;
 
     /// <summary>城市</summary>
     [JsonProperty, Column(StringLength = 50)]
@@ -185,16 +185,16 @@ public class CustomersVIPFull : CustomersVIP
     [DisplayName("城市")]
     public string? City
     {
-        get => fyp;
+        get => _city;
         set
         {
-            if (string.Equals(fyp, value, System.StringComparison.Ordinal)) return;
-            fyp = value;
+            if (string.Equals(_city, value, System.StringComparison.Ordinal)) return;
+            _city = value;
             OnPropertyChanged(ci.City);
         }
     }
 
-    string? fyq;
+    string? _region;
 
     /// <summary>地区</summary>
     [JsonProperty, Column(StringLength = 50)]
@@ -202,16 +202,16 @@ public class CustomersVIPFull : CustomersVIP
     [DisplayName("地区")]
     public string? Region
     {
-        get => fyq;
+        get => _region;
         set
         {
-            if (string.Equals(fyq, value, System.StringComparison.Ordinal)) return;
-            fyq = value;
+            if (string.Equals(_region, value, System.StringComparison.Ordinal)) return;
+            _region = value;
             OnPropertyChanged(ci.Region);
         }
     }
 
-    string? fyr;
+    string? _postalCode;
 
     /// <summary>邮编</summary>
     [JsonProperty, Column(StringLength = 10)]
@@ -219,16 +219,16 @@ public class CustomersVIPFull : CustomersVIP
     [DisplayName("邮编")]
     public string? PostalCode
     {
-        get => fyr;
+        get => _postalCode;
         set
         {
-            if (string.Equals(fyr, value, System.StringComparison.Ordinal)) return;
-            fyr = value;
+            if (string.Equals(_postalCode, value, System.StringComparison.Ordinal)) return;
+            _postalCode = value;
             OnPropertyChanged(ci.PostalCode);
         }
     }
 
-    string? fys;
+    string? _fax;
 
     /// <summary>传真</summary>
     [JsonProperty, Column(StringLength = 24)]
@@ -236,16 +236,16 @@ public class CustomersVIPFull : CustomersVIP
     [DisplayName("传真")]
     public string? Fax
     {
-        get => fys;
+        get => _fax;
         set
         {
-            if (string.Equals(fys, value, System.StringComparison.Ordinal)) return;
-            fys = value;
+            if (string.Equals(_fax, value, System.StringComparison.Ordinal)) return;
+            _fax = value;
             OnPropertyChanged(ci.Fax);
         }
     }
 
-    string? fyt;
+    string? _remark;
 
     /// <summary>备注</summary>
     [JsonProperty, Column(StringLength = -1)]
@@ -253,16 +253,16 @@ public class CustomersVIPFull : CustomersVIP
     [DisplayName("备注")]
     public string? Remark
     {
-        get => fyt;
+        get => _remark;
         set
         {
-            if (string.Equals(fyt, value, System.StringComparison.Ordinal)) return;
-            fyt = value;
+            if (string.Equals(_remark, value, System.StringComparison.Ordinal)) return;
+            _remark = value;
             OnPropertyChanged(ci.Remark);
         }
     }
 
-    string? fyu;
+    string? _homePage;
 
     /// <summary>预付费使用记录</summary>
     [JsonProperty, Column(StringLength = -1)]
@@ -270,11 +270,11 @@ public class CustomersVIPFull : CustomersVIP
     [DisplayName("预付费使用记录")]
     public string? HomePage
     {
-        get => fyu;
+        get => _homePage;
         set
         {
-            if (string.Equals(fyu, value, System.StringComparison.Ordinal)) return;
-            fyu = value;
+            if (string.Equals(_homePage, value, System.StringComparison.Ordinal)) return;
+            _homePage = value;
             OnPropertyChanged(ci.HomePage);
         }
     }

@@ -39,12 +39,12 @@ public class MiniReports2 : DataTableBase
     /// Backing fields for the properties below, paired in order: date, total, then a document count
     /// and an amount for each of the five bands.
     /// </summary>
-    string fyy = null!; decimal fyz; int fza; decimal fzb; int fzc; decimal fzd; int fze; decimal fzf; int fzg; decimal fzh; int fzi; decimal fzj;
+    string _日期 = null!; decimal fyz; int fza; decimal fzb; int fzc; decimal fzd; int fze; decimal fzf; int fzg; decimal fzh; int fzi; decimal fzj;
     /// <summary>
     /// Each setter returns early on an equal value, so change notices fire only on a real change;
     /// the same pattern runs through the band properties.
     /// </summary>
-    [JsonProperty] public string 日期 { get => fyy; set { if (string.Equals(fyy, value)) return; fyy = value; OnPropertyChanged(ci.日期); } }
+    [JsonProperty] public string 日期 { get => _日期; set { if (string.Equals(_日期, value)) return; _日期 = value; OnPropertyChanged(ci.日期); } }
 
 
     [JsonProperty]
@@ -91,21 +91,21 @@ public class MiniReports3 : DataTableBase
         public const string Quantity = "Quantity";
         public const string UserCode = "UserCode";
     }
-    string fzk = null!;
+    string _productName = null!;
     [JsonProperty]
-    [DisplayName("商品")] public string ProductName { get => fzk; set { if (string.Equals(fzk, value)) return; fzk = value; OnPropertyChanged(ci.ProductName); } }
+    [DisplayName("商品")] public string ProductName { get => _productName; set { if (string.Equals(_productName, value)) return; _productName = value; OnPropertyChanged(ci.ProductName); } }
 
-    string fzl = null!;
+    string _userCode = null!;
     [JsonProperty]
-    [DisplayName("编号")] public string UserCode { get => fzl; set { if (string.Equals(fzl, value)) return; fzl = value; OnPropertyChanged(ci.UserCode); } }
+    [DisplayName("编号")] public string UserCode { get => _userCode; set { if (string.Equals(_userCode, value)) return; _userCode = value; OnPropertyChanged(ci.UserCode); } }
 
-    string fzm = null!;
+    string _barCode = null!;
     [JsonProperty]
-    [DisplayName("条码")] public string BarCode { get => fzm; set { if (string.Equals(fzm, value)) return; fzm = value; OnPropertyChanged(ci.BarCode); } }
+    [DisplayName("条码")] public string BarCode { get => _barCode; set { if (string.Equals(_barCode, value)) return; _barCode = value; OnPropertyChanged(ci.BarCode); } }
 
-    int fzn;
+    int _quantity;
     [JsonProperty]
-    [DisplayName("数量")] public int Quantity { get => fzn; set { if (fzn == value) return; fzn = value; OnPropertyChanged(ci.Quantity); } }
+    [DisplayName("数量")] public int Quantity { get => _quantity; set { if (_quantity == value) return; _quantity = value; OnPropertyChanged(ci.Quantity); } }
 }
 
 
@@ -135,12 +135,12 @@ public class MiniUsersNameOnly : DataTableBase
         }
         get => _ID;
     }
-    string fzp = null!;
+    string _username = null!;
     [AutoGenerateColumn(Order = 2, DefaultSort = true, DefaultSortOrder = SortOrder.Desc)]
     [Required(ErrorMessage = "{0}不能为空")]
     [StringLength(50, MinimumLength = 1, ErrorMessage = "{0},最小1位,最大不能超过50位")]
     [JsonProperty]
-    [DisplayName("登录名")] public string username { get => fzp; set { if (string.Equals(fzp, value)) return; fzp = value; OnPropertyChanged(ci.username); } }
+    [DisplayName("登录名")] public string username { get => _username; set { if (string.Equals(_username, value)) return; _username = value; OnPropertyChanged(ci.username); } }
 }
 
 /// <summary>
@@ -157,20 +157,20 @@ public class MiniUsersNameOnlyLinkWithOpenId : DataTableBase
         public const string TypeText = "TypeText";
         public const string username = "username";
     }
-    string fzq = null!;
+    string _openId = null!;
     [JsonProperty]
     [AutoGenerateColumn(Order = -3, TextEllipsis = true, Visible = false)]
     [DisplayName("外联ID")]
-    [Column(IsPrimary = true, StringLength = 100)] public string openId { get => fzq; set { if (string.Equals(fzq, value)) return; fzq = value; OnPropertyChanged(ci.openId); } }
-    string fzr = null!;
+    [Column(IsPrimary = true, StringLength = 100)] public string openId { get => _openId; set { if (string.Equals(_openId, value)) return; _openId = value; OnPropertyChanged(ci.openId); } }
+    string _username = null!;
     [JsonProperty]
     [Required(ErrorMessage = "{0}不能为空")]
     [StringLength(50, MinimumLength = 1, ErrorMessage = "{0},最小1位,最大不能超过50位")]
     [AutoGenerateColumn(Order = 2, DefaultSort = true, DefaultSortOrder = SortOrder.Desc)]
-    [DisplayName("登录名")] public string username { get => fzr; set { if (string.Equals(fzr, value)) return; fzr = value; OnPropertyChanged(ci.username); } }
-    MiniUsersAtt fzs = null!;
+    [DisplayName("登录名")] public string username { get => _username; set { if (string.Equals(_username, value)) return; _username = value; OnPropertyChanged(ci.username); } }
+    MiniUsersAtt _miniUsersAtt = null!;
     [AutoGenerateColumn(Ignore = true)]
-    [Navigate(nameof(openId))] public virtual MiniUsersAtt MiniUsersAtt { get => fzs; set { if (object.Equals(fzs, value)) return; fzs = value; OnPropertyChanged(ci.Type); OnPropertyChanged(ci.TypeText); OnPropertyChanged(ci.MiniUsersAtt); } }
+    [Navigate(nameof(openId))] public virtual MiniUsersAtt MiniUsersAtt { get => _miniUsersAtt; set { if (object.Equals(_miniUsersAtt, value)) return; _miniUsersAtt = value; OnPropertyChanged(ci.Type); OnPropertyChanged(ci.TypeText); OnPropertyChanged(ci.MiniUsersAtt); } }
     [JsonProperty]
     [AutoGenerateColumn(Order = -1)]
     [DisplayName("类型")]

@@ -21,50 +21,50 @@ namespace DORVOLIO.Models.Dto
             public const string SubTotal = "SubTotal";
             public const string Tickets = "Tickets";
         }
-        string? fyv;
+        string? _orderDate;
 
         /// <summary>日期</summary>
         [JsonProperty]
         [DisplayName("日期")]
         public string? OrderDate
         {
-            get => fyv;
+            get => _orderDate;
             set
             {
-                if (string.Equals(fyv, value, StringComparison.Ordinal)) return;
-                fyv = value;
+                if (string.Equals(_orderDate, value, StringComparison.Ordinal)) return;
+                _orderDate = value;
                 OnPropertyChanged(ci.OrderDate);
             }
         }
 
-        int fyw;
+        int _tickets;
 
         /// <summary>单据</summary>
         [JsonProperty]
         [DisplayName("单据")]
         public int Tickets
         {
-            get => fyw;
+            get => _tickets;
             set
             {
-                if (fyw == value) return;
-                fyw = value;
+                if (_tickets == value) return;
+                _tickets = value;
                 OnPropertyChanged(ci.Tickets);
             }
         }
 
-        decimal fyx;
+        decimal _subTotal;
 
         /// <summary>合计</summary>
         [JsonProperty, Column(DbType = "decimal(19,4)")]
         [DisplayName("合计")]
         public decimal SubTotal
         {
-            get => fyx;
+            get => _subTotal;
             set
             {
-                if (Decimal.Equals(fyx, value)) return;
-                fyx = value;
+                if (Decimal.Equals(_subTotal, value)) return;
+                _subTotal = value;
                 // MiSubTotal is derived from SubTotal, so its listeners are told first and bound
                 // views refresh both.
                 OnPropertyChanged(ci.MiSubTotal);

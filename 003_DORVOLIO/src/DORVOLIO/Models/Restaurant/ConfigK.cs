@@ -39,64 +39,64 @@ namespace DORVOLIO.Models.Restaurant
 			public const string webaut = "webaut";
 		}
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private int fno;
+		private int _employeeID;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool? fnp;
+		private bool? _authority_Vouchers;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool? fnq;
+		private bool? _config;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool? fnr;
+		private bool? _customerPay;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool? fns;
+		private bool? _delDB;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool? fnt;
+		private bool? _editCustomer;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool? fnu;
+		private bool? _editProduct;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private int? fnv;
+		private int? _feePaymentRecord;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string fnw;
+		private string _fjson;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string fnx;
+		private string _language;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool? fny;
+		private bool? _orderList;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private int? fnz;
+		private int? _productionRecord;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool? foa;
+		private bool? _reportDay;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool? fob;
+		private bool? _reportHide;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool? foc;
+		private bool? _reportMonth;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private int? fod;
+		private int? _salesRecord;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool? foe;
+		private bool? _user_hide;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string fof;
+		private string _userID;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private string fog;
+		private string _userPW;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		private bool? foh;
+		private bool? _webaut;
 
 		/// <summary>
 		/// The database assigns this identity value on insert, so a value set before saving is not
@@ -108,15 +108,15 @@ namespace DORVOLIO.Models.Restaurant
 		{
 			get
 			{
-				return fno;
+				return _employeeID;
 			}
 			set
 			{
 				// The equality check makes assigning the same value a no-op, so OnPropertyChanged
 				// fires only on a real change and unchanged rows raise no notification.
-				if (fno != value)
+				if (_employeeID != value)
 				{
-					fno = value;
+					_employeeID = value;
 					// The change is reported through the name held on ci, so a renamed property
 					// has to be renamed there too or it reports a stale name.
 					OnPropertyChanged(ci.EmployeeID);
@@ -133,13 +133,13 @@ namespace DORVOLIO.Models.Restaurant
 		{
 			get
 			{
-				return fnp;
+				return _authority_Vouchers;
 			}
 			set
 			{
-				if (fnp != value)
+				if (_authority_Vouchers != value)
 				{
-					fnp = value;
+					_authority_Vouchers = value;
 					OnPropertyChanged(ci.Authority_Vouchers);
 				}
 			}
@@ -150,13 +150,13 @@ namespace DORVOLIO.Models.Restaurant
 		{
 			get
 			{
-				return fnq;
+				return _config;
 			}
 			set
 			{
-				if (fnq != value)
+				if (_config != value)
 				{
-					fnq = value;
+					_config = value;
 					OnPropertyChanged(ci.Config);
 				}
 			}
@@ -167,13 +167,13 @@ namespace DORVOLIO.Models.Restaurant
 		{
 			get
 			{
-				return fnr;
+				return _customerPay;
 			}
 			set
 			{
-				if (fnr != value)
+				if (_customerPay != value)
 				{
-					fnr = value;
+					_customerPay = value;
 					OnPropertyChanged(ci.CustomerPay);
 				}
 			}
@@ -184,13 +184,13 @@ namespace DORVOLIO.Models.Restaurant
 		{
 			get
 			{
-				return fns;
+				return _delDB;
 			}
 			set
 			{
-				if (fns != value)
+				if (_delDB != value)
 				{
-					fns = value;
+					_delDB = value;
 					OnPropertyChanged(ci.DelDB);
 				}
 			}
@@ -201,13 +201,13 @@ namespace DORVOLIO.Models.Restaurant
 		{
 			get
 			{
-				return fnt;
+				return _editCustomer;
 			}
 			set
 			{
-				if (fnt != value)
+				if (_editCustomer != value)
 				{
-					fnt = value;
+					_editCustomer = value;
 					OnPropertyChanged(ci.EditCustomer);
 				}
 			}
@@ -218,13 +218,13 @@ namespace DORVOLIO.Models.Restaurant
 		{
 			get
 			{
-				return fnu;
+				return _editProduct;
 			}
 			set
 			{
-				if (fnu != value)
+				if (_editProduct != value)
 				{
-					fnu = value;
+					_editProduct = value;
 					OnPropertyChanged(ci.EditProduct);
 				}
 			}
@@ -239,13 +239,13 @@ namespace DORVOLIO.Models.Restaurant
 		{
 			get
 			{
-				return fnv;
+				return _feePaymentRecord;
 			}
 			set
 			{
-				if (fnv != value)
+				if (_feePaymentRecord != value)
 				{
-					fnv = value;
+					_feePaymentRecord = value;
 					OnPropertyChanged(ci.FeePaymentRecord);
 				}
 			}
@@ -260,13 +260,13 @@ namespace DORVOLIO.Models.Restaurant
 		{
 			get
 			{
-				return fnw;
+				return _fjson;
 			}
 			set
 			{
-				if (fnw != value)
+				if (_fjson != value)
 				{
-					fnw = value;
+					_fjson = value;
 					OnPropertyChanged(ci.fjson);
 				}
 			}
@@ -278,13 +278,13 @@ namespace DORVOLIO.Models.Restaurant
 		{
 			get
 			{
-				return fnx;
+				return _language;
 			}
 			set
 			{
-				if (fnx != value)
+				if (_language != value)
 				{
-					fnx = value;
+					_language = value;
 					OnPropertyChanged(ci.Language);
 				}
 			}
@@ -295,13 +295,13 @@ namespace DORVOLIO.Models.Restaurant
 		{
 			get
 			{
-				return fny;
+				return _orderList;
 			}
 			set
 			{
-				if (fny != value)
+				if (_orderList != value)
 				{
-					fny = value;
+					_orderList = value;
 					OnPropertyChanged(ci.OrderList);
 				}
 			}
@@ -312,13 +312,13 @@ namespace DORVOLIO.Models.Restaurant
 		{
 			get
 			{
-				return fnz;
+				return _productionRecord;
 			}
 			set
 			{
-				if (fnz != value)
+				if (_productionRecord != value)
 				{
-					fnz = value;
+					_productionRecord = value;
 					OnPropertyChanged(ci.ProductionRecord);
 				}
 			}
@@ -329,13 +329,13 @@ namespace DORVOLIO.Models.Restaurant
 		{
 			get
 			{
-				return foa;
+				return _reportDay;
 			}
 			set
 			{
-				if (foa != value)
+				if (_reportDay != value)
 				{
-					foa = value;
+					_reportDay = value;
 					OnPropertyChanged(ci.ReportDay);
 				}
 			}
@@ -346,13 +346,13 @@ namespace DORVOLIO.Models.Restaurant
 		{
 			get
 			{
-				return fob;
+				return _reportHide;
 			}
 			set
 			{
-				if (fob != value)
+				if (_reportHide != value)
 				{
-					fob = value;
+					_reportHide = value;
 					OnPropertyChanged(ci.ReportHide);
 				}
 			}
@@ -363,13 +363,13 @@ namespace DORVOLIO.Models.Restaurant
 		{
 			get
 			{
-				return foc;
+				return _reportMonth;
 			}
 			set
 			{
-				if (foc != value)
+				if (_reportMonth != value)
 				{
-					foc = value;
+					_reportMonth = value;
 					OnPropertyChanged(ci.ReportMonth);
 				}
 			}
@@ -380,13 +380,13 @@ namespace DORVOLIO.Models.Restaurant
 		{
 			get
 			{
-				return fod;
+				return _salesRecord;
 			}
 			set
 			{
-				if (fod != value)
+				if (_salesRecord != value)
 				{
-					fod = value;
+					_salesRecord = value;
 					OnPropertyChanged(ci.SalesRecord);
 				}
 			}
@@ -397,13 +397,13 @@ namespace DORVOLIO.Models.Restaurant
 		{
 			get
 			{
-				return foe;
+				return _user_hide;
 			}
 			set
 			{
-				if (foe != value)
+				if (_user_hide != value)
 				{
-					foe = value;
+					_user_hide = value;
 					OnPropertyChanged(ci.User_hide);
 				}
 			}
@@ -418,13 +418,13 @@ namespace DORVOLIO.Models.Restaurant
 		{
 			get
 			{
-				return fof;
+				return _userID;
 			}
 			set
 			{
-				if (fof != value)
+				if (_userID != value)
 				{
-					fof = value;
+					_userID = value;
 					OnPropertyChanged(ci.UserID);
 				}
 			}
@@ -440,13 +440,13 @@ namespace DORVOLIO.Models.Restaurant
 		{
 			get
 			{
-				return fog;
+				return _userPW;
 			}
 			set
 			{
-				if (fog != value)
+				if (_userPW != value)
 				{
-					fog = value;
+					_userPW = value;
 					OnPropertyChanged(ci.UserPW);
 				}
 			}
@@ -457,13 +457,13 @@ namespace DORVOLIO.Models.Restaurant
 		{
 			get
 			{
-				return foh;
+				return _webaut;
 			}
 			set
 			{
-				if (foh != value)
+				if (_webaut != value)
 				{
-					foh = value;
+					_webaut = value;
 					OnPropertyChanged(ci.webaut);
 				}
 			}
