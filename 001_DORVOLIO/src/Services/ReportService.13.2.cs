@@ -292,11 +292,11 @@ namespace DORVOLIO.Services
 				}
 
                 List<OrderDetailsLite> oders = new List<OrderDetailsLite>();
-                OrderDetailsLite o1 = egh(orderid, productid.Value, ref Order);
+                OrderDetailsLite o1 = 运输单详单行(orderid, productid.Value, ref Order);
                 o1.ProductName = $"Rercargo {Order.RercargoCarburante:n2}% carburante:{Order.TotalFuel:n2} SupCombustible {Order.SupCombustible:n2}";                
 				oders.Add(o1);
 
-				OrderDetailsLite o4 = egh(orderid, productid.Value, ref Order);
+				OrderDetailsLite o4 = 运输单详单行(orderid, productid.Value, ref Order);
                 o4.ProductName = "Subtotal";
 				o4.UnitPrice = Order.Total;
 				o4.Tax = (float)(float)Order.Tax;
@@ -304,7 +304,7 @@ namespace DORVOLIO.Services
 				o4.PriceIncTax = Order.Total;
 				oders.Add(o4);
 
-				OrderDetailsLite o2 = egh(orderid, productid.Value, ref Order);
+				OrderDetailsLite o2 = 运输单详单行(orderid, productid.Value, ref Order);
                 o2.ProductName = "Taxfree";
                 o2.UnitPrice = Order.TotalTaxfree;
 				o2.PriceIncTax = Order.TotalTaxfree;

@@ -258,10 +258,10 @@ namespace DORVOLIO.Services
 				var data = new List<OrderDetailsLite>();
 				// Three lines are written: a fuel surcharge description, Subtotal with tax, and
 				// the tax-free amount.
-				var cust = egi(orderId, pidtemp.Value, ref Order);
+				var cust = 运输单详单行(orderId, pidtemp.Value, ref Order);
 				cust.ProductName = $"Rercargo {Order.RercargoCarburante:n2}% carburante:{Order.TotalFuel:n2} SupCombustible {Order.SupCombustible:n2}";
 				data.Add(cust);
-				cust = egi(orderId, pidtemp.Value, ref Order);
+				cust = 运输单详单行(orderId, pidtemp.Value, ref Order);
 				cust.ProductName = "Subtotal";
 				cust.UnitPrice = Order.Total;
 				cust.Tax = (float)Order.Tax;
@@ -269,7 +269,7 @@ namespace DORVOLIO.Services
 				cust.PriceIncTax = Order.Total;
 				data.Add(cust);
 
-				cust = egi(orderId, pidtemp.Value, ref Order);
+				cust = 运输单详单行(orderId, pidtemp.Value, ref Order);
 				cust.ProductName = "Taxfree";
 				cust.UnitPrice = Order.TotalTaxfree;
 				cust.PriceIncTax = Order.TotalTaxfree;

@@ -281,7 +281,7 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
 
     private static List<string?> linuxList = new() { "zakuii", "zakuiii", ".app1.example" };
 
-    internal static void egf(List<OrderDetailsTicketDto> result, int take1, char _char = '*', int? take2 = null, int? take3 = null, int? take4 = null, bool skip1stchar = true, bool useProductName2 = false)
+    internal static void 商品名拆分(List<OrderDetailsTicketDto> result, int take1, char _char = '*', int? take2 = null, int? take3 = null, int? take4 = null, bool skip1stchar = true, bool useProductName2 = false)
     {
         result.ForEach(a =>
         {
@@ -297,7 +297,7 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
                     sp = sp.Skip(1).ToList();
                 }
 
-                a.ProductName = egg(take1, sp) + egg(take2, sp) + egg(take3, sp) + egg(take4, sp);
+                a.ProductName = 取拆分段(take1, sp) + 取拆分段(take2, sp) + 取拆分段(take3, sp) + 取拆分段(take4, sp);
             }
             // When every requested position is out of range, the joined result is empty and the
             // untouched source name is restored.
@@ -305,13 +305,13 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
         });
     }
 
-    internal static string egg(int? pos, List<string> sp)
+    internal static string 取拆分段(int? pos, List<string> sp)
     {
         // Returns "" when pos is null or past the end, so unused take slots add nothing.
         return (pos.HasValue && sp.Count >= pos!) ? " " + sp[pos.Value - 1] : "";
     }
 
-    private void egh((float Tax, decimal? PriceBasePrint, decimal? PriceBase) a)
+    private void 输出税率差异((float Tax, decimal? PriceBasePrint, decimal? PriceBase) a)
     {
         // Tax is scaled by 100 for display, so 0.21 prints as "21%". The columns are
         // tab-separated.
@@ -319,7 +319,7 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
                 $"{a.Tax * 100}%\t{a.PriceBasePrint}\t\t{a.PriceBase}");
     }
 
-    private static OrderDetailsLite egi(int OrderID, int pid, ref TransportDocs a)
+    private static OrderDetailsLite 运输单详单行(int OrderID, int pid, ref TransportDocs a)
     {
         // Builds a one-unit line with zero price, tax and discount. The name uses a.OrderID,
         // not the OrderID argument.
