@@ -68,7 +68,7 @@ namespace DORVOLIO.Helpers
         public string ProductNameSplitChar { get; set; } = "";//商品多语言分隔符
         [DisplayName("启用 Rebu (二手货、艺术品、古董和收藏品进行转售)")]
         [特性(平台 = Enums.平台.Windows桌面, 分组 = Enums.设置分组.打印布局, 子分组 = "导出")]
-        public bool RebuEnable { get; set; } = false;//patch #143 Rebu
+        public bool RebuEnable { get; set; } = false;//patch Rebu
         /// <summary>
         /// Has no 子分组, so it sits at the group level rather than under 导出 with RebuEnable.
         /// </summary>

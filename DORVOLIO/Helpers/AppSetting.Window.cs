@@ -12,9 +12,9 @@ namespace DORVOLIO.Helpers
 {
     public partial class AppSetting : INotifyPropertyChanged
     {
-        #region [#528]阈值.
+        #region 阈值.
         /// <summary>
-        /// [#528]阈值.
+        /// 阈值.
         /// </summary>
         [DisplayName("销售统计阈值[#528]"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "定制")]
         public int SST528
@@ -72,7 +72,7 @@ namespace DORVOLIO.Helpers
 
         #region 客户自定义策略.
         /// <summary>
-        /// [#1845]客户自定义策略.
+        /// 客户自定义策略.
         /// </summary>
         [DisplayName("客户自定义策略#1845"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "定制")]
         public string CustomerPolicies
@@ -155,7 +155,7 @@ namespace DORVOLIO.Helpers
         }
         #endregion
 
-        #region 修改机器名称 #1703 .
+        #region 修改机器名称.
         /// <summary>
         /// 修改机器名称.
         /// </summary>
@@ -171,9 +171,9 @@ namespace DORVOLIO.Helpers
         }
         #endregion
 
-        #region (默认)发票含税合计直接使用商品合计 #1358 #1169 #1505 #1488 ZSX-3130 Bug 1505 #794.
+        #region (默认)发票含税合计直接使用商品合计.
         /// <summary>
-        /// (默认)发票含税合计直接使用商品合计 #1358. （ZSX-3130 Bug 1505 #794）.
+        /// (默认)发票含税合计直接使用商品合计.
         /// </summary>
         [DisplayName("精度计算:(默认)发票含税单据合计直接使用商品合计,不反算税率合计"), 特性(平台 = 平台.Windows, 分组 = 设置分组.窗口, 子分组 = "精度计算")]
         public bool OrderSubtotalUseOldMethod
@@ -487,7 +487,7 @@ namespace DORVOLIO.Helpers
         }
         #endregion
 
-        #region 折扣商品原始折扣=0 #1687.
+        #region 折扣商品原始折扣=0.
         /// <summary>
         /// 批量打折只替换折扣=0的商品.
         /// </summary>
@@ -503,7 +503,7 @@ namespace DORVOLIO.Helpers
         }
         #endregion
 
-        #region 销售记录 #1426.
+        #region 销售记录.
         /// <summary>
         /// 销售记录显示列.
         /// </summary>
