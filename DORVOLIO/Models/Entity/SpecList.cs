@@ -60,8 +60,7 @@ namespace DORVOLIO.Models.Entity
         /// </summary>
         public static string childListToString(List<SpecChildList> childList){
             if (childList == null) return string.Empty;
-            var res = string.Join(",",childList.Select(a =>a.SpecChildName));
-            return res;
+            return string.Join(",",childList.Select(a =>a.SpecChildName));
         }
 
     }
