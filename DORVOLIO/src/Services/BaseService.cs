@@ -268,8 +268,7 @@ public class BaseService<TModel> : DataTableBase, IBaseService<TModel>, IDisposa
         try
         {
             IQueryable<TModel> itemListQ = _itemList.ToList().AsQueryable<TModel>();
-            var cus = itemListQ.OrderBy(property, !ascSort).ToList();
-            return cus;
+            return itemListQ.OrderBy(property, !ascSort).ToList();
         }
         catch (Exception)
         {
@@ -695,9 +694,7 @@ public class BaseService<TModel> : DataTableBase, IBaseService<TModel>, IDisposa
         .Distinct()
         .ToList();
 
-        var features = itemList;
-
-        return features;
+        return itemList;
     }
     public virtual List<string> FillCategories2()
     {

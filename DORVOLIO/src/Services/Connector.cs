@@ -586,8 +586,7 @@ namespace DORVOLIO.Services
         /// <returns>列表</returns>
         private List<T> GetItems<T>(IFreeSql _fsql) where T : class
         {
-            var items = _fsql.Select<T>().ToList();
-            return items;
+            return _fsql.Select<T>().ToList();
         }
         /// <summary>
         /// 启动模式
@@ -622,8 +621,7 @@ namespace DORVOLIO.Services
         /// <returns></returns>
         public bool 检测连接(IFreeSql fsql)
         {
-            var r1 = fsql.Ado.ExecuteConnectTest();
-            return r1;
+            return fsql.Ado.ExecuteConnectTest();
         }
         /// <summary>
         /// 检测连接池里是否存在
@@ -854,8 +852,7 @@ namespace DORVOLIO.Services
                 if (!ib.Exists(dbnameSin) || ib.Get(dbnameSin) == null)
                 {
                     ib.TryRegister(dbnameSin, () => 初始化Sage());
-                    var fsqlA = ib.Get(dbnameSin);
-                    return fsqlA;
+                    return ib.Get(dbnameSin);
                 }
             }
             catch (Exception)
@@ -863,8 +860,7 @@ namespace DORVOLIO.Services
                 try
                 {
                     ib.TryRegister(dbnameSin, () => 初始化Sage());
-                    var fsqlA = ib.Get(dbnameSin);
-                    return fsqlA;
+                    return ib.Get(dbnameSin);
                 }
                 catch (Exception)
                 {

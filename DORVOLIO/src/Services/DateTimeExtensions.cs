@@ -10,9 +10,8 @@ public static class DateTimeExtensions
     public static DateTime ToServerLocalTime(this DateTime clientTime)
     {
         // 将客户端时间转换为服务器时区的时间
-        var serverLocalTime = TimeZoneInfo.ConvertTime(clientTime, TimeZoneInfo.Local);
         // Local and Unspecified values come back unchanged; only Utc values are shifted to the
         // local zone.
-        return serverLocalTime;
+        return TimeZoneInfo.ConvertTime(clientTime, TimeZoneInfo.Local);
     }
 }

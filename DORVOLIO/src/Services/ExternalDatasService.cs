@@ -27,8 +27,7 @@ namespace DORVOLIO.Services
         public IEnumerable<T2> MakeBritelixCon<T, T2>(string constr, string IncludeByPropertyName = null) where T : class where T2 : class
         {
             var obj = _connector.ib连接数据("mysql:" + constr, null, null, false);
-            var r = obj.Select<T>().IncludeByPropertyNameIf(IncludeByPropertyName != null, IncludeByPropertyName).ToList<T2>();
-            return r;
+            return obj.Select<T>().IncludeByPropertyNameIf(IncludeByPropertyName != null, IncludeByPropertyName).ToList<T2>();
         }
 
 
@@ -471,8 +470,7 @@ namespace DORVOLIO.Services
         public IEnumerable<T2> MakeGwposCon<T, T2>(string constr, string IncludeByPropertyName = null) where T : class where T2 : class
         {
             var obj = _connector.ib连接数据(null, constr, null, true);
-            var r = obj.Select<T>().IncludeByPropertyNameIf(IncludeByPropertyName != null, IncludeByPropertyName).ToList<T2>();
-            return r;
+            return obj.Select<T>().IncludeByPropertyNameIf(IncludeByPropertyName != null, IncludeByPropertyName).ToList<T2>();
         }
 
         public IEnumerable<ProductsImport> GwposProdtct(string constr)
@@ -522,8 +520,7 @@ namespace DORVOLIO.Services
         public List<object> Exec(string constr, string sql)
         {
             var obj = _connector.ib连接数据(null, constr, null, true);
-            var r = obj.Ado.Query<object>(sql);
-            return r;
+            return obj.Ado.Query<object>(sql);
         }
     }
 }

@@ -254,8 +254,7 @@ namespace DORVOLIO.Services
             appname = WebUtility.UrlEncode(appname);
             // The result is the prefix, then "#/viplogin?a=108&t=", then the token. The query sits
             // after the hash, so the client app reads it rather than the server.
-            var url = qrcodeUrlPrix() + "#/viplogin?a=108&t=" + appname;
-            return url;
+            return qrcodeUrlPrix() + "#/viplogin?a=108&t=" + appname;
         }
 
         /// <summary>
@@ -371,14 +370,12 @@ namespace DORVOLIO.Services
             b.Save(ms, ImageFormat.Jpeg);
 
             var imageBytes = ms.ToArray();
-            var qrcode = "data:image/jpeg;base64," + Convert.ToBase64String(imageBytes);
-            return qrcode;
+            return "data:image/jpeg;base64," + Convert.ToBase64String(imageBytes);
         }
 
         public string makeqrcodeMainUrl(string url = "", int pixel = 5)
         {
-            var urlFull = qrcodeUrlPrix() + "#/" + url;
-            return urlFull;
+            return qrcodeUrlPrix() + "#/" + url;
         }
 
         public string makeqrcodeMain(string url = "", int pixel = 5)
@@ -391,8 +388,7 @@ namespace DORVOLIO.Services
             b.Save(ms, ImageFormat.Jpeg);
 
             var imageBytes = ms.ToArray();
-            var qrcode = "data:image/jpeg;base64," + Convert.ToBase64String(imageBytes);
-            return qrcode;
+            return "data:image/jpeg;base64," + Convert.ToBase64String(imageBytes);
         }
 
     }
