@@ -351,10 +351,9 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
             );
             
         }
-        var v = sb.ToString();
 
         // An order with no lines yields an empty string.
-        return v;
+        return sb.ToString();
 
     }
 

@@ -50,8 +50,7 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
         var selectDto2 = db.Select<Sys_log_All>().Where(a => ids.Contains(a.OrderID) &&  a.Employye.Contains("预付费使用")).ToList(a => a.OrderID);
         // Orders with a matching Sys_log_All entry, meaning Employye contains "预付费使用", are removed
         // from the result.
-        var dto3 = list.Where(a => !selectDto2.Contains(a.OrderID)).ToList();
-        return dto3;
+        return list.Where(a => !selectDto2.Contains(a.OrderID)).ToList();
     }
 
     public bool 读取正式发票状态(int OrderID)
@@ -59,8 +58,7 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
         // This uses 分店选定, not 多点数据选定, to pick the connection. If it is null, the default fsql is
         // used.
         var db = 分店选定 == null ? _state.fsql : _connector.ib连接数据(分店选定, 分店选定);
-        var b = db.Select<OrdersLite>().Where(a => a.OrderID == OrderID).First(a => a.Type19正式发票);
-        return b;
+        return db.Select<OrdersLite>().Where(a => a.OrderID == OrderID).First(a => a.Type19正式发票);
     }
 
     public bool 设置正式发票状态(OrdersLite Order)
@@ -87,8 +85,7 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
         {
             // After the insert, the row is read back by VIPID so the stored record is returned.
             var c = db.Insert<Customers>().AppendData(aa).ExecuteIdentity();
-            var b = db.Select<Customers>().Where(a=>a.VIPID == VIPID).First();
-            return b;
+            return db.Select<Customers>().Where(a=>a.VIPID == VIPID).First();
         }
     }
 
@@ -192,15 +189,13 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
     public long GetCustomersCount()
     {
         var db = 多点数据选定 == null ? _state.fsql : _connector.ib连接数据(多点数据选定, 多点数据选定);
-        var b = db.Select<CustomersLite>().Count();
-        return b;
+        return db.Select<CustomersLite>().Count();
     }
     
     public List<CustomersLite> GetCustomers(string? search = null)
     {
         var db = 多点数据选定 == null ? _state.fsql : _connector.ib连接数据(多点数据选定, 多点数据选定);
-        var b = db.Select<CustomersLite>().WhereIf(!string.IsNullOrWhiteSpace(search), a => a.CompanyName.Contains(search)).ToList();
-        return b;
+        return db.Select<CustomersLite>().WhereIf(!string.IsNullOrWhiteSpace(search), a => a.CompanyName.Contains(search)).ToList();
     }
 
 

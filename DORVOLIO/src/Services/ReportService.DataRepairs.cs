@@ -222,9 +222,7 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
             });
         }
 
-        var rows = frm.Update<DORVOLIO.Models.Entity.OrdersLite>().SetSource(ordersLites).UpdateColumns(x => new { x.FacturaID, x.Status }).ExecuteAffrows();
-
-        return rows;
+        return frm.Update<DORVOLIO.Models.Entity.OrdersLite>().SetSource(ordersLites).UpdateColumns(x => new { x.FacturaID, x.Status }).ExecuteAffrows();
 
     }
 

@@ -30,8 +30,7 @@ namespace DORVOLIO.Services
             // Fills ts.selectDto2 before the ts.fup filter below runs.
             ts.selectDto2 = fsql.Select<Models.Entity.Sys_log_All>().Where(a => ts.ids.Contains(a.OrderID) && a.Employye.Contains("预付费使用"))
                 .ToList(a => a.OrderID);
-            var dtos = orders.Where(ts.fup).ToList();
-            return dtos;
+            return orders.Where(ts.fup).ToList();
              
         }
 

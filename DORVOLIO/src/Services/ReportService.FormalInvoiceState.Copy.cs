@@ -11,8 +11,7 @@ namespace DORVOLIO.Services
         public bool 读取正式发票状态(int OrderID)
         {
             var fsql = 分店选定 == null ? _state.fsql : _connector.ib连接数据(分店选定, 分店选定);
-            var state = fsql.Select<DORVOLIO.Models.Entity.OrdersLite>().Where(a => a.OrderID == OrderID).First(a => a.Type19正式发票);
-            return state;
+            return fsql.Select<DORVOLIO.Models.Entity.OrdersLite>().Where(a => a.OrderID == OrderID).First(a => a.Type19正式发票);
         }
         /// <summary>
         /// 设置销售单正式发票状态
@@ -51,8 +50,7 @@ namespace DORVOLIO.Services
                 fsql.Insert<DORVOLIO.Models.Entity.Customers>().AppendData(_customer).ExecuteIdentity();
                 // Re-read after the insert so the returned row carries the database-assigned
                 // identity; the value ExecuteIdentity returns is not used.
-                var _customerf = fsql.Select<DORVOLIO.Models.Entity.Customers>().Where(a => a.VIPID == VIPID).First();
-                return _customerf;
+                return fsql.Select<DORVOLIO.Models.Entity.Customers>().Where(a => a.VIPID == VIPID).First();
             }
         }
 

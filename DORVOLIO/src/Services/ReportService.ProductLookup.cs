@@ -211,8 +211,7 @@ namespace DORVOLIO.Services
         public List<PurchaseDetailsDto> 进货历程详单(int OrderID)
         {
             IFreeSql fsql = 多点数据选定 == null ? _state.fsql : _connector.ib连接数据(多点数据选定, 多点数据选定);
-            var vv2 = fsql.Select<PurchaseDetailsDto>().Where(x => x.OrderID == OrderID).OrderBy(a => a.ID).ToList();                     
-            return vv2;
+            return fsql.Select<PurchaseDetailsDto>().Where(x => x.OrderID == OrderID).OrderBy(a => a.ID).ToList();
         }
 
         public List<Purchase> 进货历程(DateTime 起始日期, DateTime 结束日期, bool 日期范围 = false, string wherestr = null, string 查找类型 = null, string 状态 = null, int? OrderID = null)

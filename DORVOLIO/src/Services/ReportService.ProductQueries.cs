@@ -156,8 +156,7 @@ namespace DORVOLIO.Services
             var CacheKeyprefix = String.Concat("GetProductsListFromChunk_", CacheSqlstr, "_con_", fsql.Ado.ConnectionString, "_", orderbydate);
             if (checkOnly)
             {
-                var cache = CacheService.Get(CacheKeyprefix) as List<ProductsList>;
-                return cache;
+                return CacheService.Get(CacheKeyprefix) as List<ProductsList>;
             }
             
             return CacheService.AddOrGetExisting(CacheKeyprefix,
@@ -256,8 +255,7 @@ namespace DORVOLIO.Services
                     updateDto = updateDto.Where(updatewhere);
                 }
 
-                var res = await updateDto.CommandTimeout(120).ExecuteAffrowsAsync();
-                return res;
+                return await updateDto.CommandTimeout(120).ExecuteAffrowsAsync();
             }
             else
             {
@@ -334,8 +332,7 @@ namespace DORVOLIO.Services
                 fsql.Delete<ProductsReplace>().AsTable(tempTable).Where(a => true).ExecuteAffrows();
                 return res;
             }
-            var res2 = await resDto.CommandTimeout(120).ExecuteAffrowsAsync();;
-            return res2;
+            return await resDto.CommandTimeout(120).ExecuteAffrowsAsync();
         }
     }
 }
