@@ -154,8 +154,7 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
         {
             try
             {
-                var f = _connector.ib连接数据(_公共.appSetting.COREIDS[5].COREID);
-                return f;
+                return _connector.ib连接数据(_公共.appSetting.COREIDS[5].COREID);
             }
             catch (Exception)
             {

@@ -192,8 +192,7 @@ else
             {
                 try
                 {
-                    var base_fsql = _connector.ib连接数据(_公共.appSetting.COREIDS[5].COREID);
-                    return base_fsql;
+                    return _connector.ib连接数据(_公共.appSetting.COREIDS[5].COREID);
                 }
                 catch (Exception)
                 {
@@ -281,9 +280,7 @@ else
             var db = 多点数据选定 == null ? _state.fsql : _connector.ib连接数据(多点数据选定, 多点数据选定);
             var Query = db.Select<Sys_log_All>()
                 .Where(a => a.Employye.Contains("系统操作] 登录") && a.OrderDate.Value.Date == System.DateTime.Today.Date).Distinct();
-            var b = Query.ToList(a => new PosVer { Ver = a.Employye.ToString() });
-
-            return b;
+            return Query.ToList(a => new PosVer { Ver = a.Employye.ToString() });
         }
 
 

@@ -70,8 +70,7 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
 
     public List<ProductBatchList> 批次历史查询(string 查找关键字 = null, int pid = 0, bool 仅销售 = false, bool 仅进货 = false)
     {
-        var 数据 = Gen批次历史查询(查找关键字, pid, 仅销售, 仅进货).ToList();
-        return 数据;
+        return Gen批次历史查询(查找关键字, pid, 仅销售, 仅进货).ToList();
     }
 
     public List<Stock> 库位查询(int pid = 0)

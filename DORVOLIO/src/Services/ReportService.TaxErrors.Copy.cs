@@ -41,9 +41,7 @@ namespace DORVOLIO.Services
             // quantity × unit price × (100 − Discount)/100 ÷ (1 + Tax). Example: 2 × 10 with 10
             // discount and 0.21 tax gives 18 / 1.21 = 14.88. A null result counts as 0, so it is
             // never flagged. Grouping lists each order once, however many of its lines differ.
-            var ress = fsql.Select<OrderDetailsLite>().CommandTimeout(9999).Where(it => Math.Abs(Math.Round(((it.Quantity * it.UnitPrice * (100.0M - Convert.ToDecimal(it.Discount)) / 100.0M / (1M + Convert.ToDecimal(it.Tax))) - it.PriceBase) ?? 0, 2)) > 0.01M).Where(a => a.OrdersLites.OrderDate > DateTime.Today.AddDays(-365)).Where(a => a.OrdersLites.TaxType != (int?)计税方式_销售经营历程.免税).Where(s => s.OrdersLites.ValueAddTax == 0).Where(a => a.OrdersLites.Status == "已结账").GroupBy(a => new { a.Orders.OrderID, a.Orders.OrderDate }).ToList(a => new OrdersDateID { OrderID = a.Key.OrderID, OrderDate = a.Key.OrderDate });
-          
-            return ress;
+            return fsql.Select<OrderDetailsLite>().CommandTimeout(9999).Where(it => Math.Abs(Math.Round(((it.Quantity * it.UnitPrice * (100.0M - Convert.ToDecimal(it.Discount)) / 100.0M / (1M + Convert.ToDecimal(it.Tax))) - it.PriceBase) ?? 0, 2)) > 0.01M).Where(a => a.OrdersLites.OrderDate > DateTime.Today.AddDays(-365)).Where(a => a.OrdersLites.TaxType != (int?)计税方式_销售经营历程.免税).Where(s => s.OrdersLites.ValueAddTax == 0).Where(a => a.OrdersLites.Status == "已结账").GroupBy(a => new { a.Orders.OrderID, a.Orders.OrderDate }).ToList(a => new OrdersDateID { OrderID = a.Key.OrderID, OrderDate = a.Key.OrderDate });
         }
         #endregion
 

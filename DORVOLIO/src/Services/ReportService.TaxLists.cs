@@ -48,8 +48,7 @@ namespace DORVOLIO.Services
 
 
                 // The merge changes the combined list in place and returns that same list.
-                var records2 = 合并数据_Linq(总记录);
-                return records2;
+                return 合并数据_Linq(总记录);
 
 
 

@@ -269,29 +269,24 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
     private string urlVeriFactu => string.IsNullOrWhiteSpace(_公共.appSetting.VeriFactu_API) ? "https://api.verifac.es:5244/v1/" : _公共.appSetting.VeriFactu_API;
     public async Task<string> VeriFactu_FacturaAlta(string data)
     {
-        var _respone = await _restService.fetch(urlVeriFactu + "/factura/alta", data, "POST", "application/json", "access-token", "", "Bearer", "", true, true, false, null);
-        return _respone;
+        return await _restService.fetch(urlVeriFactu + "/factura/alta", data, "POST", "application/json", "access-token", "", "Bearer", "", true, true, false, null);
     }
     public async Task<string> VeriFactu_FacturaAnulacion(string data)
     {
-        var _respone = await _restService.fetch(urlVeriFactu + "/factura/anulacion", data, "POST", "application/json", "access-token", "", "Bearer", "", true, true, false, null);
-        return _respone;
+        return await _restService.fetch(urlVeriFactu + "/factura/anulacion", data, "POST", "application/json", "access-token", "", "Bearer", "", true, true, false, null);
     }
     public async Task<string> VeriFactu_Verification(string data)
     {
-        var _respone = await _restService.fetch(urlVeriFactu + "/verificacion_presencial", data, "POST", "application/json", "access-token", "", "Bearer", "", true, true, false, null);
-        return _respone;
+        return await _restService.fetch(urlVeriFactu + "/verificacion_presencial", data, "POST", "application/json", "access-token", "", "Bearer", "", true, true, false, null);
     }
     public async Task<string> VeriFactu_VerificarFactura(string data)
     {
-        var _respone = await _restService.fetch(urlVeriFactu + "/factura/datos", data, "POST", "application/json", "access-token", "", "Bearer", "", true, true, false, null);
-        return _respone;
+        return await _restService.fetch(urlVeriFactu + "/factura/datos", data, "POST", "application/json", "access-token", "", "Bearer", "", true, true, false, null);
 
     }
     public async Task<string> VeriFactu_VerificationNIF(string data)
     {
-        var _respone = await _restService.fetch(urlVeriFactu + "/comprobar_nif", data, "POST", "text/plain", "access-token", "", "Bearer", "", true, true, false, null);
-        return _respone;
+        return await _restService.fetch(urlVeriFactu + "/comprobar_nif", data, "POST", "text/plain", "access-token", "", "Bearer", "", true, true, false, null);
     }
 
 
@@ -386,18 +381,15 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
 
     public async Task<string> PrestashopAPI(APIType api)
     {
-        var _respone = await _restService.fetch(Prestashop.API.GetList(api, Options), null, "GET", "application/json", "Authorization", Options.ApiKey, "Bearer", "", true, false, false, null);
-        return _respone;
+        return await _restService.fetch(Prestashop.API.GetList(api, Options), null, "GET", "application/json", "Authorization", Options.ApiKey, "Bearer", "", true, false, false, null);
     }
     public async Task<string> PrestashopAPI(APIType api, int id)
     {
-        var _respone = await _restService.fetch(Prestashop.API.GetItem(api, id, Options), null, "GET", "application/json", "Authorization", Options.ApiKey, "Bearer", "", true, false, false, null);
-        return _respone;
+        return await _restService.fetch(Prestashop.API.GetItem(api, id, Options), null, "GET", "application/json", "Authorization", Options.ApiKey, "Bearer", "", true, false, false, null);
     }
     public async Task<string> PrestashopAPI(APIType api, string data)
     {
-        var _respone = await _restService.fetch(Prestashop.API.GetList(api, Options), data, "PATCH", "application/json", "Authorization", Options.ApiKey, "Bearer", "", true, false, false, null);
-        return _respone;
+        return await _restService.fetch(Prestashop.API.GetList(api, Options), data, "PATCH", "application/json", "Authorization", Options.ApiKey, "Bearer", "", true, false, false, null);
     }
     public async Task<List<int>?> PrestashopList(APIType api)
     {

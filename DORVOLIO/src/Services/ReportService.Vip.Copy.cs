@@ -351,8 +351,7 @@ public partial class ReportService : ServiceCollectionExtension.ITransientDepend
         }).ExecuteIdentity();
 
         // The row is read back by its new identity so that the caller gets the values as stored.
-        var customersLocal = fsql.Select<CustomersLite>().Where(a => a.CustomerID == id).First();
-        return customersLocal;
+        return fsql.Select<CustomersLite>().Where(a => a.CustomerID == id).First();
     }
 
     public async Task 下载到本地(string ConnectionString, string vipid)

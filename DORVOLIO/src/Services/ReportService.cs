@@ -171,8 +171,7 @@ namespace DORVOLIO.Services
             // Only closed orders ("已结账") within the dates count; with no end date the range is the
             // start date alone. When filter is true, orders without an invoice (FacturaID not
             // above zero) are left out.
-            var sl = fsql.Select<OrdersLite>().CommandTimeout(9999).Where(a => a.Customers.TaxNumber == TaxNumber && a.OrderDate.Between(起始日期, 结束日期 ?? 起始日期) && a.Status == "已结账").WhereIf(filter, a => a.FacturaID > 0);
-            return sl;
+            return fsql.Select<OrdersLite>().CommandTimeout(9999).Where(a => a.Customers.TaxNumber == TaxNumber && a.OrderDate.Between(起始日期, 结束日期 ?? 起始日期) && a.Status == "已结账").WhereIf(filter, a => a.FacturaID > 0);
         }
         /// <summary>
         /// Uppercases stored tax numbers and strips dashes and spaces so they match in the
@@ -210,8 +209,7 @@ namespace DORVOLIO.Services
         {
             IFreeSql fsql = 多点数据选定 == null ? _state.fsql : _connector.ib连接数据(多点数据选定, 多点数据选定);
             // Same filters as the tax-number variant, but keyed on one CustomerID.
-            var sl = fsql.Select<OrdersLite>().CommandTimeout(9999).Where(a => a.CustomerID == CustomerID && a.OrderDate.Between(起始日期, 结束日期 ?? 起始日期) && a.Status == "已结账").WhereIf(filter, a => a.FacturaID > 0);
-            return sl;
+            return fsql.Select<OrdersLite>().CommandTimeout(9999).Where(a => a.CustomerID == CustomerID && a.OrderDate.Between(起始日期, 结束日期 ?? 起始日期) && a.Status == "已结账").WhereIf(filter, a => a.FacturaID > 0);
         }
         /// <summary>
         /// With neither VO nor VP set, orders match on CustomerID. VO matches FacturaID2, VP
@@ -257,8 +255,7 @@ namespace DORVOLIO.Services
             string key = $"GetWinformConfig_";
             return CacheService.AddOrGetExisting(key, () =>
             {
-                var appls = _公共.appSetting.GetPropertiesPOS(平台.Winform, true, true, true);
-                return appls;
+                return _公共.appSetting.GetPropertiesPOS(平台.Winform, true, true, true);
             }, CacheService.cacheItemPolicyStatic);
         }
         public List<设置类> GetWebConfig()
@@ -268,8 +265,7 @@ namespace DORVOLIO.Services
             string key = $"GetWEbConfig_" + _state.dbname + "_" + _state.connectionString;
             return CacheService.AddOrGetExisting(key, () =>
             {
-                var appls = _公共.appSetting.GetPropertiesPOS(平台.Winform, true, true, false);
-                return appls;
+                return _公共.appSetting.GetPropertiesPOS(平台.Winform, true, true, false);
             }, CacheService.cacheItemPolicyStatic);
         }
 
@@ -280,8 +276,7 @@ namespace DORVOLIO.Services
             string key = $"GetAppSetting461_";
             return CacheService.AddOrGetExisting(key, () =>
             {
-                var appls = ds.GetPropertiesPOS(平台.Winform, true, false, false);
-                return appls;
+                return ds.GetPropertiesPOS(平台.Winform, true, false, false);
             }, CacheService.cacheItemPolicyStatic);
         }
 
