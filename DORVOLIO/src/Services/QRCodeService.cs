@@ -39,7 +39,6 @@ public class QRCodeService:IQRCodeService
     var qrGenerator = new QRCodeGenerator();
     var qrCodeData = qrGenerator.CreateQrCode(plainText, QRCodeGenerator.ECCLevel.Q);
     var qrCode = new SvgQRCode(qrCodeData);
-    var svgString = qrCode.GetGraphic(pixel);
-    return svgString;
+    return qrCode.GetGraphic(pixel);
   }
 }

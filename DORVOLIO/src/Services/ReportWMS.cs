@@ -25,8 +25,7 @@ namespace DORVOLIO.Services
 
         {
             var s2 = fsql.Select<SalesRecord>();
-            var sql = s2.ToSql(a => a, FreeSql.FieldAliasOptions.AsProperty);
-            return sql;
+            return s2.ToSql(a => a, FreeSql.FieldAliasOptions.AsProperty);
         }
     }
 }

@@ -67,7 +67,6 @@ public class SuppliersDataService : BaseService<SuppliersLite>, ServiceCollectio
         var fs = 多点数据选定 == null ? _state.fsql :_connector.ib连接数据(多点数据选定, 多点数据选定);
         fs.Update<SuppliersHide>().Set(a => a.hide == false).Where(a => a.hide == null).ExecuteAffrows();
         fs.Update<CustomersHide>().Set(a => a.hide == false).Where(a => a.hide == null).ExecuteAffrows();
-        var lst = fs.Select<SuppliersLite>().Where(a => a.hide == false).OrderByIf(FillByCN, a => a.CompanyName, false).ToList();
-        return lst;
+        return fs.Select<SuppliersLite>().Where(a => a.hide == false).OrderByIf(FillByCN, a => a.CompanyName, false).ToList();
     }
 }

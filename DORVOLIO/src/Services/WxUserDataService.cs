@@ -75,8 +75,7 @@ namespace DORVOLIO.Services
             // stripped. For example, a 20-character input gives the 14 characters in between.
             if (ConventUtil.IsNumeric(begin) && ConventUtil.IsNumeric(end))
             {
-                var code = NewVIPID.Substring(3, NewVIPID.Length - 6);
-                return code;
+                return NewVIPID.Substring(3, NewVIPID.Length - 6);
             }
             else
             {
