@@ -127,8 +127,7 @@ namespace DORVOLIO.vb
         /// </summary>
         public static string PurchaseQuantityTotal(string ProductID)
         {
-            var sql = string.Format(@"SELECT SUM([Purchase Details].Quantity) AS PurchaseQuantityTotal  FROM [Purchase Details] INNER JOIN Purchase ON [Purchase Details].OrderID = Purchase.OrderID  WHERE (Purchase.Status = N'已结账') AND ([Purchase Details].ProductID ={0})", PrintTicket.SqlId(ProductID));
-            return sql;
+            return string.Format(@"SELECT SUM([Purchase Details].Quantity) AS PurchaseQuantityTotal  FROM [Purchase Details] INNER JOIN Purchase ON [Purchase Details].OrderID = Purchase.OrderID  WHERE (Purchase.Status = N'已结账') AND ([Purchase Details].ProductID ={0})", PrintTicket.SqlId(ProductID));
         }
 
         /// <summary>
@@ -138,9 +137,7 @@ namespace DORVOLIO.vb
         public static string PurchaseQuantityTotalFromUsercode(string Usercode)
         {
             var safeUsercode = (Usercode ?? "").Replace("'", "''");
-            var sql = string.Format(@"SELECT SUM([Purchase Details].Quantity) AS PurchaseQuantityTotal  FROM [Purchase Details] INNER JOIN Purchase ON [Purchase Details].OrderID = Purchase.OrderID  WHERE (Purchase.Status = N'已结账') AND ([Purchase Details].Usercode ='{0}' or [Purchase Details].Barcode ='{1}')", safeUsercode, safeUsercode);
-
-            return sql;
+            return string.Format(@"SELECT SUM([Purchase Details].Quantity) AS PurchaseQuantityTotal  FROM [Purchase Details] INNER JOIN Purchase ON [Purchase Details].OrderID = Purchase.OrderID  WHERE (Purchase.Status = N'已结账') AND ([Purchase Details].Usercode ='{0}' or [Purchase Details].Barcode ='{1}')", safeUsercode, safeUsercode);
         }
     }
 }
