@@ -130,13 +130,13 @@ namespace Britelix
 		string? productName2;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		decimal pricePurchase = (decimal)0.0000M;
+		decimal pricePurchase = 0.0000M;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		decimal unitPrice = (decimal)0.0000M;
+		decimal unitPrice = 0.0000M;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
-		float discount = (float)0.0f;
+		float discount = 0.0f;
 
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		string? remark;
@@ -192,7 +192,7 @@ namespace Britelix
 		{
 			// Resolution order is the explicit rate, then the rate from the Iva view, then 0.21.
 			// Since tax starts as null, the Iva view takes effect until a rate is set explicitly.
-			get => tax ?? Iva?.IVA ?? (float)0.21f;
+			get => tax ?? Iva?.IVA ?? 0.21f;
 			// As with UnitsInStock, the guard compares against the resolved rate, so setting the
 			// current effective rate does not fire a change.
 			set { if (Tax == value) return; tax = value; OnPropertyChanged(nameof(Tax)); }

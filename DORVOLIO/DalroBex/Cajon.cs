@@ -14,7 +14,7 @@ namespace DalroBex;
 [Table(Name = "cajon", DisableSyncStructure = true)]
 public class Cajon : DORVOLIO.Models.Dto.DataTableBase
 {
-  [DebuggerBrowsable(DebuggerBrowsableState.Never)] private ushort cajonID = (ushort)checked((ushort)0);
+  [DebuggerBrowsable(DebuggerBrowsableState.Never)] private ushort cajonID = checked((ushort)0);
   [JsonProperty, Column(IsPrimary = true)]
   public ushort CajonID
   {

@@ -130,7 +130,7 @@ namespace DORVOLIO.Models.Entity
         /// saved.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        DateTime? _OrderDate = new DateTime?((DateTime)System.DateTime.Now);
+        DateTime? _OrderDate = new DateTime?(System.DateTime.Now);
         /// <summary>
         /// A new order starts with this fixed status literal, not null.
         /// </summary>
@@ -139,9 +139,9 @@ namespace DORVOLIO.Models.Entity
         /// <summary>
         /// New orders point at customer 1 and employee 1 until they are assigned elsewhere.
         /// </summary>
-        int? _CustomerID = new int?((int)1);
+        int? _CustomerID = new int?(1);
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        int? _EmployeeID = new int?((int)1);
+        int? _EmployeeID = new int?(1);
         /// <summary>
         /// An empty string rather than null is the default, so code reading Remark on a new order
         /// does not get null.
@@ -250,15 +250,15 @@ namespace DORVOLIO.Models.Entity
         /// The timestamp comes from construction time in local time.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        DateTime? _OrderDate = new DateTime?((DateTime)System.DateTime.Now);
+        DateTime? _OrderDate = new DateTime?(System.DateTime.Now);
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         string _Status = "服务中";
         /// <summary>
         /// The default customer and employee IDs are 1, the same as in OrderFoots.
         /// </summary>
-        int? _CustomerID = new int?((int)1);
+        int? _CustomerID = new int?(1);
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        int? _EmployeeID = new int?((int)1);
+        int? _EmployeeID = new int?(1);
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         string _Remark = "";
     }

@@ -33,7 +33,7 @@ namespace DORVOLIO.Models.Entity
         {
             get
             {
-                return (int)(_facID ?? 0);
+                return _facID ?? 0;
             }
             set
             {
@@ -96,7 +96,7 @@ namespace DORVOLIO.Models.Entity
         {
             get
             {
-                return (decimal)(excludingTax ?? 0m);
+                return excludingTax ?? 0m;
             }
             set
             {
@@ -122,7 +122,7 @@ namespace DORVOLIO.Models.Entity
         {
             get
             {
-                return (decimal)(orderTotal ?? 0m);
+                return orderTotal ?? 0m;
             }
             set
             {
