@@ -55,7 +55,7 @@ namespace DORVOLIO.Services
         /// entry as appSettingAPI.
         /// </summary>
         public AppSettingAPI appSettingAPICache(IFreeSql Fsql, string DSID) =>
-             (AppSettingAPI)RedisHelper.CacheShell("AppSetting_" + DSID, 10, () => { return Fsql.Select<AppSettingAPI>().First(); });
+             RedisHelper.CacheShell("AppSetting_" + DSID, 10, () => { return Fsql.Select<AppSettingAPI>().First(); });
 
 
         #region AppSetting_461

@@ -179,7 +179,7 @@ namespace DORVOLIO.Services
                     int arrounted = 4;
                     // Surcharges are rounded to 2 places and a null counts as 0, e.g. SubTotal 100
                     // and Surcharges 5.256 give Taxable 94.74.
-                    _orders.Taxable = _orders.SubTotal - (decimal)Math.Round(_orders.Surcharges ?? 0, 2);
+                    _orders.Taxable = _orders.SubTotal - Math.Round(_orders.Surcharges ?? 0, 2);
                     _orders.IsInvoice = percent > 0;
                     _orders.OrderType = percent > 0 ? OrdersLite.OrderType_Factura : OrdersLite.OrderType_Albaran;
                     // Percent above 0 gives serie 3 (with try_use3serie) or 1. Zero or negative
@@ -187,7 +187,7 @@ namespace DORVOLIO.Services
                     _orders.serie = percent > 0 ? Options.try_use3serie ? 3 : 1 : 45;
                     // The percent is clamped to 0..100 before use, so 150 counts as 100 and -1 as
                     // 0. The result is rounded to 4 decimals.
-                    _orders.Tax = percent > 0 ? (decimal)(Math.Round((_orders.details.Sum(a => (a.Tax / 1 * a.Quantity) * Math.Min(Math.Max(percent, 0), 100)) / 100.0M), arrounted)) : 0;
+                    _orders.Tax = percent > 0 ? Math.Round((_orders.details.Sum(a => (a.Tax / 1 * a.Quantity) * Math.Min(Math.Max(percent, 0), 100)) / 100.0M), arrounted) : 0;
                     if ((decimal)_orders.Tax * 2 - _orders.Taxable == 0.01M) _orders.Tax -= 0.01M;
                     // Final "4" is downgraded to "1" when Close_RE_Final is set or the customer is
                     // not 1.
@@ -213,7 +213,7 @@ namespace DORVOLIO.Services
                         bool v5 = v1 && v4;
                         _orders.IsInvoice = v5;
 
-                        if (!string.IsNullOrWhiteSpace(Options.InvoicePrefix_Two)) { _orders.TextXml = new Sale.SaleInvoiceNameService().invocef(_orders, (decimal)pay_info.单据金额, Options);
+                        if (!string.IsNullOrWhiteSpace(Options.InvoicePrefix_Two)) { _orders.TextXml = new Sale.SaleInvoiceNameService().invocef(_orders, pay_info.单据金额, Options);
                         }//自定义发票展示样式
 
                     }
@@ -479,7 +479,7 @@ namespace DORVOLIO.Services
                         _PointsData.PointsWords = options.pointsWordsValue;
                         _PointsData.PointsValue = options.pointsValue;
                         _points = Convert.ToDecimal(_orders.paymoney / options.pointsValue * options.pointsWordsValue);
-                        _PointsData.NumPoints = (decimal)_points;
+                        _PointsData.NumPoints = _points;
                         if (_orders.OrderType == OrdersLite.OrderType_Return) _PointsData.NumPoints = 0 - _PointsData.NumPoints;
                         //积分处理 - ---先【取得旧数据】
                     }
@@ -496,7 +496,7 @@ namespace DORVOLIO.Services
                         }
                         else
                         {
-                            _PointsData.TotalPoints = (decimal)_PointsData.NumPoints;
+                            _PointsData.TotalPoints = _PointsData.NumPoints;
                             _PointsData.PaidPoints2 = 0;
                         }
                         // E.g. SubTotal 100, pointsValue2 20 and pointsWordsValue2 1 add 5 to the
@@ -507,7 +507,7 @@ namespace DORVOLIO.Services
                         _PointsData.PointsValue2 = options.pointsValue2;
                         // On a return the cash balance change is the negated SubTotal instead of a
                         // ratio.
-                        if (_orders.OrderType == OrdersLite.OrderType_Return) { _PointsData.PaidPoints2 = _orders.SubTotal; _money = (decimal)_orders.SubTotal; _PointsData.PaidPoints2 = 0 - _PointsData.PaidPoints2; }
+                        if (_orders.OrderType == OrdersLite.OrderType_Return) { _PointsData.PaidPoints2 = _orders.SubTotal; _money = _orders.SubTotal; _PointsData.PaidPoints2 = 0 - _PointsData.PaidPoints2; }
                     }
 
                     //更新客户积分

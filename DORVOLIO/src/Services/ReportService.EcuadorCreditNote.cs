@@ -140,7 +140,7 @@ namespace DORVOLIO.Services
 
                     // The row is inserted before the service call so that the inner catch can
                     // write the error against e_invoice.ID.
-                    var id = (long)f.Insert<E_Invoice>().AppendData(e_invoice).ExecuteIdentity();
+                    var id = f.Insert<E_Invoice>().AppendData(e_invoice).ExecuteIdentity();
 
                     e_invoice.ID = (int)id;
 
