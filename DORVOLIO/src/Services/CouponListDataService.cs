@@ -17,10 +17,6 @@ namespace DORVOLIO.Services {
     /// selected in objOneItem.
     /// </summary>
     public class CouponListDataService : BaseService<CouponList>, ITransientDependency {
-        public class anz
-        {
-            public const string 子目录 = "子目录";
-        }
         public Interfaces.IQRCodeService qrCode;
 
         public CouponListDataService(GlobalValue 公共, IDBConnector 连接, UserAuthority userAuthority, Interfaces.IQRCodeService qrCode, SessionState state) {
