@@ -30,10 +30,10 @@ namespace Britelix
         public float Comision { get; set; } = 0f;
 
         /// <summary>
-        /// Stored and serialized as a plain string of at most 40 characters. It is exported to JSON
-        /// along with every other property.
+        /// Stored as a plain string of at most 40 characters. Unlike every other property, it is
+        /// left out of the JSON output.
         /// </summary>
-        [JsonProperty]
+        [JsonIgnore]
         [Column(StringLength = 40, IsNullable = false)]
         public string Contrasena { get; set; }
 

@@ -79,6 +79,11 @@ namespace DORVOLIO.Tests
             var shop = db.Select<DORVOLIO.Models.Dto.ProductsLite>().OrderBy(a => a.UserCode).ToList();
             Assert.Equal(new[] { "Aceite", "Pan" }, shop.Select(a => a.ProductName));
             Assert.Equal(new[] { 0.21f, 0.10f }, shop.Select(a => a.Tax));
+
+            // a Britelix employee record's JSON carries its name but not its password
+            var json = Newtonsoft.Json.JsonConvert.SerializeObject(new Britelix.empleado { Nombre = "pedro", Contrasena = "clave1" });
+            Assert.Contains("pedro", json);
+            Assert.DoesNotContain("clave1", json);
         }
     }
 }
