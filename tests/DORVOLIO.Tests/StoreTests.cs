@@ -59,6 +59,14 @@ namespace DORVOLIO.Tests
             File.WriteAllText(target, "kept");
             AmazonService.ConvMrw2Amazon(input, output);
             Assert.Equal("kept", File.ReadAllText(target));
+            // an export with MRW's own headers converts too, its date and shipment number read
+            var mrw = Path.Combine(dir, "mrw.txt");
+            File.WriteAllText(mrw, "N° Abonado,Depto.,FECHA,N° Envío,N° Lote,Referencia\n1,A,2024-05-03,02800Z789,7,402-3\n");
+            AmazonService.ConvMrw2Amazon(mrw, output);
+            var row = File.ReadAllLines(Path.Combine(output, "mrw_amazon.txt"))[1];
+            Assert.Contains("402-3\t", row);
+            Assert.Contains("05-03-2024", row);
+            Assert.Contains("02800789", row);
         }
 
         [Fact]

@@ -3,6 +3,7 @@ using DORVOLIO.API;
 using DORVOLIO.Models;
 using Microsoft.Extensions.Logging;
 using MiniExcelLibs;
+using MiniExcelLibs.Attributes;
 using MiniExcelLibs.Csv;
 
 namespace DORVOLIO.Services;
@@ -69,7 +70,7 @@ public class AmazonService : ServiceCollectionExtension.ITransientDependency
         // output file to convert it again.
         if (!File.Exists(targetFile))
         {
-            // Columns are matched to MrwTicket by their DisplayName header or property name, and
+            // Columns are matched to MrwTicket by their column name, alias or property name, and
             // Fecha must parse as a date.
             var MrwTickets = MiniExcel.Query<MrwTicket>(inputfile, excelType: ExcelType.CSV).ToList();
             // Any non-empty args also writes an xlsx copy of the input rows.
@@ -104,36 +105,40 @@ public class AmazonService : ServiceCollectionExtension.ITransientDependency
 }
 
 /// <summary>
-/// Each property binds to the input column named by its DisplayName, or to its own name when it has
-/// none.
+/// Each property binds to the input column named by its ExcelColumnName (the MRW header above) or an
+/// alias, else by its DisplayName, or to its own name when it has none.
 /// </summary>
 public class MrwTicket
 {
     //N° Abonado  Depto.  FECHA   N° Envío   N° Lote Tipo de Cobro   Bultos  Kg.    Imp.Reemb. Referencia  Destinatario    Dirección   C.P.    Población   Pais    Servicio    Retorno Albarán
+    [ExcelColumnName("N° Abonado", aliases: new[] { "Abonado" })]
     public string? Abonado { get; set; }
     [DisplayName("Depto.")]
     public string? Depto { get; set; }
+    [ExcelColumnName("FECHA", aliases: new[] { "Fecha" })]
     public DateTime Fecha { get; set; }
-    [DisplayName("N. Envio")]
+    [ExcelColumnName("N° Envío", aliases: new[] { "N. Envio" })]
     public string? N_Envio { get; set; }
-    [DisplayName("N. Lote")]
+    [ExcelColumnName("N° Lote", aliases: new[] { "N. Lote" })]
     public string? N_Lote { get; set; }
     [DisplayName("Tipo de Cobro")]
     public string? TipoDeCobro { get; set; }
     public string? Bultos { get; set; }
     [DisplayName("Kg.")]
     public string? Kg { get; set; }
-    [DisplayName("Imp Reemb.")]
+    [ExcelColumnName("Imp.Reemb.", aliases: new[] { "Imp Reemb." })]
     public string? ImpReemb { get; set; }
     public string? Referencia { get; set; }
     public string? Destinatario { get; set; }
+    [ExcelColumnName("Dirección", aliases: new[] { "Direccion" })]
     public string? Direccion { get; set; }
     [DisplayName("C.P.")]
     public string? CP { get; set; }
+    [ExcelColumnName("Población", aliases: new[] { "Poblacion" })]
     public string? Poblacion { get; set; }
     public string? Pais { get; set; }
     public string? Servicio { get; set; }
-    [DisplayName("Retorno Alb.")]
+    [ExcelColumnName("Retorno Albarán", aliases: new[] { "Retorno Alb." })]
     public string? RetornoAlb { get; set; }
 }
 /// <summary>
