@@ -329,6 +329,13 @@ namespace DORVOLIO.Tests
             Assert.Equal("完成", svc.更新名称和价格(dsid, "https://photos.example/uploads/demo"));
             var p2 = fsql.Select<AppCarouselList>().Where(a => a.Usercode == "P2" && (a.AppIndexSectionID == guess || a.AppIndexSectionID == discount)).OrderBy(a => a.AppIndexSectionID).ToList();
             Assert.Equal(new[] { ("Prod 2 bis", 9.95m.ToString("N2")), ("-20% Prod 2 bis", 9.95m.ToString("N2")) }, p2.Select(a => (a.Title, a.Price)));
+
+            // P3 leaves the shop: its product rows go, the banner and a category tile whose CategoryID is P3's ID stay
+            var p3 = fsql.Select<DORVOLIO.Models.Dto.ProductsLite>().Where(a => a.UserCode == "P3").First().ProductID.ToString();
+            fsql.Insert(new AppCarouselList { AppIndexSectionID = 2, Imagesrc = "https://photos.example/uploads/demo/Category/Drinks.jpg", Title = "Drinks", ProductID = p3, Type1 = FunctionType.分类内容 }).ExecuteAffrows();
+            fsql.Delete<DORVOLIO.Models.Dto.ProductsLite>().Where(a => a.UserCode == "P3").ExecuteAffrows();
+            Assert.Equal("完成", svc.更新名称和价格(dsid, "https://photos.example/uploads/demo"));
+            Assert.Equal(new[] { 1, 2 }, fsql.Select<AppCarouselList>().Where(a => a.ProductID == p3).ToList(a => a.AppIndexSectionID).OrderBy(a => a));
         }
 
         [Fact]

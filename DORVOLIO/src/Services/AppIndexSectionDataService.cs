@@ -465,10 +465,10 @@ namespace DORVOLIO.Services
 
 				}
 				// A ProductID is deleted when no row matched its Usercode, so a product that
-				// dropped out of the filter or was renamed in UserCode loses every carousel row
-				// pointing at it, across all sections.
+				// dropped out of the filter or was renamed in UserCode loses every loaded product
+				// row pointing at it, across all sections.
 				var deleteids = cps.Select(a => a.ProductID).Where(a => !exits.Contains(a)).ToList();
-				var x = this.Fsql.Delete<AppCarouselList>().Where(a => deleteids.Contains(a.ProductID)).ExecuteAffrows();
+				var x = this.Fsql.Delete<AppCarouselList>().Where(a => deleteids.Contains(a.ProductID) && a.Imagesrc.StartsWith($"{baseUrl}Product/")).ExecuteAffrows();
 
 				// The update is sent for all loaded rows, including ones just deleted; those no
 				// longer exist and add nothing to the count.
