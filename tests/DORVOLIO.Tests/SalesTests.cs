@@ -163,10 +163,13 @@ namespace DORVOLIO.Tests
             var text = File.ReadAllText(html);
             Assert.Contains("<td>Fanta</td>", text);
             Assert.Contains("<td>1,235</td>", text);
-            // a bare name with no folder part
+            // a bare name with no folder part; a file of that name in the working folder is left alone
+            File.WriteAllText("stream_mini", "kept");
             var mini = await exports.Export2Stream(rows, Densen.Service.ExportType.MiniExcel, fileName: "stream_mini");
             Assert.Equal("stream_mini.xlsx", mini.FileName);
             Assert.Equal(3, MiniExcelLibs.MiniExcel.Query(mini.Stream).Count());
+            Assert.True(File.Exists("stream_mini"));
+            File.Delete("stream_mini");
             // PDF through LibreOffice: the rows are in it
             var pdf = ExcelHelper.SaveToPdf(xlsx);
             Assert.Equal(Path.Combine(dir, "p.pdf"), pdf);

@@ -208,9 +208,7 @@ namespace DORVOLIO.Services
         {
             var stream = new MemoryStream();
             fileName = fileName??"";
-            // InitDir is skipped for an empty name, which has no folder to create or file to
-            // clear.
-            if (fileName.Length > 0) InitDir(fileName);
+            // fileName is only a label: nothing is created or cleared on disk.
             items = items ?? new List<T>();
             switch (exportType)
             {
