@@ -27,8 +27,7 @@ namespace DORVOLIO.Models.Entity
         }
         public string ReportParameters()
         {
-            // This method and ReportParametersP return the same embedded file.
-            return LoadResourceToString("ReportA4P_ReportParameters.txt", ".Model.Report");
+            return LoadResourceToString("ReportA4_ReportParameters.txt", ".Model.Report");
         }
         public string ReportParametersInvoice()
         {
