@@ -271,8 +271,8 @@ namespace DORVOLIO.Services
 
         public List<设置类> GetAppSetting461Config(AppSettingAPI ds)
         {
-            // The key ignores ds, so the settings from whichever ds is passed first are returned
-            // on every later call.
+            // The key ignores ds: the list is built from the AppSettingAPI type's attributes, not
+            // from ds's values, so every ds gives the same list.
             string key = $"GetAppSetting461_";
             return CacheService.AddOrGetExisting(key, () =>
             {
