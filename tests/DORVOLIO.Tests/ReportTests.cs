@@ -260,6 +260,7 @@ namespace DORVOLIO.Tests
             card.VISA = 30m;
             await report.设定发票号码Async(card, new DORVOLIO.Models.EInvoiceOptions { INVOICE_PERCENT = 40 }, false, null, () => "PC", () => "2");
             Assert.Equal((100, Entity.OrdersLite.OrderType_Factura, 2), (card.Percent, card.OrderType, card.serie));
+            Assert.True(card.IsInvoice);
             // customer 1's 40% invoice records the base of the whole discounted order: 100 / 1.21
             id = Order(fsql, DateTime.Today, ("A1", 2, 30m, 0.21f), ("A2", 1, 40m, 0.21f));
             var walkIn = fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID == id).First();

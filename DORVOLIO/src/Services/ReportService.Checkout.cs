@@ -320,7 +320,6 @@ namespace DORVOLIO.Services
                             _orders.IsInvoice = false; _orders.Percent = 0; _orders.PaymentDue = "less"; _orders.serie = 1; if (_orders.CustomerID == 1) { _orders.FacturaID = null; _orders.OrderID = 0; } else { _orders.FacturaID = 0; }
                             break;
                     }
-                    _orders.IsInvoice = false; // 不是税单，是出货单
                     // This scans FacturaID upward from 1 for the first number not used in the
                     // given serie, with one query per number, and throws once 9999 are all taken.
                     // It always goes through MainContext, not the connection picked by 多点数据选定.
