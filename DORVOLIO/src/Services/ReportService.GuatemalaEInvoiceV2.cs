@@ -191,7 +191,7 @@ namespace DORVOLIO.Services
                     json.Add(Newtonsoft.Json.Linq.JToken.FromObject(result2));
                     DORVOLIOBase.IFreeSql.Update<sysorgdata>()
                         .Set(a => a.UniText == Newtonsoft.Json.Linq.JArray.FromObject(json).ToString() )
-                        .Where(a => a.UniName == a.UniName && a.ReservedField1 == doorder.OrgId)
+                        .Where(a => a.UniName == guatemalaEInvoiceLog.UniName && a.ReservedField1 == doorder.OrgId)
                         .ExecuteAffrows();
                 }
             }
