@@ -163,7 +163,7 @@ namespace DORVOLIO.Services
                     customer3.Remark = ts.customerFildes[14];
                     int result = _state.fsql.Update<CustomersLite>().SetSource(customer3).ExecuteAffrows();
                     // Zero affected rows falls through to the insert below; the inserted customer
-                    // gets no VIPID from field 1.
+                    // takes field 1 as its VIPID.
                     if (result > 0)
                     {
                         return 2;
@@ -173,6 +173,7 @@ namespace DORVOLIO.Services
             //添加
             var customer = new CustomersLite
             {
+                VIPID = ts.customerFildes[1],
                 CompanyName = ts.customerFildes[2],
                 ContactName = ts.customerFildes[3],
                 TaxNumber = ts.customerFildes[4],
