@@ -242,6 +242,9 @@ namespace DORVOLIO.Tests
             var user = scope.ServiceProvider.GetRequiredService<UsersDataService>().读取权限(2);
             Assert.Equal(2, user.EmployeeID);
             Assert.Same(user, scope.ServiceProvider.GetRequiredService<GlobalValue>().当前用户);
+            // an older shop table without a permission column: reading user 1 fails, it does not give back user 2
+            fsql.Ado.ExecuteNonQuery("ALTER TABLE Config DROP COLUMN Authority3");
+            Assert.ThrowsAny<Exception>(() => scope.ServiceProvider.GetRequiredService<UsersDataService>().读取权限(1));
 
             var auth = scope.ServiceProvider.GetRequiredService<UserAuthority>();
             var before = auth.登录成功;

@@ -111,6 +111,7 @@ namespace DORVOLIO.Services
                     _connector.ExecuteNonQuery(fsqlNew, @"alter table Products add Color nvarchar(128) NULL;");
                     return 读取权限(EmployeeID,false);  
                 }
+                throw;
             }
 
             // 上帝模式为最高权限  模式
