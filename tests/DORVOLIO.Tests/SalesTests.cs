@@ -463,6 +463,13 @@ namespace DORVOLIO.Tests
             Assert.Equal(0, (await svc.UseCoupon(couponId, "o1", 9, fsql)).code);
             Assert.Equal("您没有此优惠券.", (await svc.UseCoupon(couponId, "o1", 9, fsql)).message);
             Assert.Empty(((System.Collections.IEnumerable)(await svc.CheckCoupon(row.CouponGuid.ToString(), fsql)).data).Cast<object>());
+
+            // the coupon list screen redeems o2's coupon: the row is marked used, as CouponDataService.UseCoupon does
+            long list2 = await svc.生成优惠券("o2", couponId, null, fsql_PUNTOServer: fsql);
+            var list = Get<CouponListDataService>(s);
+            list.objOneItem = new Entity.CouponList { CouponID = couponId, members = new Entity.WxUsersLite { Open_id = "o2" } };
+            Assert.Equal("成功", await list.UseCoupon());
+            Assert.Equal(DORVOLIO.Enums.优惠券状态.已使用, fsql.Select<Entity.CouponList>().Where(a => a.CouponListID == list2).First().Status);
         }
 
         [Fact]

@@ -97,7 +97,7 @@ namespace DORVOLIO.Services {
             ((CouponListLite)dto).CouponUsedGuid = System.Guid.NewGuid();
             ((CouponListLite)dto).Last_modify_time = DateTime.Now;
             ((CouponListLite)dto).ibnumber = appSetting.DSIDsin;
-            ((CouponListLite)dto).Status = Enums.优惠券状态.已领取;
+            ((CouponListLite)dto).Status = Enums.优惠券状态.已使用;
             ((CouponListLite)dto).OrderID = 0;
             // The claimed row is updated before the coupon's usage count rises, and the two
             // updates are separate statements.
