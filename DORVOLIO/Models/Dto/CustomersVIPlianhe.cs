@@ -128,14 +128,13 @@ namespace DORVOLIO.Models.Dto
                 // Early return avoids writing to fjson when the value is unchanged.
                 if (Group == value)
                     return;
-                // Only true is applied. Setting false leaves fjson.Group as it is, so Group keeps
-                // reading true if it was true.
+                // True writes the APP name. False clears fjson.Group, so Group then reads false.
                 if (value)
                 {
                     // Writes through fjson, which belongs to this customer alone.
                     fjson.Group = nameof(客户端版本.APP);
                 }
-                // Raised even for a false assignment that changed nothing in fjson.
+                else fjson.Group = null;
                 OnPropertyChanged(nameof(Group));
             }
         }
