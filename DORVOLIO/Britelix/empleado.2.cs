@@ -31,9 +31,10 @@ namespace Britelix
 
         /// <summary>
         /// Stored as a plain string of at most 40 characters. Unlike every other property, it is
-        /// left out of the JSON output.
+        /// left out of the JSON output and the Excel export.
         /// </summary>
         [JsonIgnore]
+        [Magicodes.ExporterAndImporter.Core.ExporterHeader(IsIgnore = true)]
         [Column(StringLength = 40, IsNullable = false)]
         public string Contrasena { get; set; }
 

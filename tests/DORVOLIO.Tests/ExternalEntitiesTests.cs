@@ -80,10 +80,15 @@ namespace DORVOLIO.Tests
             Assert.Equal(new[] { "Aceite", "Pan" }, shop.Select(a => a.ProductName));
             Assert.Equal(new[] { 0.21f, 0.10f }, shop.Select(a => a.Tax));
 
-            // a Britelix employee record's JSON carries its name but not its password
-            var json = Newtonsoft.Json.JsonConvert.SerializeObject(new Britelix.empleado { Nombre = "pedro", Contrasena = "clave1" });
+            // a Britelix employee record's JSON and Excel export carry its name but not its password
+            var employee = new Britelix.empleado { Nombre = "pedro", Contrasena = "clave1" };
+            var json = Newtonsoft.Json.JsonConvert.SerializeObject(employee);
             Assert.Contains("pedro", json);
             Assert.DoesNotContain("clave1", json);
+            var sheet = await ImportExportsService.Export2StreamS(new List<Britelix.empleado> { employee }, Densen.Service.ExportType.Excel);
+            var cells = MiniExcelLibs.MiniExcel.Query(sheet.Stream).SelectMany(r => ((IDictionary<string, object>)r).Values).Select(v => v?.ToString()).ToList();
+            Assert.Contains("pedro", cells);
+            Assert.DoesNotContain("clave1", cells);
         }
     }
 }
