@@ -309,6 +309,13 @@ namespace DORVOLIO.Tests
             var orders = fsql.Select<Entity.OrdersLite>().OrderBy(a => a.OrderID).ToList();
             Assert.Equal(new[] { (id, "被注销"), (id + 1, "服务中") }, orders.Select(a => (a.OrderID, a.Status)).ToArray());
             Assert.Equal(new[] { 2m, 3m }, fsql.Select<Entity.OrderDetailsLite>().Where(a => a.OrderID == id + 1).OrderBy(a => a.Quantity).ToList(a => a.Quantity).ToArray());
+
+            // a branch without the detail table: its lines cannot be written, so the send fails and the local order is left as it was
+            var bare = Get<Connector>(s).ib连接数据("sqlite:" + Path.Combine(Path.GetTempPath(), "branch_" + Guid.NewGuid().ToString("N") + ".db"));
+            foreach (var (t, table) in new[] { (typeof(Entity.OrdersLite), "Orders"), (typeof(Dto.CustomersLite), "Customers"), (typeof(Dto.ProductsLite), "Products") })
+                bare.CodeFirst.SyncStructure(t, table);
+            Assert.False(await pick.连接并发送单据(bare, pick.orderItem));
+            Assert.Equal("被注销", fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID == id).First().Status);
         }
 
         [Fact]

@@ -770,8 +770,8 @@ namespace DORVOLIO.Services
                 str = $"远程订单数据生成完毕{objOneItem订单.MiniOrderId}/{objOneItem订单.OrderID}/{objOneItem订单.OrderID}";
                 NLogUtil.WriteDBLog(NLog.LogLevel.Info, LogType.远程订单服务器, str, null, 公共.appSetting.DSID);
                 // Lines go in batches of 500 with a one-second pause after each, e.g. 1,234 lines
-                // go as 500, 500 and 234. An exception in one batch is swallowed, so later batches
-                // still run and the method can still return true.
+                // go as 500, 500 and 234. An exception in one batch goes on to the catch below, so
+                // the local order is not marked done and the method returns false.
                 for (int i = 0; i < litSelectdetails.Count; i += 500)
                 {
                     try
@@ -779,7 +779,7 @@ namespace DORVOLIO.Services
                         fsqlRemote.Insert<OrderDetailsLite>(litSelectdetails.Skip(i).Take(500)).ExecuteAffrows();
                         await Task.Delay(1000);
                     }
-                    catch { }
+                    catch { throw; }
                 }
                 // The local order is saved only after all batches, with the remark already
                 // extended at the top of the try, so it carries both prefixes.
