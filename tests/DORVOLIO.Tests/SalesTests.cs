@@ -242,6 +242,12 @@ namespace DORVOLIO.Tests
             var line = fsql.Select<Entity.OrderDetailsLite>().Where(a => a.OrderID == id).First();
             await cart.AddQuantity(line, 2);
             Assert.Equal(6.0m, fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID == id).First().SubTotal);
+
+            // a new order: the line added after it is totalled on the new order
+            cart.新单();
+            Assert.True(cart.详单添加商品(cart.OrderID, "A1", 1) > 0);
+            await cart.计算合计(true);
+            Assert.Equal(1.5m, fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID == cart.OrderID).First().SubTotal);
         }
 
         [Fact]
@@ -316,6 +322,11 @@ namespace DORVOLIO.Tests
                 bare.CodeFirst.SyncStructure(t, table);
             Assert.False(await pick.连接并发送单据(bare, pick.orderItem));
             Assert.Equal("被注销", fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID == id).First().Status);
+
+            // a new order: the line added after it is totalled on the new order
+            pick.新单();
+            await pick.添加一行订单(new Entity.OrderDetailsLite { OrderID = pick.OrderID, ProductName = "Agua", UnitPrice = 1m, Quantity = 2 });
+            Assert.Equal(2m, fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID == pick.OrderID).First().SubTotal);
         }
 
         [Fact]
@@ -416,6 +427,11 @@ namespace DORVOLIO.Tests
             login.vipenter.Pw = "p2";
             login.VIP登录();
             Assert.Equal(vip2, login.userAuthority.CustomerID);
+
+            // a new cart order: the line added after it is totalled on the new order
+            cart.新单();
+            await cart.AddQuantity(Assert.Single(cart._itemList, a => a.ProductName == "Agua"), 1);
+            Assert.Equal(1m, fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID == cart.OrderID).First().SubTotal);
         }
 
         [Fact]

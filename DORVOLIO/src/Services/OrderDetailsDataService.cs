@@ -410,6 +410,8 @@ namespace DORVOLIO.Services
             // The new order is inserted with status "锁定中" and the current employee. Its identity
             // becomes OrderID before the search runs, so the search shows the new order.
             this.OrderID = (int)this.Fsql.Insert<OrdersLite>(orders1).ExecuteIdentity();
+            orders1.OrderID = this.OrderID;
+            this.orderItem = orders1;
             this.搜索();
         }
 

@@ -407,6 +407,8 @@ namespace DORVOLIO.Services
             // The new order's status "锁定中" is not among those 初始化 loads when no status is
             // selected.
             OrderID = (int)Fsql.Insert<OrdersLite>(x).ExecuteIdentity();  
+            x.OrderID = OrderID;
+            orderItem = x;
             搜索();
         }
 

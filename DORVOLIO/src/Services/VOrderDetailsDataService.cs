@@ -421,6 +421,8 @@ namespace DORVOLIO.Services
         {
             OrdersLite orderItem = new OrdersLite() { OrderDate = DateTime.Now, Status = "锁定中" };
             OrderID = (int)Fsql.Insert<OrdersLite>(orderItem).ExecuteIdentity();
+            orderItem.OrderID = OrderID;
+            this.orderItem = orderItem;
             搜索();
         }
 
