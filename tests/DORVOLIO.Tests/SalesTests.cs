@@ -323,6 +323,10 @@ namespace DORVOLIO.Tests
             Assert.False(await pick.连接并发送单据(bare, pick.orderItem));
             Assert.Equal("被注销", fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID == id).First().Status);
 
+            // picking done with no order given: the current order is sent
+            Assert.True(await pick.配货完成发送单据Reserve());
+            Assert.True(pick.ShowSuccess);
+
             // a new order: the line added after it is totalled on the new order
             pick.新单();
             await pick.添加一行订单(new Entity.OrderDetailsLite { OrderID = pick.OrderID, ProductName = "Agua", UnitPrice = 1m, Quantity = 2 });

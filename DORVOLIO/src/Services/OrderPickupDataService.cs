@@ -718,8 +718,8 @@ namespace DORVOLIO.Services
         /// <returns>true表示成功，false表示失败。</returns>
         public async Task<bool> 连接并发送单据(IFreeSql fsqlRemote = null, OrdersLite objOneItem订单=null, string 配货完成单据Status = "配货完成", string Remark = "新网络订单", string 新单据Status = "服务中")
         {
-            // The order is used before the try, so a null order throws to the caller instead of
-            // returning false.
+            // With no order given, the current order is sent.
+            objOneItem订单 = objOneItem订单 ?? _orderItem;
             string str = $"连接并发送单据{objOneItem订单.MiniOrderId}/{objOneItem订单.OrderID}";
             NLogUtil.WriteDBLog(NLog.LogLevel.Info, LogType.远程订单服务器, str, null,公共.appSetting.DSID);
             try
