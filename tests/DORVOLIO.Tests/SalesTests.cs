@@ -385,6 +385,11 @@ namespace DORVOLIO.Tests
             await svc.计算合计(true);
             Assert.Equal(26m, svc.SubTotal);
             Assert.Equal(3, svc.TotalQty);
+
+            // one less of a single dish removes its line
+            svc.MinusOneCommand.Execute(fsql.Select<DORVOLIO.Models.Restaurant.ResOrderDetails>().Where(a => a.ProductName == "Agua").First());
+            await Task.Delay(200);
+            Assert.Equal(new[] { "Paella" }, fsql.Select<DORVOLIO.Models.Restaurant.ResOrderDetails>().ToList(a => a.ProductName).ToArray());
         }
 
         [Fact]

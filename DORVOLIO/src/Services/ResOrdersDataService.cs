@@ -600,8 +600,16 @@ namespace DORVOLIO.Services
             {
                 var pline = (oneline as ResOrderDetails);
                 pline.Quantity = pline.Quantity - i;
-                pline.Total = pline.Quantity.GetValueOrDefault() * pline.UnitPrice * (100 - Convert.ToDecimal(pline.Discount)) / 100; 
-                await Fsql.GetRepository<ResOrderDetails>().InsertOrUpdateAsync(pline);
+                // When a line reaches zero it is deleted instead of being saved.
+                if (pline.Quantity == 0)
+                {
+                    await Fsql.GetRepository<ResOrderDetails>().DeleteAsync(pline);
+                }
+                else
+                {
+                    pline.Total = pline.Quantity.GetValueOrDefault() * pline.UnitPrice * (100 - Convert.ToDecimal(pline.Discount)) / 100; 
+                    await Fsql.GetRepository<ResOrderDetails>().InsertOrUpdateAsync(pline);
+                }
 
 
             }
