@@ -179,7 +179,8 @@ namespace DORVOLIO.Services
                 {
                     try {
                         fsql.CodeFirst.SyncStructure<Sys_log>();
-                        await WriteSaleLog3(attinfo);
+                        await fsql.Insert<Sys_log>().AppendData(_公共.Log队列3).ExecuteAffrowsAsync();
+                        _公共.Log队列3 = new System.Collections.Generic.List<Sys_log>();
                     }
                     catch
                     {
