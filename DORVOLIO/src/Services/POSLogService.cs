@@ -242,7 +242,8 @@ namespace DORVOLIO.Services
                     try
                     {
                         fsql.CodeFirst.SyncStructure<Sys_log_All_B>();
-                        await WriteSaleLog2(attinfo);
+                        await fsql.Insert<Sys_log_All_B>().AppendData(_公共.Log队列2).ExecuteAffrowsAsync();
+                        _公共.Log队列2 = new System.Collections.Generic.List<Sys_log_All_B>();
                     }
                     catch
                     {
