@@ -359,9 +359,9 @@ namespace DORVOLIO.Services
                 {
                     try {
                         fsql.CodeFirst.SyncStructure<cus_log>();
-                        // This reruns the whole method, so the sum is read again once the table
-                        // exists.
-                        Set_log_cus(customerid, EmployyeAndStatus, SubTotal);
+                        // The same row is written once more: a table that was missing held no
+                        // earlier total.
+                        await fsql.Insert(new cus_log { CID = customerid, Employye = EmployyeAndStatus, SubTotal = SubTotal, Suma = Suma }).ExecuteAffrowsAsync();
                     }
                     catch { }
                    
