@@ -131,15 +131,15 @@ namespace DORVOLIO.API
                 var response = await client.PostAsync(url, content);
 
 
-                // A failed upload is logged to the console and does not throw, so callers cannot
-                // tell it failed.
+                // A failed upload is logged to the console and throws with the server's reason,
+                // so callers can tell it failed.
                 if (!response.IsSuccessStatusCode)
                 {
 
 
                     Console.WriteLine("up image error");
                     Console.WriteLine(response.RequestMessage);
-
+                    throw new Exception(Converter.fnStringConverterCodepage(response.ReasonPhrase, "ISO-8859-1", "UTF-8"));
 
 
 

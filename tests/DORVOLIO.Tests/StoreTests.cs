@@ -450,6 +450,10 @@ namespace DORVOLIO.Tests
             api.mode = 1;
             Assert.Equal(new[] { "Leche", "Yogur" }, JObject.Parse(await api.GetProducts("categoryId=3&page=1"))["data"].Select(c => (string)c["name"]));
             Assert.Equal(new[] { "Yogur" }, JObject.Parse(await api.GetProducts("categoryId=3&page=2&pagesize=1"))["data"].Select(c => (string)c["name"]));
+            // an upload the server refuses (the marketplace without its token: 401) fails instead of passing for done
+            var photo = Path.Combine(Directory.CreateTempSubdirectory("j73").FullName, "a.jpg");
+            File.WriteAllBytes(photo, new byte[] { 1, 2, 3 });
+            await Assert.ThrowsAsync<Exception>(() => api.File(photo, "file", new B2bMarket(new()).Url + "/products"));
         }
 
         [Fact]
