@@ -570,6 +570,8 @@ namespace DORVOLIO.Tests
             await WaitUntil(() => log.Count >= 2);
             Assert.Contains("SendMessageToGroup g hi u", log);
             Assert.Contains("SendSystemMessageToGroup g pedido nuevo u", log);
+            // another user session sends through the same hub connection rather than starting one of its own
+            using (var scope = sp.CreateScope()) Assert.Same(notice.connection, scope.ServiceProvider.GetRequiredService<SignalRNoticeService>().connection);
 
             // a 200 KB file, which 发送文件 lets through (it refuses above 10 MB), reaches the group whole
             var file = Path.Combine(Directory.CreateTempSubdirectory("j82").FullName, "fotos.zip");

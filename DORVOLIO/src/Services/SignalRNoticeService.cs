@@ -11,7 +11,7 @@ using System.Text.Json.Serialization;
 using System.Threading.Tasks;
 namespace DORVOLIO.Services;
 
-public class SignalRNoticeService : ServiceCollectionExtension.IScopedDependency
+public class SignalRNoticeService : ServiceCollectionExtension.ISingletonDependency
 {
     public HubConnection connection;
     public IConfiguration configuration;
