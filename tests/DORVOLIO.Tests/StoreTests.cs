@@ -589,6 +589,17 @@ namespace DORVOLIO.Tests
             chat.发送文件(file);
             await WaitUntil(() => got != null);
             Assert.Equal("fotos.zip " + Convert.ToBase64String(bytes), got);
+            // the hub goes down (the reconnect after the close fails) and comes back: the notices connect again
+            await app.StopAsync();
+            await Task.Delay(6000);
+            var again = WebApplication.CreateSlimBuilder();
+            again.WebHost.UseUrls($"http://127.0.0.1:{port}");
+            again.Logging.ClearProviders();
+            ChatHub.AddTo(again.Services);
+            await using var hub2 = again.Build();
+            hub2.MapHub<ChatHub>("/chatHub");
+            await hub2.StartAsync();
+            await WaitUntil(() => notice.connection.State == HubConnectionState.Connected);
         }
     }
 }

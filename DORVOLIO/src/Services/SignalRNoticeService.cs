@@ -43,6 +43,9 @@ public class SignalRNoticeService : ServiceCollectionExtension.ISingletonDepende
         }
         catch (Exception)
         {
+            // The hub is not reached (at start or in the reconnect after a close): try again after
+            // the same pause as after a close, until it is.
+            _ = Task.Delay(new Random().Next(0, 5) * 1000).ContinueWith(t => 初次连接());
             return false;
         }
     }
