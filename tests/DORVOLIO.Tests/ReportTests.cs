@@ -261,6 +261,9 @@ namespace DORVOLIO.Tests
             await report.设定发票号码Async(card, new DORVOLIO.Models.EInvoiceOptions { INVOICE_PERCENT = 40 }, false, null, () => "PC", () => "2");
             Assert.Equal((100, Entity.OrdersLite.OrderType_Factura, 2), (card.Percent, card.OrderType, card.serie));
             Assert.True(card.IsInvoice);
+            // with invoice types and the serie-3 option that invoice goes to serie 3
+            await report.设定发票号码Async(card, new DORVOLIO.Models.EInvoiceOptions { INVOICE_PERCENT = 40, 启用发票单类型 = true, try_use3serie = true }, false, null, () => "PC", () => "2");
+            Assert.Equal(3, card.serie);
             // customer 1's 40% invoice records the base of the whole discounted order: 100 / 1.21
             id = Order(fsql, DateTime.Today, ("A1", 2, 30m, 0.21f), ("A2", 1, 40m, 0.21f));
             var walkIn = fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID == id).First();

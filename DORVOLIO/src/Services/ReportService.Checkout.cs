@@ -279,7 +279,7 @@ namespace DORVOLIO.Services
 
                             if (Options.启用发票单类型 && Options.try_use3serie)
                             {
-                                _orders.serie = await 获取可用发票号类似Async(3);
+                                _orders.serie = 3;
                             }
                             else
                             {
@@ -295,7 +295,7 @@ namespace DORVOLIO.Services
                             _orders.OrderType = OrdersLite.OrderType_Factura;
                             if (Options.启用发票单类型 && Options.try_use3serie)
                             {
-                                _orders.serie = await 获取可用发票号类似Async(3);
+                                _orders.serie = 3;
                             }
                             else
                             {
