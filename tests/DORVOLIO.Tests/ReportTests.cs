@@ -289,6 +289,13 @@ namespace DORVOLIO.Tests
             // 2 + 100 / 20 x 1, and 35 / 10 x 1 points
             Assert.Equal((7m, 3.5m, 100m), (c.Paid2, c.Points, c.staTotal));
             Assert.Equal(5m, fsql.Select<Entity.Points>().Where(a => a.CustomerId == cid).First().PaidPoints2);
+            // a return kept on the card stores one pay-list row
+            id = Order(fsql, DateTime.Today, ("A1", -1, 10m, 0.21f));
+            var ret = fsql.Select<Entity.OrdersLite>().Where(a => a.OrderID == id).First();
+            ret.CustomerID = cid;
+            ret.OrderType = Entity.OrdersLite.OrderType_Return;
+            await report.客户消费数据处理(ret, options, cid.ToString(), _ => { }, _ => { }, () => "PC", new DORVOLIO.Model.Pay.Pay_Information { 存入会员卡 = true });
+            Assert.Single(fsql.Select<Entity.CustomersPaylist>().Where(a => a.OrderId == id).ToList());
         }
 
         [Fact]

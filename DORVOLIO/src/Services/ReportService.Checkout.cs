@@ -542,15 +542,15 @@ namespace DORVOLIO.Services
                     await db.SaveChangesAsync();
                     // 客户最新消费金额 ---- 金额表3张 CustomersPaylist 
                     //added 20231130 CustomersPaylist CustomerPayId 去餐带服务串
-                    if (_orders.OrderType != OrdersLite.OrderType_Albaran)
+                    if (_orders.OrderType != OrdersLite.OrderType_Albaran && _orders.OrderType != OrdersLite.OrderType_Return)
                     {
                         CustomersPaylist _CustomersData = new CustomersPaylist();
                         _CustomersData.CustomerId = _orders.CustomerID != null ? (int)_orders.CustomerID : -1;
                         _CustomersData.PayDate = _orders.OrderDate;
                         _CustomersData.OrderId = _orders.OrderID;
                         // Invoices to customer 1 record the base of the discounted total, or of
-                        // Total when that is null. Returns record Received negated, other types
-                        // record Received, and a null counts as 0.
+                        // Total when that is null. Other types record Received, and a null counts
+                        // as 0; a return's row is stored by the return branch below.
                         _CustomersData.PayAmout =
                                 ((_orders.OrderType == OrdersLite.OrderType_Invoice_Simplified || _orders.OrderType == OrdersLite.OrderType_Factura) && _orders.CustomerID == 1) ?
                                 Ventas.CalcsHelper.ObtenerBase(_orders.Discount_Sub_Total_Tax == null ? _orders.Total : (decimal)_orders.Discount_Sub_Total_Tax) :
