@@ -547,6 +547,10 @@ namespace DORVOLIO.Tests
             Assert.Equal(id, Assert.Single(rep.提成List).OrderID);
             Assert.Equal(20m, rep.提成TotalList.Single().Total);
             Assert.Equal(1m, rep.提成TotalList.Single().CommissionTotal);
+            // the register keeps to the salesman asked for, or to records with a due date
+            fsql.Insert(new[] { new Entity.SalesRecord { OrderDate = DateTime.Today, EmployeeName = "Ana" }, new Entity.SalesRecord { OrderDate = DateTime.Today, EmployeeName = "Luis", CheckDueDate = DateTime.Today } }).ExecuteAffrows();
+            Assert.Equal("Ana", Assert.Single(report.SalesRecord销售记录表(DateTime.Today, DateTime.Today, null, 业务员: "Ana")).EmployeeName);
+            Assert.Equal("Luis", Assert.Single(report.SalesRecord销售记录表(DateTime.Today, DateTime.Today, null, 有到期日: true)).EmployeeName);
         }
 
         [Fact]

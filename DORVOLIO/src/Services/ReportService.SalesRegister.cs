@@ -152,6 +152,8 @@ namespace DORVOLIO.Services
                 List<SalesRecord> dt = fsql.Select<SalesRecord>()
                     .WhereIf(!全部日期, a => a.OrderDate.Value.Between(起始日期, 结束日期))
                     .WhereIf(!string.IsNullOrEmpty(搜索), a => a.OrderType.Contains(搜索))
+                    .WhereIf(!string.IsNullOrEmpty(业务员) && 业务员 != "*", a => a.EmployeeName == 业务员)
+                    .WhereIf(有到期日, a => a.CheckDueDate != null)
                     .OrderByDescending(a => a.SettlementID)
                     .ToList();
                 return dt;
