@@ -160,6 +160,11 @@ namespace DORVOLIO.Tests
             // the 461 settings page lists the AppSettingAPI's settings, SageCode among them
             var api = report.GetAppSetting461Config(first).SelectMany(a => a.Sub设置).ToList();
             Assert.Contains(api, a => a.Name == nameof(first.SageCode) && a.设置分组 == DORVOLIO.Enums.设置分组.进销存);
+            // the local settings saved to roaming are stored even when the settings table was emptied
+            var fsql = scope.ServiceProvider.GetRequiredService<DORVOLIO.Models.SessionState>().fsql;
+            fsql.Delete<DORVOLIO.Helpers.AppSetting>().Where("1=1").ExecuteAffrows();
+            var id = svc.SaveLocalSettingsToRoaming(scope.ServiceProvider.GetRequiredService<GlobalValue>().appSetting);
+            Assert.Equal("Copia de pc", fsql.Select<DORVOLIO.Helpers.AppSetting>().Where(a => a.ID == id).First()?.SettingName);
         }
 
         [Fact]

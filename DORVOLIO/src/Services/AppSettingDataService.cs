@@ -132,14 +132,16 @@ namespace DORVOLIO.Services
             Fsql = Fsql ?? _state.fsql;
             // Every copy is stored under this fixed name, replacing the incoming SettingName.
             appSetting.SettingName = "Copia de pc";
-            if (Fsql.Select<AppSetting>().Count() == 1)
+            // The copy is the second row by ID, the one SystemInit.初始化设置项2025 reads back.
+            var id = Fsql.Select<AppSetting>().OrderBy(a => a.ID).Skip(1).First(a => a.ID);
+            if (id == 0)
             {
                 // First creation, where the ID comes from the inserted identity.
                 appSetting.ID = (int)Fsql.Insert(appSetting).ExecuteIdentity();//第一次创建
             }
             else
             {
-                appSetting.ID = Fsql.Select<AppSetting>().First(a => a.ID) + 1;
+                appSetting.ID = id;
                 Fsql.Update<AppSetting>().SetSource(appSetting).ExecuteAffrows();
             }
             return appSetting.ID;
