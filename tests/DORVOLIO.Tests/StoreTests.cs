@@ -336,6 +336,13 @@ namespace DORVOLIO.Tests
             fsql.Delete<DORVOLIO.Models.Dto.ProductsLite>().Where(a => a.UserCode == "P3").ExecuteAffrows();
             Assert.Equal("完成", svc.更新名称和价格(dsid, "https://photos.example/uploads/demo"));
             Assert.Equal(new[] { 1, 2 }, fsql.Select<AppCarouselList>().Where(a => a.ProductID == p3).ToList(a => a.AppIndexSectionID).OrderBy(a => a));
+
+            // the page cleared and built again: its sections get new IDs, and the rows point at them
+            fsql.Delete<AppIndexSection>().Where("1=1").ExecuteAffrows();
+            fsql.Delete<AppCarouselList>().Where("1=1").ExecuteAffrows();
+            svc.初始化首页();
+            var sections = fsql.Select<AppIndexSection>().ToList(a => a.ID);
+            Assert.All(fsql.Select<AppCarouselList>().ToList(), a => Assert.Contains(a.AppIndexSectionID, sections));
         }
 
         [Fact]

@@ -135,8 +135,8 @@ namespace DORVOLIO.Services
 				var carousellist = new List<AppCarouselList>();
 				//轮播广告
 				ss.Add(new AppIndexSection() { Type0 = SectionType.轮播广告, Title = title, Sort = sort });
-				// AppIndexSectionID 1 to 7 assume the seven sections get IDs 1 to 7 in the order
-				// added, which holds only when the section table was empty and its IDs start at 1.
+				// AppIndexSectionID 1 to 7 is the section's place in ss here; before the rows are
+				// written each takes the ID of the stored section of that type.
 				for (int i = 0; i < Math.Min(4, api.Count); i++)
 				{
 					// The 35-row product list is sliced by fixed index ranges: 0-3 banner, 4 strip
@@ -210,12 +210,16 @@ namespace DORVOLIO.Services
 					carousellist.Add(new AppCarouselList() { AppIndexSectionID = 7, Imagesrc = $"{baseUrl}Product/{a.UserCode}.jpg", Title = $"-{a.Discount}% {a.ProductName}", TitleES = !string.IsNullOrWhiteSpace(a.ProductName2) ? a.ProductName2 : a.ProductName, ProductID = a.ProductID.ToString(), Usercode = a.UserCode.ToString(), Price = a.UnitPrice.ToString("N2"), Type1 = FunctionType.产品内容 });
 				}
 
-				// Each table is written only if it was empty, so when only one was empty the other
-				// keeps its old rows and the new rows may point at sections that do not match.
+				// Each table is written only if it was empty; the new rows point at the stored
+				// sections, new or old, of their type.
 				if (csql)
 					this.Fsql.Insert<AppIndexSection>().AppendData(ss).ExecuteAffrows();
 				if (jmd)
+				{
+					var 板块 = this.Fsql.Select<AppIndexSection>().OrderBy(a => a.Sort).ToList();
+					carousellist.ForEach(c => c.AppIndexSectionID = 板块.FirstOrDefault(a => a.Type0 == ss[c.AppIndexSectionID - 1].Type0)?.ID ?? 0);
 					this.Fsql.Insert<AppCarouselList>().AppendData(carousellist).ExecuteAffrows();
+				}
 				this.Reset();
 			}
 
