@@ -558,13 +558,18 @@ namespace DORVOLIO.Tests
         public async Task J82_GroupNoticeReachesHub()
         {
             var port = FreePort();
-            var builder = WebApplication.CreateSlimBuilder();
-            builder.WebHost.UseUrls($"http://127.0.0.1:{port}");
-            builder.Logging.ClearProviders();
-            ChatHub.AddTo(builder.Services);
-            await using var app = builder.Build();
-            app.MapHub<ChatHub>("/chatHub");
-            await app.StartAsync();
+            async Task<WebApplication> Hub()
+            {
+                var builder = WebApplication.CreateSlimBuilder();
+                builder.WebHost.UseUrls($"http://127.0.0.1:{port}");
+                builder.Logging.ClearProviders();
+                ChatHub.AddTo(builder.Services);
+                var hub = builder.Build();
+                hub.MapHub<ChatHub>("/chatHub");
+                await hub.StartAsync();
+                return hub;
+            }
+            await using var app = await Hub();
             var log = app.Services.GetRequiredService<ChatHub.Log>();
 
             var sp = Services("j82");
@@ -599,13 +604,7 @@ namespace DORVOLIO.Tests
             // the hub goes down (the reconnect after the close fails) and comes back: the notices connect again
             await app.StopAsync();
             await Task.Delay(6000);
-            var again = WebApplication.CreateSlimBuilder();
-            again.WebHost.UseUrls($"http://127.0.0.1:{port}");
-            again.Logging.ClearProviders();
-            ChatHub.AddTo(again.Services);
-            await using var hub2 = again.Build();
-            hub2.MapHub<ChatHub>("/chatHub");
-            await hub2.StartAsync();
+            await using var hub2 = await Hub();
             await WaitUntil(() => notice.connection.State == HubConnectionState.Connected);
         }
     }
